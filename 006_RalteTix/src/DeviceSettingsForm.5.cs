@@ -1,0 +1,78 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Base;
+using System.Collections.Specialized;
+using System.ServiceProcess;
+
+public sealed partial class DeviceSettingsForm : ButtonDialog
+{
+    private void OnEditRowClick(object sender, EventArgs e)
+    {int recordId; int parentId; RecordEditForm editForm;
+        recordId = GridHelper.GetFocusedCellInt(StatusGridView, StatusColumnOne);
+        parentId = GridHelper.GetFocusedCellInt(StatusGridView, ExtraColumnTen);
+        editForm = new RecordEditForm(DataAccess.EditMode.Edit, recordId, parentId);
+        // The dialog is modal, so Dispose runs only after the user closes it.
+        editForm.ShowDialog();
+        editForm.Dispose();
+    }
+
+    private void RefreshValueText()
+    {
+        // A loaded source filters by its id alone; otherwise the filter spans SourceId to
+        // ParentId.
+        if (IsLoaded)
+        {
+            FilterTextBoxTwo.Text = RecordRepository8.BuildIdFilter(SourceId);
+        }
+        else
+        {
+            FilterTextBoxTwo.Text = RecordRepository8.BuildRangeFilter(SourceId, ParentId);
+        }
+    }
+
+    private void OnCopyRowsClick(object sender, EventArgs e)
+    {
+        StringCollection rowIds = null; int childCount; int index; int rowHandle; 
+        // A focused group row exports every data row directly under it; otherwise only the
+        // selected rows are exported, by their SummaryColumnOne text.
+        if (SummaryGridView.IsGroupRow(SummaryGridView.FocusedRowHandle))
+        {
+            rowIds = new StringCollection();
+            childCount = SummaryGridView.GetChildRowCount(SummaryGridView.FocusedRowHandle);
+            for (index = 0; index < childCount; index++)
+            {
+                rowHandle = SummaryGridView.GetChildRowHandle(SummaryGridView.FocusedRowHandle, index);
+                // Negative handles are nested group rows, not data rows, so only data rows under
+                // the focused group are exported.
+                if (rowHandle >= 0)
+                {
+                    rowIds.Add(GridHelper.GetCellInt(SummaryGridView, rowHandle, SummaryColumnOne).ToString());
+                }
+            }
+        }
+        else
+        {
+            rowIds = GridHelper.GetSelectedCellTextsByColumn(SummaryGridView, SummaryColumnOne);
+        }
+        string csv;csv = string.Empty;
+        foreach (string rowId in rowIds)
+        {RecordRepository12.RecordData record;ChecksumRepository.ChecksumData checksum;RecordRepository12.InitializeRecord(out record);ChecksumRepository.Reset(out checksum);
+            // The checksum is looked up by the record's Level, not by its id.
+            record = RecordRepository12.LoadRecord(TextFormatter.ToInt(rowId));checksum = ChecksumRepository.LoadRecord(record.Level);
+            // The checksum segments are written in a fixed column order (Seven, Eight, One, Four,
+            // Six, Two, Three, Five, Ten, Nine), not by segment number; readers of the CSV depend
+            // on that order.
+            csv += TextFormatter.EscapeCsv(record.Name) + "," + TextFormatter.EscapeCsv(record.Offset.ToString()) + "," + TextFormatter.EscapeCsv(record.Length.ToString()) +
+                "," + TextFormatter.EscapeCsv(checksum.SegmentSeven) + "," + TextFormatter.EscapeCsv(checksum.SegmentEight) + "," + TextFormatter.EscapeCsv(checksum.SegmentOne) +
+                "," + TextFormatter.EscapeCsv(checksum.SegmentFour) + "," + TextFormatter.EscapeCsv(checksum.SegmentSix) + "," + TextFormatter.EscapeCsv(checksum.SegmentTwo) +
+                "," + TextFormatter.EscapeCsv(checksum.SegmentThree) + "," + TextFormatter.EscapeCsv(checksum.SegmentFive) + "," + TextFormatter.EscapeCsv(checksum.SegmentTen) + 
+                "," + TextFormatter.EscapeCsv(checksum.SegmentNine) + Environment.NewLine;
+        }
+        // The text is passed to ClipboardHelper.SaveText with the name "Dump.csv"; an empty
+        // selection still yields an empty string here.
+        ClipboardHelper.SaveText("ZenmenixOS_DT_Self", "Dump.csv", csv, string.Empty);
+    }
+}
