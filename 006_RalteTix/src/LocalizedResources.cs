@@ -10,7 +10,7 @@ using System.Windows.Forms;
 /// </summary>
 [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-internal sealed class LocalizedResources {
+internal sealed partial class LocalizedResources {
     
     /// <summary>
     /// Created on the first call to GetResourceManager and reused afterwards. It stays null until
@@ -1110,4 +1110,934 @@ internal sealed class LocalizedResources {
             object obj = GetResourceManager().GetObject(StringTable.nmb(-1734188928), resourceCulture);
             return ((global::System.Drawing.Bitmap)(obj));
         }
+
+				        
+				/// <summary>
+				/// Accessors that callers use under their own names. Their items are looked up by the
+				/// accessor's name. A missing text is returned as null, like the accessors above; a missing
+				/// image is returned as a blank placeholder.
+				/// </summary>
+				private static string GetNamedString(string name) {
+            return GetResourceManager().GetString(name, resourceCulture); }
+				        
+				private static global::System.Drawing.Bitmap GetNamedBitmap(string name) {
+            object obj = GetResourceManager().GetObject(name, resourceCulture);
+            if (obj == null) return new global::System.Drawing.Bitmap(16, 16);
+            return ((global::System.Drawing.Bitmap)(obj));
+        }
+				        
+				internal static global::System.Drawing.Bitmap GetBitmap040() {
+            return GetBitmap40(); }
+				        
+				internal static string AreaLabel() {
+            return GetNamedString("AreaLabel"); }
+				        
+				internal static string BarLabel() {
+            return GetNamedString("BarLabel"); }
+				        
+				internal static string DoughnutLabel() {
+            return GetNamedString("DoughnutLabel"); }
+				        
+				internal static string GetCaption2() {
+            return GetNamedString("GetCaption2"); }
+				        
+				internal static string GetCaption3() {
+            return GetNamedString("GetCaption3"); }
+				        
+				internal static string GetCaption4() {
+            return GetNamedString("GetCaption4"); }
+				        
+				internal static string GetCaption5() {
+            return GetNamedString("GetCaption5"); }
+				        
+				internal static string GetCaption6() {
+            return GetNamedString("GetCaption6"); }
+				        
+				internal static string GetCaption7() {
+            return GetNamedString("GetCaption7"); }
+				        
+				internal static string GetCaption8() {
+            return GetNamedString("GetCaption8"); }
+				        
+				internal static string GetCaption9() {
+            return GetNamedString("GetCaption9"); }
+				        
+				internal static string GetCaption10() {
+            return GetNamedString("GetCaption10"); }
+				        
+				internal static string GetCaption11() {
+            return GetNamedString("GetCaption11"); }
+				        
+				internal static string GetCaption12() {
+            return GetNamedString("GetCaption12"); }
+				        
+				internal static string GetCaption13() {
+            return GetNamedString("GetCaption13"); }
+				        
+				internal static string GetSyncRunningMessage() {
+            return GetNamedString("GetSyncRunningMessage"); }
+				        
+				internal static string LineLabel() {
+            return GetNamedString("LineLabel"); }
+				        
+				internal static string LoadInvalidFileVersionText() {
+            return GetNamedString("LoadInvalidFileVersionText"); }
+				        
+				internal static string LoadPasswordMissingText() {
+            return GetNamedString("LoadPasswordMissingText"); }
+				        
+				internal static string OpcaoPadraoNaoSeAplica() {
+            return GetNamedString("OpcaoPadraoNaoSeAplica"); }
+				        
+				internal static string OpcaoPadraoNenhum() {
+            return GetNamedString("OpcaoPadraoNenhum"); }
+				        
+				internal static string OpcaoPadraoSelecione() {
+            return GetNamedString("OpcaoPadraoSelecione"); }
+				        
+				internal static string OpcaoPadraoTodos() {
+            return GetNamedString("OpcaoPadraoTodos"); }
+				        
+				internal static string PieLabel() {
+            return GetNamedString("PieLabel"); }
+				        
+				internal static string PointLabel() {
+            return GetNamedString("PointLabel"); }
+				        
+				internal static string SplineLabel() {
+            return GetNamedString("SplineLabel"); }
+				        
+				internal static string StepLineLabel() {
+            return GetNamedString("StepLineLabel"); }
+				        
+				internal static string StringResource001() {
+            return GetNamedString("StringResource001"); }
+				        
+				internal static string StringResource002() {
+            return GetNamedString("StringResource002"); }
+				        
+				internal static string StringResource003() {
+            return GetNamedString("StringResource003"); }
+				        
+				internal static string StringResource004() {
+            return GetNamedString("StringResource004"); }
+				        
+				internal static string StringResource005() {
+            return GetNamedString("StringResource005"); }
+				        
+				internal static string StringResource006() {
+            return GetNamedString("StringResource006"); }
+				        
+				internal static string StringResource007() {
+            return GetNamedString("StringResource007"); }
+				        
+				internal static string StringResource008() {
+            return GetNamedString("StringResource008"); }
+				        
+				internal static string StringResource009() {
+            return GetNamedString("StringResource009"); }
+				        
+				internal static string StringResource010() {
+            return GetNamedString("StringResource010"); }
+				        
+				internal static string StringResource011() {
+            return GetNamedString("StringResource011"); }
+				        
+				internal static string StringResource012() {
+            return GetNamedString("StringResource012"); }
+				        
+				internal static string StringResource013() {
+            return GetNamedString("StringResource013"); }
+				        
+				internal static string StringResource014() {
+            return GetNamedString("StringResource014"); }
+				        
+				internal static string StringResource015() {
+            return GetNamedString("StringResource015"); }
+				        
+				internal static string StringResource016() {
+            return GetNamedString("StringResource016"); }
+				        
+				internal static string StringResource017() {
+            return GetNamedString("StringResource017"); }
+				        
+				internal static string StringResource018() {
+            return GetNamedString("StringResource018"); }
+				        
+				internal static string StringResource019() {
+            return GetNamedString("StringResource019"); }
+				        
+				internal static string StringResource020() {
+            return GetNamedString("StringResource020"); }
+				        
+				internal static string StringResource039() {
+            return GetNamedString("StringResource039"); }
+				        
+				internal static string StringResource040() {
+            return GetNamedString("StringResource040"); }
+				        
+				internal static string StringResource041() {
+            return GetNamedString("StringResource041"); }
+				        
+				internal static string StringResource042() {
+            return GetNamedString("StringResource042"); }
+				        
+				internal static string StringResource043() {
+            return GetNamedString("StringResource043"); }
+				        
+				internal static string StringResource044() {
+            return GetNamedString("StringResource044"); }
+				        
+				internal static string StringResource045() {
+            return GetNamedString("StringResource045"); }
+				        
+				internal static string StringResource046() {
+            return GetNamedString("StringResource046"); }
+				        
+				internal static string StringResource047() {
+            return GetNamedString("StringResource047"); }
+				        
+				internal static string StringResource048() {
+            return GetNamedString("StringResource048"); }
+				        
+				internal static string StringResource049() {
+            return GetNamedString("StringResource049"); }
+				        
+				internal static string StringResource050() {
+            return GetNamedString("StringResource050"); }
+				        
+				internal static string StringResource051() {
+            return GetNamedString("StringResource051"); }
+				        
+				internal static string StringResource052() {
+            return GetNamedString("StringResource052"); }
+				        
+				internal static string StringResource053() {
+            return GetNamedString("StringResource053"); }
+				        
+				internal static string StringResource054() {
+            return GetNamedString("StringResource054"); }
+				        
+				internal static string StringResource055() {
+            return GetNamedString("StringResource055"); }
+				        
+				internal static string StringResource056() {
+            return GetNamedString("StringResource056"); }
+				        
+				internal static string StringResource057() {
+            return GetNamedString("StringResource057"); }
+				        
+				internal static string StringResource058() {
+            return GetNamedString("StringResource058"); }
+				        
+				internal static string StringResource059() {
+            return GetNamedString("StringResource059"); }
+				        
+				internal static string StringResource060() {
+            return GetNamedString("StringResource060"); }
+				        
+				internal static string StringResource061() {
+            return GetNamedString("StringResource061"); }
+				        
+				internal static string StringResource062() {
+            return GetNamedString("StringResource062"); }
+				        
+				internal static string StringResource063() {
+            return GetNamedString("StringResource063"); }
+				        
+				internal static string StringResource064() {
+            return GetNamedString("StringResource064"); }
+				        
+				internal static string StringResource065() {
+            return GetNamedString("StringResource065"); }
+				        
+				internal static string StringResource066() {
+            return GetNamedString("StringResource066"); }
+				        
+				internal static string StringResource067() {
+            return GetNamedString("StringResource067"); }
+				        
+				internal static string StringResource068() {
+            return GetNamedString("StringResource068"); }
+				        
+				internal static string StringResource069() {
+            return GetNamedString("StringResource069"); }
+				        
+				internal static string StringResource070() {
+            return GetNamedString("StringResource070"); }
+				        
+				internal static string StringResource071() {
+            return GetNamedString("StringResource071"); }
+				        
+				internal static string StringResource072() {
+            return GetNamedString("StringResource072"); }
+				        
+				internal static string StringResource073() {
+            return GetNamedString("StringResource073"); }
+				        
+				internal static string StringResource074() {
+            return GetNamedString("StringResource074"); }
+				        
+				internal static string StringResource075() {
+            return GetNamedString("StringResource075"); }
+				        
+				internal static string StringResource076() {
+            return GetNamedString("StringResource076"); }
+				        
+				internal static string StringResource077() {
+            return GetNamedString("StringResource077"); }
+				        
+				internal static string StringResource078() {
+            return GetNamedString("StringResource078"); }
+				        
+				internal static string StringResource079() {
+            return GetNamedString("StringResource079"); }
+				        
+				internal static string StringResource080() {
+            return GetNamedString("StringResource080"); }
+				        
+				internal static string StringResource081() {
+            return GetNamedString("StringResource081"); }
+				        
+				internal static string StringResource082() {
+            return GetNamedString("StringResource082"); }
+				        
+				internal static string StringResource083() {
+            return GetNamedString("StringResource083"); }
+				        
+				internal static string StringResource084() {
+            return GetNamedString("StringResource084"); }
+				        
+				internal static string StringResource085() {
+            return GetNamedString("StringResource085"); }
+				        
+				internal static string StringResource086() {
+            return GetNamedString("StringResource086"); }
+				        
+				internal static string StringResource087() {
+            return GetNamedString("StringResource087"); }
+				        
+				internal static string StringResource088() {
+            return GetNamedString("StringResource088"); }
+				        
+				internal static string StringResource089() {
+            return GetNamedString("StringResource089"); }
+				        
+				internal static string StringResource090() {
+            return GetNamedString("StringResource090"); }
+				        
+				internal static string StringResource091() {
+            return GetNamedString("StringResource091"); }
+				        
+				internal static string StringResource092() {
+            return GetNamedString("StringResource092"); }
+				        
+				internal static string StringResource093() {
+            return GetNamedString("StringResource093"); }
+				        
+				internal static string StringResource095() {
+            return GetNamedString("StringResource095"); }
+				        
+				internal static string StringResource096() {
+            return GetNamedString("StringResource096"); }
+				        
+				internal static string StringResource097() {
+            return GetNamedString("StringResource097"); }
+				        
+				internal static string StringResource099() {
+            return GetNamedString("StringResource099"); }
+				        
+				internal static string StringResource100() {
+            return GetNamedString("StringResource100"); }
+				        
+				internal static string StringResource102() {
+            return GetNamedString("StringResource102"); }
+				        
+				internal static string StringResource103() {
+            return GetNamedString("StringResource103"); }
+				        
+				internal static string StringResource104() {
+            return GetNamedString("StringResource104"); }
+				        
+				internal static string StringResource105() {
+            return GetNamedString("StringResource105"); }
+				        
+				internal static string StringResource106() {
+            return GetNamedString("StringResource106"); }
+				        
+				internal static string StringResource107() {
+            return GetNamedString("StringResource107"); }
+				        
+				internal static string StringResource108() {
+            return GetNamedString("StringResource108"); }
+				        
+				internal static string StringResource109() {
+            return GetNamedString("StringResource109"); }
+				        
+				internal static string StringResource110() {
+            return GetNamedString("StringResource110"); }
+				        
+				internal static string StringResource111() {
+            return GetNamedString("StringResource111"); }
+				        
+				internal static string StringResource112() {
+            return GetNamedString("StringResource112"); }
+				        
+				internal static string StringResource113() {
+            return GetNamedString("StringResource113"); }
+				        
+				internal static string StringResource114() {
+            return GetNamedString("StringResource114"); }
+				        
+				internal static string StringResource115() {
+            return GetNamedString("StringResource115"); }
+				        
+				internal static string StringResource116() {
+            return GetNamedString("StringResource116"); }
+				        
+				internal static string StringResource117() {
+            return GetNamedString("StringResource117"); }
+				        
+				internal static string StringResource118() {
+            return GetNamedString("StringResource118"); }
+				        
+				internal static string StringResource119() {
+            return GetNamedString("StringResource119"); }
+				        
+				internal static string StringResource120() {
+            return GetNamedString("StringResource120"); }
+				        
+				internal static string StringResource121() {
+            return GetNamedString("StringResource121"); }
+				        
+				internal static string StringResource122() {
+            return GetNamedString("StringResource122"); }
+				        
+				internal static string StringResource123() {
+            return GetNamedString("StringResource123"); }
+				        
+				internal static string StringResource124() {
+            return GetNamedString("StringResource124"); }
+				        
+				internal static string StringResource125() {
+            return GetNamedString("StringResource125"); }
+				        
+				internal static string StringResource126() {
+            return GetNamedString("StringResource126"); }
+				        
+				internal static string StringResource127() {
+            return GetNamedString("StringResource127"); }
+				        
+				internal static string StringResource128() {
+            return GetNamedString("StringResource128"); }
+				        
+				internal static string StringResource130() {
+            return GetNamedString("StringResource130"); }
+				        
+				internal static string StringResource131() {
+            return GetNamedString("StringResource131"); }
+				        
+				internal static string StringResource132() {
+            return GetNamedString("StringResource132"); }
+				        
+				internal static string StringResource133() {
+            return GetNamedString("StringResource133"); }
+				        
+				internal static string StringResource134() {
+            return GetNamedString("StringResource134"); }
+				        
+				internal static string StringResource135() {
+            return GetNamedString("StringResource135"); }
+				        
+				internal static string StringResource136() {
+            return GetNamedString("StringResource136"); }
+				        
+				internal static string StringResource137() {
+            return GetNamedString("StringResource137"); }
+				        
+				internal static string StringResource138() {
+            return GetNamedString("StringResource138"); }
+				        
+				internal static string StringResource139() {
+            return GetNamedString("StringResource139"); }
+				        
+				internal static string StringResource140() {
+            return GetNamedString("StringResource140"); }
+				        
+				internal static string StringResource141() {
+            return GetNamedString("StringResource141"); }
+				        
+				internal static string StringResource142() {
+            return GetNamedString("StringResource142"); }
+				        
+				internal static string qde() {
+            return GetNamedString("qde"); }
+				        
+				internal static string qdf() {
+            return GetNamedString("qdf"); }
+				        
+				internal static string qdg() {
+            return GetNamedString("qdg"); }
+				        
+				internal static string qdh() {
+            return GetNamedString("qdh"); }
+				        
+				internal static string qdi() {
+            return GetNamedString("qdi"); }
+				        
+				internal static string qdj() {
+            return GetNamedString("qdj"); }
+				        
+				internal static string qer() {
+            return GetNamedString("qer"); }
+				        
+				internal static string qfg() {
+            return GetNamedString("qfg"); }
+				        
+				internal static string qfh() {
+            return GetNamedString("qfh"); }
+				        
+				internal static string qfi() {
+            return GetNamedString("qfi"); }
+				        
+				internal static string qfj() {
+            return GetNamedString("qfj"); }
+				        
+				internal static string qfk() {
+            return GetNamedString("qfk"); }
+				        
+				internal static string qfl() {
+            return GetNamedString("qfl"); }
+				        
+				internal static string qfm() {
+            return GetNamedString("qfm"); }
+				        
+				internal static string qfn() {
+            return GetNamedString("qfn"); }
+				        
+				internal static string qfo() {
+            return GetNamedString("qfo"); }
+				        
+				internal static string qfp() {
+            return GetNamedString("qfp"); }
+				        
+				internal static string qfq() {
+            return GetNamedString("qfq"); }
+				        
+				internal static string qfr() {
+            return GetNamedString("qfr"); }
+				        
+				internal static string qfs() {
+            return GetNamedString("qfs"); }
+				        
+				internal static string qgd() {
+            return GetNamedString("qgd"); }
+				        
+				internal static string qge() {
+            return GetNamedString("qge"); }
+				        
+				internal static string qgf() {
+            return GetNamedString("qgf"); }
+				        
+				internal static string qgg() {
+            return GetNamedString("qgg"); }
+				        
+				internal static string qgh() {
+            return GetNamedString("qgh"); }
+				        
+				internal static string qgk() {
+            return GetNamedString("qgk"); }
+				        
+				internal static string qgm() {
+            return GetNamedString("qgm"); }
+				        
+				internal static string qgn() {
+            return GetNamedString("qgn"); }
+				        
+				internal static string qgo() {
+            return GetNamedString("qgo"); }
+				        
+				internal static string qgq() {
+            return GetNamedString("qgq"); }
+				        
+				internal static string qgu() {
+            return GetNamedString("qgu"); }
+				        
+				internal static string qgv() {
+            return GetNamedString("qgv"); }
+				        
+				internal static string qgw() {
+            return GetNamedString("qgw"); }
+				        
+				internal static string qha() {
+            return GetNamedString("qha"); }
+				        
+				internal static string qhb() {
+            return GetNamedString("qhb"); }
+				        
+				internal static string qhc() {
+            return GetNamedString("qhc"); }
+				        
+				internal static string qhd() {
+            return GetNamedString("qhd"); }
+				        
+				internal static string qhe() {
+            return GetNamedString("qhe"); }
+				        
+				internal static string qhf() {
+            return GetNamedString("qhf"); }
+				        
+				internal static string qhg() {
+            return GetNamedString("qhg"); }
+				        
+				internal static string qhh() {
+            return GetNamedString("qhh"); }
+				        
+				internal static string qhi() {
+            return GetNamedString("qhi"); }
+				        
+				internal static string qhj() {
+            return GetNamedString("qhj"); }
+				        
+				internal static string qhk() {
+            return GetNamedString("qhk"); }
+				        
+				internal static string qhl() {
+            return GetNamedString("qhl"); }
+				        
+				internal static string qhm() {
+            return GetNamedString("qhm"); }
+				        
+				internal static string qhn() {
+            return GetNamedString("qhn"); }
+				        
+				internal static string qho() {
+            return GetNamedString("qho"); }
+				        
+				internal static string qhp() {
+            return GetNamedString("qhp"); }
+				        
+				internal static string qhq() {
+            return GetNamedString("qhq"); }
+				        
+				internal static string qhr() {
+            return GetNamedString("qhr"); }
+				        
+				internal static string qhs() {
+            return GetNamedString("qhs"); }
+				        
+				internal static string qht() {
+            return GetNamedString("qht"); }
+				        
+				internal static string qhu() {
+            return GetNamedString("qhu"); }
+				        
+				internal static string qhv() {
+            return GetNamedString("qhv"); }
+				        
+				internal static string qhw() {
+            return GetNamedString("qhw"); }
+				        
+				internal static string qhx() {
+            return GetNamedString("qhx"); }
+				        
+				internal static global::System.Drawing.Bitmap ActionImage() {
+            return GetNamedBitmap("ActionImage"); }
+				        
+				internal static global::System.Drawing.Bitmap AddIcon() {
+            return GetNamedBitmap("AddIcon"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource001() {
+            return GetNamedBitmap("BitmapResource001"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource006() {
+            return GetNamedBitmap("BitmapResource006"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource008() {
+            return GetNamedBitmap("BitmapResource008"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource010() {
+            return GetNamedBitmap("BitmapResource010"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource011() {
+            return GetNamedBitmap("BitmapResource011"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource015() {
+            return GetNamedBitmap("BitmapResource015"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource016() {
+            return GetNamedBitmap("BitmapResource016"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource022() {
+            return GetNamedBitmap("BitmapResource022"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource023() {
+            return GetNamedBitmap("BitmapResource023"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource024() {
+            return GetNamedBitmap("BitmapResource024"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource026() {
+            return GetNamedBitmap("BitmapResource026"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource028() {
+            return GetNamedBitmap("BitmapResource028"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource029() {
+            return GetNamedBitmap("BitmapResource029"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource030() {
+            return GetNamedBitmap("BitmapResource030"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource031() {
+            return GetNamedBitmap("BitmapResource031"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource034() {
+            return GetNamedBitmap("BitmapResource034"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource035() {
+            return GetNamedBitmap("BitmapResource035"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource039() {
+            return GetNamedBitmap("BitmapResource039"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource040() {
+            return GetNamedBitmap("BitmapResource040"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource041() {
+            return GetNamedBitmap("BitmapResource041"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource043() {
+            return GetNamedBitmap("BitmapResource043"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource044() {
+            return GetNamedBitmap("BitmapResource044"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource045() {
+            return GetNamedBitmap("BitmapResource045"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource054() {
+            return GetNamedBitmap("BitmapResource054"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource069() {
+            return GetNamedBitmap("BitmapResource069"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource072() {
+            return GetNamedBitmap("BitmapResource072"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource077() {
+            return GetNamedBitmap("BitmapResource077"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource080() {
+            return GetNamedBitmap("BitmapResource080"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource082() {
+            return GetNamedBitmap("BitmapResource082"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource083() {
+            return GetNamedBitmap("BitmapResource083"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource085() {
+            return GetNamedBitmap("BitmapResource085"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource086() {
+            return GetNamedBitmap("BitmapResource086"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource088() {
+            return GetNamedBitmap("BitmapResource088"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource090() {
+            return GetNamedBitmap("BitmapResource090"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource091() {
+            return GetNamedBitmap("BitmapResource091"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource092() {
+            return GetNamedBitmap("BitmapResource092"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource093() {
+            return GetNamedBitmap("BitmapResource093"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource094() {
+            return GetNamedBitmap("BitmapResource094"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource096() {
+            return GetNamedBitmap("BitmapResource096"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource101() {
+            return GetNamedBitmap("BitmapResource101"); }
+				        
+				internal static global::System.Drawing.Bitmap BitmapResource102() {
+            return GetNamedBitmap("BitmapResource102"); }
+				        
+				internal static global::System.Drawing.Bitmap CollapseAllIcon() {
+            return GetNamedBitmap("CollapseAllIcon"); }
+				        
+				internal static global::System.Drawing.Bitmap DatabaseImage() {
+            return GetNamedBitmap("DatabaseImage"); }
+				        
+				internal static global::System.Drawing.Bitmap EditIcon() {
+            return GetNamedBitmap("EditIcon"); }
+				        
+				internal static global::System.Drawing.Bitmap ExpandAllIcon() {
+            return GetNamedBitmap("ExpandAllIcon"); }
+				        
+				internal static global::System.Drawing.Bitmap GetDetailsImage() {
+            return GetNamedBitmap("GetDetailsImage"); }
+				        
+				internal static global::System.Drawing.Bitmap GetDocumentFiveGlyph() {
+            return GetNamedBitmap("GetDocumentFiveGlyph"); }
+				        
+				internal static global::System.Drawing.Bitmap GetDocumentSixGlyph() {
+            return GetNamedBitmap("GetDocumentSixGlyph"); }
+				        
+				internal static global::System.Drawing.Bitmap GetDocumentsLargeGlyph() {
+            return GetNamedBitmap("GetDocumentsLargeGlyph"); }
+				        
+				internal static global::System.Drawing.Bitmap GetExportGlyph() {
+            return GetNamedBitmap("GetExportGlyph"); }
+				        
+				internal static global::System.Drawing.Bitmap GetExportLargeGlyph() {
+            return GetNamedBitmap("GetExportLargeGlyph"); }
+				        
+				internal static global::System.Drawing.Bitmap GetGridGlyph() {
+            return GetNamedBitmap("GetGridGlyph"); }
+				        
+				internal static global::System.Drawing.Bitmap GetImageResource1() {
+            return GetNamedBitmap("GetImageResource1"); }
+				        
+				internal static global::System.Drawing.Bitmap GetImageResource2() {
+            return GetNamedBitmap("GetImageResource2"); }
+				        
+				internal static global::System.Drawing.Bitmap GetLogClearLargeGlyph() {
+            return GetNamedBitmap("GetLogClearLargeGlyph"); }
+				        
+				internal static global::System.Drawing.Bitmap GetLogGlyph() {
+            return GetNamedBitmap("GetLogGlyph"); }
+				        
+				internal static global::System.Drawing.Bitmap GetLogLargeGlyph() {
+            return GetNamedBitmap("GetLogLargeGlyph"); }
+				        
+				internal static global::System.Drawing.Bitmap GetLogoffLargeGlyph() {
+            return GetNamedBitmap("GetLogoffLargeGlyph"); }
+				        
+				internal static global::System.Drawing.Bitmap GetNodeImage1() {
+            return GetNamedBitmap("GetNodeImage1"); }
+				        
+				internal static global::System.Drawing.Bitmap GetNodeImage2() {
+            return GetNamedBitmap("GetNodeImage2"); }
+				        
+				internal static global::System.Drawing.Bitmap GetNodeImage3() {
+            return GetNamedBitmap("GetNodeImage3"); }
+				        
+				internal static global::System.Drawing.Bitmap GetNodeImage4() {
+            return GetNamedBitmap("GetNodeImage4"); }
+				        
+				internal static global::System.Drawing.Bitmap GetNodeImage5() {
+            return GetNamedBitmap("GetNodeImage5"); }
+				        
+				internal static global::System.Drawing.Bitmap GetPageImage() {
+            return GetNamedBitmap("GetPageImage"); }
+				        
+				internal static global::System.Drawing.Bitmap GetPasswordLargeGlyph() {
+            return GetNamedBitmap("GetPasswordLargeGlyph"); }
+				        
+				internal static global::System.Drawing.Bitmap GetProgressGlyph() {
+            return GetNamedBitmap("GetProgressGlyph"); }
+				        
+				internal static global::System.Drawing.Bitmap GetSecondaryGlyph() {
+            return GetNamedBitmap("GetSecondaryGlyph"); }
+				        
+				internal static global::System.Drawing.Bitmap GetSequenceImage() {
+            return GetNamedBitmap("GetSequenceImage"); }
+				        
+				internal static global::System.Drawing.Bitmap GetServiceGlyph() {
+            return GetNamedBitmap("GetServiceGlyph"); }
+				        
+				internal static global::System.Drawing.Bitmap GetServiceLargeGlyph() {
+            return GetNamedBitmap("GetServiceLargeGlyph"); }
+				        
+				internal static global::System.Drawing.Bitmap GetSettingsBitmap() {
+            return GetNamedBitmap("GetSettingsBitmap"); }
+				        
+				internal static global::System.Drawing.Bitmap GetSharedGlyph() {
+            return GetNamedBitmap("GetSharedGlyph"); }
+				        
+				internal static global::System.Drawing.Bitmap GetSubpageImage() {
+            return GetNamedBitmap("GetSubpageImage"); }
+				        
+				internal static global::System.Drawing.Bitmap GetSummaryGlyph() {
+            return GetNamedBitmap("GetSummaryGlyph"); }
+				        
+				internal static global::System.Drawing.Bitmap GetToolImage() {
+            return GetNamedBitmap("GetToolImage"); }
+				        
+				internal static global::System.Drawing.Bitmap GetTreeImage() {
+            return GetNamedBitmap("GetTreeImage"); }
+				        
+				internal static global::System.Drawing.Bitmap HiddenGroupImage() {
+            return GetNamedBitmap("HiddenGroupImage"); }
+				        
+				internal static global::System.Drawing.Bitmap LoadCardIcon() {
+            return GetNamedBitmap("LoadCardIcon"); }
+				        
+				internal static global::System.Drawing.Bitmap LoadDefaultIcon() {
+            return GetNamedBitmap("LoadDefaultIcon"); }
+				        
+				internal static global::System.Drawing.Bitmap LoadImage246() {
+            return GetNamedBitmap("LoadImage246"); }
+				        
+				internal static global::System.Drawing.Bitmap RecordsLargeImage() {
+            return GetNamedBitmap("RecordsLargeImage"); }
+				        
+				internal static global::System.Drawing.Bitmap RecordsSmallImage() {
+            return GetNamedBitmap("RecordsSmallImage"); }
+				        
+				internal static global::System.Drawing.Bitmap ReportIcon() {
+            return GetNamedBitmap("ReportIcon"); }
+				        
+				internal static global::System.Drawing.Bitmap SecondaryActionImage() {
+            return GetNamedBitmap("SecondaryActionImage"); }
+				        
+				internal static global::System.Drawing.Bitmap StateImage() {
+            return GetNamedBitmap("StateImage"); }
+				        
+				internal static global::System.Drawing.Bitmap TreeViewImage() {
+            return GetNamedBitmap("TreeViewImage"); }
+				        
+				internal static global::System.Drawing.Bitmap uuu() {
+            return GetNamedBitmap("uuu"); }
+				        
+				internal static global::System.Drawing.Bitmap uuy() {
+            return GetNamedBitmap("uuy"); }
+				        
+				internal static global::System.Drawing.Bitmap uvb() {
+            return GetNamedBitmap("uvb"); }
+				        
+				internal static global::System.Drawing.Bitmap uvd() {
+            return GetNamedBitmap("uvd"); }
+				        
+				internal static global::System.Drawing.Bitmap uvj() {
+            return GetNamedBitmap("uvj"); }
+				        
+				internal static global::System.Drawing.Bitmap uvl() {
+            return GetNamedBitmap("uvl"); }
+				        
+				internal static global::System.Drawing.Bitmap uvp() {
+            return GetNamedBitmap("uvp"); }
+				        
+				internal static global::System.Drawing.Bitmap uwd() {
+            return GetNamedBitmap("uwd"); }
+				        
+				internal static global::System.Drawing.Bitmap uwk() {
+            return GetNamedBitmap("uwk"); }
+				        
+				internal static global::System.Drawing.Bitmap uwo() {
+            return GetNamedBitmap("uwo"); }
+				        
+				internal static global::System.Drawing.Bitmap uwr() {
+            return GetNamedBitmap("uwr"); }
+				        
+				internal static global::System.Drawing.Bitmap uwu() {
+            return GetNamedBitmap("uwu"); }
     }

@@ -69,6 +69,7 @@ internal sealed partial class LocalizedResources {
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
+#if GETIMAGE10_58_SECOND_COPY // GetImage10-58 are built from LocalizedResources.3.Designer.cs, whose numbering their callers use
     internal static global::System.Drawing.Bitmap GetImage10() {
         object obj = GetResourceManager().GetObject(StringTable.nmb(-1734096127), resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
@@ -148,6 +149,7 @@ internal sealed partial class LocalizedResources {
         object obj = GetResourceManager().GetObject(StringTable.nmb(-1734096329), resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
+#endif
     
     internal static string GetText007() {
         return GetResourceManager().GetString(StringTable.nmb(-1734096380), resourceCulture);
@@ -289,6 +291,7 @@ internal sealed partial class LocalizedResources {
         return GetResourceManager().GetString(StringTable.nmb(-1734098651), resourceCulture);
     }
     
+#if GETIMAGE10_58_SECOND_COPY // GetImage10-58 are built from LocalizedResources.3.Designer.cs, whose numbering their callers use
     internal static global::System.Drawing.Bitmap GetImage26() {
         object obj = GetResourceManager().GetObject(StringTable.nmb(-1734098665), resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
@@ -408,6 +411,7 @@ internal sealed partial class LocalizedResources {
         object obj = GetResourceManager().GetObject(StringTable.nmb(-1734097997), resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
+#endif
     
     internal static string GetText042() {
         return GetResourceManager().GetString(StringTable.nmb(-1734098044), resourceCulture);
@@ -857,10 +861,12 @@ internal sealed partial class LocalizedResources {
         return GetResourceManager().GetString(StringTable.nmb(-1734135433), resourceCulture);
     }
     
+#if GETIMAGE10_58_SECOND_COPY // GetImage10-58 are built from LocalizedResources.3.Designer.cs, whose numbering their callers use
     internal static global::System.Drawing.Bitmap GetImage50() {
         object obj = GetResourceManager().GetObject(StringTable.nmb(-1734135622), resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
+#endif
     
     internal static string GetText154() {
         return GetResourceManager().GetString(StringTable.nmb(-1734135627), resourceCulture);
@@ -870,6 +876,7 @@ internal sealed partial class LocalizedResources {
         return GetResourceManager().GetString(StringTable.nmb(-1734135579), resourceCulture);
     }
     
+#if GETIMAGE10_58_SECOND_COPY // GetImage10-58 are built from LocalizedResources.3.Designer.cs, whose numbering their callers use
     internal static global::System.Drawing.Bitmap GetImage51() {
         object obj = GetResourceManager().GetObject(StringTable.nmb(-1733931854), resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
@@ -884,6 +891,7 @@ internal sealed partial class LocalizedResources {
         object obj = GetResourceManager().GetObject(StringTable.nmb(-1734135761), resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
+#endif
     
     internal static string GetText156() {
         return GetResourceManager().GetString(StringTable.nmb(-1734135747), resourceCulture);
@@ -901,6 +909,7 @@ internal sealed partial class LocalizedResources {
         return GetResourceManager().GetString(StringTable.nmb(-1734135725), resourceCulture);
     }
     
+#if GETIMAGE10_58_SECOND_COPY // GetImage10-58 are built from LocalizedResources.3.Designer.cs, whose numbering their callers use
     internal static global::System.Drawing.Bitmap GetImage54() {
         object obj = GetResourceManager().GetObject(StringTable.nmb(-1734134885), resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
@@ -925,6 +934,7 @@ internal sealed partial class LocalizedResources {
         object obj = GetResourceManager().GetObject(StringTable.nmb(-1734134841), resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
     }
+#endif
 }
 
 public sealed class CustomReportWizard : DevExpress.XtraReports.Design.NewStandardReportWizard {
