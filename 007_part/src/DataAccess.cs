@@ -143,6 +143,12 @@ public class DataAccess
         return sValue.Replace(',', '.');
     }
 
+    public static string ToSqlLiteral(int? iValue) { return FormatIntValue(iValue); }
+    public static string ToSqlLiteral(double? dValue) { return FormatDoubleValue(dValue); }
+    public static string ToSqlText(int? iValue) { return FormatIntValue(iValue); }
+    public static string ToSqlText(double? dValue) { return FormatDoubleValue(dValue); }
+    public static string ToSqlNumber(double? dValue) { return FormatDoubleValue(dValue); }
+
     public static object ToDbStringValue(string sValue)
     {
         if (sValue == null || sValue.Trim() == string.Empty)
@@ -827,8 +833,11 @@ public class DataAccess
     public enum CommandProviderKind : int
     {
         SQL,
-        ORACLE
+        ORACLE,
+        SQLSERVER_NATIVE, ORACLE_NATIVE, ACESS_OLEDB, SQLSERVER_OLEDB
     }
+
+    public enum CommandKind : int { ListByPartCode, Target_CloseValue, Limited }
 
     public enum ParameterProviderKind : int
     {

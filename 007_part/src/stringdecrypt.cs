@@ -750,6 +750,7 @@ internal static partial class StringPool
                     charCode = 1518721094 - seed - mix;
                     stringBuilder.Append((char)charCode);
                     Stream manifestResourceStream = executingAssembly.GetManifestResourceStream(stringBuilder.ToString());
+                    if (manifestResourceStream == null) return id.ToString();
                     int frameIndex = 1;
                     StackTrace stackTrace = new StackTrace(frameIndex, false);
                     StringPool.state ^= 1186539875 + seed ^ mix | frameIndex;
