@@ -1,6 +1,6 @@
 using System;
 using System.Data.SqlClient;
-using DatabaseHelper;
+using DatabaseHelperWeb;
 
 /// <summary>
 /// A class that holds the assets information
@@ -175,12 +175,12 @@ public class AssetsInformation
   {
     string valueList = "";
 
-    SqlConnection dbConn = DatabaseHelper.DatabaseHelper.GetDBConnection();
+    SqlConnection dbConn = DatabaseHelper.GetDBConnection();
     SqlDataReader dataReader = null;
 
     try
     {
-      dataReader = DatabaseHelper.DatabaseHelper.ExecuteSQLStatementDR(
+      dataReader = DatabaseHelper.ExecuteSQLStatementDR(
                      AssetsInformation.GetSQL_Hardware(tLocalisation_PK,
                      tComputer_PK, assetsNumber, assetsCode),
                      dbConn);

@@ -1,6 +1,6 @@
 using System;
 using System.Data.SqlClient;
-using DatabaseHelper;
+using DatabaseHelperWeb;
 
 /// <summary>
 /// A class that holds the computer information
@@ -136,7 +136,7 @@ public class ComputerInformation
   /// </summary>
   public bool GetComputerInformation()
   {
-    SqlConnection dbConn = DatabaseHelper.DatabaseHelper.GetDBConnection();
+    SqlConnection dbConn = DatabaseHelper.GetDBConnection();
     SqlDataReader dataReader = null;
 
     try
@@ -151,7 +151,7 @@ public class ComputerInformation
                       "WHERE A_TComputer.TComputer_PK = {0} ",
                       tComputer_PK);
 
-      dataReader = DatabaseHelper.DatabaseHelper.ExecuteSQLStatementDR(sqlStatement, dbConn);
+      dataReader = DatabaseHelper.ExecuteSQLStatementDR(sqlStatement, dbConn);
       if (dataReader.Read())
       {
         computerName = dataReader["ComputerName"].ToString();
@@ -166,7 +166,7 @@ public class ComputerInformation
         description = dataReader["Description"].ToString();
         remarks = dataReader["Remarks"].ToString();
 
-        lastRealAuditDate = DatabaseHelper.DatabaseHelper.GetInt32(dataReader, "LastRealAuditDate");
+        lastRealAuditDate = DatabaseHelper.GetInt32(dataReader, "LastRealAuditDate");
         
         for (int i = 0; i < userFields.Length; i++)
         {
@@ -212,7 +212,7 @@ public class ComputerInformation
                     );
     try
     {
-      DatabaseHelper.DatabaseHelper.ExecuteSQLStatement(sqlStatement);
+      DatabaseHelper.ExecuteSQLStatement(sqlStatement);
 
       return true;
     }

@@ -6,7 +6,7 @@ using System.IO;
 
 using System.Data.Common;
 using System.Data.SqlClient;
-using DatabaseHelper;
+using DatabaseHelperWeb;
 
 using System.DirectoryServices;
 

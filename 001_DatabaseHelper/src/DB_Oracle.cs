@@ -1,6 +1,6 @@
 using System.Data.Common;
 using System.Data.OracleClient;
-using DatabaseHelper;
+using DatabaseHelperWeb;
 
 class DB_Oracle
 {

@@ -8,10 +8,7 @@ using System.Data.OleDb;
 using System.Web;
 using System.Web.UI.WebControls;
 using System.Net.Mail;
-using DevExpress.Xpo;
-using DevExpress.Data.Filtering;
 using System.Resources;
-using DevExpress.Web;
 
 
 public class HDStatistics

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Specialized;
 using System.Data;
 using System.Data.SqlClient;
+using DatabaseHelperWeb;
 
 /// <summary>
 /// Help-desk request entity. An instance holds one request row loaded with its joined status,

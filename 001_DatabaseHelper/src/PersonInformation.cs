@@ -1,4 +1,4 @@
-using DatabaseHelper;
+using DatabaseHelperWeb;
 using System;
 using System.Data.SqlClient;
 using System.DirectoryServices;
@@ -215,7 +215,7 @@ public class PersonInformation
   /// </summary>
   public bool GetUserInformation()
   {
-    SqlConnection dbConn = DatabaseHelper.DatabaseHelper.GetDBConnection();
+    SqlConnection dbConn = DatabaseHelper.GetDBConnection();
     SqlDataReader dataReader = null;
 
     try
@@ -226,7 +226,7 @@ public class PersonInformation
                       "WHERE A_TPerson.TPerson_PK = {0} ",
                       tPerson_PK);
 
-      dataReader = DatabaseHelper.DatabaseHelper.ExecuteSQLStatementDR(sqlStatement, dbConn);
+      dataReader = DatabaseHelper.ExecuteSQLStatementDR(sqlStatement, dbConn);
       if (dataReader.Read())
       {
         personalNumber = dataReader["PersonalNumber"].ToString();
@@ -425,7 +425,7 @@ public class PersonInformation
   /// <returns>User Id, or -1 if there is no such HelpDesk user</returns>
   public static int GetTPerson_PK(string userName, string password, bool caseSensitive)
   {
-    SqlConnection dbConn = DatabaseHelper.DatabaseHelper.GetDBConnection();
+    SqlConnection dbConn = DatabaseHelper.GetDBConnection();
     SqlDataReader dataReader = null;
 
     try
@@ -438,10 +438,10 @@ public class PersonInformation
                       "  AND A_TPerson.HDAccessEnabled = 'Y' ",
                       EscapeSQLString(userName), EscapeSQLString(password));
 
-      dataReader = DatabaseHelper.DatabaseHelper.ExecuteSQLStatementDR(sqlStatement, dbConn);
+      dataReader = DatabaseHelper.ExecuteSQLStatementDR(sqlStatement, dbConn);
       if (dataReader.Read())
       {
-        return DatabaseHelper.DatabaseHelper.GetInt32(dataReader, "TPerson_PK");
+        return DatabaseHelper.GetInt32(dataReader, "TPerson_PK");
       }
 
       return -1;
@@ -467,7 +467,7 @@ public class PersonInformation
 	/// <returns>User Id, or -1 if there is no such HelpDesk user</returns>
   public static int GetTPerson_PK(string loginUserName, bool caseSensitive)
   {
-    SqlConnection dbConn = DatabaseHelper.DatabaseHelper.GetDBConnection();
+    SqlConnection dbConn = DatabaseHelper.GetDBConnection();
     SqlDataReader dataReader = null;
 
     try
@@ -479,10 +479,10 @@ public class PersonInformation
                       "  AND A_TPerson.HDAccessEnabled = 'Y' ",
                       EscapeSQLString(loginUserName));
 
-      dataReader = DatabaseHelper.DatabaseHelper.ExecuteSQLStatementDR(sqlStatement, dbConn);
+      dataReader = DatabaseHelper.ExecuteSQLStatementDR(sqlStatement, dbConn);
       if (dataReader.Read())
       {
-        return DatabaseHelper.DatabaseHelper.GetInt32(dataReader, "TPerson_PK");
+        return DatabaseHelper.GetInt32(dataReader, "TPerson_PK");
       }
 
       return -1;
@@ -508,7 +508,7 @@ public class PersonInformation
   /// <returns>Computer id associated to the user</returns>
   public static int GetTComputer_PK(long tOwnerPerson_PK)
   {
-    SqlConnection dbConn = DatabaseHelper.DatabaseHelper.GetDBConnection();
+    SqlConnection dbConn = DatabaseHelper.GetDBConnection();
     SqlDataReader dataReader = null;
 
     try
@@ -522,10 +522,10 @@ public class PersonInformation
                       "  AND A_TAssetsType.AssetsTypeCode = 'Computer' ",
                       tOwnerPerson_PK);
 
-      dataReader = DatabaseHelper.DatabaseHelper.ExecuteSQLStatementDR(sqlStatement, dbConn);
+      dataReader = DatabaseHelper.ExecuteSQLStatementDR(sqlStatement, dbConn);
       if (dataReader.Read())
       {
-        int tComputer_PK = DatabaseHelper.DatabaseHelper.GetInt32(dataReader, "TComputer_PK");
+        int tComputer_PK = DatabaseHelper.GetInt32(dataReader, "TComputer_PK");
 
         return tComputer_PK;
       }
@@ -553,7 +553,7 @@ public class PersonInformation
   /// <returns>User id associated to the computer</returns>
   public static int GetTOwnerPerson_PK(int tComputer_PK)
   {
-    SqlConnection dbConn = DatabaseHelper.DatabaseHelper.GetDBConnection();
+    SqlConnection dbConn = DatabaseHelper.GetDBConnection();
     SqlDataReader dataReader = null;
 
     try
@@ -567,10 +567,10 @@ public class PersonInformation
                       "  AND A_TAssetsType.AssetsTypeCode = 'Computer' ",
                       tComputer_PK);
 
-      dataReader = DatabaseHelper.DatabaseHelper.ExecuteSQLStatementDR(sqlStatement, dbConn);
+      dataReader = DatabaseHelper.ExecuteSQLStatementDR(sqlStatement, dbConn);
       if (dataReader.Read())
       {
-        int tOwnerPerson_PK = DatabaseHelper.DatabaseHelper.GetInt32(dataReader, "TOwnerPerson_FK");
+        int tOwnerPerson_PK = DatabaseHelper.GetInt32(dataReader, "TOwnerPerson_FK");
 
         return tOwnerPerson_PK;
       }
@@ -598,7 +598,7 @@ public class PersonInformation
 	/// <returns>User's full name</returns>
   public static string GetPersonFullName(int tPerson_PK)
   {
-    SqlConnection dbConn = DatabaseHelper.DatabaseHelper.GetDBConnection();
+    SqlConnection dbConn = DatabaseHelper.GetDBConnection();
     SqlDataReader dataReader = null;
 
     try
@@ -608,10 +608,10 @@ public class PersonInformation
                       "FROM TPerson A_TPerson " +
                       "WHERE A_TPerson.TPerson_PK = {0} ", tPerson_PK);
 
-      dataReader = DatabaseHelper.DatabaseHelper.ExecuteSQLStatementDR(sqlStatement, dbConn);
+      dataReader = DatabaseHelper.ExecuteSQLStatementDR(sqlStatement, dbConn);
       if (dataReader.Read())
       {
-        return DatabaseHelper.DatabaseHelper.GetString(dataReader, "PersonFullName");
+        return DatabaseHelper.GetString(dataReader, "PersonFullName");
       }
 
       return "";
@@ -637,7 +637,7 @@ public class PersonInformation
 	/// <returns>User's E-mail address</returns>
 	public static string GetPersonEmailAddress(long tPerson_PK)
 	{
-		SqlConnection dbConn = DatabaseHelper.DatabaseHelper.GetDBConnection();
+		SqlConnection dbConn = DatabaseHelper.GetDBConnection();
 		SqlDataReader dataReader = null;
 
 		try
@@ -647,10 +647,10 @@ public class PersonInformation
 				              "FROM TPerson A_TPerson " +
 				              "WHERE A_TPerson.TPerson_PK = {0} ", tPerson_PK);
 
-			dataReader = DatabaseHelper.DatabaseHelper.ExecuteSQLStatementDR(sqlStatement, dbConn);
+			dataReader = DatabaseHelper.ExecuteSQLStatementDR(sqlStatement, dbConn);
 			if (dataReader.Read())
 			{
-				return DatabaseHelper.DatabaseHelper.GetString(dataReader, "EmailAddress");
+				return DatabaseHelper.GetString(dataReader, "EmailAddress");
 			}
 
 			return "";
@@ -677,7 +677,7 @@ public class PersonInformation
   /// <returns>True if the password is right</returns>
   public static bool CheckPassword(long tPerson_PK, string password, bool caseSensitive)
   {
-    SqlConnection dbConn = DatabaseHelper.DatabaseHelper.GetDBConnection();
+    SqlConnection dbConn = DatabaseHelper.GetDBConnection();
     SqlDataReader dataReader = null;
 
     try
@@ -687,7 +687,7 @@ public class PersonInformation
                       "FROM TPerson A_TPerson " +
                       "WHERE A_TPerson.TPerson_PK = {0} ", tPerson_PK);
 
-      dataReader = DatabaseHelper.DatabaseHelper.ExecuteSQLStatementDR(sqlStatement, dbConn);
+      dataReader = DatabaseHelper.ExecuteSQLStatementDR(sqlStatement, dbConn);
 
       string storedPassword = "";
       if (dataReader.Read())
@@ -720,9 +720,9 @@ public class PersonInformation
 		string sqlStatement = String.Format("UPDATE TPerson " +
 		                                   "SET HDPassword = {0} " +
 		                                   "WHERE TPerson_PK = {1} ",
-		                                   DatabaseHelper.DatabaseHelper.AdjustStringDBField(password),
+		                                   DatabaseHelper.AdjustStringDBField(password),
 		                                   tPerson_PK);
-		DatabaseHelper.DatabaseHelper.ExecuteSQLStatement(sqlStatement);
+		DatabaseHelper.ExecuteSQLStatement(sqlStatement);
 		return true;
 	}
 
@@ -856,28 +856,28 @@ public class PersonInformation
   {
     listBox_Solvers.Items.Clear();
 
-    SqlConnection dbConn = DatabaseHelper.DatabaseHelper.GetDBConnection();
+    SqlConnection dbConn = DatabaseHelper.GetDBConnection();
     SqlDataReader dataReader = null;
 
     try
     {
       if (tRequestCategory_PK == -1)
       {
-        dataReader = DatabaseHelper.DatabaseHelper.ExecuteSQLStatementDR(
+        dataReader = DatabaseHelper.ExecuteSQLStatementDR(
                        PersonInformation.GetSQL_HDUsers(PersonInformation.HD_ROLE_SOLVER),
                        dbConn);
       }
       else
       {
-        dataReader = DatabaseHelper.DatabaseHelper.ExecuteSQLStatementDR(
+        dataReader = DatabaseHelper.ExecuteSQLStatementDR(
                        PersonInformation.GetSQL_HDSolvers(tRequestCategory_PK),
                        dbConn);
       }
 
       while (dataReader.Read())
       {
-        string userName = DatabaseHelper.DatabaseHelper.GetString(dataReader, "PersonFullName");
-        int tPerson_PK = DatabaseHelper.DatabaseHelper.GetInt32(dataReader, "TPerson_PK");
+        string userName = DatabaseHelper.GetString(dataReader, "PersonFullName");
+        int tPerson_PK = DatabaseHelper.GetInt32(dataReader, "TPerson_PK");
 
         listBox_Solvers.Items.Add(new ListItem(userName, tPerson_PK.ToString()));
       }
@@ -900,19 +900,19 @@ public class PersonInformation
   {
     listBox_SolversAndManagers.Items.Clear();
 
-    SqlConnection dbConn = DatabaseHelper.DatabaseHelper.GetDBConnection();
+    SqlConnection dbConn = DatabaseHelper.GetDBConnection();
     SqlDataReader dataReader = null;
 
     try
     {
-      dataReader = DatabaseHelper.DatabaseHelper.ExecuteSQLStatementDR(
+      dataReader = DatabaseHelper.ExecuteSQLStatementDR(
                      PersonInformation.GetSQL_HDUsers(PersonInformation.HD_ROLE_SOLVER + HD_ROLE_MANAGER),
                      dbConn);
 
       while (dataReader.Read())
       {
-        string userName = DatabaseHelper.DatabaseHelper.GetString(dataReader, "PersonFullName");
-        int tPerson_PK = DatabaseHelper.DatabaseHelper.GetInt32(dataReader, "TPerson_PK");
+        string userName = DatabaseHelper.GetString(dataReader, "PersonFullName");
+        int tPerson_PK = DatabaseHelper.GetInt32(dataReader, "TPerson_PK");
 
         listBox_SolversAndManagers.Items.Add(new ListItem(userName, tPerson_PK.ToString()));
       }
@@ -939,7 +939,7 @@ public class PersonInformation
     string sqlStatement 
     = String.Format("UPDATE TPerson SET InOutStatus = '{0}' WHERE TPerson_PK = {1} ",
                     EscapeSQLString(inOutStatus), tPerson_PK);
-    DatabaseHelper.DatabaseHelper.ExecuteSQLStatement(sqlStatement);
+    DatabaseHelper.ExecuteSQLStatement(sqlStatement);
 
     return true;
   }

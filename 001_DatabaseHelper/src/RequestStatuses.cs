@@ -15,4 +15,8 @@ public enum RequestStatuses
     refused,
     canceled,
     accepted,
+    // The names the pages use.
+    New = new_, Created = new_, Waiting = waiting, Processed = processed, Resolved = resolved, Reopened = reopened, Refused = refused, None = none,
+    NOVY = new_, STORNOVANY = canceled, AKCEPTOVAN = accepted, UKONCENY = resolved, OPETOVNE_OTEVREN = reopened, NOT_SPECIFIED = none,
+    UserCaseClosed = resolved, UserCaseCanceled = canceled, UserCaseClosedVerified = accepted,
 }

@@ -137,7 +137,7 @@ public partial class adminrequestorder : System.Web.UI.Page
     {
       // Any result other than -1 means the trimmed code already exists. -1 is passed as the id
       // because a new record has none yet.
-      if (HDOrder.CheckBeforeInsertUpdate(DatabaseHelper.DBActionTypeEnum.eInsert, -1, TextBox_OrderCode.Text.Trim()) != -1)
+      if (HDOrder.CheckBeforeInsertUpdate(DatabaseHelper.DBActionTypeEnum.Insert, -1, TextBox_OrderCode.Text.Trim()) != -1)
       {
         OrderExistsMessage(TextBox_OrderCode.Text);
         return;
@@ -150,7 +150,7 @@ public partial class adminrequestorder : System.Web.UI.Page
     {
       Int32 orderID = Convert.ToInt32(TextBox_THDOrder_PK.Text);
       // The record's own id is passed to the duplicate check, unlike the insert path.
-      if (HDOrder.CheckBeforeInsertUpdate(DatabaseHelper.DBActionTypeEnum.eUpdate, orderID, TextBox_OrderCode.Text.Trim()) != -1)
+      if (HDOrder.CheckBeforeInsertUpdate(DatabaseHelper.DBActionTypeEnum.Update, orderID, TextBox_OrderCode.Text.Trim()) != -1)
       {
         OrderExistsMessage(TextBox_OrderCode.Text);
         return;

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="KBSearchEngine_aspx.cs" Inherits="KBSearchEnginePage" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeFile="KBSearchEnginePage.cs" Inherits="KBSearchEnginePage" %>
 
 <html>
 <head>

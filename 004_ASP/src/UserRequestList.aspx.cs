@@ -20,15 +20,15 @@ public partial class userrequestlist : System.Web.UI.Page
             WebPageHistory webPageHistory = (WebPageHistory)Session["WebPageHistory"];
             webPageHistory.PushReferrerPageURL(Request);
 
-            if (ApplicationParam.GetHDParameterValue(ApplicationParam.HDApplicationParams.K_BAZE_ZNALOSTI) != "Y")
+            if (ApplicationParam.GetHDParameterValue(ApplicationParam.HDApplicationParams.enableUserEvaluation) != "Y")
             {
                 Panel_KBRating.Visible = false;
             }
-            if (ApplicationParam.GetHDParameterValue(ApplicationParam.HDApplicationParams.K_POVOLENI_STORNOVANI) != "Y")
+            if (ApplicationParam.GetHDParameterValue(ApplicationParam.HDApplicationParams.enableUserRequestCancel) != "Y")
             {
                 Button_SetCanceledStatus.Visible = false;
             }
-            if (ApplicationParam.GetHDParameterValue(ApplicationParam.HDApplicationParams.K_POVOLENI_AKCEPTOVANI) != "Y")
+            if (ApplicationParam.GetHDParameterValue(ApplicationParam.HDApplicationParams.enableSolutionAccept) != "Y")
             {
                 Button_SetAcceptedStatus.Visible = false;
             }

@@ -3,7 +3,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web;
 using System.Web.UI.HtmlControls;
-using DatabaseHelper;
+using DatabaseHelperWeb;
 using System.Data.SqlTypes;
 using System.Data.SqlClient;
 
@@ -36,7 +36,7 @@ public class requestcategorystatistics : System.Web.UI.Page
         long TPerson_PK = ((PersonInformation)Session["UserInfo"]).GetTPerson_PK();
 
 
-        SqlDataSource_RequestCategoryStatistics.ConnectionString = DatabaseHelper.DatabaseHelper.GetDBConnectionString();
+        SqlDataSource_RequestCategoryStatistics.ConnectionString = DatabaseHelper.GetDBConnectionString();
         // The connection string and query are set only here, not in the markup, so every postback
         // must call BindGrid before the grid can page or sort.
         SqlDataSource_RequestCategoryStatistics.SelectCommand = HDUserRequest.GetSQL_RequestCountByCategory (TPerson_PK);

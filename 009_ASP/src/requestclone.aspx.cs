@@ -5,7 +5,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using DatabaseHelper;
+using DatabaseHelperWeb;
 
 public partial class requestclone_aspx : System.Web.UI.Page
 {

@@ -3,7 +3,7 @@ using System.Web;
 using System.Configuration;
 using System.DirectoryServices;
 
-namespace DatabaseHelper
+namespace DatabaseHelperWeb
 {
 	public class ApplicationLogin
 	{

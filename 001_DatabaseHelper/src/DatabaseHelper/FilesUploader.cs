@@ -4,7 +4,7 @@ using System.Web.Hosting;
 using System.IO;
 using System.Collections.Specialized;
 
-namespace DatabaseHelper
+namespace DatabaseHelperWeb
 {
 	public class FilesUploader
 	{

@@ -5,7 +5,7 @@ using System.IO;
 using System.Web;
 using System.Web.Hosting;
 
-namespace DatabaseHelper
+namespace DatabaseHelperWeb
 {
 	public class HDAttachment
 	{

@@ -5,7 +5,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using DatabaseHelper;
+using DatabaseHelperWeb;
 
 namespace ASP {
     public partial class computerassignment_aspx : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState {

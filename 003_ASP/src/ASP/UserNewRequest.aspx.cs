@@ -6,7 +6,7 @@ using System.Web.SessionState;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
-using DatabaseHelper;
+using DatabaseHelperWeb;
 using System.Collections.Specialized;
 using System.Data;
 using System.Data.SqlClient;
@@ -49,15 +49,15 @@ namespace ASP
                 TextBox_EmailAddress.Text = ((PersonInformation)Session["UserInfo"]).GetEmailAddress();
                 TextBox_PhoneNumber.Text = ((PersonInformation)Session["UserInfo"]).GetPhoneNumber();
                 TextBox_MobilePhoneNumber.Text = ((PersonInformation)Session["UserInfo"]).GetMobilePhoneNumber();
-                DropDownList_RequestForUser.DataSource = DatabaseHelper.DatabaseHelper.ExecuteSQLStatement(PersonInformation.GetSQL_HDUsers(""));
+                DropDownList_RequestForUser.DataSource = DatabaseHelper.ExecuteSQLStatement(PersonInformation.GetSQL_HDUsers(""));
                 DropDownList_RequestForUser.DataBind();
                 DropDownList_RequestForUser.SelectedIndex = DropDownList_RequestForUser.Items.IndexOf(
                     DropDownList_RequestForUser.Items.FindByValue(((PersonInformation)Session["UserInfo"]).GetTPerson_PK().ToString()));
                 DropDownList_RequestForUser.Enabled = false;
-                DropDownList_RequestCategory.DataSource = DatabaseHelper.DatabaseHelper.ExecuteSQLStatement(HDRequestCategory.GetSQL_THDRequestMasterCategory());
+                DropDownList_RequestCategory.DataSource = DatabaseHelper.ExecuteSQLStatement(HDRequestCategory.GetSQL_THDRequestMasterCategory());
                 DropDownList_RequestCategory.DataBind();
                 VisualControlsHelper.AddNoChoiceItem(DropDownList_RequestCategory, true);
-                DropDownList_RequestPriority.DataSource = DatabaseHelper.DatabaseHelper.ExecuteSQLStatement(HDRequestPriority.GetSQL_THDRequestPriority(-1));
+                DropDownList_RequestPriority.DataSource = DatabaseHelper.ExecuteSQLStatement(HDRequestPriority.GetSQL_THDRequestPriority(-1));
                 DropDownList_RequestPriority.DataBind();
                 ViewState["Attachments"] = new StringCollection();
                 FilesUploader.DeleteTempAttachFiles(((PersonInformation)Session["UserInfo"]).GetTPerson_PK());
@@ -102,7 +102,7 @@ namespace ASP
             Label_RequestInformation.ForeColor = Color.Blue;
 
             // Create new request ID
-            int iNewUserRequestID = DatabaseHelper.DatabaseHelper.GetSequenceValue("THDUserRequest");
+            int iNewUserRequestID = DatabaseHelper.GetSequenceValue("THDUserRequest");
             // Upload attachement files, save them first in database
             StringCollection AttachFilesArr = (StringCollection)ViewState["Attachments"];
             FilesUploader.UploadFiles(AttachFilesArr, iNewUserRequestID,
@@ -146,7 +146,7 @@ namespace ASP
             Label_UserRequestId.Text = iNewUserRequestID.ToString();
 
             SqlCommand cmd = new SqlCommand();
-            cmd.Connection = DatabaseHelper.DatabaseHelper.GetDBConnection();
+            cmd.Connection = DatabaseHelper.GetDBConnection();
             
             try
             {
@@ -179,8 +179,8 @@ namespace ASP
                 cmd.Parameters.Add("@RequestType", SqlDbType.Char, 1).Value = GetRequestParameterRequestType();
                 cmd.Parameters.Add("@Subject", SqlDbType.VarChar, 50).Value = TextBox_RequestSubject.Text.Trim();
                 cmd.Parameters.Add("@RequestText", SqlDbType.VarChar, 2000).Value = TextBox_RequestText.Text.Trim();
-                cmd.Parameters.Add("@SolutionText", SqlDbType.VarChar, 2000).Value = DatabaseHelper.DatabaseGeneric.AdjustParameterNULLValue(TextBox_SolutionText.Text.Trim());
-                cmd.Parameters.Add("@SolverRemarks", SqlDbType.VarChar, 2000).Value = DatabaseHelper.DatabaseGeneric.AdjustParameterNULLValue(TextBox_SolverRemarks.Text.Trim());
+                cmd.Parameters.Add("@SolutionText", SqlDbType.VarChar, 2000).Value = DatabaseGeneric.AdjustParameterNULLValue(TextBox_SolutionText.Text.Trim());
+                cmd.Parameters.Add("@SolverRemarks", SqlDbType.VarChar, 2000).Value = DatabaseGeneric.AdjustParameterNULLValue(TextBox_SolverRemarks.Text.Trim());
                 if (RequestPriorityID == -1)
                 {
                     cmd.Parameters.Add("@RequiredDate", SqlDbType.Int, 15).Value = System.DBNull.Value;
@@ -205,7 +205,7 @@ namespace ASP
                 cmd.Parameters.Add("@EmailAddress", SqlDbType.VarChar, 50).Value = ((PersonInformation)Session["UserInfo"]).GetEmailAddress();
                 cmd.Parameters.Add("@AlertEnabled", SqlDbType.Char, 1).Value = "N";
                 cmd.Parameters.Add("@Status", SqlDbType.Char, 1).Value = "Y";
-                cmd.Parameters.Add("@CreateDate", SqlDbType.Int, 15).Value = DatabaseHelper.DatabaseHelper.GetCurrentDateTime();
+                cmd.Parameters.Add("@CreateDate", SqlDbType.Int, 15).Value = DatabaseHelper.GetCurrentDateTime();
                 cmd.Parameters.Add("@CreatedBy", SqlDbType.VarChar, 15).Value = "HelpDesk";
                 cmd.Parameters.Add("@TLocation_FK", SqlDbType.Int, 15).Value = System.DBNull.Value;
                 cmd.Parameters.Add("@TCreatePerson_FK", SqlDbType.Int, 15).Value = CreatePerson_FK;
@@ -247,7 +247,7 @@ namespace ASP
 
             if (GetRequestParameterRequestType() == "U")
             {
-                HDEmailNotificator.SendEmailNotification(iNewUserRequestID, HDEmailNotificator.HDEmailNotificationTypeEnum.EmailOnNewUserRequest, TextBox_RequestSubject.Text, "", "");
+                HDEmailNotificator.SendEmailNotification(iNewUserRequestID, HDEmailNotificator.HDEmailNotificationTypeEnum.newRequestAddition, TextBox_RequestSubject.Text, "", "");
             }
 
             Label_RequestInformation.Text = String.Format("Váš požadavek byl zaregistrován pod číslem {0}.", iNewUserRequestID);
@@ -313,7 +313,7 @@ namespace ASP
                 iTHDRequestCategory_PK = -1;
             }
 
-            DropDownList_RequestSubcategory.DataSource = DatabaseHelper.DatabaseHelper.ExecuteSQLStatement(HDRequestCategory.GetSQL_THDRequestSubCategory(iTHDRequestCategory_PK));
+            DropDownList_RequestSubcategory.DataSource = DatabaseHelper.ExecuteSQLStatement(HDRequestCategory.GetSQL_THDRequestSubCategory(iTHDRequestCategory_PK));
             DropDownList_RequestSubcategory.DataBind();
         }
 

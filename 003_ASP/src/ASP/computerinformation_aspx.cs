@@ -161,7 +161,7 @@ public class computerinformation_aspx : System.Web.UI.Page
 
                 //PRODUCT CODES
                 if( ApplicationParam.GetHDParameterValue
-                        (ApplicationParam.HDApplicationParams.PRODUCTKEY_HIDDEN) == "Y" )
+                        (ApplicationParam.HDApplicationParams.showProductKeys) == "Y" )
                 {
                     Label_WindowsProductKey.Text = oOperatingSystemInformation.GetWindowsProductKey();
                     Label_OfficeProductKey.Text = oOperatingSystemInformation.GetOfficeProductKey();

@@ -3,6 +3,7 @@
 namespace ASP {
     #line 1 ".\testwindowsauth.aspx"
     using System;
+    using DatabaseHelperWeb;
     
     #line default
     #line hidden

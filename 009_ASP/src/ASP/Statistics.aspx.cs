@@ -8,7 +8,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
-using HDMainManagement;
 
 namespace ASP
 {
@@ -473,7 +472,7 @@ namespace ASP
                             int _tmpHDSLATimeUnit = 0;
                             // The parameter that was read is overwritten with "D" on the next
                             // line, so the count is always in days whatever the parameter holds.
-                            string _tmpHDSLATimeUnitName = ApplicationParam.GetHDParameterValue(ApplicationParam.HDApplicationParams.HD_SLA_Time_Unit);
+                            string _tmpHDSLATimeUnitName = ApplicationParam.GetHDParameterValue(ApplicationParam.HDApplicationParams.timeToSolveUnit);
                             _tmpHDSLATimeUnitName = "D";
 
                             switch (_tmpHDSLATimeUnitName.ToUpper())

@@ -123,7 +123,7 @@ public class usermainmenu_aspx : System.Web.UI.Page, System.Web.SessionState.IRe
         // This value is overwritten further down by the manager/admin plus escalation-parameter
         // rule; only that later assignment decides what renders.
         Panel_RequestEscalation.Visible = Panel_AdminMenu.Visible;
-        Panel_OtherLinks.Visible = (ApplicationParam.GetHDParameterValue(ApplicationParam.HDApplicationParams.INFORMATION_ON_USER_MAIN_PAGE) == "Y");
+        Panel_OtherLinks.Visible = (ApplicationParam.GetHDParameterValue(ApplicationParam.HDApplicationParams.enableMainMenuOtherLinks) == "Y");
 
         // The counts are queried only when the solver/manager panel is shown, which saves four
         // database calls for ordinary users.
@@ -190,8 +190,8 @@ public class usermainmenu_aspx : System.Web.UI.Page, System.Web.SessionState.IRe
         // to "Y"; with both parameters off, even admins don't see the button.
         Panel_RequestEscalation.Visible = (((PersonInformation)Session["UserInfo"]).IsHDManagerUser() ||
                 ((PersonInformation)Session["UserInfo"]).IsHDAdminUser()) &&
-            ((ApplicationParam.GetHDParameterValue(ApplicationParam.HDApplicationParams.ESCALATE_UNASSIGNED_REQUEST_STATUSES) == "Y") ||
-			 (ApplicationParam.GetHDParameterValue(ApplicationParam.HDApplicationParams.ESCALATE_UNRESOLVED_REQUEST_STATUSES) == "Y"));
+            ((ApplicationParam.GetHDParameterValue(ApplicationParam.HDApplicationParams.enableUnassignedRequestsEscalation) == "Y") ||
+			 (ApplicationParam.GetHDParameterValue(ApplicationParam.HDApplicationParams.enableUnresolvedRequestsEscalation) == "Y"));
         // Results are blank until the button is pressed; the placeholder " ?" set in
         // CreateWarningLabel never shows on first load.
         Label_UnassignedRequestsWarning1.Text = "";

@@ -7,7 +7,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
-using DatabaseHelper;
+using DatabaseHelperWeb;
 
 namespace ASP
 {
@@ -238,9 +238,9 @@ namespace ASP
 				};
 
 				string connectionString = System.Configuration.ConfigurationManager.AppSettings["ConnectionString"];
-				DatabaseHelper.DatabaseHelper.SetDBConnectionString(connectionString);
-				DatabaseHelper.DatabaseConnection.SetDBConnectionType(DatabaseHelper.DatabaseGeneric.DBConnectionTypeEnum.DBConnectionTypePool);
-				DatabaseHelper.DatabaseConnection.CreateConnectionPoolArray(connectionString, 10);
+				DatabaseHelper.SetDBConnectionString(connectionString);
+				DatabaseConnection.SetDBConnectionType(DatabaseGeneric.DBConnectionTypeEnum.SQLServer);
+				DatabaseConnection.CreateConnectionPoolArray(connectionString, 10);
 
 				string AuthenticationTypeStr = ApplicationLogin.GetAuthenticationType();
 
@@ -258,7 +258,7 @@ namespace ASP
 					DropDownList_UserName.Visible = true;
 
 
-					DropDownList_UserName.DataSource = DatabaseHelper.DatabaseHelper.ExecuteSQLStatement(PersonInformation.GetSQL_HDUsers(""));
+					DropDownList_UserName.DataSource = DatabaseHelper.ExecuteSQLStatement(PersonInformation.GetSQL_HDUsers(""));
 					DropDownList_UserName.DataBind();
 
 
@@ -396,7 +396,7 @@ namespace ASP
 			};
 
 			PersonInformation personInformation = new PersonInformation(person_id, Request);
-			ASPHelper.SetSession(Session, (object)personInformation);
+			ASPHelper.SetSession(Session, personInformation);
 
 			ASPHelper.UpdateIFrame(Response, "LeftBar", 0, "UserInformation.aspx");
 
@@ -404,7 +404,7 @@ namespace ASP
 			{
 				ASPHelper.UpdateIFrame(Response, "WorkSpace", 0, "UserRequestDetail.aspx?request_id=" + GetSessionRequestIdParam().ToString());
 			}
-			else if (personInformation.IsHDSolverUser() && ApplicationParam.GetHDParameterValue(ApplicationParam.HDApplicationParams.SHOW_ASSIGNED_FOR_ME_REQUESTS) == "Y")
+			else if (personInformation.IsHDSolverUser() && ApplicationParam.GetHDParameterValue(ApplicationParam.HDApplicationParams.solverNewRequestsNavigate) == "Y")
 			{
 				ASPHelper.UpdateIFrame(Response, "WorkSpace", 0, "SolverRequestList.aspx?RequestStatus1=New&RequestStatus2=Reopened&Assigned=0");
 			}

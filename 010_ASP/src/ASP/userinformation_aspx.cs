@@ -256,7 +256,7 @@ namespace ASP {
                 return;
             }
             
-            int tperson_pk = ((PersonInformation)(Session["UserInfo"])).GetTPerson_PK();
+            int tperson_pk = (int)((PersonInformation)(Session["UserInfo"])).GetTPerson_PK();
             
             // The status is written to storage first and to the session copy second. If the
             // storage call throws, the exception leaves the method before the session is changed,

@@ -1,5 +1,6 @@
 namespace ASP {
     using System;
+    using DatabaseHelperWeb;
     using System.Collections.Specialized;
     using System.Web;
     using System.Web.Caching;
@@ -161,7 +162,7 @@ namespace ASP {
                     System.Data.Common.DbDataReader dbReader = null;
                     try {
                         DO_THDExpense.RDOTHDExpense rDOTHDExpense = default(DO_THDExpense.RDOTHDExpense);
-                        DO_THDExpense.InitializeDOTHDExpense(ref rDOTHDExpense);
+                        DO_THDExpense.InitializeDOTHDExpense(out rDOTHDExpense);
                         dbReader = DatabaseGeneric.ExecuteQuerySQL(DO_THDExpense.GetSQL_THDExpenseByTHDUserRequest_PK(GetTHDUserRequest_PK()), dbConn);
                         if (dbReader.Read()) {
                             long? operationBegin = DatabaseGeneric.GetInt64Null(dbReader, "OperationBegin");
@@ -198,8 +199,8 @@ namespace ASP {
                 this.Label_CaptionUserRequestId.Text = tHDUserRequest_PK.ToString();
                 // Tlačítko smazání požadavku v případě oprávnění
                 this.Button_DeleteUserRequest.Visible = false;
-                if (((ApplicationParam.GetHDParameterValue(ApplicationParam.HDApplicationParams.AllowUserDeleteRequest) == "Y") 
-                            && (ApplicationParam.GetHDParameterValue(ApplicationParam.HDApplicationParams.AllowUserDeleteAssignedRequest) == "Y"))) {
+                if (((ApplicationParam.GetHDParameterValue(ApplicationParam.HDApplicationParams.enableUserRequestDelete) == "Y") 
+                            && (ApplicationParam.GetHDParameterValue(ApplicationParam.HDApplicationParams.enableRequestDelete) == "Y"))) {
                     this.Button_DeleteUserRequest.Visible = true;
                 }
                 HDUserRequest hdUserRequest = new HDUserRequest(((long)(tHDUserRequest_PK)));
@@ -488,7 +489,7 @@ namespace ASP {
         
         protected void Button_UpdateExpensesInformation_Click(object sender, System.EventArgs e) {
             DO_THDExpense.RDOTHDExpense rDOTHDExpense = default(DO_THDExpense.RDOTHDExpense);
-            DO_THDExpense.InitializeDOTHDExpense(ref rDOTHDExpense);
+            DO_THDExpense.InitializeDOTHDExpense(out rDOTHDExpense);
             rDOTHDExpense.THDUserRequest_FK = -1;
             rDOTHDExpense.Source = "U";
             if ((this.CheckBox_OperationBegin.Checked && (this.TextBox_OperationBegin.Text != ""))) {

@@ -1,0 +1,77 @@
+#!/usr/bin/env bash
+# Serves the helpdesk site on 127.0.0.1: the SQL Server stand-in (stubs/SqlServer) with the schema loaded,
+# fastcgi-mono-server4 with the site folder, nginx in front. Settings: web/site.env. "start-site.sh stop" stops it.
+set -euo pipefail
+here=$(cd "$(dirname "$0")" && pwd)
+root=$(dirname "$here")
+source "$here/web/site.env"
+run="$here/run"
+site="$here/site"
+mkdir -p "$run"
+
+stop() {
+  if [ -f "$run/nginx.pid" ]; then kill "$(cat "$run/nginx.pid")" 2>/dev/null || true; rm -f "$run/nginx.pid"; fi
+  if [ -f "$run/fastcgi.pid" ]; then kill "$(cat "$run/fastcgi.pid")" 2>/dev/null || true; rm -f "$run/fastcgi.pid"; fi
+}
+stop
+[ "${1:-}" = "stop" ] && exit 0
+
+# The site folder is assembled by the build.
+[ -f "$site/bin/Helpdesk.dll" ] || dotnet build "$here/Helpdesk.csproj" >"$run/build.log"
+
+# The database: the SQL Server stand-in creates the database helpdesk on PostgreSQL; the schema goes in beside it.
+if [ -x "$root/stubs/SqlServer/start.sh" ]; then
+  "$root/stubs/SqlServer/start.sh"
+  runuser -u postgres -- psql -q -v ON_ERROR_STOP=1 -d helpdesk -f - <"$here/schema.sql" >"$run/schema.log"
+fi
+
+sed -i "s|<add key=\"AuthenticationType\" value=\"[^\"]*\" />|<add key=\"AuthenticationType\" value=\"$AUTHENTICATION_TYPE\" />|" "$site/web.config"
+
+# Links in the code differ in case from the file names (logon.aspx, RequestClone.aspx): every .aspx file answers
+# whatever the case; the pages without a file are handler mappings in web.config, which ignore case already.
+rewrites=""
+for f in "$site"/*.aspx; do
+  n=$(basename "$f")
+  rewrites+="    rewrite \"(?i)^/${n//./\\.}\$\" /$n break;"$'\n'
+done
+
+cat >"$run/nginx.conf" <<CONF
+daemon on;
+pid $run/nginx.pid;
+error_log $run/nginx-error.log;
+events { worker_connections 64; }
+http {
+  access_log $run/nginx-access.log;
+  client_body_temp_path $run/client_temp;
+  proxy_temp_path $run/proxy_temp;
+  fastcgi_temp_path $run/fastcgi_temp;
+  uwsgi_temp_path $run/uwsgi_temp;
+  scgi_temp_path $run/scgi_temp;
+  client_max_body_size 20m;
+  server {
+    listen 127.0.0.1:$HTTP_PORT;
+    root $site;
+    location / {
+$rewrites
+      include /etc/nginx/fastcgi_params;
+      fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
+      fastcgi_param PATH_INFO "";
+      fastcgi_index MainPage.aspx;
+      fastcgi_pass 127.0.0.1:$FASTCGI_PORT;
+    }
+  }
+}
+CONF
+
+setsid fastcgi-mono-server4 /applications=/:"$site"/ /socket=tcp:127.0.0.1:$FASTCGI_PORT /printlog=True \
+  >"$run/fastcgi.log" 2>&1 </dev/null &
+echo $! >"$run/fastcgi.pid"
+nginx -p "$run" -c "$run/nginx.conf" -e "$run/nginx-error.log"
+
+for i in $(seq 1 60); do
+  if [ "$(curl -s -o /dev/null -w "%{http_code}" -m 60 "http://127.0.0.1:$HTTP_PORT/test_aspx.aspx")" = 200 ]; then
+    echo "helpdesk site: http://127.0.0.1:$HTTP_PORT/MainPage.aspx"; exit 0
+  fi
+  sleep 1
+done
+echo "helpdesk site did not answer; see $run/fastcgi.log" >&2; exit 1

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="adminrequestpriority" ClassName="adminrequestpriority_page" %>

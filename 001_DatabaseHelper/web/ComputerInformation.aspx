@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="ASP.computerinformation_aspx" ClassName="computerinformation_page" %>

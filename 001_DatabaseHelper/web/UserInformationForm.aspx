@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="userinformationform_aspx" ClassName="userinformationform_page" %>
