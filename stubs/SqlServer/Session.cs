@@ -95,7 +95,7 @@ class Session
         catch (Exception e)
         {
             pg = null;
-            t.Error(4060, 14, Message(e));
+            t.Error(18456, 14, Message(e));
             t.Done(0xFD, TokenWriter.Failed, 0, 0);
             return;
         }
