@@ -166,4 +166,16 @@ public sealed partial class AccessChecker
     private string domain;
     private bool admin;
     public AccessMode Mode;
+
+    /// <summary>
+    /// How Validate checks an account: Windows compares the signed-in name, Database the stored
+    /// user and password; Application (Normal) loads no record.
+    /// </summary>
+    public enum AccessMode
+    {
+        Application,
+        Windows,
+        Database,
+        Normal = Application
+    }
 }

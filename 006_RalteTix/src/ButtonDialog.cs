@@ -834,4 +834,88 @@ public partial class ButtonDialog : DevExpress.XtraEditors.XtraForm
 
     }
 
+    /// <summary>
+    /// The kind of a button slot. GetButtonText gives the caption of Caption2 to Caption13; the
+    /// readable kinds that callers pass share those values. None hides the slot and Custom keeps
+    /// the text set through SetFirstButtonText and the related methods.
+    /// </summary>
+    public enum ButtonKind
+    {
+        None = 0,
+        Custom = 1,
+        Caption2 = 2,
+        Caption3 = 3,
+        Caption4 = 4,
+        Caption5 = 5,
+        Caption6 = 6,
+        Caption7 = 7,
+        Caption8 = 8,
+        Caption9 = 9,
+        Caption10 = 10,
+        Caption11 = 11,
+        Caption12 = 12,
+        Caption13 = 13,
+        Ok = Caption2,
+        Cancel = Caption3,
+        Close = Caption4,
+        Save = Caption5,
+        Delete = Caption6,
+        Help = Caption7,
+        Print = Caption8,
+        Edit = Caption9,
+        Finish = Caption10,
+        Login = Caption11,
+        ChangePassword = Caption12
+    }
+
+    /// <summary>
+    /// Where LayoutButtons places the visible buttons.
+    /// </summary>
+    public enum ButtonAlignment
+    {
+        Left,
+        Middle,
+        Right
+    }
+
+    protected bool aet()
+    {
+        return IsLoading();
+    }
+
+    protected void aet(Form _Form)
+    {
+        RestoreWindowState(_Form);
+    }
+
+    public void aet(string _MessageWindowText)
+    {
+        Configure(_MessageWindowText);
+    }
+
+    public void aet(string _MessageWindowText, ButtonKind _Option1, ButtonKind _Option2, ButtonKind _Option3)
+    {
+        Configure(_MessageWindowText, _Option1, _Option2, _Option3);
+    }
+
+    public void ConfigureButtons(string _MessageWindowText, ButtonKind _Option1, ButtonKind _Option2, ButtonKind _Option3)
+    {
+        Configure(_MessageWindowText, _Option1, _Option2, _Option3);
+    }
+
+    public void aet(string _Name, ButtonAlignment _Position, ButtonKind _Option1, ButtonKind _Option2, ButtonKind _Option3)
+    {
+        Configure(_Name, _Position, _Option1, _Option2, _Option3);
+    }
+
+    public static void aet(Form _Form, string _IniFile, string _SysName, bool _Is)
+    {
+        RestoreWindowState(_Form, _IniFile, _SysName, _Is);
+    }
+
+    public static void aet(Form _Form, string _IniFile)
+    {
+        SaveWindowState(_Form, _IniFile);
+    }
+
 }

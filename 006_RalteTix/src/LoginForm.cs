@@ -343,4 +343,14 @@ public sealed partial class LoginForm : ButtonDialog
         this.changePasswordPage.PerformLayout();
         base.ResumeLayout(false);
     }
+
+    /// <summary>
+    /// The tab the dialog shows. Standard is the sign-in that the start path asks for.
+    /// </summary>
+    public enum LoginMode
+    {
+        Login,
+        ChangePassword,
+        Standard = Login
+    }
 }

@@ -27,11 +27,11 @@ public sealed partial class SettingsForm2 : ButtonDialog
 	{
 		if (this.startView == SettingsForm2.DialogMode.Wizard)
 		{
-			this.SetupButtons(this.Name, ButtonDialog.ButtonKind.Ok, ButtonDialog.ButtonKind.Cancel, ButtonDialog.ButtonKind.Finish);
+			this.Configure(this.Name, ButtonDialog.ButtonKind.Ok, ButtonDialog.ButtonKind.Cancel, ButtonDialog.ButtonKind.Finish);
 		}
 		else
 		{
-			this.SetupButtons(this.Name, ButtonDialog.ButtonKind.Ok, ButtonDialog.ButtonKind.Cancel, ButtonDialog.ButtonKind.Help);
+			this.Configure(this.Name, ButtonDialog.ButtonKind.Ok, ButtonDialog.ButtonKind.Cancel, ButtonDialog.ButtonKind.Help);
 		}
 		this.sizeApplyButton.Visible = false;
 		this.itemApplyButton.Visible = false;

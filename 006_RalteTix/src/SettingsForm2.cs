@@ -473,4 +473,29 @@ public sealed partial class SettingsForm2 : ButtonDialog
         }
         base.Dispose(disposing);
     }
+
+    /// <summary>
+    /// The section the dialog opens on. License opens the general page, which holds the licence
+    /// name, key and expiry; Database opens the export page, which shows the active connection
+    /// and rebuilds the pool on OK. Modes without a case keep the first root node selected.
+    /// </summary>
+    public enum DialogMode
+    {
+        Default,
+        Normal,
+        General,
+        Export,
+        Wizard,
+        Maintenance,
+        GridOptions,
+        AdminSystemService,
+        AdminSystemManager,
+        PrivateIp,
+        ServiceTidy,
+        ServiceBackup,
+        ServiceSharedMemory,
+        SendMail,
+        License = General,
+        Database = Export
+    }
 }
