@@ -15,6 +15,7 @@ public sealed class FileLogger
         Debug,
         Trace,
         Information,
+        Warning,
         Error,
         Fatal
     }
@@ -160,7 +161,8 @@ public sealed class FileLogger
     public void WriteEntry(FileLogger.LogLevel entryLevel, string message)
     {
         // Entries below the configured level are dropped, and None is never written. Order runs
-        // Debug < Trace < Information < Error < Fatal, so level Error keeps only Error and Fatal.
+        // Debug < Trace < Information < Warning < Error < Fatal, so level Error keeps only Error and
+        // Fatal, and level Warning keeps Warning, Error and Fatal.
         if (entryLevel == FileLogger.LogLevel.None || entryLevel < level)
             return;
 
@@ -184,6 +186,9 @@ public sealed class FileLogger
                     break;
                 case FileLogger.LogLevel.Information:
                     label = "INFO";
+                    break;
+                case FileLogger.LogLevel.Warning:
+                    label = "WARNING";
                     break;
                 case FileLogger.LogLevel.Error:
                     label = "DEBUG";
@@ -239,6 +244,13 @@ public sealed class FileLogger
     {
         this.WriteEntry(FileLogger.LogLevel.Information, message);
     }
+    public void tjm(string message) { Info(message); }
+    public void wdklogInformation(string message) { Info(message); }
+    public void Warn(string message)
+    {
+        this.WriteEntry(FileLogger.LogLevel.Warning, message);
+    }
+    public void wdklogWarning(string message) { Warn(message); }
     public void Error(string message)
     {
         this.WriteEntry(FileLogger.LogLevel.Error, message);
