@@ -204,7 +204,7 @@ class Session
                         t.Done(done, more | (affected >= 0 ? TokenWriter.Counted : 0), Sql.Command(statements[i]), Math.Max(affected, 0));
                 }
             }
-            catch (Exception e) when (e is NpgsqlException || e is InvalidOperationException || e is NotSupportedException || e is InvalidCastException)
+            catch (Exception e)
             {
                 Fail(t, done, Message(e), final ? 0 : TokenWriter.More);
                 return false;

@@ -2,7 +2,8 @@
 # Stand-in for Microsoft SQL Server: starts PostgreSQL if it is down, creates the login role and the databases
 # (listed in stubs/SqlServer/databases, plus any given as arguments), builds the stand-in if needed and starts it
 # in the background on 127.0.0.1, port $SQLSERVER_PORT (1433 by default), then waits until it accepts connections.
-# Running it again is harmless. Log: $SQLSERVER_LOG (default /tmp/sqlserver-stand-in.log).
+# Running it again is harmless. Log: $SQLSERVER_LOG (default /tmp/sqlserver-stand-in.log); the process id is
+# written to /tmp/sqlserver-stand-in-PORT.pid (stop it with: kill "$(cat /tmp/sqlserver-stand-in-1433.pid)").
 set -euo pipefail
 cd "$(dirname "$0")"
 port="${SQLSERVER_PORT:-1433}"
@@ -31,6 +32,7 @@ if [ ! -f "$exe" ] || [ -n "$(find . -name '*.cs' -newer "$exe" -o -name '*.cspr
     dotnet build SqlServer.csproj -c Release -nologo -v q > "$log.build" || { cat "$log.build"; exit 1; }
 fi
 nohup mono "$exe" "$port" > "$log" 2>&1 &
+echo $! > "/tmp/sqlserver-stand-in-$port.pid"
 for _ in $(seq 100); do listening "$port" && exit 0; sleep 0.2; done
 echo "the SQL Server stand-in did not start; see $log" >&2
 cat "$log" >&2
