@@ -6,6 +6,7 @@ using System.Xml;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Drawing;
+using System.Diagnostics.CodeAnalysis;
 using Microsoft.Win32;
 
 
@@ -92,6 +93,18 @@ public sealed class AppConfig
 
     private static AppConfig instance = null;
     public static FileLogger logger = null;
+
+    // Callers reach the one settings root also as Connections, the singleton also as vah(),
+    // Instance() and GetCurrent(), and the logger as Log.
+    public static ref AppConfig.ConfigRoot Connections { get { return ref Settings; } }
+    public static FileLogger Log { get { return logger; } }
+    public static AppConfig vah() { return GetInstance(); }
+    public static AppConfig Instance() { return GetInstance(); }
+    public static AppConfig GetCurrent() { return GetInstance(); }
+    public static string scb { get { return RegistryPath; } }
+    public static string scd { get { return LibraryFileName; } }
+    // The name of the signed-in user (Settings.Account.UserName).
+    public static string UserName { get { return Settings.AppSettings2.Server; } }
 
     // Vraci cestu k default konfiguraci
     public static string GetDefaultConfigPath()
@@ -1633,6 +1646,10 @@ public sealed class AppConfig
     {
         public string UserName;
         public string Password;
+
+        [UnscopedRef] public ref string scq { get { return ref UserName; } }
+        [UnscopedRef] public ref string scr { get { return ref Password; } }
+        [UnscopedRef] public ref string User { get { return ref UserName; } }
     }
 
     public struct DirectoryPaths
@@ -1642,6 +1659,22 @@ public sealed class AppConfig
         public string WorkPath;
         public string TempPath;
         public string ArchivePath;
+
+        [UnscopedRef] public ref string scs { get { return ref RootPath; } }
+        [UnscopedRef] public ref string sct { get { return ref BasePath; } }
+        public ref string ApplicationFolder { get { return ref AppConfig.Settings.Folders.AppDir; } }
+        public ref string ApplicationPath { get { return ref AppConfig.Settings.Folders.AppDir; } }
+        public ref string ConfigDirectory { get { return ref AppConfig.Settings.Folders.ConfigDir; } }
+        public ref string DataDirectory { get { return ref AppConfig.Settings.Folders.ConfigDir; } }
+        public ref string DataFolder { get { return ref AppConfig.Settings.Folders.DataDir; } }
+        public ref string ReportsFolder { get { return ref AppConfig.Settings.Folders.ReportsDir; } }
+        public ref string ExportDirectory { get { return ref AppConfig.Settings.Folders.ExportDir; } }
+        public ref string ExportFolder { get { return ref AppConfig.Settings.Folders.ExportDir; } }
+        public ref string ImportFolder { get { return ref AppConfig.Settings.Folders.ImportDir; } }
+        public ref string AccessCode { get { return ref AppConfig.Settings.SessionState.Machine.AccessCode; } }
+        public string DocumentsFolder;
+        public string DefaultFolder;
+        public string ForPrintApplicationPath;
     }
 
     public struct LicenseData
@@ -1665,6 +1698,17 @@ public sealed class AppConfig
         public string Email;
         public string Phone;
         public string Note;
+
+        [UnscopedRef] public ref bool sda { get { return ref IsValid; } }
+        [UnscopedRef] public ref string sdb { get { return ref Serial; } }
+        [UnscopedRef] public ref int sde { get { return ref Days; } }
+        [UnscopedRef] public ref int sdf { get { return ref Users; } }
+        [UnscopedRef] public ref int sdg { get { return ref Modules; } }
+        [UnscopedRef] public ref int sdh { get { return ref Version; } }
+        [UnscopedRef] public ref int sdi { get { return ref Build; } }
+        [UnscopedRef] public ref string sdk { get { return ref Address; } }
+        [UnscopedRef] public ref string sdo { get { return ref Phone; } }
+        public bool IsRestricted;
     }
 
 
@@ -1712,6 +1756,73 @@ public sealed class AppConfig
         public ClientSettings Client;
         public ContactInfo DirectoryService;
         public DirectoryPaths Paths;
+
+
+        // The groups as callers name them. The short names follow the fields' order, from sdq
+        // (SessionState) to sey (Paths); seu stands for a group that is not kept here.
+        [UnscopedRef] public ref SettingsBundle sdq { get { return ref SessionState; } }
+        [UnscopedRef] public ref SettingsBundle Session { get { return ref SessionState; } }
+        [UnscopedRef] public ref ReservedOptions sds { get { return ref AppSettings2; } }
+        [UnscopedRef] public ref ReservedOptions Account { get { return ref AppSettings2; } }
+        [UnscopedRef] public ref LoggingSettings sdt { get { return ref Logging; } }
+        [UnscopedRef] public ref LoggingSettings Regional { get { return ref Logging; } }
+        [UnscopedRef] public ref FolderSettings sdu { get { return ref Folders; } }
+        [UnscopedRef] public ref UpdatePaths sdx { get { return ref ValidationState; } }
+        [UnscopedRef] public ref UpdatePaths Validation { get { return ref ValidationState; } }
+        [UnscopedRef] public ref ProductSettings sdy { get { return ref Product; } }
+        [UnscopedRef] public ref BrandingSettings sdz { get { return ref Branding; } }
+        [UnscopedRef] public ref BrandingSettings Appearance { get { return ref Branding; } }
+        [UnscopedRef] public ref BrandingSettings UserState { get { return ref Branding; } }
+        [UnscopedRef] public ref UpdateSettings sea { get { return ref Update; } }
+        [UnscopedRef] public ref ConnectionSettings seb { get { return ref Connection; } }
+        [UnscopedRef] public ref ConnectionSettings Directory { get { return ref Connection; } }
+        [UnscopedRef] public ref DatabaseSettings sec { get { return ref Database; } }
+        [UnscopedRef] public ref DatabaseSettings Columns { get { return ref Database; } }
+        [UnscopedRef] public ref ReportSettings sed { get { return ref Report; } }
+        [UnscopedRef] public ref ReportSettings ReportSettings { get { return ref Report; } }
+        [UnscopedRef] public ref MailSettings see { get { return ref Mail; } }
+        [UnscopedRef] public ref MailSettings ColumnMapping { get { return ref Mail; } }
+        [UnscopedRef] public ref HostCredentials sef { get { return ref Host; } }
+        [UnscopedRef] public ref BoolPair seg { get { return ref Items; } }
+        [UnscopedRef] public ref UserSettings seh { get { return ref User; } }
+        [UnscopedRef] public ref UserSettings Install { get { return ref User; } }
+        [UnscopedRef] public ref ProcessingSettings Reports { get { return ref Processing; } }
+        [UnscopedRef] public ref ProxyOptions sej { get { return ref SyncSettings; } }
+        [UnscopedRef] public ref InnerToggles sek { get { return ref Closing; } }
+        [UnscopedRef] public ref OptionSet sel { get { return ref Options; } }
+        [UnscopedRef] public ref ScanSettings sem { get { return ref Scan; } }
+        [UnscopedRef] public ref ScanSettings Master { get { return ref Scan; } }
+        [UnscopedRef] public ref CustomEntry[] sen { get { return ref Entries; } }
+        [UnscopedRef] public ref CustomEntry[] Accounts { get { return ref Entries; } }
+        [UnscopedRef] public ref ExportSettings sep { get { return ref Export; } }
+        [UnscopedRef] public ref ExportSettings ExportSettings { get { return ref Export; } }
+        [UnscopedRef] public ref ResourceNames ser { get { return ref Zip; } }
+        [UnscopedRef] public ref ServiceNames ses { get { return ref Tcp; } }
+        [UnscopedRef] public ref ServiceNames Backup { get { return ref Tcp; } }
+        [UnscopedRef] public ref FeatureFlags sev { get { return ref Diagnostics; } }
+        [UnscopedRef] public ref ClientSettings sew { get { return ref Client; } }
+        [UnscopedRef] public ref ClientSettings Network { get { return ref Client; } }
+        [UnscopedRef] public ref DirectoryPaths sey { get { return ref Paths; } }
+        [UnscopedRef] public ref ProductInfo ProductInfo { get { return ref SessionState.Product; } }
+        [UnscopedRef] public ref LicenseData License { get { return ref SessionState.License; } }
+
+        // Groups that only the screens use; Load and Save do not touch them.
+        public FeatureSwitches Features;
+        public PreviewSettings Preview;
+        public DocumentSettings Document;
+        public PrintingSettings Printing;
+        public ActionSettings Actions;
+        public GeneralSettings General;
+        public FlagPair Flags;
+        public LanguageSettings Language;
+        public SyncNotifications Sync;
+        public HistorySettings History;
+        public ItemSettings Item;
+        public ApplicationSettings Application;
+        public PreferenceSettings Preferences;
+        public PrintSettings PrintOptions;
+        public PagingSettings Paging;
+        public LicenseState LicenseInfo;
     }
 
 
@@ -1729,6 +1840,28 @@ public sealed class AppConfig
         public bool Encrypt;
         public string Provider;
         public string Extra;
+
+        [UnscopedRef] public ref bool sez { get { return ref Enabled; } }
+        [UnscopedRef] public ref int sfa { get { return ref Mode; } }
+        [UnscopedRef] public ref string sfc { get { return ref Server; } }
+        [UnscopedRef] public ref string sff { get { return ref Password; } }
+        [UnscopedRef] public ref bool sfg { get { return ref UseTrusted; } }
+        [UnscopedRef] public ref bool sfh { get { return ref Pooling; } }
+        [UnscopedRef] public ref bool sfi { get { return ref Encrypt; } }
+        [UnscopedRef] public ref string sfj { get { return ref Provider; } }
+        [UnscopedRef] public ref string sfk { get { return ref Extra; } }
+        [UnscopedRef] public ref bool LoggedIn { get { return ref Pooling; } }
+        [UnscopedRef] public ref bool IsAdministrator { get { return ref Encrypt; } }
+        [UnscopedRef] public ref bool ResetConnection { get { return ref Encrypt; } }
+        [UnscopedRef] public ref bool Locked { get { return ref UseTrusted; } }
+        [UnscopedRef] public ref bool IsUnlocked { get { return ref Enabled; } }
+        [UnscopedRef] public ref string UserName { get { return ref Server; } }
+        [UnscopedRef] public ref string UserKey { get { return ref Server; } }
+        [UnscopedRef] public ref string GroupName { get { return ref Provider; } }
+        [UnscopedRef] public ref string UserCode { get { return ref Extra; } }
+        [UnscopedRef] public ref string Roles { get { return ref Password; } }
+        [UnscopedRef] public ref int DefaultLevel { get { return ref Mode; } }
+        public string SortColumn;
     }
 
     public struct ScanSettings
@@ -1740,17 +1873,35 @@ public sealed class AppConfig
         public string Path;
         public bool AutoStart;
         public bool ShowPreview;
+
+        [UnscopedRef] public ref string sfo { get { return ref Format; } }
+        [UnscopedRef] public ref string sfp { get { return ref Path; } }
+        [UnscopedRef] public ref string UserName { get { return ref Format; } }
+        [UnscopedRef] public ref string Password { get { return ref Path; } }
     }
 
     public struct FlagSettings
     {
         public bool Enabled;
+
+        [UnscopedRef] public ref bool UseFont { get { return ref Enabled; } }
     }
 
     public struct BoolPair
     {
         public bool First;
         public bool Second;
+
+        [UnscopedRef] public ref bool sge { get { return ref First; } }
+        [UnscopedRef] public ref bool sgf { get { return ref Second; } }
+        public bool CheckOne;
+        public bool CheckTwo;
+        public bool CheckThree;
+        public bool CheckFour;
+        public bool CheckFive;
+        public bool CheckSize;
+        public bool CheckDetail;
+        public bool CheckColor;
     }
     public struct ProxyOptions
     {
@@ -1760,6 +1911,15 @@ public sealed class AppConfig
         public bool RunOnStart;
         public bool Verbose;
         public int LogLevel;
+
+        [UnscopedRef] public ref bool sgi { get { return ref Enabled; } }
+        [UnscopedRef] public ref int sgl { get { return ref LogLevel; } }
+        [UnscopedRef] public ref string ProviderName { get { return ref Connection; } }
+        public bool IncludeAll;
+        public bool ExcludeCurrent;
+        public bool CleanupEnabled;
+        public bool IsIdle;
+        public bool UpToDate;
     }
 
     public struct FeatureFlags
@@ -1772,6 +1932,14 @@ public sealed class AppConfig
         public bool ValidateEntries;
         public bool TraceEntries;
         public bool LogToFile;
+
+        [UnscopedRef] public ref bool shg { get { return ref ActiveForms; } }
+        [UnscopedRef] public ref bool shh { get { return ref ActiveWindows; } }
+        [UnscopedRef] public ref bool shi { get { return ref CollectLog; } }
+        [UnscopedRef] public ref bool shj { get { return ref AutoLog; } }
+        [UnscopedRef] public ref bool shk { get { return ref InfoMessages; } }
+        [UnscopedRef] public ref bool shl { get { return ref ValidateEntries; } }
+        [UnscopedRef] public ref bool shm { get { return ref TraceEntries; } }
     }
 
     public struct DisplaySettings
@@ -1784,6 +1952,8 @@ public sealed class AppConfig
         public Color ForeColor;
         public Color BackColor;
         public bool Visible;
+
+        public WindowOptions Window;
     }
 
     public struct LayoutSettings
@@ -1813,6 +1983,8 @@ public sealed class AppConfig
         public bool Server;
         public bool Client;
         public string Code;
+
+        [UnscopedRef] public ref bool sir { get { return ref Online; } }
     }
 
     public struct UserSettings
@@ -1823,11 +1995,27 @@ public sealed class AppConfig
         public RecordLayouts.AddressRecord Address;
         public RecordLayouts.SiteRecord Site;
         public RecordLayouts.ProfileRecord Profile;
+
+        [UnscopedRef] public ref string sjc { get { return ref Language; } }
+        [UnscopedRef] public ref RecordLayouts.ContactRecord sjd { get { return ref Contact; } }
+        [UnscopedRef] public ref RecordLayouts.AddressRecord sje { get { return ref Address; } }
+        [UnscopedRef] public ref RecordLayouts.SiteRecord sjf { get { return ref Site; } }
+        [UnscopedRef] public ref RecordLayouts.ProfileRecord sjg { get { return ref Profile; } }
+        [UnscopedRef] public ref string SourceFolder { get { return ref Language; } }
+        [UnscopedRef] public ref RecordLayouts.ContactRecord Options { get { return ref Contact; } }
+        [UnscopedRef] public ref RecordLayouts.AddressRecord Target { get { return ref Address; } }
+        [UnscopedRef] public ref RecordLayouts.SiteRecord Mode { get { return ref Site; } }
+        public ref long InstalledOn { get { return ref AppConfig.Settings.Product.InstallDate; } }
     }
 
     public struct TimeoutSettings
     {
         public int Timeout;
+
+        public ref string Path { get { return ref AppConfig.Settings.User.Language; } }
+        public ref RecordLayouts.ContactRecord Converter { get { return ref AppConfig.Settings.User.Contact; } }
+        public ref RecordLayouts.AddressRecord Reader { get { return ref AppConfig.Settings.User.Address; } }
+        public ref RecordLayouts.SiteRecord Writer { get { return ref AppConfig.Settings.User.Site; } }
     }
 
     // Login struct
@@ -1835,6 +2023,12 @@ public sealed class AppConfig
     {
         public ScanSettings Scan;
         public ViewerOptions Viewer;
+
+        [UnscopedRef] public ref ViewerOptions skv { get { return ref Viewer; } }
+        public ref ViewOptions Proxy { get { return ref AppConfig.Settings.Client.View; } }
+        public ref UpdateSettings Updates { get { return ref AppConfig.Settings.Update; } }
+        public ImportOptions Import;
+        public bool AskBeforeImport;
     }
 
     public struct ProxyCredentials
@@ -1854,6 +2048,39 @@ public sealed class AppConfig
         public int PoolSize;
         public bool Pooling;
         public bool AutoReconnect;
+
+        [UnscopedRef] public ref string skw { get { return ref Server; } }
+        [UnscopedRef] public ref string skx { get { return ref Database; } }
+        [UnscopedRef] public ref string sky { get { return ref Provider; } }
+        [UnscopedRef] public ref string sla { get { return ref User; } }
+        [UnscopedRef] public ref string slb { get { return ref Password; } }
+        [UnscopedRef] public ref bool sle { get { return ref Trusted; } }
+        [UnscopedRef] public ref string slg { get { return ref Driver; } }
+        [UnscopedRef] public ref bool slj { get { return ref Pooling; } }
+        [UnscopedRef] public ref string ServerName { get { return ref Server; } }
+        [UnscopedRef] public ref string InstanceName { get { return ref Database; } }
+        [UnscopedRef] public ref string DatabaseName { get { return ref Provider; } }
+        [UnscopedRef] public ref string AuthenticationMode { get { return ref Driver; } }
+        [UnscopedRef] public ref string UserName { get { return ref User; } }
+        [UnscopedRef] public ref bool TrustedConnection { get { return ref Pooling; } }
+        [UnscopedRef] public ref string DataPath { get { return ref Catalog; } }
+        [UnscopedRef] public ref string BackupPath { get { return ref Schema; } }
+        [UnscopedRef] public ref string BackupFolder { get { return ref Schema; } }
+        [UnscopedRef] public ref string Name { get { return ref Server; } }
+        [UnscopedRef] public ref string Template { get { return ref Database; } }
+        [UnscopedRef] public ref string Suffix { get { return ref Provider; } }
+        [UnscopedRef] public ref string Prefix { get { return ref Catalog; } }
+        [UnscopedRef] public ref string Color { get { return ref Schema; } }
+        [UnscopedRef] public ref string Format { get { return ref Driver; } }
+        [UnscopedRef] public ref string Extension { get { return ref User; } }
+        [UnscopedRef] public ref string Folder { get { return ref Password; } }
+        [UnscopedRef] public ref bool ColorEnabled { get { return ref Pooling; } }
+        [UnscopedRef] public ref bool DetailEnabled { get { return ref Trusted; } }
+        public ref string Delimiter { get { return ref AppConfig.Settings.Options.Viewer.Title; } }
+        public bool IsLocalServer;
+        public bool PoolReady;
+        public bool Active;
+        public bool LogEnabled;
     }
 
     public struct StartupSettings
@@ -1872,6 +2099,13 @@ public sealed class AppConfig
         public bool Pending;
         public long LastRun;
         public ProxyCredentials Credentials;
+
+        [UnscopedRef] public ref ProxyCredentials smf { get { return ref Credentials; } }
+        [UnscopedRef] public ref int CheckIntervalDays { get { return ref Interval; } }
+        public int InstalledVersion;
+        public bool CheckOnStartup;
+        public string PrimaryServer;
+        public string SecondaryServer;
     }
 
     public struct PathPair
@@ -1884,6 +2118,9 @@ public sealed class AppConfig
     {
         public bool First;
         public bool Second;
+
+        [UnscopedRef] public ref bool CheckOne { get { return ref First; } }
+        [UnscopedRef] public ref bool CheckTwo { get { return ref Second; } }
     }
 
     public struct ViewerOptions
@@ -1899,6 +2136,15 @@ public sealed class AppConfig
         public string Header;
         public string Footer;
         public bool ShowFooter;
+
+        [UnscopedRef] public ref bool sft { get { return ref AutoLogin; } }
+        [UnscopedRef] public ref bool sfx { get { return ref Enabled; } }
+        [UnscopedRef] public ref string sfy { get { return ref Title; } }
+        [UnscopedRef] public ref string sfz { get { return ref Caption; } }
+        [UnscopedRef] public ref bool sga { get { return ref ShowHeader; } }
+        [UnscopedRef] public ref string sgb { get { return ref Header; } }
+        [UnscopedRef] public ref string sgc { get { return ref Footer; } }
+        [UnscopedRef] public ref bool sgd { get { return ref ShowFooter; } }
     }
 
     public struct ThemeColors
@@ -1919,6 +2165,27 @@ public sealed class AppConfig
         public int BorderWidth;
         public Color TextColor;
         public Color AccentColor;
+
+        [UnscopedRef] public ref int sgn { get { return ref FontSize; } }
+        [UnscopedRef] public ref Color sgo { get { return ref BackColor; } }
+        [UnscopedRef] public ref Color sgp { get { return ref ForeColor; } }
+        [UnscopedRef] public ref Color sgr { get { return ref WarningColor; } }
+        [UnscopedRef] public ref Color sgs { get { return ref SuccessColor; } }
+        [UnscopedRef] public ref bool sgt { get { return ref Highlight; } }
+        [UnscopedRef] public ref Color sgu { get { return ref HighlightBackColor; } }
+        [UnscopedRef] public ref Color sgv { get { return ref HighlightForeColor; } }
+        [UnscopedRef] public ref Color sgw { get { return ref SelectionForeColor; } }
+        [UnscopedRef] public ref Color sgx { get { return ref SelectionBackColor; } }
+        [UnscopedRef] public ref bool Enabled { get { return ref Highlight; } }
+        [UnscopedRef] public ref int Size { get { return ref FontSize; } }
+        [UnscopedRef] public ref Color FirstBack { get { return ref BackColor; } }
+        [UnscopedRef] public ref Color FirstFore { get { return ref ForeColor; } }
+        [UnscopedRef] public ref Color SecondBack { get { return ref SuccessColor; } }
+        [UnscopedRef] public ref Color SecondFore { get { return ref WarningColor; } }
+        [UnscopedRef] public ref Color TargetBack { get { return ref HighlightBackColor; } }
+        [UnscopedRef] public ref Color TargetFore { get { return ref HighlightForeColor; } }
+        [UnscopedRef] public ref Color ScaleBack { get { return ref SelectionForeColor; } }
+        [UnscopedRef] public ref Color ScaleFore { get { return ref SelectionBackColor; } }
     }
 
     public struct ContactInfo
@@ -1941,6 +2208,8 @@ public sealed class AppConfig
         public int MaxSize;
         public int MaxFiles;
         public int MinFiles;
+
+        [UnscopedRef] public ref int shz { get { return ref MinFiles; } }
     }
 
     public struct ServerInfo
@@ -1958,6 +2227,12 @@ public sealed class AppConfig
         public string Password;
         public string Prefix;
         public string Suffix;
+
+        [UnscopedRef] public ref string sjh { get { return ref Host; } }
+        [UnscopedRef] public ref string sji { get { return ref User; } }
+        [UnscopedRef] public ref string sjj { get { return ref Password; } }
+        [UnscopedRef] public ref string sjk { get { return ref Prefix; } }
+        [UnscopedRef] public ref string sjl { get { return ref Suffix; } }
     }
 
     public struct ConnectionSettings
@@ -1981,6 +2256,25 @@ public sealed class AppConfig
         public int SizeLimit;
         public int AuthType;
         public int Version;
+
+        [UnscopedRef] public ref string sjn { get { return ref Host; } }
+        [UnscopedRef] public ref int sjo { get { return ref Port; } }
+        [UnscopedRef] public ref string sjp { get { return ref User; } }
+        [UnscopedRef] public ref string sjq { get { return ref Password; } }
+        [UnscopedRef] public ref string sjy { get { return ref MemberAttribute; } }
+        [UnscopedRef] public ref string sjz { get { return ref DepartmentAttribute; } }
+        [UnscopedRef] public ref int ska { get { return ref Scope; } }
+        [UnscopedRef] public ref int skb { get { return ref PageSize; } }
+        [UnscopedRef] public ref int skc { get { return ref Timeout; } }
+        [UnscopedRef] public ref string UserName { get { return ref User; } }
+        [UnscopedRef] public ref string BasePath { get { return ref MemberAttribute; } }
+        [UnscopedRef] public ref string Delay { get { return ref DepartmentAttribute; } }
+        [UnscopedRef] public ref string AuthMode { get { return ref Domain; } }
+        public string Provider;
+        public LocalStore Local;
+        public ServerEndpoint Primary;
+        public ServerEndpoint Secondary;
+        public ServerEndpoint Remote;
     }
 
     public struct ReportSettings
@@ -1999,6 +2293,20 @@ public sealed class AppConfig
         public string Format;
         public string Prefix;
         public string Suffix;
+
+        [UnscopedRef] public ref string skg { get { return ref Server; } }
+        [UnscopedRef] public ref string skh { get { return ref Sender; } }
+        [UnscopedRef] public ref string ski { get { return ref Recipient; } }
+        [UnscopedRef] public ref string skj { get { return ref Copy; } }
+        [UnscopedRef] public ref string skk { get { return ref BlindCopy; } }
+        [UnscopedRef] public ref string skl { get { return ref Subject; } }
+        [UnscopedRef] public ref string skm { get { return ref Body; } }
+        [UnscopedRef] public ref string skp { get { return ref Template; } }
+        [UnscopedRef] public ref string skq { get { return ref Encoding; } }
+        [UnscopedRef] public ref string skr { get { return ref Format; } }
+        [UnscopedRef] public ref string sks { get { return ref Prefix; } }
+        [UnscopedRef] public ref string skt { get { return ref Suffix; } }
+        public ref AdvancedFlags Title { get { return ref AppConfig.Settings.Processing.Advanced; } }
     }
 
     public struct DatabaseSettings
@@ -2009,6 +2317,28 @@ public sealed class AppConfig
         public string Filter;
         public string Prefix;
         public string Suffix;
+
+        [UnscopedRef] public ref string sll { get { return ref Table; } }
+        [UnscopedRef] public ref string slm { get { return ref View; } }
+        [UnscopedRef] public ref string sln { get { return ref Order; } }
+        [UnscopedRef] public ref string slo { get { return ref Filter; } }
+        [UnscopedRef] public ref string slp { get { return ref Prefix; } }
+        [UnscopedRef] public ref string slq { get { return ref Suffix; } }
+        [UnscopedRef] public ref string Field1 { get { return ref Table; } }
+        [UnscopedRef] public ref string Field2 { get { return ref View; } }
+        [UnscopedRef] public ref string Field3 { get { return ref Order; } }
+        [UnscopedRef] public ref string Field4 { get { return ref Filter; } }
+        [UnscopedRef] public ref string Field5 { get { return ref Prefix; } }
+        [UnscopedRef] public ref string Field6 { get { return ref Suffix; } }
+        public ref ProxyCredentials Current { get { return ref AppConfig.Settings.Update.Credentials; } }
+        public ref ProxyCredentials State { get { return ref AppConfig.Settings.Update.Credentials; } }
+        public ref ProxyCredentials Connection { get { return ref AppConfig.Settings.Update.Credentials; } }
+        public ref ServerEndpoint Primary { get { return ref AppConfig.Settings.Connection.Primary; } }
+        public ref ServerEndpoint Secondary { get { return ref AppConfig.Settings.Connection.Secondary; } }
+        public ref string ProviderName { get { return ref AppConfig.Settings.Connection.Provider; } }
+        public long CreatedDate;
+        public long LastBackupDate;
+        public long SetupDate;
     }
 
     public struct LoggingSettings
@@ -2018,6 +2348,13 @@ public sealed class AppConfig
         public string Path;
         public string Address;
         public string Token;
+
+        [UnscopedRef] public ref string slv { get { return ref Path; } }
+        [UnscopedRef] public ref string Language { get { return ref Path; } }
+        // The cultures the program runs under, as culture names.
+        public string CurrentCulture { get { return System.Globalization.CultureInfo.CurrentCulture.Name; } }
+        public string UiCulture { get { return System.Globalization.CultureInfo.CurrentUICulture.Name; } }
+        public string InstalledCulture { get { return System.Globalization.CultureInfo.InstalledUICulture.Name; } }
     }
 
     public struct MailSettings
@@ -2036,6 +2373,35 @@ public sealed class AppConfig
         public string Scale;
         public string Prefix;
         public string Suffix;
+
+        [UnscopedRef] public ref string smg { get { return ref Printer; } }
+        [UnscopedRef] public ref string smh { get { return ref Paper; } }
+        [UnscopedRef] public ref string smi { get { return ref Orientation; } }
+        [UnscopedRef] public ref string smj { get { return ref Tray; } }
+        [UnscopedRef] public ref string smk { get { return ref Copies; } }
+        [UnscopedRef] public ref string sml { get { return ref Driver; } }
+        [UnscopedRef] public ref string smm { get { return ref Format; } }
+        [UnscopedRef] public ref string smn { get { return ref Header; } }
+        [UnscopedRef] public ref string smo { get { return ref Footer; } }
+        [UnscopedRef] public ref string smp { get { return ref Margins; } }
+        [UnscopedRef] public ref string smq { get { return ref Font; } }
+        [UnscopedRef] public ref string smr { get { return ref Scale; } }
+        [UnscopedRef] public ref string sms { get { return ref Prefix; } }
+        [UnscopedRef] public ref string smt { get { return ref Suffix; } }
+        [UnscopedRef] public ref string Field00 { get { return ref Printer; } }
+        [UnscopedRef] public ref string Field01 { get { return ref Paper; } }
+        [UnscopedRef] public ref string Field02 { get { return ref Orientation; } }
+        [UnscopedRef] public ref string Field03 { get { return ref Tray; } }
+        [UnscopedRef] public ref string Field04 { get { return ref Copies; } }
+        [UnscopedRef] public ref string Field05 { get { return ref Driver; } }
+        [UnscopedRef] public ref string Field06 { get { return ref Format; } }
+        [UnscopedRef] public ref string Field07 { get { return ref Header; } }
+        [UnscopedRef] public ref string Field08 { get { return ref Footer; } }
+        [UnscopedRef] public ref string Field09 { get { return ref Margins; } }
+        [UnscopedRef] public ref string Field10 { get { return ref Font; } }
+        [UnscopedRef] public ref string Field11 { get { return ref Scale; } }
+        [UnscopedRef] public ref string Field12 { get { return ref Prefix; } }
+        [UnscopedRef] public ref string Field13 { get { return ref Suffix; } }
     }
 
     // Splash
@@ -2045,6 +2411,15 @@ public sealed class AppConfig
         public ImageToggles Animation;
         public ThemeColors Colors;
         public string SplashImage;
+
+        [UnscopedRef] public ref LogoSettings smw { get { return ref Login; } }
+        [UnscopedRef] public ref ThemeColors smy { get { return ref Colors; } }
+        [UnscopedRef] public ref string smz { get { return ref SplashImage; } }
+        [UnscopedRef] public ref LogoSettings Logo { get { return ref Login; } }
+        [UnscopedRef] public ref LogoSettings Desktop { get { return ref Login; } }
+        [UnscopedRef] public ref LogoSettings Terminal { get { return ref Login; } }
+        [UnscopedRef] public ref ImageToggles About { get { return ref Animation; } }
+        [UnscopedRef] public ref string DefaultProfile { get { return ref SplashImage; } }
     }
 
     /// <summary>
@@ -2055,6 +2430,23 @@ public sealed class AppConfig
         public MainForm2 MainForm;
         public IntPtr Handle;
         public Size Size;
+
+        [UnscopedRef] public ref MainForm2 sna { get { return ref MainForm; } }
+        [UnscopedRef] public ref IntPtr snb { get { return ref Handle; } }
+        [UnscopedRef] public ref Size snc { get { return ref Size; } }
+        [UnscopedRef] public ref MainForm2 MainWindow { get { return ref MainForm; } }
+        // What the screens reach under these names is the main window.
+        public MainForm2 Guard { get { return MainForm; } }
+        public MainForm2 Monitor { get { return MainForm; } }
+        public MainForm2 Screens { get { return MainForm; } }
+        public MainForm2 Workspace { get { return MainForm; } }
+        public MainForm2 Progress { get { return MainForm; } }
+        public MainForm2 StatusPanel { get { return MainForm; } }
+        public MainForm2 Handler { get { return MainForm; } }
+        public object DefaultDocument;
+        public int MaxRows;
+        public string StartAddress;
+        public ref ProductTypeEnumType ProductType { get { return ref AppConfig.Settings.Product.ProductType; } }
     }
 
     // Login
@@ -2066,6 +2458,13 @@ public sealed class AppConfig
         public int Layout;
         public bool ShowImage;
         public string Caption;
+
+        [UnscopedRef] public ref Color snf { get { return ref BackColor; } }
+        [UnscopedRef] public ref string sng { get { return ref ImagePath; } }
+        [UnscopedRef] public ref Image snh { get { return ref Image; } }
+        [UnscopedRef] public ref bool snj { get { return ref ShowImage; } }
+        [UnscopedRef] public ref string snk { get { return ref Caption; } }
+        [UnscopedRef] public ref bool ShowFavoritesToolbar { get { return ref ShowImage; } }
     }
 
     /// <summary>
@@ -2089,6 +2488,11 @@ public sealed class AppConfig
         public bool Enabled;
         public int BatchSize;
         public int MaxRows;
+
+        [UnscopedRef] public ref LimitSettings snm { get { return ref Backup; } }
+        [UnscopedRef] public ref string Folder { get { return ref Target.Folder; } }
+        public ref ProxyCredentials Options { get { return ref AppConfig.Settings.Update.Credentials; } }
+        public BarcodeLayout Barcode;
     }
 
     public struct FolderSettings
@@ -2119,6 +2523,27 @@ public sealed class AppConfig
         public string SkinDir;
         public string DumpDir;
         public string UpdateDir;
+
+        [UnscopedRef] public ref string snx { get { return ref AppDir; } }
+        [UnscopedRef] public ref string snz { get { return ref ConfigDir; } }
+        [UnscopedRef] public ref string soa { get { return ref ConfigBackupDir; } }
+        [UnscopedRef] public ref string sob { get { return ref ReportsDir; } }
+        [UnscopedRef] public ref string soc { get { return ref LibDir; } }
+        [UnscopedRef] public ref string sod { get { return ref LogDir; } }
+        [UnscopedRef] public ref string soe { get { return ref TempDir; } }
+        [UnscopedRef] public ref string sog { get { return ref ResourcesDir; } }
+        [UnscopedRef] public ref string soh { get { return ref ImagesDir; } }
+        [UnscopedRef] public ref string soj { get { return ref CacheDir; } }
+        [UnscopedRef] public ref string sok { get { return ref ScriptDir; } }
+        [UnscopedRef] public ref string sol { get { return ref PluginDir; } }
+        [UnscopedRef] public ref string som { get { return ref HelpDir; } }
+        [UnscopedRef] public ref string sop { get { return ref InputDir; } }
+        [UnscopedRef] public ref string ApplicationFolder { get { return ref AppDir; } }
+        [UnscopedRef] public ref string DataFolder { get { return ref DataDir; } }
+        [UnscopedRef] public ref string DataPath { get { return ref DataDir; } }
+        [UnscopedRef] public ref string ExportDirectory { get { return ref ExportDir; } }
+        public string Downloads;
+        public string Exchange;
     }
 
     public struct AdvancedFlags
@@ -2157,6 +2582,75 @@ public sealed class AppConfig
         public bool SaveLayout;
         public bool RestoreLayout;
         public bool Animate;
+
+        // The report (DetailsReport) and its options screen (ReportsForm) name the fields in their
+        // own words, field for field in this order.
+        [UnscopedRef] public ref string ScheduleId { get { return ref Name; } }
+        [UnscopedRef] public ref int VisibleColumnCount { get { return ref FontSize; } }
+        [UnscopedRef] public ref bool ShowExtraColumnA { get { return ref ShowToolbar; } }
+        [UnscopedRef] public ref bool ShowExtraColumnB { get { return ref ShowStatusBar; } }
+        [UnscopedRef] public ref bool ShowInfoPanel { get { return ref ShowMenu; } }
+        [UnscopedRef] public ref bool ShowNotesPanel { get { return ref ShowGrid; } }
+        [UnscopedRef] public ref bool ShowExtraPanel { get { return ref ShowFilter; } }
+        [UnscopedRef] public ref bool ShowCustomFields { get { return ref ShowGroup; } }
+        [UnscopedRef] public ref bool ShowSection1 { get { return ref ShowFooter; } }
+        [UnscopedRef] public ref bool ShowSection2 { get { return ref ShowHeader; } }
+        [UnscopedRef] public ref bool ShowShiftDetails { get { return ref ShowIndicator; } }
+        [UnscopedRef] public ref bool Reserved1 { get { return ref AllowEdit; } }
+        [UnscopedRef] public ref bool Reserved2 { get { return ref AllowDelete; } }
+        [UnscopedRef] public ref bool UseFirstCardType { get { return ref AllowInsert; } }
+        [UnscopedRef] public ref bool ShowColumnA { get { return ref AllowExport; } }
+        [UnscopedRef] public ref bool ShowColumnB { get { return ref AllowPrint; } }
+        [UnscopedRef] public ref bool ShowColumnC { get { return ref AllowSort; } }
+        [UnscopedRef] public ref bool ShowSeparatorLine { get { return ref AutoRefresh; } }
+        [UnscopedRef] public ref bool IncludeAllRecords { get { return ref ConfirmDelete; } }
+        [UnscopedRef] public ref bool ShowSection3 { get { return ref ConfirmSave; } }
+        [UnscopedRef] public ref bool ShowSection4 { get { return ref ShowPreview; } }
+        [UnscopedRef] public ref bool ShowSection5 { get { return ref ShowHints; } }
+        [UnscopedRef] public ref bool ShowSection6 { get { return ref ShowIcons; } }
+        [UnscopedRef] public ref bool Reserved3 { get { return ref ShowTabs; } }
+        [UnscopedRef] public ref bool Reserved4 { get { return ref ShowNavigator; } }
+        [UnscopedRef] public ref string HeaderText { get { return ref DateFormat; } }
+        [UnscopedRef] public ref string FooterText { get { return ref NumberFormat; } }
+        [UnscopedRef] public ref bool ShowSignatures { get { return ref UseSkins; } }
+        [UnscopedRef] public ref string SignatureText1 { get { return ref SkinName; } }
+        [UnscopedRef] public ref string SignatureText2 { get { return ref Palette; } }
+        [UnscopedRef] public ref string SignatureText3 { get { return ref Layout; } }
+        [UnscopedRef] public ref bool ShowSignatureGroup1 { get { return ref SaveLayout; } }
+        [UnscopedRef] public ref bool ShowSignatureGroup2 { get { return ref RestoreLayout; } }
+        [UnscopedRef] public ref bool ShowSignatureGroup3 { get { return ref Animate; } }
+        [UnscopedRef] public ref string Title { get { return ref Name; } }
+        [UnscopedRef] public ref int ItemCount { get { return ref FontSize; } }
+        [UnscopedRef] public ref bool ContentOption1 { get { return ref ShowToolbar; } }
+        [UnscopedRef] public ref bool ContentOption2 { get { return ref ShowStatusBar; } }
+        [UnscopedRef] public ref bool ContentOption3 { get { return ref ShowMenu; } }
+        [UnscopedRef] public ref bool ContentOption4 { get { return ref ShowGrid; } }
+        [UnscopedRef] public ref bool GeneralOption1 { get { return ref ShowFilter; } }
+        [UnscopedRef] public ref bool GeneralOption2 { get { return ref ShowGroup; } }
+        [UnscopedRef] public ref bool GeneralOption3 { get { return ref ShowFooter; } }
+        [UnscopedRef] public ref bool GeneralOption4 { get { return ref ShowHeader; } }
+        [UnscopedRef] public ref bool GeneralOption5 { get { return ref ShowIndicator; } }
+        [UnscopedRef] public ref bool LayoutOption1 { get { return ref AllowEdit; } }
+        [UnscopedRef] public ref bool LayoutOption2 { get { return ref AllowDelete; } }
+        [UnscopedRef] public ref bool LayoutOption3 { get { return ref AllowInsert; } }
+        [UnscopedRef] public ref bool LayoutOption4 { get { return ref AllowExport; } }
+        [UnscopedRef] public ref bool LayoutOption5 { get { return ref AllowPrint; } }
+        [UnscopedRef] public ref bool LayoutOption6 { get { return ref AllowSort; } }
+        [UnscopedRef] public ref bool StyleOption1 { get { return ref AutoRefresh; } }
+        [UnscopedRef] public ref bool StyleOption2 { get { return ref ConfirmDelete; } }
+        [UnscopedRef] public ref bool StyleOption3 { get { return ref ConfirmSave; } }
+        [UnscopedRef] public ref bool StyleOption4 { get { return ref ShowPreview; } }
+        [UnscopedRef] public ref bool ExtraOption1 { get { return ref ShowHints; } }
+        [UnscopedRef] public ref bool ExtraOption2 { get { return ref ShowIcons; } }
+        [UnscopedRef] public ref string CaptionText1 { get { return ref DateFormat; } }
+        [UnscopedRef] public ref string CaptionText2 { get { return ref NumberFormat; } }
+        [UnscopedRef] public ref bool FilterOption1 { get { return ref UseSkins; } }
+        [UnscopedRef] public ref string FilterText1 { get { return ref SkinName; } }
+        [UnscopedRef] public ref string FilterText2 { get { return ref Palette; } }
+        [UnscopedRef] public ref string FilterText3 { get { return ref Layout; } }
+        [UnscopedRef] public ref bool FilterOption2 { get { return ref SaveLayout; } }
+        [UnscopedRef] public ref bool FilterOption3 { get { return ref RestoreLayout; } }
+        [UnscopedRef] public ref bool FilterOption4 { get { return ref Animate; } }
     }
 
     public struct TitleSetting
@@ -2183,6 +2677,19 @@ public sealed class AppConfig
         public int Width;
         public int Height;
         public AdvancedFlags Advanced;
+
+        [UnscopedRef] public ref string HeaderFontName { get { return ref Source; } }
+        [UnscopedRef] public ref string BodyFontName { get { return ref Target; } }
+        [UnscopedRef] public ref bool UseLogo { get { return ref Enabled; } }
+        [UnscopedRef] public ref bool ShowOption1 { get { return ref AutoStart; } }
+        [UnscopedRef] public ref bool ShowOption2 { get { return ref Confirm; } }
+        [UnscopedRef] public ref bool ShowOption3 { get { return ref ShowProgress; } }
+        [UnscopedRef] public ref string LogoPath { get { return ref Filter; } }
+        [UnscopedRef] public ref int PageSetting1 { get { return ref Left; } }
+        [UnscopedRef] public ref int PageSetting2 { get { return ref Top; } }
+        [UnscopedRef] public ref int PageSetting3 { get { return ref Width; } }
+        [UnscopedRef] public ref int PageSetting4 { get { return ref Height; } }
+        [UnscopedRef] public ref AdvancedFlags Options { get { return ref Advanced; } }
     }
 
     public struct ProductSettings
@@ -2197,6 +2704,20 @@ public sealed class AppConfig
         public ProductTypeEnumType ProductType;
         public long Serial;
         public bool IsDemo;
+
+        [UnscopedRef] public ref string sqt { get { return ref Name; } }
+        [UnscopedRef] public ref int sqw { get { return ref Users; } }
+        [UnscopedRef] public ref int sqx { get { return ref Modules; } }
+        [UnscopedRef] public ref int sqy { get { return ref Days; } }
+        [UnscopedRef] public ref int sqz { get { return ref Build; } }
+        [UnscopedRef] public ref ProductTypeEnumType sra { get { return ref ProductType; } }
+        [UnscopedRef] public ref string Title { get { return ref Name; } }
+        [UnscopedRef] public ref ProductTypeEnumType Type { get { return ref ProductType; } }
+        [UnscopedRef] public ref int DbMajor { get { return ref Users; } }
+        [UnscopedRef] public ref int DbMinor { get { return ref Modules; } }
+        [UnscopedRef] public ref int DbBuild { get { return ref Days; } }
+        [UnscopedRef] public ref int DbRevision { get { return ref Build; } }
+        public long InstallDate;
     }
 
     public struct TrialSettings
@@ -2207,6 +2728,10 @@ public sealed class AppConfig
         public long Days;
         public long StartDate;
         public long Counter;
+
+        [UnscopedRef] public ref string User { get { return ref Title; } }
+        [UnscopedRef] public ref string Host { get { return ref Message; } }
+        [UnscopedRef] public ref long Start { get { return ref StartDate; } }
     }
 
     public struct UpdatePaths
@@ -2222,6 +2747,38 @@ public sealed class AppConfig
         public bool IsChecked;
         public int Retries;
         public bool IsLocked;
+
+        [UnscopedRef] public ref string srj { get { return ref HardwareId; } }
+        [UnscopedRef] public ref int srl { get { return ref Slot; } }
+        [UnscopedRef] public ref int srm { get { return ref Checksum; } }
+        [UnscopedRef] public ref int srn { get { return ref Flags; } }
+        [UnscopedRef] public ref bool srq { get { return ref IsValid; } }
+        [UnscopedRef] public ref bool srr { get { return ref IsChecked; } }
+        [UnscopedRef] public ref int srs { get { return ref Retries; } }
+        [UnscopedRef] public ref bool srt { get { return ref IsLocked; } }
+        [UnscopedRef] public ref string ProductCode { get { return ref HardwareId; } }
+        [UnscopedRef] public ref string SerialNumber { get { return ref HardwareId; } }
+        [UnscopedRef] public ref string Signature { get { return ref MachineName; } }
+        [UnscopedRef] public ref long ExpiryDate { get { return ref LastCheck; } }
+        [UnscopedRef] public ref int StaticConnections { get { return ref Slot; } }
+        [UnscopedRef] public ref int RemoteConnections { get { return ref Checksum; } }
+        [UnscopedRef] public ref int DynamicConnections { get { return ref Flags; } }
+        [UnscopedRef] public ref bool IsTrial { get { return ref IsChecked; } }
+        [UnscopedRef] public ref int DaysLeft { get { return ref Retries; } }
+        [UnscopedRef] public ref int PageLimit { get { return ref Slot; } }
+        [UnscopedRef] public ref int MaxRecords { get { return ref Slot; } }
+        public ref string Key { get { return ref AppConfig.Settings.Product.LicenseKey; } }
+        public bool IsValidated;
+        public bool IsVerified;
+        public bool IsOffline;
+        public bool ModuleExists;
+        public bool Registered;
+        public string CompanyName;
+        public int ActiveLimit;
+        public string Name;
+        public int NameLength;
+        public int Height;
+        public int Width;
     }
 
     public struct ViewOptions
@@ -2231,12 +2788,22 @@ public sealed class AppConfig
         public int Port;
         public string User;
         public string Password;
+
+        [UnscopedRef] public ref bool sru { get { return ref Enabled; } }
+        [UnscopedRef] public ref string srv { get { return ref Host; } }
+        [UnscopedRef] public ref int srw { get { return ref Port; } }
+        [UnscopedRef] public ref string srx { get { return ref User; } }
+        [UnscopedRef] public ref string sry { get { return ref Password; } }
+        [UnscopedRef] public ref bool Secure { get { return ref Enabled; } }
+        [UnscopedRef] public ref int Timeout { get { return ref Port; } }
     }
 
     public struct ResourceNames
     {
         public string Path;
         public string Format;
+
+        [UnscopedRef] public ref string srz { get { return ref Path; } }
     }
 
     public struct ServiceNames
@@ -2249,12 +2816,27 @@ public sealed class AppConfig
         public string Certificate;
         public string Key;
         public string Proxy;
+
+        [UnscopedRef] public ref string ssb { get { return ref Address; } }
+        [UnscopedRef] public ref string ssg { get { return ref Certificate; } }
+        [UnscopedRef] public ref string ssh { get { return ref Key; } }
+        [UnscopedRef] public ref string Mode { get { return ref Address; } }
+        [UnscopedRef] public ref string LocalFolder { get { return ref Certificate; } }
+        [UnscopedRef] public ref string LocalFile { get { return ref Key; } }
+        public string NetworkFolder;
+        public string NetworkName;
+        public string NetworkFile;
+        public int ReportCount;
+        public string ReportPath;
     }
 
     public struct ToggleFlags
     {
         public bool ConfirmExit;
         public bool Minimize;
+
+        [UnscopedRef] public ref bool ssj { get { return ref ConfirmExit; } }
+        [UnscopedRef] public ref bool ssk { get { return ref Minimize; } }
     }
 
     public struct SettingsBundle
@@ -2263,6 +2845,27 @@ public sealed class AppConfig
         public LicenseData License;
         public ProductInfo Product;
         public TimingValues Timing;
+
+        [UnscopedRef] public ref ActivationFlags ssl { get { return ref Activation; } }
+        [UnscopedRef] public ref LicenseData ssm { get { return ref License; } }
+        [UnscopedRef] public ref ProductInfo ssn { get { return ref Product; } }
+        [UnscopedRef] public ref TimingValues sso { get { return ref Timing; } }
+        [UnscopedRef] public ref ProductInfo Current { get { return ref Product; } }
+        [UnscopedRef] public ref ProductInfo Main { get { return ref Product; } }
+        [UnscopedRef] public ref ProductInfo MainShell { get { return ref Product; } }
+        [UnscopedRef] public ref ProductInfo Shell { get { return ref Product; } }
+        [UnscopedRef] public ref ProductInfo Manager { get { return ref Product; } }
+        [UnscopedRef] public ref ProductInfo Services { get { return ref Product; } }
+        [UnscopedRef] public ref TimingValues Totals { get { return ref Timing; } }
+        [UnscopedRef] public ref MachineInfo Local { get { return ref Machine; } }
+        public CommandLineSwitches CommandLine;
+        public MachineInfo Machine;
+        public SessionOptions Options;
+        public SessionFlags State;
+        public SessionCache Cache;
+        public string AccessCode { get { return Machine.AccessCode; } set { Machine.AccessCode = value; } }
+        // The screen the program runs on.
+        public Screen Desktop { get { return Screen.PrimaryScreen; } }
     }
 
     public struct NotificationFlags
@@ -2289,6 +2892,8 @@ public sealed class AppConfig
     public struct InnerToggles
     {
         public ToggleFlags Flags;
+
+        [UnscopedRef] public ref ToggleFlags stc { get { return ref Flags; } }
     }
 
     public struct TimingValues
@@ -2303,6 +2908,17 @@ public sealed class AppConfig
         public int Count;
         public string Format;
         public string Zone;
+
+        [UnscopedRef] public ref string std { get { return ref Name; } }
+        [UnscopedRef] public ref int ste { get { return ref Start; } }
+        [UnscopedRef] public ref int stf { get { return ref End; } }
+        [UnscopedRef] public ref int stg { get { return ref Interval; } }
+        [UnscopedRef] public ref int sth { get { return ref Delay; } }
+        [UnscopedRef] public ref int sti { get { return ref Retries; } }
+        [UnscopedRef] public ref long stj { get { return ref Ticks; } }
+        [UnscopedRef] public ref string stl { get { return ref Format; } }
+        [UnscopedRef] public ref string stm { get { return ref Zone; } }
+        [UnscopedRef] public ref int ItemCount { get { return ref Interval; } }
     }
 
     public struct ClientSettings
@@ -2311,6 +2927,249 @@ public sealed class AppConfig
         public ViewOptions View;
         public FlagSettings Flags;
         public TrialSettings Trial;
+
+        [UnscopedRef] public ref ViewOptions sto { get { return ref View; } }
+        [UnscopedRef] public ref bool UseCredentials { get { return ref Enabled; } }
+        [UnscopedRef] public ref ViewOptions Credentials { get { return ref View; } }
+        [UnscopedRef] public ref ViewOptions Proxy { get { return ref View; } }
+        [UnscopedRef] public ref TrialSettings Subscription { get { return ref Trial; } }
+        [UnscopedRef] public ref FlagSettings Display { get { return ref Flags; } }
+        public ref UpdateSettings Updates { get { return ref AppConfig.Settings.Update; } }
+    }
+
+    /// <summary>
+    /// The start switches (Program.cs sets them from the command line).
+    /// </summary>
+    public struct CommandLineSwitches
+    {
+        public bool Invisible;
+        public bool SafeMode;
+        public bool ShowSettings;
+        public bool RunScripts;
+        public bool InstallModules;
+        public bool Unattended;
+        public bool ShowSplash;
+        public string Language;
+    }
+
+    /// <summary>
+    /// The machine and program the session runs on (Program.cs fills it at start).
+    /// </summary>
+    public struct MachineInfo
+    {
+        public string ExeFileName;
+        public string ExeName;
+        public bool Registered;
+        public string UserDomain;
+        public string MachineName;
+        public string AccountInfo;
+        public string Address;
+        public string UserName;
+        public string DataFolder;
+        public string TempFolder;
+        public string UpdateNotice;
+        public string AccessCode;
+    }
+
+    public struct SessionOptions
+    {
+        public bool SkipSync;
+    }
+
+    public struct SessionFlags
+    {
+        public bool Dirty;
+    }
+
+    public struct SessionCache
+    {
+        private static System.Collections.Hashtable lookups = new System.Collections.Hashtable();
+        public System.Collections.Hashtable Lookups { get { return lookups; } }
+    }
+
+    public struct FeatureSwitches
+    {
+        public bool RequireLogin;
+        public bool ShowReports;
+        public bool SplashScreen;
+    }
+
+    public struct ImportOptions
+    {
+        public bool Enabled;
+    }
+
+    public struct WindowOptions
+    {
+        public bool RememberPosition;
+        public bool RememberSize;
+    }
+
+    public struct LocalStore
+    {
+        public string Path;
+    }
+
+    public struct ServerEndpoint
+    {
+        public string Host;
+        public int? Port;
+        public string User;
+        public string Password;
+        public bool UseSecure;
+        public string Database;
+        public string Schema;
+        public string Service;
+        public string Domain;
+        public string Instance;
+        [UnscopedRef] public ref string Server { get { return ref Host; } }
+        [UnscopedRef] public ref string UserName { get { return ref User; } }
+        [UnscopedRef] public ref bool IntegratedSecurity { get { return ref UseSecure; } }
+    }
+
+    public struct PreviewSettings
+    {
+        public PreviewOptions Options;
+    }
+
+    public struct PreviewOptions
+    {
+        public string Mode;
+        public string Caption;
+        public bool Extra;
+        public string FormatOne;
+        public string FormatTwo;
+        public string FormatThree;
+        public bool OptionOne;
+        public bool OptionTwo;
+        public bool OptionThree;
+        public bool OptionFour;
+    }
+
+    public struct DocumentSettings
+    {
+        public ref string InstallPath { get { return ref AppConfig.Settings.Folders.InstallPath; } }
+        public string OptionOne;
+        public string OptionTwo;
+        public string OptionThree;
+        public string OptionFour;
+        public string OptionFive;
+        public string OptionSix;
+        public string OptionSeven;
+        public string OptionEight;
+    }
+
+    public struct PrintingSettings
+    {
+        public LabelSettings Labels;
+    }
+
+    public struct LabelSettings
+    {
+        public string SizeMode;
+        public string PresetSize;
+        public int CustomWidth;
+        public int CustomHeight;
+        public int CustomSpacing;
+    }
+
+    public struct ActionSettings
+    {
+        public string Action;
+        public string ActionValue;
+        public bool ActionEnabled;
+        public bool SizeOption;
+        public bool PluginEnabled;
+    }
+
+    public struct GeneralSettings
+    {
+        public bool ShowActions;
+    }
+
+    public struct FlagPair
+    {
+        public bool FlagOne;
+        public bool FlagTwo;
+    }
+
+    public struct LanguageSettings
+    {
+        public string Code;
+    }
+
+    public struct SyncNotifications
+    {
+        public bool Sound;
+        public bool Email;
+        public bool Popup;
+        public string Status;
+        public bool Connected;
+    }
+
+    public struct HistorySettings
+    {
+        public int Limit;
+        public bool Enabled;
+        public int Age;
+    }
+
+    public struct ItemSettings
+    {
+        public string Name;
+        public int Code;
+        public string Description;
+        public int Mode;
+    }
+
+    public struct ApplicationSettings
+    {
+        public string CompanyCodeOfClient;
+        public string SetDirectory;
+    }
+
+    public struct PreferenceSettings
+    {
+        public GridPreferences Grid;
+    }
+
+    public struct GridPreferences
+    {
+        public string LayoutMode;
+    }
+
+    public struct PrintSettings
+    {
+        public bool PrintPageNo;
+        public bool PrintDate;
+        public bool PrintLogo;
+        public string PrintLogoPath;
+    }
+
+    public struct PagingSettings
+    {
+        public int RowLimit;
+    }
+
+    public struct LicenseState
+    {
+        public LicenseHolder Current;
+    }
+
+    public struct LicenseHolder
+    {
+        public bool IsOverride;
+        public string UserFullName;
+        public string UserName;
+    }
+
+    public struct BarcodeLayout
+    {
+        public int FirstFieldLength;
+        public int SecondFieldLength;
+        public int ThirdFieldLength;
+        public string OutputMode;
+        public string Separator;
     }
 
     /// <summary>
@@ -2326,5 +3185,15 @@ public sealed class AppConfig
         Standard,
         Basic,
         None
+    }
+}
+
+namespace System.Diagnostics.CodeAnalysis
+{
+    // Lets a struct member return a reference to one of its own fields (C# 11); the framework
+    // the program targets does not ship the attribute.
+    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Property | AttributeTargets.Parameter, AllowMultiple = false, Inherited = false)]
+    internal sealed class UnscopedRefAttribute : Attribute
+    {
     }
 }

@@ -40,7 +40,7 @@ public sealed class DocumentLoader
     ///<returns> true - дистрибутивы найдены</returns>
     public static bool TryLocateFile(out string fDkwSetup)
     {
-        string fName = Path.Combine(AppConfig.Settings.settings.pathDataStore, StringTable.Get(-1733910863));
+        string fName = Path.Combine(AppConfig.Settings.Folders.ConfigDir, StringTable.Get(-1733910863));
         fDkwSetup = string.Empty;
         return TryInstallFile(fName, out fDkwSetup);
     }
@@ -51,7 +51,7 @@ public sealed class DocumentLoader
         fDkwSetup = string.Empty;
 
         AppConfig.logger.wdklogInformation(string.Format(StringTable.Get(-1734301225), StringTable.Get(-1733910863), Path.Combine(
-            AppConfig.Settings.settings.pathDataStore, StringTable.Get(-1733910863))));
+            AppConfig.Settings.Folders.ConfigDir, StringTable.Get(-1733910863))));
 
         ModuleInstaller.InstallSession fileLocatorHandler = new ModuleInstaller.InstallSession(true);
 
@@ -67,13 +67,13 @@ public sealed class DocumentLoader
             {
                 fDkwSetup = fileLocatorHandler.getLastErrorMessage();
                 AppConfig.logger.wdklogWarning(string.Format(StringTable.Get(-1734301526), StringTable.Get(-1733910863),
-                    Path.Combine(AppConfig.Settings.settings.pathDataStore, StringTable.Get(-1733910863))
+                    Path.Combine(AppConfig.Settings.Folders.ConfigDir, StringTable.Get(-1733910863))
                     , fileLocatorHandler.getLastErrorMessage()));
                 return false;
             }
 
             AppConfig.logger.wdklogInformation(string.Format(StringTable.Get(-1734301450), StringTable.Get(-1733910863),
-                Path.Combine(AppConfig.Settings.settings.pathDataStore, StringTable.Get(-1733910863))));
+                Path.Combine(AppConfig.Settings.Folders.ConfigDir, StringTable.Get(-1733910863))));
             return true;
         }
         finally

@@ -514,6 +514,13 @@ public sealed class RecordLayouts
         public string SiteNote;
         public bool SiteActive;
         public int SiteOrder;
+
+        // The short names callers use, in the fields' order.
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string cmx { get { return ref SiteName; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int? cmy { get { return ref SiteNumber; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string cna { get { return ref SiteRegion; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string cnb { get { return ref SiteNote; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref bool cnc { get { return ref SiteActive; } }
     }
 
     public struct StationRecord
@@ -528,6 +535,9 @@ public sealed class RecordLayouts
     public struct ContactRecord
     {
         public string ContactEmail;
+
+        // The short names callers use, in the fields' order.
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string cnv { get { return ref ContactEmail; } }
     }
 
     public struct AddressRecord
@@ -538,6 +548,12 @@ public sealed class RecordLayouts
         public string AddressZip;
         public string AddressCountry;
         public int AddressRank;
+
+        // The short names callers use, in the fields' order.
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string cnw { get { return ref AddressLine; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int? cnx { get { return ref AddressNumber; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string cnz { get { return ref AddressZip; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string coa { get { return ref AddressCountry; } }
     }
 
     public struct ProfileRecord
@@ -552,5 +568,17 @@ public sealed class RecordLayouts
         public string ProfileNote;
         public string ProfileTag;
         public string ProfileFilter;
+
+        // The short names callers use, in the fields' order.
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string coc { get { return ref ProfileName; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int? cod { get { return ref ProfileNumber; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string coe { get { return ref ProfileKind; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string cof { get { return ref ProfileTitle; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int cog { get { return ref ProfileTier; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string coh { get { return ref ProfileOwner; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string coi { get { return ref ProfileStatus; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string coj { get { return ref ProfileNote; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string cok { get { return ref ProfileTag; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string col { get { return ref ProfileFilter; } }
     }
 }
