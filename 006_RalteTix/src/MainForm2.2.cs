@@ -503,6 +503,17 @@ public sealed partial class MainForm2 : XtraForm, IMainView {
     RefreshStatus(false);
   }
 
+  // Other forms reach the main window through AppConfig's session as sna.jvp(): without an
+  // argument it is SchedulePollTimer (called under the same licence test as in OnFormLoad), with
+  // one it is RefreshStatus.
+  public void jvp() {
+    SchedulePollTimer();
+  }
+
+  public void jvp(bool reload) {
+    RefreshStatus(reload);
+  }
+
 
 
   internal void RefreshStatus(bool reload) {
@@ -730,7 +741,7 @@ public sealed partial class MainForm2 : XtraForm, IMainView {
     }
   }
 
-  private void OpenSettings(object s, ItemClickEventArgs e) {
+  private void OnBarButton56Click(object s, ItemClickEventArgs e) {
     SettingsForm form = new SettingsForm();
     form.MdiParent = this;
     form.Show();

@@ -916,7 +916,7 @@ public sealed partial class MainForm2 : DevExpress.XtraEditors.XtraForm, IMainVi
         object sender,
         DevExpress.XtraBars.ItemClickEventArgs e)
     {
-        if (TrySwitchMode(StringTable.Get(-1733961185)))
+        if (ChangeLanguage(StringTable.Get(-1733961185)))
         {
             ResetModeButtons();
             ModeButtonOne.Down = true;
@@ -932,7 +932,7 @@ public sealed partial class MainForm2 : DevExpress.XtraEditors.XtraForm, IMainVi
         // skips this release step.
         ModeButtonFour.Down = false;
 
-        if (TrySwitchMode(StringTable.Get(-1733961196)))
+        if (ChangeLanguage(StringTable.Get(-1733961196)))
         {
             ResetModeButtons();
             ModeButtonFour.Down = true;
@@ -945,7 +945,7 @@ public sealed partial class MainForm2 : DevExpress.XtraEditors.XtraForm, IMainVi
     {
         ModeButtonTwo.Down = false;
 
-        if (TrySwitchMode(StringTable.Get(-1733980816)))
+        if (ChangeLanguage(StringTable.Get(-1733980816)))
         {
             ResetModeButtons();
             ModeButtonTwo.Down = true;
@@ -958,7 +958,7 @@ public sealed partial class MainForm2 : DevExpress.XtraEditors.XtraForm, IMainVi
     {
         ModeButtonThree.Down = false;
 
-        if (TrySwitchMode(StringTable.Get(-1733961107)))
+        if (ChangeLanguage(StringTable.Get(-1733961107)))
         {
             ResetModeButtons();
             ModeButtonThree.Down = true;

@@ -219,7 +219,7 @@ public sealed partial class MainForm2 : DevExpress.XtraEditors.XtraForm, IMainVi
 
     public MainForm2()
     {
-        InitializeComponent(false);
+        SetSessionActive(false);
         this.InitializeComponent();
         AppConfig.Connections.ValidationState.IsValidated = false;
     }

@@ -610,7 +610,7 @@ internal static class Launcher
             {
                 // Unattended mode does its work and closes without entering the message loop. It
                 // returns before the final settings save.
-                window.RunUnattended();
+                window.RunStartupTasks();
                 window.Close();
                 return;
             }
@@ -652,7 +652,7 @@ internal static class Launcher
             {
                 Application.Run(window);
 
-                if (!MainForm2.RestartRequested()) break;
+                if (!MainForm2.IsSessionActive()) break;
 
                 window = new MainForm2();
                 window.Show();
