@@ -46,7 +46,14 @@ class Session
                 else if (type == Tds.Batch)
                     Batch(new RequestReader(body), t);
                 else if (type == Tds.Rpc)
-                    Rpc(new RequestReader(body), t);
+                {
+                    // One message may carry several calls, each after a separator byte.
+                    var r = new RequestReader(body);
+                    r.SkipAllHeaders();
+                    Rpc(r, t);
+                    while (!r.AtEnd && r.U8() != 0 && !r.AtEnd)
+                        Rpc(r, t);
+                }
                 else if (type == Tds.TransactionManager)
                     Transaction(new RequestReader(body), t);
                 else if (type == Tds.Attention)
@@ -120,7 +127,6 @@ class Session
 
     void Rpc(RequestReader r, TokenWriter t)
     {
-        r.SkipAllHeaders();
         int nameLength = r.U16();
         int procedure = nameLength == 0xFFFF ? r.U16() : 0;
         string name = procedure == 0 ? r.Chars(nameLength) : null;
@@ -152,6 +158,7 @@ class Session
         {
             Fail(t, 0xFF, Message(e), TokenWriter.More);
             ok = false;
+            r.Position = r.Length;
         }
         t.U8(0x79);
         t.I32(ok ? 0 : -6);
