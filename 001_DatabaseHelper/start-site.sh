@@ -25,7 +25,13 @@ if [ -x "$root/stubs/SqlServer/start.sh" ]; then
   runuser -u postgres -- psql -q -v ON_ERROR_STOP=1 -d helpdesk -f - <"$here/schema.sql" >"$run/schema.log"
 fi
 
-sed -i "s|<add key=\"AuthenticationType\" value=\"[^\"]*\" />|<add key=\"AuthenticationType\" value=\"$AUTHENTICATION_TYPE\" />|" "$site/web.config"
+# The settings that override web.config's appSettings (the build leaves this file alone).
+cat >"$site/local.config" <<CONF
+<appSettings>
+  <add key="ConnectionString" value="Data Source=127.0.0.1,${SQLSERVER_PORT:-1433};Initial Catalog=helpdesk;User ID=sa;Password=helpdesk;" />
+  <add key="AuthenticationType" value="$AUTHENTICATION_TYPE" />
+</appSettings>
+CONF
 
 # Links in the code differ in case from the file names (logon.aspx, RequestClone.aspx): every .aspx file answers
 # whatever the case; the pages without a file are handler mappings in web.config, which ignore case already.

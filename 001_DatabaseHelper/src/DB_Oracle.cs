@@ -6,7 +6,7 @@ class DB_Oracle
 {
     public const string DEFAULT_TNS_NAME = "PCINFO";
 
-    public static string OracleDatabaseDefaultConnectionString = @"Data Source=oracle-host.example;Persist Security Info=True;User ID=db_user;Password=<password>;Unicode=True";
+    public static string OracleDatabaseDefaultConnectionString = System.Configuration.ConfigurationManager.AppSettings["ConnectionString"];
 
     public static string GetOracleConnectionString(string dataSource, string userName, string password)
     {

@@ -82,7 +82,7 @@
 FROM THDRequestCategory A_THDRequestCategory 
   LEFT OUTER JOIN THDRequestCategory A_THDRequestCategory_Master ON (A_THDRequestCategory_Master.THDRequestCategory_PK = A_THDRequestCategory.TParent_FK)
 "
-          ConnectionString="Data Source=dbserver.example;Initial Catalog=helpdeskdb;Integrated Security=True">
+          ConnectionString="<%$ AppSettings:ConnectionString %>">
       </asp:SqlDataSource>
     </form>
 </body>

@@ -83,8 +83,8 @@ namespace DatabaseHelperWeb
         private static int LoginByADSI ( string userName, string password)
         {
             // login against Active Directory by ADSI
-            string hostName = "dc01.example";
-            string rootPath = "OU=Staff,DC=corp,DC=example";
+            string hostName = ApplicationParam.GetHDParameterValue(ApplicationParam.HDApplicationParams.adServerName);
+            string rootPath = ApplicationParam.GetHDParameterValue(ApplicationParam.HDApplicationParams.adBaseDN);
 
             if ( userName.Trim() == "")
             {

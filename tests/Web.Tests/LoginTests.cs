@@ -1,0 +1,67 @@
+using System.Collections.Generic;
+using System.Net;
+using Xunit;
+using DatabaseHelperWeb;
+
+// Signing in and out of the served site, and the rules signing in rests on.
+public class LoginTests
+{
+    public LoginTests() { Site.Start(); }
+
+    [Fact]
+    public void APersonLogsInSeesTheMainMenuAndLogsOut()
+    {
+        var browser = new Browser();
+        browser.Get("MainPage.aspx");
+        string answer = browser.LogIn(1, "admin");
+        Assert.Contains("top.WorkSpace.location.href='UserMainMenu.aspx'", answer);
+        Assert.Contains("UserRequestList.aspx", browser.Get("UserMainMenu.aspx"));
+        Assert.Equal("UserMainMenu.aspx", browser.Address);
+
+        // Logging out points the work area at Logon.aspx, whose first look ends the session.
+        browser.Get("Logon.aspx");
+        browser.Get("UserMainMenu.aspx");
+        Assert.Equal("logon.aspx", browser.Address);
+    }
+
+    [Fact]
+    public void PagesSendAVisitorWithoutASessionToTheLogonPage()
+    {
+        var browser = new Browser();
+        browser.Get("UserRequestDetail.aspx?request_id=1");
+        Assert.Equal("logon.aspx", browser.Address);
+    }
+
+    [Fact]
+    public void AUserSeesNeitherTheManagersNorTheAdministratorsMenu()
+    {
+        var browser = new Browser();
+        browser.LogIn(Site.Person("plainuser", "U"), "admin");
+        string menu = browser.Get("UserMainMenu.aspx");
+        Assert.Contains("UserNewRequest.aspx?RequestType=U", menu);
+        Assert.DoesNotContain("AdminApplicationParams.aspx", menu);
+        Assert.DoesNotContain("href=\"Statistics.aspx\"", menu);
+    }
+
+    [Fact]
+    public void TheNameAndPasswordLoginTakesOnlyTheExactPassword()
+    {
+        Assert.Equal(1, ApplicationLogin.PerformLogin(-1, "U", "admin", "admin", true));
+        Assert.Equal(-1, ApplicationLogin.PerformLogin(-1, "U", "admin", "Admin", true));
+        Assert.Equal(-1, ApplicationLogin.PerformLogin(-1, "U", "admin", "x' OR 'a'='a", true));
+        Assert.Equal(-1, ApplicationLogin.PerformLogin(1, "P", "", "wrong", true));
+    }
+
+    [Fact]
+    public void TheLogonPageRemembersTheLastUserOnlyWhenAsked()
+    {
+        var browser = new Browser();
+        int user = Site.Person("remembered", "U");
+        browser.LogIn(user, "admin", remember: true);
+        Assert.Equal(user.ToString(), browser.Cookies.GetCookies(new System.Uri(Site.Url))["hd"].Value.Replace("UserId=", ""));
+        Assert.Contains("<option selected=\"selected\" value=\"" + user + "\">", browser.Get("Logon.aspx"));
+
+        browser.LogIn(user, "admin", remember: false);
+        Assert.DoesNotContain("selected=\"selected\"", browser.Get("Logon.aspx"));
+    }
+}

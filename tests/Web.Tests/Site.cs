@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+
+// The served helpdesk site (001_DatabaseHelper/start-site.sh): started once for the tests if it does not answer,
+// in sign-in mode P, with the SQL Server stand-in and the schema behind it.
+public static class Site
+{
+    public static readonly int Port = int.Parse(Environment.GetEnvironmentVariable("HTTP_PORT") ?? "8088");
+    public static readonly string Url = "http://127.0.0.1:" + Port + "/";
+    public static readonly string ConnectionString = "Data Source=127.0.0.1," + (Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433")
+        + ";Initial Catalog=helpdesk;User ID=sa;Password=helpdesk;";
+    static readonly object started = new object();
+    static bool ready;
+
+    public static void Start()
+    {
+        lock (started)
+        {
+            if (ready) return;
+            var logon = TryGet("Logon.aspx");
+            if (logon == null || !logon.Contains("DropDownList_UserName"))
+            {
+                string root = AppContext.BaseDirectory;
+                while (!File.Exists(Path.Combine(root, "001_DatabaseHelper", "start-site.sh")))
+                    root = Path.GetDirectoryName(root.TrimEnd('/'));
+                var start = new ProcessStartInfo("bash", Path.Combine(root, "001_DatabaseHelper", "start-site.sh")) { UseShellExecute = false };
+                start.EnvironmentVariables["AUTHENTICATION_TYPE"] = "P";
+                using (var p = Process.Start(start))
+                    if (!p.WaitForExit(300000) || p.ExitCode != 0) throw new Exception("start-site.sh failed");
+            }
+            DatabaseHelper.SetDBConnectionString(ConnectionString);
+            ready = true;
+        }
+    }
+
+    static string TryGet(string page)
+    {
+        try { return new Browser().Get(page); } catch (WebException) { return null; }
+    }
+
+    // A person with the given role letters and password admin, made once through the project's own sequence.
+    public static int Person(string userName, string role)
+    {
+        Start();
+        using (var c = new SqlConnection(ConnectionString))
+        {
+            c.Open();
+            var find = new SqlCommand("SELECT TPerson_PK FROM TPerson WHERE HDUserName = @name", c);
+            find.Parameters.AddWithValue("@name", userName);
+            object pk = find.ExecuteScalar();
+            if (pk != null) return Convert.ToInt32(pk);
+            int id = DatabaseHelper.GetSequenceValue("TPerson");
+            var insert = new SqlCommand("INSERT INTO TPerson (TPerson_PK, PersonName, PersonSurname, HDUserName, HDPassword, HDUserRole, HDAccessEnabled) "
+                + "VALUES (@pk, @name, @name, @name, 'admin', @role, 'Y')", c);
+            insert.Parameters.AddWithValue("@pk", id);
+            insert.Parameters.AddWithValue("@name", userName);
+            insert.Parameters.AddWithValue("@role", role);
+            insert.ExecuteNonQuery();
+            return id;
+        }
+    }
+}
+
+// A user's browser: cookies kept, redirects followed, the last page's address known.
+public class Browser
+{
+    public readonly CookieContainer Cookies = new CookieContainer();
+    public string Address;
+
+    public string Get(string page) => Send(page, null);
+
+    // Posts the page's form back with its hidden fields and the given fields.
+    public string Post(string page, string html, Dictionary<string, string> fields)
+    {
+        var form = Regex.Matches(html, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\"")
+            .Cast<Match>().ToDictionary(m => m.Groups[1].Value, m => WebUtility.HtmlDecode(m.Groups[2].Value));
+        foreach (var f in fields) form[f.Key] = f.Value;
+        return Send(page, string.Join("&", form.Select(f => Uri.EscapeDataString(f.Key) + "=" + Uri.EscapeDataString(f.Value))));
+    }
+
+    string Send(string page, string body)
+    {
+        var request = (HttpWebRequest)WebRequest.Create(Site.Url + page);
+        request.CookieContainer = Cookies;
+        request.Timeout = 120000;
+        if (body != null)
+        {
+            request.Method = "POST";
+            request.ContentType = "application/x-www-form-urlencoded";
+            byte[] bytes = Encoding.UTF8.GetBytes(body);
+            using (var s = request.GetRequestStream()) s.Write(bytes, 0, bytes.Length);
+        }
+        using (var response = (HttpWebResponse)request.GetResponse())
+        using (var reader = new StreamReader(response.GetResponseStream()))
+        {
+            Address = response.ResponseUri.AbsolutePath.TrimStart('/');
+            return reader.ReadToEnd();
+        }
+    }
+
+    // Signs in on Logon.aspx in mode P: picks the person, gives the password.
+    public string LogIn(int person, string password, bool remember = false)
+    {
+        string logon = Get("Logon.aspx");
+        var fields = new Dictionary<string, string>
+        {
+            ["DropDownList_UserName"] = person.ToString(),
+            ["TextBox_LoginPassword"] = password,
+            ["Button_LoginUser"] = "x",
+        };
+        if (remember) fields["CheckBox_RememberLastLogedUser"] = "on";
+        return Post("Logon.aspx", logon, fields);
+    }
+}
