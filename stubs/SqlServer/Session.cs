@@ -41,21 +41,22 @@ class Session
                     Tds.Send(net, Tds.Reply, PreLoginReply(), packetSize);
                     continue;
                 }
+                var r = new RequestReader(body);
+                if (type == Tds.Batch || type == Tds.Rpc || type == Tds.TransactionManager)
+                    r.SkipAllHeaders();
                 if (type == Tds.Login7)
                     Login(body, t);
                 else if (type == Tds.Batch)
-                    Batch(new RequestReader(body), t);
+                    Execute(r.Chars((r.Length - r.Position) / 2), new List<Parameter>(), t, 0xFD, true);
                 else if (type == Tds.Rpc)
                 {
                     // One message may carry several calls, each after a separator byte.
-                    var r = new RequestReader(body);
-                    r.SkipAllHeaders();
                     Rpc(r, t);
                     while (!r.AtEnd && r.U8() != 0 && !r.AtEnd)
                         Rpc(r, t);
                 }
                 else if (type == Tds.TransactionManager)
-                    Transaction(new RequestReader(body), t);
+                    Transaction(r, t);
                 else if (type == Tds.Attention)
                     t.Done(0xFD, TokenWriter.Attended, 0, 0);
                 else
@@ -117,12 +118,6 @@ class Session
         });
         t.EnvChange(4, packetSize.ToString(CultureInfo.InvariantCulture), "4096");
         t.Done(0xFD, 0, 0, 0);
-    }
-
-    void Batch(RequestReader r, TokenWriter t)
-    {
-        r.SkipAllHeaders();
-        Execute(r.Chars((r.Length - r.Position) / 2), new List<Parameter>(), t, 0xFD, true);
     }
 
     void Rpc(RequestReader r, TokenWriter t)
@@ -222,7 +217,6 @@ class Session
 
     void Transaction(RequestReader r, TokenWriter t)
     {
-        r.SkipAllHeaders();
         int request = r.U16();
         try
         {

@@ -11,6 +11,9 @@ log="${SQLSERVER_LOG:-/tmp/sqlserver-stand-in.log}"
 role=sqlserver
 password=sqlserver
 export SQLSERVER_POSTGRES="Host=127.0.0.1;Port=5432;Username=$role;Password=$password"
+# One start at a time: the others wait, then find everything in place.
+exec 9> /tmp/sqlserver-stand-in.lock
+flock 9
 
 listening() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
 
@@ -31,7 +34,7 @@ exe=bin/Release/net48/SqlServer.exe
 if [ ! -f "$exe" ] || [ -n "$(find . -name '*.cs' -newer "$exe" -o -name '*.csproj' -newer "$exe")" ]; then
     dotnet build SqlServer.csproj -c Release -nologo -v q > "$log.build" || { cat "$log.build"; exit 1; }
 fi
-nohup mono "$exe" "$port" > "$log" 2>&1 &
+nohup mono "$exe" "$port" > "$log" 2>&1 9>&- &
 echo $! > "/tmp/sqlserver-stand-in-$port.pid"
 for _ in $(seq 100); do listening "$port" && exit 0; sleep 0.2; done
 echo "the SQL Server stand-in did not start; see $log" >&2
