@@ -76,9 +76,9 @@ public sealed class AccountRepository
 				result.Group = dbDataReader[StringTable.Get(-1733971167)].ToString();
 				result.Flag = dbDataReader[StringTable.Get(-1734065183)].ToString();
 				result.Note = dbDataReader[StringTable.Get(-1733912303)].ToString();
-				result.Totals.Timestamp = DataAccess.GetLong(dbDataReader, StringTable.Get(-1733971328));
-				result.Totals.UserName = dbDataReader[StringTable.Get(-1734280595)].ToString();
-				result.Totals.Version = DataAccess.GetLong(dbDataReader, StringTable.Get(-1734280622));
+				result.Totals.FirstCount = DataAccess.GetLong(dbDataReader, StringTable.Get(-1733971328));
+				result.Totals.FirstText = dbDataReader[StringTable.Get(-1734280595)].ToString();
+				result.Totals.ThirdCount = DataAccess.GetLong(dbDataReader, StringTable.Get(-1734280622));
 			}
 		}
 		finally
@@ -95,8 +95,8 @@ public sealed class AccountRepository
 		account.Group = DataAccess.SanitizeTruncate(account.Group, 1);
 		account.Flag = DataAccess.SanitizeTruncate(account.Flag, 1);
 		account.Note = DataAccess.SanitizeTruncate(account.Note, 1000);
-		account.Totals.UserName = DataAccess.SanitizeTruncate(account.Totals.UserName, 15);
-		account.Totals.Workstation = DataAccess.SanitizeTruncate(account.Totals.Workstation, 15);
+		account.Totals.FirstText = DataAccess.SanitizeTruncate(account.Totals.FirstText, 15);
+		account.Totals.SecondText = DataAccess.SanitizeTruncate(account.Totals.SecondText, 15);
 		return account;
 	}
 

@@ -67,11 +67,11 @@ public sealed class BasicRecordStore : DataAccess
                 recTX.Summary = dr[StringTable.Get(-1733912303)].ToString();
                 recTX.Memo = dr[StringTable.Get(-1733886080)].ToString();
 
-                recTX.Detail.recCreateDate = GetLong(dr, StringTable.Get(-1733971328));
-                recTX.Detail.recCreateTime = dr[StringTable.Get(-1734280595)].ToString();
-                recTX.Detail.recExpDate = GetLong(dr, StringTable.Get(-1734280579));
-                recTX.Detail.recExpTime = dr[StringTable.Get(-1734280638)].ToString();
-                recTX.Detail.recExpStamp = GetLong(dr, StringTable.Get(-1734280622));
+                recTX.Detail.FirstCount = GetLong(dr, StringTable.Get(-1733971328));
+                recTX.Detail.FirstText = dr[StringTable.Get(-1734280595)].ToString();
+                recTX.Detail.SecondCount = GetLong(dr, StringTable.Get(-1734280579));
+                recTX.Detail.SecondText = dr[StringTable.Get(-1734280638)].ToString();
+                recTX.Detail.ThirdCount = GetLong(dr, StringTable.Get(-1734280622));
             }
             
             return recTX;
@@ -89,8 +89,8 @@ public sealed class BasicRecordStore : DataAccess
         recTR.Flag = SanitizeTruncate(recTR.Flag, 1);
         recTR.Summary = SanitizeTruncate(recTR.Summary, 200);
         recTR.Memo = SanitizeTruncate(recTR.Memo, 200);
-        recTR.Detail.recCreateTime = SanitizeTruncate(recTR.Detail.recCreateTime, 15);
-        recTR.Detail.recExpTime = SanitizeTruncate(recTR.Detail.recExpTime, 15);
+        recTR.Detail.FirstText = SanitizeTruncate(recTR.Detail.FirstText, 15);
+        recTR.Detail.SecondText = SanitizeTruncate(recTR.Detail.SecondText, 15);
 
         return recTR;
     }
@@ -118,7 +118,7 @@ public sealed class BasicRecordStore : DataAccess
             QuoteOrNull(recTX.Memo),
             Clock.Now(),
             GetSortColumn(),
-            ToDbValue((double?)recTX.Detail.recExpStamp));
+            ToDbValue((double?)recTX.Detail.ThirdCount));
         
         if (ExecuteNonQuery5(sqlCom, connPass, trans) == 1)
         {
@@ -172,7 +172,7 @@ public sealed class BasicRecordStore : DataAccess
         comWS.Parameters[StringTable.Get(-1734292072)].Value = ToDbValue(recTX.Memo);
         comWS.Parameters[StringTable.Get(-1734291989)].Value = ToDbValue((long?)Clock.Now());
         comWS.Parameters[StringTable.Get(-1734291975)].Value = ToDbValue(GetSortColumn());
-        comWS.Parameters[StringTable.Get(-1734292018)].Value = ToDbValue((long?)recTX.Detail.recExpStamp);
+        comWS.Parameters[StringTable.Get(-1734292018)].Value = ToDbValue((long?)recTX.Detail.ThirdCount);
     }
 
     public static bool UpdateRecord(BasicRecord recTR)
@@ -194,7 +194,7 @@ public sealed class BasicRecordStore : DataAccess
             QuoteOrNull(recTR.Memo),
             Clock.Now(),
             QuoteOrNull(GetSortColumn()),
-            ToDbValue((double?)recTR.Detail.recExpStamp),
+            ToDbValue((double?)recTR.Detail.ThirdCount),
             recTR.Id,
             GetRowLimit());
 
@@ -238,7 +238,7 @@ public sealed class BasicRecordStore : DataAccess
         comWS.Parameters[StringTable.Get(-1734292072)].Value = ToDbValue(recTR.Memo);
         comWS.Parameters[StringTable.Get(-1734291723)].Value = ToDbValue((long?)Clock.Now());
         comWS.Parameters[StringTable.Get(-1734291749)].Value = ToDbValue(GetSortColumn());
-        comWS.Parameters[StringTable.Get(-1734292018)].Value = ToDbValue((long?)recTR.Detail.recExpStamp);
+        comWS.Parameters[StringTable.Get(-1734292018)].Value = ToDbValue((long?)recTR.Detail.ThirdCount);
     }
 
     public static bool DeleteRecord(int id)

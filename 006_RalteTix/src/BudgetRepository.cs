@@ -48,9 +48,9 @@ public sealed class BudgetRepository
 					result.MonthlyAmounts[i] = (decimal)DataAccess.GetInt(dbDataReader, StringTable.Get(-1733910385) + (i + 1));
 				}
 				result.Note = dbDataReader[StringTable.Get(-1733833407)].ToString();
-				result.Totals.Timestamp = DataAccess.GetLong(dbDataReader, StringTable.Get(-1733971328));
-				result.Totals.UserName = dbDataReader[StringTable.Get(-1734280595)].ToString();
-				result.Totals.Version = DataAccess.GetLong(dbDataReader, StringTable.Get(-1734280622));
+				result.Totals.FirstCount = DataAccess.GetLong(dbDataReader, StringTable.Get(-1733971328));
+				result.Totals.FirstText = dbDataReader[StringTable.Get(-1734280595)].ToString();
+				result.Totals.ThirdCount = DataAccess.GetLong(dbDataReader, StringTable.Get(-1734280622));
 				result.Status = DataAccess.GetInt(dbDataReader, StringTable.Get(-1733877278));
 			}
 		}
@@ -64,7 +64,7 @@ public sealed class BudgetRepository
 	public static BudgetRepository.BudgetRecord TrimFields(BudgetRepository.BudgetRecord record)
 	{
 		record.Note = DataAccess.SanitizeTruncate(record.Note, 1);
-		record.Totals.UserName = DataAccess.SanitizeTruncate(record.Totals.UserName, 15);
+		record.Totals.FirstText = DataAccess.SanitizeTruncate(record.Totals.FirstText, 15);
 		return record;
 	}
 
@@ -113,7 +113,7 @@ public sealed class BudgetRepository
 			record.Note,
 			Clock.Now(),
 			DataAccess.GetSortColumn(),
-			DataAccess.ToDbValue(new double?((double)record.Totals.Version)),
+			DataAccess.ToDbValue(new double?((double)record.Totals.ThirdCount)),
 			record.Status
 		});
 		int result;
@@ -178,7 +178,7 @@ public sealed class BudgetRepository
 		command.Parameters[StringTable.Get(-1734290748)].Value = DataAccess.ToDbValue(record.Note);
 		command.Parameters[StringTable.Get(-1734291989)].Value = DataAccess.ToDbValue(new long?(Clock.Now()));
 		command.Parameters[StringTable.Get(-1734291975)].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
-		command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue(new long?(record.Totals.Version));
+		command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue(new long?(record.Totals.ThirdCount));
 		command.Parameters[StringTable.Get(-1734337887)].Value = DataAccess.ToDbValue2(new int?(record.Status));
 	}
 
@@ -245,7 +245,7 @@ public sealed class BudgetRepository
 					record.Category = DataAccess.GetInt(dbDataReader, StringTable.Get(-1734338058));
 					record.Kind = DataAccess.GetInt(dbDataReader, StringTable.Get(-1734338105));
 					record.Note = dbDataReader[StringTable.Get(-1733833407)].ToString();
-					record.Totals.Version = 0L;
+					record.Totals.ThirdCount = 0L;
 					record.Status = status;
 					date2 = new DateTime(date.Year, 1, 1);
 					date3 = date2.AddMonths(1);

@@ -73,9 +73,9 @@ public sealed class ChecksumRepository : DataAccess {
         data.Note = reader[StringTable.Get(-1734065183)].ToString();
         data.Memo = reader[StringTable.Get(-1733912303)].ToString();
         data.Remark = reader[StringTable.Get(-1733886080)].ToString();
-        data.Audit.InsertedAt = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
-        data.Audit.InsertedBy = reader[StringTable.Get(-1734280595)].ToString();
-        data.Audit.Host = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
+        data.Audit.FirstCount = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
+        data.Audit.FirstText = reader[StringTable.Get(-1734280595)].ToString();
+        data.Audit.ThirdCount = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
       }
     }finally{
       DataAccess.CloseReader(db, reader);

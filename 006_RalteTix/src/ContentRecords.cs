@@ -60,10 +60,10 @@ public sealed class ContentRecords : DataAccess {
                 record.Locale = reader[StringTable.Get(-1733886080)].ToString();
                 record.Status = DataAccess.GetInt(reader, StringTable.Get(-1733877278));
                 record.Layout.CreatedBy = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
-                record.Layout.CreatedOn = reader[StringTable.Get(-1734280595)].ToString();
-                record.Layout.ChangedBy = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
-                record.Layout.ChangedOn = reader[StringTable.Get(-1734280638)].ToString();
-                record.Layout.RowVersion = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
+                record.Layout.FirstText = reader[StringTable.Get(-1734280595)].ToString();
+                record.Layout.SecondCount = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
+                record.Layout.SecondText = reader[StringTable.Get(-1734280638)].ToString();
+                record.Layout.ThirdCount = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
             }
         } finally {
             // Runs even when reading a column throws, so the borrowed connection is never kept.
@@ -144,7 +144,7 @@ public sealed class ContentRecords : DataAccess {
         args[7] = DataAccess.GetSortColumn();
         // The row version read by LoadRecord is sent back with the update, so the record should
         // come from LoadRecord and not straight from Initialize.
-        args[8] = record.Layout.RowVersion;
+        args[8] = record.Layout.ThirdCount;
         args[9] = record.Status;
         args[10] = record.Id;
         sql = string.Format(format, args);

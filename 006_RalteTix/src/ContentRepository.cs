@@ -89,11 +89,11 @@ public sealed class ContentRepository : DataAccess
 				record.Status = dbDataReader[StringTable.Get(-1734065183)].ToString();
 				record.Tags = dbDataReader[StringTable.Get(-1733912303)].ToString();
 				record.Source = dbDataReader[StringTable.Get(-1733886080)].ToString();
-				record.Statistics.CreatedAt = DataAccess.GetLong ( dbDataReader, StringTable.Get(-1733971328) );
+				record.Statistics.FirstCount = DataAccess.GetLong ( dbDataReader, StringTable.Get(-1733971328) );
 				record.Statistics.CreatedBy = dbDataReader[StringTable.Get(-1734280595)].ToString();
-				record.Statistics.ModifiedAt = DataAccess.GetLong ( dbDataReader, StringTable.Get(-1734280579) );
+				record.Statistics.SecondCount = DataAccess.GetLong ( dbDataReader, StringTable.Get(-1734280579) );
 				record.Statistics.ModifiedBy = dbDataReader[StringTable.Get(-1734280638)].ToString();
-				record.Statistics.OwnerId = DataAccess.GetLong ( dbDataReader, StringTable.Get(-1734280622) );
+				record.Statistics.ThirdCount = DataAccess.GetLong ( dbDataReader, StringTable.Get(-1734280622) );
 				record.Priority = DataAccess.GetInt ( dbDataReader, StringTable.Get(-1733420269) );
 				record.Sequence = DataAccess.GetInt ( dbDataReader, StringTable.Get(-1733418065) );
 			}
@@ -152,7 +152,7 @@ public sealed class ContentRepository : DataAccess
 			DataAccess.QuoteOrNull ( record.Source ),
 			Clock.GetTimestamp(),
 			DataAccess.GetSortColumn (),
-			DataAccess.ToDbValue ( ( double ? )record.Statistics.OwnerId ),
+			DataAccess.ToDbValue ( ( double ? )record.Statistics.ThirdCount ),
 			record.Priority,
 			DataAccess.ToDbValue ( ( int ? )record.Sequence ),
 			DataAccess.QuoteOrNull ( record.Remarks ),
@@ -247,7 +247,7 @@ public sealed class ContentRepository : DataAccess
 		command.Parameters[StringTable.Get(-1734291989)].Value = DataAccess.ToDbValue ((long?)Clock.GetTimestamp() );
 		command.Parameters[StringTable.Get(-1734291975)].Value = DataAccess.ToDbValue ( DataAccess.GetSortColumn () );
 
-		command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue ( ( long? )record.Statistics.OwnerId );
+		command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue ( ( long? )record.Statistics.ThirdCount );
 
 		command.Parameters[StringTable.Get(-1733421993)].Value = DataAccess.ToDbValue2 ( ( int? )record.Priority );
 		command.Parameters[StringTable.Get(-1733419023)].Value = DataAccess.ToDbValue2 ( ( int? )record.Sequence);
@@ -277,7 +277,7 @@ public sealed class ContentRepository : DataAccess
 			DataAccess.QuoteOrNull ( record.Source ),
 			Clock.GetTimestamp(),
 			DataAccess.QuoteOrNull ( DataAccess.GetSortColumn ()),
-			DataAccess.ToDbValue ( ( double? )record.Statistics.OwnerId ),
+			DataAccess.ToDbValue ( ( double? )record.Statistics.ThirdCount ),
 			record.Priority,
 			DataAccess.ToDbValue ( ( int? )record.Sequence ),
 			DataAccess.QuoteOrNull ( record.Remarks),
@@ -336,7 +336,7 @@ public sealed class ContentRepository : DataAccess
 		command.Parameters[StringTable.Get(-1734292072)].Value = DataAccess.ToDbValue ( record.Source );
 		command.Parameters[StringTable.Get(-1734291723)].Value = DataAccess.ToDbValue ( ( long? )Clock.GetTimestamp() );
 		command.Parameters[StringTable.Get(-1734291749)].Value = DataAccess.ToDbValue ( DataAccess.GetSortColumn () );
-		command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue ( ( long? )record.Statistics.OwnerId );
+		command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue ( ( long? )record.Statistics.ThirdCount );
 		command.Parameters[StringTable.Get(-1733421993)].Value = DataAccess.ToDbValue2 ( ( int? )record.Priority );
 		command.Parameters[StringTable.Get(-1733419023)].Value = DataAccess.ToDbValue2 ( ( int? )record.Sequence);
 		command.Parameters[StringTable.Get(-1733421125)].Value = DataAccess.ToDbValue ( record.Remarks);
@@ -642,11 +642,11 @@ public sealed class LinkRepository : DataAccess
 				record.Kind = reader[StringTable.Get(-1734065183)].ToString();
 				record.Note = reader[StringTable.Get(-1733912303)].ToString();
 				record.Label = reader[StringTable.Get(-1733886080)].ToString();
-				record.Statistics.CreatedAt = DataAccess.GetLong ( reader, StringTable.Get(-1733971328) );
+				record.Statistics.FirstCount = DataAccess.GetLong ( reader, StringTable.Get(-1733971328) );
 				record.Statistics.CreatedBy = reader[StringTable.Get(-1734280595)].ToString();
-				record.Statistics.ModifiedAt = DataAccess.GetLong ( reader, StringTable.Get(-1734280579) );
+				record.Statistics.SecondCount = DataAccess.GetLong ( reader, StringTable.Get(-1734280579) );
 				record.Statistics.ModifiedBy = reader[StringTable.Get(-1734280638)].ToString();
-				record.Statistics.OwnerId = DataAccess.GetLong ( reader, StringTable.Get(-1734280622) );
+				record.Statistics.ThirdCount = DataAccess.GetLong ( reader, StringTable.Get(-1734280622) );
 			}
 		}
 		finally
@@ -678,7 +678,7 @@ public sealed class LinkRepository : DataAccess
 			DataAccess.QuoteOrNull ( record.Label ),
 			Clock.GetTimestamp(),
 			DataAccess.GetSortColumn (),
-			record.Statistics.OwnerId
+			record.Statistics.ThirdCount
 		);
 
 		return DataAccess.ExecuteNonQuery4 ( sql ) == 1 ? record.Id : -1;

@@ -23,6 +23,17 @@ public partial class DataAccess
         public long SecondCount;
         public string SecondText;
         public long ThirdCount;
+
+        // The names the records' readers and writers use, field for field in this order.
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref long gtj { get { return ref FirstCount; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string gtk { get { return ref FirstText; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref long gtl { get { return ref SecondCount; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string gtm { get { return ref SecondText; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref long gtn { get { return ref ThirdCount; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string CreatedBy { get { return ref FirstText; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string ModifiedBy { get { return ref SecondText; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref long Revision { get { return ref ThirdCount; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref long Value { get { return ref ThirdCount; } }
     }
     public struct ConnectionFlags
     {
@@ -30,6 +41,91 @@ public partial class DataAccess
         public bool SecondFlag;
         public int Count;
         public string Text;
+    }
+    /// <summary>
+    /// The database the program talks to. The static constructor fixes SqlServer; ConnectionPool
+    /// can also open the others.
+    /// </summary>
+    public enum DatabaseKind
+    {
+        SqlServer,
+        Oracle,
+        OleDb,
+        Odbc
+    }
+    /// <summary>
+    /// Which dialect the table list and parameters are built for.
+    /// </summary>
+    public enum ConfigSource
+    {
+        SqlServer,
+        Oracle
+    }
+    /// <summary>
+    /// How a record screen runs, and which variant of a query a repository builds. Screens and
+    /// repositories name the same modes in several ways; those names share one value.
+    /// </summary>
+    public enum EditMode
+    {
+        None,
+        Browse,
+        Add,
+        Edit,
+        Check,
+        CurrentOnly,
+        D,
+        DELETE_ITUC_VERGI_MUAFIYETI_YILLIK_WITH_ID,
+        EQ,
+        FIND_EXCEL_ITUC_VERGI_MUAFIYETI_ID_BY_KOD,
+        Filtered,
+        Find,
+        First,
+        Second,
+        Limited,
+        POINTS,
+        PreviousPage,
+        SaleBill,
+        Select,
+        Single,
+        User,
+        enb,
+        eqv,
+        gtr,
+        oj_emp,
+        simStoRistorante,
+        Navigate,
+        UpdateOnly,
+        ByOrder,
+        Period,
+        Employee,
+        WalkIn,
+        Standard,
+        NONE = None,
+        xsm = None,
+        wtWindow = None,
+        View = Browse,
+        ADD = Add,
+        Insert = Add,
+        New = Add,
+        eAdd = Add,
+        wtInsert = Add,
+        xsp = Add,
+        Update = Edit,
+        UPDATE = Edit,
+        Modify = Edit,
+        eEdit = Edit,
+        wtUpdate = Edit,
+        xsq = Edit
+    }
+    /// <summary>
+    /// Which grid an import takes its rows from.
+    /// </summary>
+    public enum GridSource
+    {
+        bwx,
+        bwy,
+        CardModel = bwx,
+        Center = bwy
     }
     public delegate void DataTableCallback(int requestId, object state, string query, DataTable table);
     public delegate void DataSetCallback(int requestId, object state, string query, DataSet dataSet);
@@ -1755,6 +1851,24 @@ public partial class DataAccess
         public object State;
         public System.Collections.Specialized.StringCollection Queries;
         public DataAccess.DataSetCallback Callback;
+
+        /// <summary>
+        /// Runs on the fetch thread: each query fills one table of Result, in order, and the
+        /// callback then gets the whole set with the last query run.
+        /// </summary>
+        public void Run()
+        {
+            string query = string.Empty;
+            foreach (string text in Queries)
+            {
+                query = text;
+                Result.Tables.Add(DataAccess.FillTable(text));
+            }
+            if (Callback != null)
+            {
+                Callback(RequestId, State, query, Result);
+            }
+        }
     }
     sealed partial class DataTableFillRequest
     {
@@ -1763,5 +1877,24 @@ public partial class DataAccess
         public object State;
         public string Query;
         public DataAccess.DataTableCallback Callback;
+
+        /// <summary>
+        /// Runs on the fetch thread: fills Result from Query, then hands it to the callback.
+        /// </summary>
+        public void Run()
+        {
+            Result = DataAccess.FillTable(Query);
+            if (Callback != null)
+            {
+                Callback(RequestId, State, Query, Result);
+            }
+        }
+    }
+    /// <summary>
+    /// Lookup tables built on first use (GetLocalizedLabel's key index).
+    /// </summary>
+    static class Cache
+    {
+        public static Dictionary<string, int> LabelIndex;
     }
 }

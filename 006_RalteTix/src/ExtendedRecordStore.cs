@@ -88,11 +88,11 @@ public sealed class ExtendedRecordStore : DataAccess
                 extTX.Reference = dr[StringTable.Get(-1733912303)].ToString();
                 extTX.Location = dr[StringTable.Get(-1733886080)].ToString();
 
-                extTX.Detail.recCreateDate = GetLong(dr, StringTable.Get(-1733971328));
-                extTX.Detail.recCreateTime = dr[StringTable.Get(-1734280595)].ToString();
-                extTX.Detail.recExpDate = GetLong(dr, StringTable.Get(-1734280579));
-                extTX.Detail.recExpTime = dr[StringTable.Get(-1734280638)].ToString();
-                extTX.Detail.recExpStamp = GetLong(dr, StringTable.Get(-1734280622));
+                extTX.Detail.FirstCount = GetLong(dr, StringTable.Get(-1733971328));
+                extTX.Detail.FirstText = dr[StringTable.Get(-1734280595)].ToString();
+                extTX.Detail.SecondCount = GetLong(dr, StringTable.Get(-1734280579));
+                extTX.Detail.SecondText = dr[StringTable.Get(-1734280638)].ToString();
+                extTX.Detail.ThirdCount = GetLong(dr, StringTable.Get(-1734280622));
             }
             
             return extTX;
@@ -117,8 +117,8 @@ public sealed class ExtendedRecordStore : DataAccess
         extTR.Grade = SanitizeTruncate(extTR.Grade, 1);
         extTR.Reference = SanitizeTruncate(extTR.Reference, 200);
         extTR.Location = SanitizeTruncate(extTR.Location, 200);
-        extTR.Detail.recCreateTime = SanitizeTruncate(extTR.Detail.recCreateTime, 15);
-        extTR.Detail.recExpTime = SanitizeTruncate(extTR.Detail.recExpTime, 15);
+        extTR.Detail.FirstText = SanitizeTruncate(extTR.Detail.FirstText, 15);
+        extTR.Detail.SecondText = SanitizeTruncate(extTR.Detail.SecondText, 15);
 
         return extTR;
     }
@@ -153,7 +153,7 @@ public sealed class ExtendedRecordStore : DataAccess
             QuoteOrNull(extTX.Location),
             Clock.Now(),
             GetSortColumn(),
-            ToDbValue((double?)extTX.Detail.recExpStamp));
+            ToDbValue((double?)extTX.Detail.ThirdCount));
 
         if (ExecuteNonQuery5(sqlCom, connPass, trans) == 1)
         {
@@ -221,7 +221,7 @@ public sealed class ExtendedRecordStore : DataAccess
         comWS.Parameters[StringTable.Get(-1734292072)].Value = ToDbValue(extTX.Location);
         comWS.Parameters[StringTable.Get(-1734291989)].Value = ToDbValue((long?)Clock.Now());
         comWS.Parameters[StringTable.Get(-1734291975)].Value = ToDbValue(GetSortColumn());
-        comWS.Parameters[StringTable.Get(-1734292018)].Value = ToDbValue((long?)extTX.Detail.recExpStamp);
+        comWS.Parameters[StringTable.Get(-1734292018)].Value = ToDbValue((long?)extTX.Detail.ThirdCount);
     }
 
     public static bool UpdateExtendedRecord(ExtendedRecord extTR)
@@ -250,7 +250,7 @@ public sealed class ExtendedRecordStore : DataAccess
             QuoteOrNull(extTR.Location),
             Clock.Now(),
             QuoteOrNull(GetSortColumn()),
-            ToDbValue((double?)extTR.Detail.recExpStamp),
+            ToDbValue((double?)extTR.Detail.ThirdCount),
             extTR.Id,
             GetRowLimit());
 
@@ -308,7 +308,7 @@ public sealed class ExtendedRecordStore : DataAccess
         comWS.Parameters[StringTable.Get(-1734292072)].Value = ToDbValue(extTR.Location);
         comWS.Parameters[StringTable.Get(-1734291723)].Value = ToDbValue((long?)Clock.Now());
         comWS.Parameters[StringTable.Get(-1734291749)].Value = ToDbValue(GetSortColumn());
-        comWS.Parameters[StringTable.Get(-1734292018)].Value = ToDbValue((long?)extTR.Detail.recExpStamp);
+        comWS.Parameters[StringTable.Get(-1734292018)].Value = ToDbValue((long?)extTR.Detail.ThirdCount);
     }
 
     public static int CountExtendedRecords(EditMode mode, int record, string strTest, string mailTest, string catTest)

@@ -44,9 +44,9 @@ public static ItemRecord LoadRecord(int id)
 			record.Status = reader[StringTable.Get(-1734065183)].ToString();
 			record.Remarks = reader[StringTable.Get(-1733912303)].ToString();
 			record.Label = reader[StringTable.Get(-1733886080)].ToString();
-			record.Pricing.Created = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
+			record.Pricing.FirstCount = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
 			record.Pricing.CreatedBy = reader[StringTable.Get(-1734280595)].ToString();
-			record.Pricing.Modified = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
+			record.Pricing.SecondCount = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
 			record.Pricing.ModifiedBy = reader[StringTable.Get(-1734280638)].ToString();
 			record.Pricing.Revision = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
 			record.Quantity = DataAccess.GetInt(reader, StringTable.Get(-1733866688));

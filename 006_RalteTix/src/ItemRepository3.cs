@@ -81,9 +81,9 @@ public sealed class ItemRepository3 : DataAccess
         result.Note = reader[StringTable.Get(-1733397262)].ToString();
         result.Quantity = DataAccess.GetNullableInt(reader, StringTable.Get(-1733397311));
         result.Type = reader[StringTable.Get(-1734065183)].ToString();
-        result.Metrics.CreatedAt = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
+        result.Metrics.FirstCount = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
         result.Metrics.CreatedBy = reader[StringTable.Get(-1734280595)].ToString();
-        result.Metrics.ModifiedAt = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
+        result.Metrics.SecondCount = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
         result.Metrics.ModifiedBy = reader[StringTable.Get(-1734280638)].ToString();
         result.Metrics.Revision = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
         result.Priority = DataAccess.GetInt(reader, StringTable.Get(-1733397290));

@@ -94,11 +94,11 @@ StringTable.Get(-1734161503)
                 record.Kind = reader[StringTable.Get(-1734065183)].ToString();
                 record.Notes = reader[StringTable.Get(-1733912303)].ToString();
                 record.Remarks = reader[StringTable.Get(-1733886080)].ToString();
-                record.Price.UserId = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
-                record.Price.UserName = reader[StringTable.Get(-1734280595)].ToString();
-                record.Price.EditorId = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
-                record.Price.EditorName = reader[StringTable.Get(-1734280638)].ToString();
-                record.Price.ModifierId = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
+                record.Price.FirstCount = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
+                record.Price.FirstText = reader[StringTable.Get(-1734280595)].ToString();
+                record.Price.SecondCount = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
+                record.Price.SecondText = reader[StringTable.Get(-1734280638)].ToString();
+                record.Price.ThirdCount = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
                 record.Quantity = DataAccess.GetInt(reader, StringTable.Get(-1733874991));
                 record.Sequence = DataAccess.GetInt(reader, StringTable.Get(-1733346532));
             }
@@ -120,8 +120,8 @@ StringTable.Get(-1734161503)
         record.Kind = DataAccess.SanitizeTruncate(record.Kind, 1);
         record.Notes = DataAccess.SanitizeTruncate(record.Notes, 200);
         record.Remarks = DataAccess.SanitizeTruncate(record.Remarks, 200);
-        record.Price.UserName = DataAccess.SanitizeTruncate(record.Price.UserName, 15);
-        record.Price.EditorName = DataAccess.SanitizeTruncate(record.Price.EditorName, 15);
+        record.Price.FirstText = DataAccess.SanitizeTruncate(record.Price.FirstText, 15);
+        record.Price.SecondText = DataAccess.SanitizeTruncate(record.Price.SecondText, 15);
         return record;
     }
     #endregion
@@ -154,7 +154,7 @@ StringTable.Get(-1734161503)
             , DataAccess.QuoteOrNull(record.Remarks)
             , Clock.GetTimestamp()
             , DataAccess.GetSortColumn()
-            , record.Price.ModifierId
+            , record.Price.ThirdCount
             , record.Quantity
             , record.Sequence);
 
@@ -209,7 +209,7 @@ StringTable.Get(-1734161503)
         command.Parameters[StringTable.Get(-1734292072)].Value = DataAccess.ToDbValue(record.Remarks);
         command.Parameters[StringTable.Get(-1734291989)].Value = DataAccess.ToDbValue(new long?(Clock.GetTimestamp()));
         command.Parameters[StringTable.Get(-1734291975)].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
-        command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue(new long?(record.Price.ModifierId));
+        command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue(new long?(record.Price.ThirdCount));
         command.Parameters[StringTable.Get(-1733346104)].Value = DataAccess.ToDbValue2(new int?(record.Quantity));
         command.Parameters[StringTable.Get(-1733349120)].Value = DataAccess.ToDbValue2(new int?(record.Sequence));
     }
@@ -234,7 +234,7 @@ StringTable.Get(-1734161503)
             , DataAccess.QuoteOrNull(record.Remarks)
             , Clock.GetTimestamp()
             , DataAccess.QuoteOrNull(DataAccess.GetSortColumn())
-            , record.Price.ModifierId
+            , record.Price.ThirdCount
             , record.Quantity
             , record.Sequence
             , record.Id
@@ -277,7 +277,7 @@ StringTable.Get(-1734161503)
         command.Parameters[StringTable.Get(-1734292072)].Value = DataAccess.ToDbValue(record.Remarks);
         command.Parameters[StringTable.Get(-1734291723)].Value = DataAccess.ToDbValue(new long?(Clock.GetTimestamp()));
         command.Parameters[StringTable.Get(-1734291749)].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
-        command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue(new long?(record.Price.ModifierId));
+        command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue(new long?(record.Price.ThirdCount));
         command.Parameters[StringTable.Get(-1733346104)].Value = DataAccess.ToDbValue2(new int?(record.Quantity));
         command.Parameters[StringTable.Get(-1733349120)].Value = DataAccess.ToDbValue2(new int?(record.Sequence));
     }

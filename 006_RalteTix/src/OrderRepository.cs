@@ -85,11 +85,11 @@ StringTable.Get(-1733519029)
                 record.Flag = DataAccess.GetInt(reader, StringTable.Get(-1733519133));
                 record.Total = DataAccess.GetNullableLong(reader, StringTable.Get(-1734302669));
                 record.Status = reader[StringTable.Get(-1734065183)].ToString();
-                record.Price.UserId = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
-                record.Price.UserName = reader[StringTable.Get(-1734280595)].ToString();
-                record.Price.EditorId = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
-                record.Price.EditorName = reader[StringTable.Get(-1734280638)].ToString();
-                record.Price.ModifierId = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
+                record.Price.FirstCount = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
+                record.Price.FirstText = reader[StringTable.Get(-1734280595)].ToString();
+                record.Price.SecondCount = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
+                record.Price.SecondText = reader[StringTable.Get(-1734280638)].ToString();
+                record.Price.ThirdCount = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
             }
             return record;
         }
@@ -108,8 +108,8 @@ StringTable.Get(-1733519029)
         record.Description = DataAccess.SanitizeTruncate(record.Description, 50);
         record.Comment = DataAccess.SanitizeTruncate(record.Comment, 50);
         record.Status = DataAccess.SanitizeTruncate(record.Status, 1);
-        record.Price.UserName = DataAccess.SanitizeTruncate(record.Price.UserName, 15);
-        record.Price.EditorName = DataAccess.SanitizeTruncate(record.Price.EditorName, 15);
+        record.Price.FirstText = DataAccess.SanitizeTruncate(record.Price.FirstText, 15);
+        record.Price.SecondText = DataAccess.SanitizeTruncate(record.Price.SecondText, 15);
         return record;
     }
     #endregion
@@ -144,7 +144,7 @@ StringTable.Get(-1733519029)
             , record.Status
             , Clock.GetTimestamp()
             , DataAccess.GetSortColumn()
-            , DataAccess.ToDbValue(new Nullable<double>(record.Price.ModifierId)));
+            , DataAccess.ToDbValue(new Nullable<double>(record.Price.ThirdCount)));
         if (DataAccess.ExecuteNonQuery5(sql, connection, transaction) == 1)
         {
             return record.Id;
@@ -199,7 +199,7 @@ StringTable.Get(-1733519029)
         command.Parameters[StringTable.Get(-1734292037)].Value = DataAccess.ToDbValue(record.Status);
         command.Parameters[StringTable.Get(-1734291989)].Value = DataAccess.ToDbValue(new long?(Clock.GetTimestamp()));
         command.Parameters[StringTable.Get(-1734291975)].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
-        command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue(new long?(record.Price.ModifierId));
+        command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue(new long?(record.Price.ThirdCount));
     }
     #endregion
     #region UPDATE
@@ -224,7 +224,7 @@ StringTable.Get(-1733519029)
             , record.Status
             , Clock.GetTimestamp()
             , DataAccess.QuoteOrNull(DataAccess.GetSortColumn())
-            , DataAccess.ToDbValue(new Nullable<double>(record.Price.ModifierId))
+            , DataAccess.ToDbValue(new Nullable<double>(record.Price.ThirdCount))
             , record.Id
             , DataAccess.GetRowLimit());
         return DataAccess.ExecuteNonQuery5(sql, connection, transaction) >= 0;
@@ -265,7 +265,7 @@ StringTable.Get(-1733519029)
         command.Parameters[StringTable.Get(-1734292037)].Value = DataAccess.ToDbValue(record.Status);
         command.Parameters[StringTable.Get(-1734291723)].Value = DataAccess.ToDbValue(new long?(Clock.GetTimestamp()));
         command.Parameters[StringTable.Get(-1734291749)].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
-        command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue(new long?(record.Price.ModifierId));
+        command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue(new long?(record.Price.ThirdCount));
     }
     #endregion
 

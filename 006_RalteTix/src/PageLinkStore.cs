@@ -39,9 +39,9 @@ public sealed class PageLinkStore : DataAccess
                 record.PageId = DataAccess.GetInt(reader, StringTable.nmb(-1734017030));
                 record.FromTick = DataAccess.GetLong(reader, StringTable.nmb(-1733892119));
                 record.ToTick = DataAccess.GetLong(reader, StringTable.nmb(-1733892309));
-                record.Extra.demirbasalisbedeli = DataAccess.GetLong(reader, StringTable.nmb(-1733971328));
-                record.Extra.kdv = reader[StringTable.nmb(-1734280595)].ToString();
-                record.Extra.ItucVergiMuafiyetiindirimmatrahi = DataAccess.GetLong(reader, StringTable.nmb(-1734280622));
+                record.Extra.FirstCount = DataAccess.GetLong(reader, StringTable.nmb(-1733971328));
+                record.Extra.FirstText = reader[StringTable.nmb(-1734280595)].ToString();
+                record.Extra.ThirdCount = DataAccess.GetLong(reader, StringTable.nmb(-1734280622));
                 record.Weight = DataAccess.GetInt(reader, StringTable.nmb(-1734330192));
             }
 
@@ -55,7 +55,7 @@ public sealed class PageLinkStore : DataAccess
 
     public static PageLinkRecord TrimLinkRecord(PageLinkRecord record)
     {
-        record.Extra.kdv = DataAccess.SanitizeTruncate(record.Extra.kdv, 15);
+        record.Extra.FirstText = DataAccess.SanitizeTruncate(record.Extra.FirstText, 15);
         return record;
     }
 
@@ -84,7 +84,7 @@ public sealed class PageLinkStore : DataAccess
             record.ToTick,
             Clock.gxc(),
             DataAccess.GetSortColumn(),
-            DataAccess.ToDbValue(new double?(record.Extra.ItucVergiMuafiyetiindirimmatrahi)),
+            DataAccess.ToDbValue(new double?(record.Extra.ThirdCount)),
             record.Weight);
 
         return DataAccess.ExecuteNonQuery5(com, conn, transaction) == 1 ? record.Id : -1; 
@@ -128,7 +128,7 @@ public sealed class PageLinkStore : DataAccess
         cmd.Parameters[StringTable.nmb(-1734331178)].Value = DataAccess.ToDbValue(new long?(record.ToTick));
         cmd.Parameters[StringTable.nmb(-1734291989)].Value = DataAccess.ToDbValue(new long?(Clock.gxc()));
         cmd.Parameters[StringTable.nmb(-1734291975)].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
-        cmd.Parameters[StringTable.nmb(-1734292018)].Value = DataAccess.ToDbValue(new long?(record.Extra.ItucVergiMuafiyetiindirimmatrahi));
+        cmd.Parameters[StringTable.nmb(-1734292018)].Value = DataAccess.ToDbValue(new long?(record.Extra.ThirdCount));
         cmd.Parameters[StringTable.nmb(-1734330380)].Value = DataAccess.ToDbValue2(record.Weight);
     }
 
@@ -150,7 +150,7 @@ public sealed class PageLinkStore : DataAccess
         string com = String.Format(str,
             record.FromTick,
             record.ToTick,
-            DataAccess.ToDbValue(new double?(record.Extra.ItucVergiMuafiyetiindirimmatrahi)),
+            DataAccess.ToDbValue(new double?(record.Extra.ThirdCount)),
             record.Weight,
             record.Id,
             DataAccess.GetRowLimit());
@@ -182,7 +182,7 @@ public sealed class PageLinkStore : DataAccess
         cmd.Parameters[StringTable.nmb(-1734290698)].Value = DataAccess.ToDbValue2(DataAccess.GetRowLimit());
         cmd.Parameters[StringTable.nmb(-1734331199)].Value = DataAccess.ToDbValue(new long?(record.FromTick));
         cmd.Parameters[StringTable.nmb(-1734331178)].Value = DataAccess.ToDbValue(new long?(record.ToTick));
-        cmd.Parameters[StringTable.nmb(-1734292018)].Value = DataAccess.ToDbValue(new long?(record.Extra.ItucVergiMuafiyetiindirimmatrahi));
+        cmd.Parameters[StringTable.nmb(-1734292018)].Value = DataAccess.ToDbValue(new long?(record.Extra.ThirdCount));
         cmd.Parameters[StringTable.nmb(-1734330380)].Value = DataAccess.ToDbValue2(record.Weight);        
     }
 

@@ -100,9 +100,9 @@ public sealed class PageRecordGateway : DataAccess
         record.Kind = dataReader[StringTable.Get(-1734065183)].ToString();
         record.Path = dataReader[StringTable.Get(-1733912303)].ToString();
         record.Summary = dataReader[StringTable.Get(-1733886080)].ToString();
-        record.Meta.First = DataAccess.GetLong(dataReader, StringTable.Get(-1733971328));
-        record.Meta.Label = dataReader[StringTable.Get(-1734280595)].ToString();
-        record.Meta.Last = DataAccess.GetLong(dataReader, StringTable.Get(-1734280622));
+        record.Meta.FirstCount = DataAccess.GetLong(dataReader, StringTable.Get(-1733971328));
+        record.Meta.FirstText = dataReader[StringTable.Get(-1734280595)].ToString();
+        record.Meta.ThirdCount = DataAccess.GetLong(dataReader, StringTable.Get(-1734280622));
       }
       return record;
     }
@@ -126,7 +126,7 @@ public sealed class PageRecordGateway : DataAccess
     record.Kind = DataAccess.SanitizeTruncate(record.Kind, 1);
     record.Path = DataAccess.SanitizeTruncate(record.Path, 200);
     record.Summary = DataAccess.SanitizeTruncate(record.Summary, 200);
-    record.Meta.Label = DataAccess.SanitizeTruncate(record.Meta.Label, 15);
+    record.Meta.FirstText = DataAccess.SanitizeTruncate(record.Meta.FirstText, 15);
     return record;
   }
   
@@ -150,7 +150,7 @@ public sealed class PageRecordGateway : DataAccess
     // Both the identifier and the row limit (slots 0 and 1) lead the format, and the update format
     // takes them as its last two slots (18 and 19). The slot order here must match the insert text
     // read from the string table exactly; reordering an argument shifts every column after it.
-    string sql = string.Format(format, record.Id, DataAccess.GetRowLimit(), DataAccess.QuoteOrNull(record.Status), DataAccess.QuoteOrNull(record.Title), record.Sequence, DataAccess.ToDbValue(record.Section), DataAccess.ToDbValue(record.Position), DataAccess.ToDbValue(record.Revision), DataAccess.ToDbValue(record.Weight), DataAccess.ToDbValue(record.Depth), DataAccess.ToDbValue(record.Priority), DataAccess.ToDbValue(record.Region), DataAccess.ToDbValue(record.Category), DataAccess.ToDbValue(record.Limit), DataAccess.ToDbValue((double?)record.Amount), DataAccess.QuoteOrNull(record.Locale), DataAccess.QuoteOrNull(record.Kind), DataAccess.QuoteOrNull(record.Path), DataAccess.QuoteOrNull(record.Summary), Clock.GetTimestamp(), DataAccess.GetSortColumn(), DataAccess.ToDbValue((double?)record.Meta.Last));
+    string sql = string.Format(format, record.Id, DataAccess.GetRowLimit(), DataAccess.QuoteOrNull(record.Status), DataAccess.QuoteOrNull(record.Title), record.Sequence, DataAccess.ToDbValue(record.Section), DataAccess.ToDbValue(record.Position), DataAccess.ToDbValue(record.Revision), DataAccess.ToDbValue(record.Weight), DataAccess.ToDbValue(record.Depth), DataAccess.ToDbValue(record.Priority), DataAccess.ToDbValue(record.Region), DataAccess.ToDbValue(record.Category), DataAccess.ToDbValue(record.Limit), DataAccess.ToDbValue((double?)record.Amount), DataAccess.QuoteOrNull(record.Locale), DataAccess.QuoteOrNull(record.Kind), DataAccess.QuoteOrNull(record.Path), DataAccess.QuoteOrNull(record.Summary), Clock.GetTimestamp(), DataAccess.GetSortColumn(), DataAccess.ToDbValue((double?)record.Meta.ThirdCount));
     // Exactly one affected row counts as success; any other count returns -1 instead of the id, so
     // callers must test for -1 rather than catch an exception.
     if (DataAccess.ExecuteNonQuery5(sql, cn, tr) == 1)
@@ -219,7 +219,7 @@ public sealed class PageRecordGateway : DataAccess
     command.Parameters[StringTable.Get(-1734292072)].Value = DataAccess.ToDbValue(record.Summary);
     command.Parameters[StringTable.Get(-1734291989)].Value = DataAccess.ToDbValue((long?)Clock.GetTimestamp());
     command.Parameters[StringTable.Get(-1734291975)].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
-    command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue((long?)record.Meta.Last);
+    command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue((long?)record.Meta.ThirdCount);
   }
   
   [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods")]
@@ -233,7 +233,7 @@ public sealed class PageRecordGateway : DataAccess
     // Unlike the insert, the update binds Id and the row limit after all data slots, so the filter
     // values come last. A change to the column list must keep this order in step with the update
     // text from the string table.
-    string sql = string.Format(format, DataAccess.QuoteOrNull(record.Status), DataAccess.QuoteOrNull(record.Title), record.Sequence, DataAccess.ToDbValue(record.Section), DataAccess.ToDbValue(record.Position), DataAccess.ToDbValue(record.Revision), DataAccess.ToDbValue(record.Weight), DataAccess.ToDbValue(record.Depth), DataAccess.ToDbValue(record.Priority), DataAccess.ToDbValue(record.Region), DataAccess.ToDbValue(record.Category), DataAccess.ToDbValue(record.Limit), DataAccess.ToDbValue((double?)record.Amount), DataAccess.QuoteOrNull(record.Locale), DataAccess.QuoteOrNull(record.Kind), DataAccess.QuoteOrNull(record.Path), DataAccess.QuoteOrNull(record.Summary), DataAccess.ToDbValue((double?)record.Meta.Last), record.Id, DataAccess.GetRowLimit());
+    string sql = string.Format(format, DataAccess.QuoteOrNull(record.Status), DataAccess.QuoteOrNull(record.Title), record.Sequence, DataAccess.ToDbValue(record.Section), DataAccess.ToDbValue(record.Position), DataAccess.ToDbValue(record.Revision), DataAccess.ToDbValue(record.Weight), DataAccess.ToDbValue(record.Depth), DataAccess.ToDbValue(record.Priority), DataAccess.ToDbValue(record.Region), DataAccess.ToDbValue(record.Category), DataAccess.ToDbValue(record.Limit), DataAccess.ToDbValue((double?)record.Amount), DataAccess.QuoteOrNull(record.Locale), DataAccess.QuoteOrNull(record.Kind), DataAccess.QuoteOrNull(record.Path), DataAccess.QuoteOrNull(record.Summary), DataAccess.ToDbValue((double?)record.Meta.ThirdCount), record.Id, DataAccess.GetRowLimit());
     // Any non-negative affected count counts as success, so an update whose filter matches no row
     // still returns true. The insert, by contrast, demands exactly one row.
     return (DataAccess.ExecuteNonQuery5(sql, cn, tr) >= 0);
@@ -289,7 +289,7 @@ public sealed class PageRecordGateway : DataAccess
     command.Parameters[StringTable.Get(-1734292037)].Value = DataAccess.ToDbValue(record.Kind);
     command.Parameters[StringTable.Get(-1734292043)].Value = DataAccess.ToDbValue(record.Path);
     command.Parameters[StringTable.Get(-1734292072)].Value = DataAccess.ToDbValue(record.Summary);
-    command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue((long?)record.Meta.Last);
+    command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue((long?)record.Meta.ThirdCount);
   }
   
   public static int FindStatusCode(DataAccess.EditMode mode, int value) {

@@ -58,11 +58,11 @@ public sealed class PageRecordRepository : DataAccess
                 record.Title = reader[StringTable.Get(-1733397262)].ToString();
                 record.Version = new System.Nullable<int>(DataAccess.GetInt(reader, StringTable.Get(-1733397311)));
                 record.Code = reader[StringTable.Get(-1734065183)].ToString();
-                record.Metrics.CreatedAt = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
+                record.Metrics.FirstCount = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
                 record.Metrics.CreatedBy = reader[StringTable.Get(-1734280595)].ToString();
-                record.Metrics.UpdatedAt = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
-                record.Metrics.UpdatedBy = reader[StringTable.Get(-1734280638)].ToString();
-                record.Metrics.RowVersion = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
+                record.Metrics.SecondCount = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
+                record.Metrics.SecondText = reader[StringTable.Get(-1734280638)].ToString();
+                record.Metrics.ThirdCount = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
                 record.Status = DataAccess.GetInt(reader, StringTable.Get(-1733397290));
             }
 
@@ -96,7 +96,7 @@ public sealed class PageRecordRepository : DataAccess
         record.Title = DataAccess.SanitizeTruncate(record.Title, 1000);
         record.Code = DataAccess.SanitizeTruncate(record.Code, 1);
         record.Metrics.CreatedBy = DataAccess.SanitizeTruncate(record.Metrics.CreatedBy, 15);
-        record.Metrics.UpdatedBy = DataAccess.SanitizeTruncate(record.Metrics.UpdatedBy, 15);
+        record.Metrics.SecondText = DataAccess.SanitizeTruncate(record.Metrics.SecondText, 15);
         return record;
     }
 
@@ -136,7 +136,7 @@ public sealed class PageRecordRepository : DataAccess
             record.Code,
             Clock.GetTimestamp(),
             DataAccess.GetSortColumn(),
-            DataAccess.ToDbValue(new System.Nullable<double>((double)record.Metrics.RowVersion)),
+            DataAccess.ToDbValue(new System.Nullable<double>((double)record.Metrics.ThirdCount)),
             record.Status);
 
         if (DataAccess.ExecuteNonQuery5(sql, connection, transaction) == 1)
@@ -166,7 +166,7 @@ public sealed class PageRecordRepository : DataAccess
             record.Code,
             Clock.GetTimestamp(),
             DataAccess.QuoteOrNull(DataAccess.GetSortColumn()),
-            DataAccess.ToDbValue(new System.Nullable<double>((double)record.Metrics.RowVersion)),
+            DataAccess.ToDbValue(new System.Nullable<double>((double)record.Metrics.ThirdCount)),
             record.Status,
             record.Id,
             DataAccess.GetRowLimit());
@@ -244,7 +244,7 @@ public sealed class PageRecordRepository : DataAccess
         command.Parameters[StringTable.Get(-1734292037)].Value = DataAccess.ToDbValue(record.Code);
         command.Parameters[StringTable.Get(-1734291723)].Value = DataAccess.ToDbValue(new System.Nullable<long>(Clock.GetTimestamp()));
         command.Parameters[StringTable.Get(-1734291749)].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
-        command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue(new System.Nullable<long>(record.Metrics.RowVersion));
+        command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue(new System.Nullable<long>(record.Metrics.ThirdCount));
         command.Parameters[StringTable.Get(-1733398231)].Value = DataAccess.ToDbValue2(new System.Nullable<int>(record.Status));
     }
 
@@ -267,7 +267,7 @@ public sealed class PageRecordRepository : DataAccess
         command.Parameters[StringTable.Get(-1734292037)].Value = DataAccess.ToDbValue(record.Code);
         command.Parameters[StringTable.Get(-1734291989)].Value = DataAccess.ToDbValue(new System.Nullable<long>(Clock.GetTimestamp()));
         command.Parameters[StringTable.Get(-1734291975)].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
-        command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue(new System.Nullable<long>(record.Metrics.RowVersion));
+        command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue(new System.Nullable<long>(record.Metrics.ThirdCount));
         command.Parameters[StringTable.Get(-1733398231)].Value = DataAccess.ToDbValue2(new System.Nullable<int>(record.Status));
     }
 

@@ -100,11 +100,11 @@ public sealed class PageRepository : DataAccess
                 record.Flag = (reader["arb_reseller"]).ToString();
                 record.Notes = (reader["loyal_account"]).ToString();
                 record.Remarks = (reader["ep_prod_selection"]).ToString();
-                record.Limits.LimitOne = DataAccess.GetLong(reader, "OPENED_BY");
-                record.Limits.LimitOneText = (reader["OPENED_BY_OTHER"]).ToString();
-                record.Limits.LimitTwo = DataAccess.GetLong(reader, "VISITED_BY");
-                record.Limits.LimitTwoText = (reader["VISITED_BY_OTHER"]).ToString();
-                record.Limits.LimitThree = DataAccess.GetLong(reader, "MODIFIED_BY");
+                record.Limits.FirstCount = DataAccess.GetLong(reader, "OPENED_BY");
+                record.Limits.FirstText = (reader["OPENED_BY_OTHER"]).ToString();
+                record.Limits.SecondCount = DataAccess.GetLong(reader, "VISITED_BY");
+                record.Limits.SecondText = (reader["VISITED_BY_OTHER"]).ToString();
+                record.Limits.ThirdCount = DataAccess.GetLong(reader, "MODIFIED_BY");
                 record.SortOrder = DataAccess.GetInt(reader, "RESELLER_CODE");
                 record.Priority = DataAccess.GetInt(reader, "CUSTAPP_TYPE");
             }
@@ -133,8 +133,8 @@ public sealed class PageRepository : DataAccess
         record.Flag = DataAccess.SanitizeTruncate(record.Flag, 1);
         record.Notes = DataAccess.SanitizeTruncate(record.Notes, 200);
         record.Remarks = DataAccess.SanitizeTruncate(record.Remarks, 200);
-        record.Limits.LimitOneText = DataAccess.SanitizeTruncate(record.Limits.LimitOneText, 15);
-        record.Limits.LimitTwoText = DataAccess.SanitizeTruncate(record.Limits.LimitTwoText, 15);
+        record.Limits.FirstText = DataAccess.SanitizeTruncate(record.Limits.FirstText, 15);
+        record.Limits.SecondText = DataAccess.SanitizeTruncate(record.Limits.SecondText, 15);
         return record;
     }
     public static int SavePage(PageRepository.PageRecord record)
@@ -175,7 +175,7 @@ public sealed class PageRepository : DataAccess
         args[21] = PageRepository.EscapeQuotes(record.Remarks);
         args[22] = Clock.NowValue();
         args[23] = PageRepository.EscapeQuotes(DataAccess.GetSortColumn());
-        args[24] = DataAccess.ToDbValue(((double?)record.Limits.LimitThree));
+        args[24] = DataAccess.ToDbValue(((double?)record.Limits.ThirdCount));
         args[25] = DataAccess.ToDbValue(((int?)record.SortOrder));
         args[26] = DataAccess.ToDbValue(((int?)record.Priority));
         sql = System.String.Format(format, args);
@@ -250,7 +250,7 @@ public sealed class PageRepository : DataAccess
         command.Parameters["ep_prod_selection"].Value = DataAccess.ToDbValue(record.Remarks);
         command.Parameters["MODIFIED_BY"].Value = DataAccess.ToDbValue(((long?)Clock.NowValue()));
         command.Parameters["MODIFIED_BY_OTHER"].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
-        command.Parameters["WLTADV"].Value = DataAccess.ToDbValue(((long?)record.Limits.LimitThree));
+        command.Parameters["WLTADV"].Value = DataAccess.ToDbValue(((long?)record.Limits.ThirdCount));
         command.Parameters["WLTADI"].Value = DataAccess.ToDbValue2(((int?)record.SortOrder));
         command.Parameters["CUSTAPP_TYPE"].Value = DataAccess.ToDbValue2(((int?)record.Priority));
     }
@@ -286,7 +286,7 @@ public sealed class PageRepository : DataAccess
         args[19] = PageRepository.EscapeQuotes(record.Remarks);
         args[20] = Clock.NowValue();
         args[21] = PageRepository.EscapeQuotes(DataAccess.GetSortColumn());
-        args[22] = DataAccess.ToDbValue(((double?)record.Limits.LimitThree));
+        args[22] = DataAccess.ToDbValue(((double?)record.Limits.ThirdCount));
         args[23] = DataAccess.ToDbValue(((int?)record.SortOrder));
         args[24] = DataAccess.ToDbValue(((int?)record.Priority));
         args[25] = record.Id;
@@ -355,7 +355,7 @@ public sealed class PageRepository : DataAccess
         command.Parameters["ep_prod_selection"].Value = DataAccess.ToDbValue(record.Remarks);
         command.Parameters["MODIFIED_BY"].Value = DataAccess.ToDbValue(((long?)Clock.NowValue()));
         command.Parameters["MODIFIED_BY_OTHER"].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
-        command.Parameters["WLTADV"].Value = DataAccess.ToDbValue(((long?)record.Limits.LimitThree));
+        command.Parameters["WLTADV"].Value = DataAccess.ToDbValue(((long?)record.Limits.ThirdCount));
         command.Parameters["WLTADI"].Value = DataAccess.ToDbValue2(((int?)record.SortOrder));
         command.Parameters["CUSTAPP_TYPE"].Value = DataAccess.ToDbValue2(((int?)record.Priority));
     }

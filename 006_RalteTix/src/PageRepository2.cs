@@ -123,11 +123,11 @@ public sealed class PageRepository2 : DataAccess
                 record.Flag = reader[StringTable.Get(-1734065183)].ToString();
                 record.Tags = reader[StringTable.Get(-1733912303)].ToString();
                 record.Body = reader[StringTable.Get(-1733886080)].ToString();
-                record.Detail.CurrentBalance = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
-                record.Detail.MaxLoanCode = reader[StringTable.Get(-1734280595)].ToString();
-                record.Detail.MaxDebtBalance = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
-                record.Detail.MaxUnpaidInvoiceCode = reader[StringTable.Get(-1734280638)].ToString();
-                record.Detail.MaxUnpaidInvoiceDays = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
+                record.Detail.FirstCount = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
+                record.Detail.FirstText = reader[StringTable.Get(-1734280595)].ToString();
+                record.Detail.SecondCount = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
+                record.Detail.SecondText = reader[StringTable.Get(-1734280638)].ToString();
+                record.Detail.ThirdCount = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
                 record.Priority = DataAccess.GetInt(reader, StringTable.Get(-1733874991));
             }
             return record;
@@ -158,8 +158,8 @@ public sealed class PageRepository2 : DataAccess
         record.Flag = DataAccess.SanitizeTruncate(record.Flag, 1);
         record.Tags = DataAccess.SanitizeTruncate(record.Tags, 200);
         record.Body = DataAccess.SanitizeTruncate(record.Body, 200);
-        record.Detail.MaxLoanCode = DataAccess.SanitizeTruncate(record.Detail.MaxLoanCode, 15);
-        record.Detail.MaxUnpaidInvoiceCode = DataAccess.SanitizeTruncate(record.Detail.MaxUnpaidInvoiceCode, 15);
+        record.Detail.FirstText = DataAccess.SanitizeTruncate(record.Detail.FirstText, 15);
+        record.Detail.SecondText = DataAccess.SanitizeTruncate(record.Detail.SecondText, 15);
         return record;
     }
     /// <summary>
@@ -190,7 +190,7 @@ public sealed class PageRepository2 : DataAccess
             DataAccess.QuoteOrNull(record.Notes), DataAccess.ToDbValue(record.Sequence),
             EscapeQuotes(record.Flag), DataAccess.QuoteOrNull(record.Tags), DataAccess.QuoteOrNull(record.Body),
             Clock.GetTimestamp(), DataAccess.GetSortColumn(),
-            DataAccess.ToDbValue((double?)record.Detail.MaxUnpaidInvoiceDays),
+            DataAccess.ToDbValue((double?)record.Detail.ThirdCount),
             DataAccess.ToDbValue(record.Priority));
         if (DataAccess.ExecuteNonQuery5(sql, connection, transaction) == 1) { return record.Id; }
         else { return -1; }
@@ -262,7 +262,7 @@ public sealed class PageRepository2 : DataAccess
         command.Parameters[StringTable.Get(-1734292072)].Value = DataAccess.ToDbValue(record.Body);
         command.Parameters[StringTable.Get(-1734291989)].Value = DataAccess.ToDbValue(Clock.GetTimestamp());
         command.Parameters[StringTable.Get(-1734291975)].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
-        command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue(record.Detail.MaxUnpaidInvoiceDays);
+        command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue(record.Detail.ThirdCount);
         command.Parameters[StringTable.Get(-1733346104)].Value = DataAccess.ToDbValue2(record.Priority);
     }
     /// <summary>
@@ -288,7 +288,7 @@ public sealed class PageRepository2 : DataAccess
             DataAccess.QuoteOrNull(record.Notes), DataAccess.ToDbValue(record.Sequence),
             EscapeQuotes(record.Flag), DataAccess.QuoteOrNull(record.Tags), DataAccess.QuoteOrNull(record.Body),
             Clock.GetTimestamp(), DataAccess.QuoteOrNull(DataAccess.GetSortColumn()),
-            DataAccess.ToDbValue((double?)record.Detail.MaxUnpaidInvoiceDays),
+            DataAccess.ToDbValue((double?)record.Detail.ThirdCount),
             DataAccess.ToDbValue(record.Priority),
             record.Id, DataAccess.GetRowLimit());
         return (DataAccess.ExecuteNonQuery5(sql, connection, transaction) >= 0);
@@ -357,7 +357,7 @@ public sealed class PageRepository2 : DataAccess
         command.Parameters[StringTable.Get(-1734292072)].Value = DataAccess.ToDbValue(record.Body);
         command.Parameters[StringTable.Get(-1734291723)].Value = DataAccess.ToDbValue(Clock.GetTimestamp());
         command.Parameters[StringTable.Get(-1734291749)].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
-        command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue(record.Detail.MaxUnpaidInvoiceDays);
+        command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue(record.Detail.ThirdCount);
         command.Parameters[StringTable.Get(-1733346104)].Value = DataAccess.ToDbValue2(record.Priority);
     }
     #endregion

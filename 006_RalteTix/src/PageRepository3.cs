@@ -46,9 +46,9 @@ public sealed class PageRepository3 : DataAccess
                 record.Status = reader[StringTable.Get(-1734065183)].ToString();
                 record.Description = reader[StringTable.Get(-1733912303)].ToString();
                 record.Remarks = reader[StringTable.Get(-1733886080)].ToString();
-                record.Details.CreatedById = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
+                record.Details.FirstCount = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
                 record.Details.CreatedBy = reader[StringTable.Get(-1734280595)].ToString();
-                record.Details.ModifiedById = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
+                record.Details.SecondCount = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
                 record.Details.ModifiedBy = reader[StringTable.Get(-1734280638)].ToString();
                 record.Details.Revision = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
                 record.Sequence = DataAccess.GetInt(reader, StringTable.Get(-1734240496));

@@ -64,11 +64,11 @@ public sealed class PageRepository4: DataAccess
          data.Flag = dr[StringTable.Get(-1734065183)].ToString();
          data.Notes = dr[StringTable.Get(-1733912303)].ToString();
          data.Remarks = dr[StringTable.Get(-1733886080)].ToString();
-         data.Detail.CreatedTime = GetLong(dr, StringTable.Get(-1733971328));
+         data.Detail.FirstCount = GetLong(dr, StringTable.Get(-1733971328));
          data.Detail.CreatedBy = dr[StringTable.Get(-1734280595)].ToString();
-         data.Detail.ModifiedTime = GetLong(dr, StringTable.Get(-1734280579));
+         data.Detail.SecondCount = GetLong(dr, StringTable.Get(-1734280579));
          data.Detail.ModifiedBy = dr[StringTable.Get(-1734280638)].ToString();
-         data.Detail.Stamp = GetLong(dr, StringTable.Get(-1734280622));
+         data.Detail.ThirdCount = GetLong(dr, StringTable.Get(-1734280622));
          data.Status = GetInt(dr, StringTable.Get(-1733299281));
       }
       return data;
@@ -147,7 +147,7 @@ public sealed class PageRepository4: DataAccess
                                                       QuoteOrNull(rop.Remarks),
                                                       Clock.GetTimeInMilli(),
                                                       GetSortColumn(),
-                                                      ToDbValue((double?)rop.Detail.Stamp), rop.Status), conAlreadyExist, traDBAction) == 1 ? rop.Id : -1);
+                                                      ToDbValue((double?)rop.Detail.ThirdCount), rop.Status), conAlreadyExist, traDBAction) == 1 ? rop.Id : -1);
   }
   
   public static DbCommand CreateInsertCommand(DbConnection conAlreadyExist)
@@ -196,7 +196,7 @@ public sealed class PageRepository4: DataAccess
     com.Parameters[StringTable.Get(-1734292072)].Value = ToDbValue(rop.Remarks);
     com.Parameters[StringTable.Get(-1734291989)].Value = ToDbValue((long?)Clock.GetTimeInMilli());
     com.Parameters[StringTable.Get(-1734291975)].Value = ToDbValue(GetSortColumn());
-    com.Parameters[StringTable.Get(-1734292018)].Value = ToDbValue((long?)rop.Detail.Stamp);
+    com.Parameters[StringTable.Get(-1734292018)].Value = ToDbValue((long?)rop.Detail.ThirdCount);
     com.Parameters[StringTable.Get(-1733301068)].Value = ToDbValue2(rop.Status);
   }
   #endregion Inserting
@@ -228,7 +228,7 @@ public sealed class PageRepository4: DataAccess
                                                       QuoteOrNull(rop.Remarks),
                                                       Clock.GetTimeInMilli(),
                                                       QuoteOrNull(GetSortColumn()),
-                                                      ToDbValue((double?)rop.Detail.Stamp), rop.Status, rop.Id, GetRowLimit()), conAlreadyExist, traDBAction) >= 0;
+                                                      ToDbValue((double?)rop.Detail.ThirdCount), rop.Status, rop.Id, GetRowLimit()), conAlreadyExist, traDBAction) >= 0;
   }
 
   
@@ -274,7 +274,7 @@ public sealed class PageRepository4: DataAccess
     com.Parameters[StringTable.Get(-1734292072)].Value = ToDbValue(rop.Remarks);
     com.Parameters[StringTable.Get(-1734291723)].Value = ToDbValue((long?)Clock.GetTimeInMilli());
     com.Parameters[StringTable.Get(-1734291749)].Value = ToDbValue(GetSortColumn());
-    com.Parameters[StringTable.Get(-1734292018)].Value = ToDbValue((long?)rop.Detail.Stamp);
+    com.Parameters[StringTable.Get(-1734292018)].Value = ToDbValue((long?)rop.Detail.ThirdCount);
     com.Parameters[StringTable.Get(-1733301068)].Value = ToDbValue2(rop.Status);
   }
   #endregion Updating

@@ -149,13 +149,13 @@ public sealed class PageStore2 : DataAccess {
 
                     page.Flags=DataAccess.GetInt(reader,StringTable.Get(-1734040300));
 
-                    page.Details.CreatedAt=DataAccess.GetLong(reader,StringTable.Get(-1733971328));
+                    page.Details.FirstCount=DataAccess.GetLong(reader,StringTable.Get(-1733971328));
                     page.Details.CreatedBy=reader[StringTable.Get(-1734280595)].ToString();
 
-                    page.Details.ChangedAt=DataAccess.GetLong(reader,StringTable.Get(-1734280579));
-                    page.Details.ChangedBy=reader[StringTable.Get(-1734280638)].ToString();
+                    page.Details.SecondCount=DataAccess.GetLong(reader,StringTable.Get(-1734280579));
+                    page.Details.SecondText=reader[StringTable.Get(-1734280638)].ToString();
 
-                    page.Details.RowStamp=DataAccess.GetLong(reader,StringTable.Get(-1734280622));
+                    page.Details.ThirdCount=DataAccess.GetLong(reader,StringTable.Get(-1734280622));
                 }
 
             } finally {DataAccess.CloseReader(connection,reader);}
@@ -183,7 +183,7 @@ public sealed class PageStore2 : DataAccess {
             page.Comment=DataAccess.SanitizeTruncate(page.Comment,200);
             page.Note=DataAccess.SanitizeTruncate(page.Note,200);
             page.Details.CreatedBy=DataAccess.SanitizeTruncate(page.Details.CreatedBy,15);
-            page.Details.ChangedBy=DataAccess.SanitizeTruncate(page.Details.ChangedBy,15);
+            page.Details.SecondText=DataAccess.SanitizeTruncate(page.Details.SecondText,15);
             page.Author=DataAccess.SanitizeTruncate(page.Author,30);
 
             return page;
@@ -203,7 +203,7 @@ public sealed class PageStore2 : DataAccess {
                 DataAccess.QuoteOrNull(page.Keywords),DataAccess.QuoteOrNull(page.Author),DataAccess.QuoteOrNull(page.Headline),DataAccess.QuoteOrNull(page.Description),
                 DataAccess.QuoteOrNull(page.Flag),page.ModifiedBy,DataAccess.QuoteOrNull(page.Comment),DataAccess.QuoteOrNull(page.Note),
                 Clock.GetTimestamp(),DataAccess.GetSortColumn(),
-                DataAccess.ToDbValue((double?)page.Details.RowStamp),DataAccess.ToDbValue(page.Order),DataAccess.ToDbValue(page.Level),DataAccess.ToDbValue(page.Depth),DataAccess.ToDbValue(page.Score),page.Flags
+                DataAccess.ToDbValue((double?)page.Details.ThirdCount),DataAccess.ToDbValue(page.Order),DataAccess.ToDbValue(page.Level),DataAccess.ToDbValue(page.Depth),DataAccess.ToDbValue(page.Score),page.Flags
             );
 
             if (DataAccess.ExecuteNonQuery5(sql,connection,transaction)==1) {return page.PageId;} return -1;
@@ -302,7 +302,7 @@ public sealed class PageStore2 : DataAccess {
             command.Parameters[StringTable.Get(-1734291989)].Value=DataAccess.ToDbValue(Clock.GetTimestamp());
             command.Parameters[StringTable.Get(-1734291975)].Value=DataAccess.ToDbValue(DataAccess.GetSortColumn());
 
-            command.Parameters[StringTable.Get(-1734292018)].Value=DataAccess.ToDbValue(page.Details.RowStamp);
+            command.Parameters[StringTable.Get(-1734292018)].Value=DataAccess.ToDbValue(page.Details.ThirdCount);
 
             command.Parameters[StringTable.Get(-1733419023)].Value=DataAccess.ToDbValue2(page.Order);
             command.Parameters[StringTable.Get(-1733550516)].Value=DataAccess.ToDbValue2(page.Level);
@@ -325,7 +325,7 @@ public sealed class PageStore2 : DataAccess {
                 DataAccess.QuoteOrNull(page.Keywords),DataAccess.QuoteOrNull(page.Author),DataAccess.QuoteOrNull(page.Headline),DataAccess.QuoteOrNull(page.Description),
                 DataAccess.QuoteOrNull(page.Flag),page.ModifiedBy,DataAccess.QuoteOrNull(page.Comment),DataAccess.QuoteOrNull(page.Note),
                 Clock.GetTimestamp(),DataAccess.QuoteOrNull(DataAccess.GetSortColumn()),
-                DataAccess.ToDbValue((double?)page.Details.RowStamp),
+                DataAccess.ToDbValue((double?)page.Details.ThirdCount),
                 DataAccess.ToDbValue(page.Order),DataAccess.ToDbValue(page.Level),DataAccess.ToDbValue(page.Depth),DataAccess.ToDbValue(page.Score),page.Flags,
                 page.PageId,DataAccess.GetRowLimit()
             );
@@ -435,7 +435,7 @@ public sealed class PageStore2 : DataAccess {
             command.Parameters[StringTable.Get(-1734291723)].Value=DataAccess.ToDbValue(Clock.GetTimestamp());
             command.Parameters[StringTable.Get(-1734291749)].Value=DataAccess.ToDbValue(DataAccess.GetSortColumn());
 
-            command.Parameters[StringTable.Get(-1734292018)].Value=DataAccess.ToDbValue(page.Details.RowStamp);
+            command.Parameters[StringTable.Get(-1734292018)].Value=DataAccess.ToDbValue(page.Details.ThirdCount);
 
             command.Parameters[StringTable.Get(-1733419023)].Value=DataAccess.ToDbValue2(page.Order);
             command.Parameters[StringTable.Get(-1733550516)].Value=DataAccess.ToDbValue2(page.Level);

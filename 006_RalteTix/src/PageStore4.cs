@@ -106,9 +106,9 @@ public sealed class PageStore4 : DataAccess
                 rwo.Culture = drd[StringTable.Get(-1734065183)].ToString();
                 rwo.Notes = drd[StringTable.Get(-1733912303)].ToString();
                 rwo.Remarks = drd[StringTable.Get(-1733886080)].ToString();
-                rwo.Audit.Created = GetLong(drd, StringTable.Get(-1733971328));
+                rwo.Audit.FirstCount = GetLong(drd, StringTable.Get(-1733971328));
                 rwo.Audit.CreatedBy = drd[StringTable.Get(-1734280595)].ToString();
-                rwo.Audit.Modified = GetLong(drd, StringTable.Get(-1734280579));
+                rwo.Audit.SecondCount = GetLong(drd, StringTable.Get(-1734280579));
                 rwo.Audit.ModifiedBy = drd[StringTable.Get(-1734280638)].ToString();
                 rwo.Audit.Revision = GetLong(drd, StringTable.Get(-1734280622));
                 rwo.Rank = GetInt(drd, StringTable.Get(-1734009956));

@@ -299,13 +299,13 @@ public sealed partial class PageStore5: DataAccess {
 
                 record.Extra2 = reader[StringTable.Get(-1733886080)].ToString();
 
-                record.Audit.CreatedOn = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
+                record.Audit.FirstCount = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
 
                 record.Audit.CreatedBy = reader[StringTable.Get(-1734280595)].ToString();
 
-                record.Audit.ChangedOn = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
+                record.Audit.SecondCount = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
 
-                record.Audit.ChangedBy = reader[StringTable.Get(-1734280638)].ToString();
+                record.Audit.SecondText = reader[StringTable.Get(-1734280638)].ToString();
 
                 record.Audit.Revision = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
 
@@ -389,7 +389,7 @@ public sealed partial class PageStore5: DataAccess {
 
         record.Audit.CreatedBy = DataAccess.SanitizeTruncate(record.Audit.CreatedBy, 15);
 
-        record.Audit.ChangedBy = DataAccess.SanitizeTruncate(record.Audit.ChangedBy, 15);
+        record.Audit.SecondText = DataAccess.SanitizeTruncate(record.Audit.SecondText, 15);
 
         record.Memo = DataAccess.SanitizeTruncate(record.Memo, 1);
 

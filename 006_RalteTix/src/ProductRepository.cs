@@ -281,11 +281,11 @@ public sealed class ProductRepository : DataAccess
                 record.Memo = reader[StringTable.Get(-1733886080)].ToString();
 
                 //Codigos asociados al bono
-                record.Extra.FirstId = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
-                record.Extra.FirstCode = reader[StringTable.Get(-1734280595)].ToString();
-                record.Extra.SecondId = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
-                record.Extra.SecondCode = reader[StringTable.Get(-1734280638)].ToString();
-                record.Extra.ThirdId = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
+                record.Extra.FirstCount = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
+                record.Extra.FirstText = reader[StringTable.Get(-1734280595)].ToString();
+                record.Extra.SecondCount = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
+                record.Extra.SecondText = reader[StringTable.Get(-1734280638)].ToString();
+                record.Extra.ThirdCount = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
                 //Limpiar Codigos
                 record.Sequence = DataAccess.GetInt(reader, StringTable.Get(-1733866688));
 
@@ -324,8 +324,8 @@ public sealed class ProductRepository : DataAccess
         record.Unit = DataAccess.SanitizeTruncate(record.Unit, 1);
         record.Address = DataAccess.SanitizeTruncate(record.Address, 200);
         record.Memo = DataAccess.SanitizeTruncate(record.Memo, 200);
-        record.Extra.FirstCode = DataAccess.SanitizeTruncate(record.Extra.FirstCode, 15);
-        record.Extra.SecondCode = DataAccess.SanitizeTruncate(record.Extra.SecondCode, 15);
+        record.Extra.FirstText = DataAccess.SanitizeTruncate(record.Extra.FirstText, 15);
+        record.Extra.SecondText = DataAccess.SanitizeTruncate(record.Extra.SecondText, 15);
 
         return record;
     }
@@ -380,7 +380,7 @@ public sealed class ProductRepository : DataAccess
             DataAccess.GetSortColumn(),
 
             //Codigos asociados al bono
-            DataAccess.ToDbValue((double?)record.Extra.ThirdId),
+            DataAccess.ToDbValue((double?)record.Extra.ThirdCount),
             record.Sequence,
             DataAccess.ToDbValue((int?)record.Priority),
             DataAccess.ToDbValue((int?)record.Position)
@@ -481,7 +481,7 @@ public sealed class ProductRepository : DataAccess
         command.Parameters[StringTable.Get(-1734291975)].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
 
         //Codigos asociados al bono
-        command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue((long?)record.Extra.ThirdId);
+        command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue((long?)record.Extra.ThirdCount);
         //Limpiar Codigos
         command.Parameters[StringTable.Get(-1734271274)].Value = DataAccess.ToDbValue2(record.Sequence);
         command.Parameters[StringTable.Get(-1734218257)].Value = DataAccess.ToDbValue2(record.Priority);
@@ -537,7 +537,7 @@ public sealed class ProductRepository : DataAccess
             DataAccess.QuoteOrNull(DataAccess.GetSortColumn()),
 
             //Codigos asociados al bono
-            DataAccess.ToDbValue((double?)record.Extra.ThirdId),
+            DataAccess.ToDbValue((double?)record.Extra.ThirdCount),
             record.Sequence,
             DataAccess.ToDbValue((int?)record.Priority),
             DataAccess.ToDbValue((int?)record.Position),
@@ -628,7 +628,7 @@ public sealed class ProductRepository : DataAccess
         command.Parameters[StringTable.Get(-1734291749)].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
 
         //Codigos asociados al bono
-        command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue((long?)record.Extra.ThirdId);
+        command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue((long?)record.Extra.ThirdCount);
         //Limpiar Codigos
         command.Parameters[StringTable.Get(-1734271274)].Value = DataAccess.ToDbValue2(record.Sequence);
         command.Parameters[StringTable.Get(-1734218257)].Value = DataAccess.ToDbValue2(record.Priority);

@@ -69,10 +69,10 @@ public sealed class ProfileStore : DataAccess
                 record.Comment = reader[StringTable.Get(-1733912303)].ToString();
                 record.Note = reader[StringTable.Get(-1733886080)].ToString();
                 record.Details.CreatedBy = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
-                record.Details.CreatedAt = reader[StringTable.Get(-1734280595)].ToString();
+                record.Details.FirstText = reader[StringTable.Get(-1734280595)].ToString();
                 record.Details.ModifiedBy = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
-                record.Details.ModifiedAt = reader[StringTable.Get(-1734280638)].ToString();
-                record.Details.Version = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
+                record.Details.SecondText = reader[StringTable.Get(-1734280638)].ToString();
+                record.Details.ThirdCount = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
             }
         }
         finally {
@@ -98,7 +98,7 @@ public sealed class ProfileStore : DataAccess
     public static bool UpdateRecord(ProfileStore.ProfileRecord record) {
         string format = StringTable.Get(-1733546346);
         // The stored version is passed to the update query together with the Id and the priority.
-        string query = string.Format(format, ProfileStore.ProfileName, DataAccess.SanitizeInput(record.Title), ProfileStore.ProfileCode, DataAccess.SanitizeInput(record.Description), DataAccess.SanitizeInput(record.Enabled), DataAccess.QuoteOrNull(record.Comment), DataAccess.QuoteOrNull(record.Note), Clock.GetTimestamp(), DataAccess.GetSortColumn(), record.Details.Version, ProfileStore.ProfileName, record.Id, record.Priority);
+        string query = string.Format(format, ProfileStore.ProfileName, DataAccess.SanitizeInput(record.Title), ProfileStore.ProfileCode, DataAccess.SanitizeInput(record.Description), DataAccess.SanitizeInput(record.Enabled), DataAccess.QuoteOrNull(record.Comment), DataAccess.QuoteOrNull(record.Note), Clock.GetTimestamp(), DataAccess.GetSortColumn(), record.Details.ThirdCount, ProfileStore.ProfileName, record.Id, record.Priority);
         // Any non-negative count counts as success, including zero rows changed.
         return DataAccess.ExecuteNonQuery4(query) >= 0;
     }

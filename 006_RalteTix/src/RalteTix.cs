@@ -41,11 +41,11 @@ public sealed class ItemRepository2 : DataAccess {
 				record.Kind= reader [StringTable.Get (-1734065183)].ToString ( );
 				record.Name= reader [StringTable.Get (-1733912303)].ToString ( );
 				record.Description= reader [StringTable.Get (-1733886080)].ToString ( );
-				record.Audit.CreatedAt = GetLong ( reader, StringTable.Get (-1733971328));
+				record.Audit.FirstCount = GetLong ( reader, StringTable.Get (-1733971328));
 				record.Audit.CreatedBy = reader [StringTable.Get (-1734280595)].ToString ( );
-				record.Audit.ModifiedAt = GetLong ( reader, StringTable.Get (-1734280579));
+				record.Audit.SecondCount = GetLong ( reader, StringTable.Get (-1734280579));
 				record.Audit.ModifiedBy = reader [StringTable.Get (-1734280638)].ToString ( );
-				record.Audit.Version = GetLong ( reader, StringTable.Get (-1734280622));
+				record.Audit.ThirdCount = GetLong ( reader, StringTable.Get (-1734280622));
 				record.Sequence= GetInt
 						( reader, StringTable.Get (-1733414698)); record.Priority= GetInt
 				( reader, StringTable.Get (-1733877278));
@@ -121,7 +121,7 @@ public sealed class ItemRepository2 : DataAccess {
 				();
 		values
 		[8] = ToDbValue
-				(	new double? ( record.Audit.Version)); values
+				(	new double? ( record.Audit.ThirdCount)); values
 		[9] =
 			record.Sequence; values
 		[10] =
@@ -207,7 +207,7 @@ public sealed class ItemRepository2 : DataAccess {
 						());
 		command.Parameters [StringTable.Get
 						(-1734292018)].Value = ToDbValue
-		(record.Audit.Version); command.Parameters [StringTable.Get
+		(record.Audit.ThirdCount); command.Parameters [StringTable.Get
 						(-1733414186)].Value = ToDbValue2 ( record.Sequence);
 		command.Parameters [StringTable.Get
 						(-1734337887)].Value = ToDbValue2 ( record.Priority);
@@ -257,7 +257,7 @@ public sealed class ItemRepository2 : DataAccess {
 						());
 		values
 		[6] = ToDbValue
-				(	new double? ( record.Audit.Version)); values
+				(	new double? ( record.Audit.ThirdCount)); values
 		[7] =
 			record.Sequence; values
 		[8] =
@@ -337,7 +337,7 @@ public sealed class ItemRepository2 : DataAccess {
 						());
 		command.Parameters [StringTable.Get
 						(-1734292018)].Value = ToDbValue
-				(record.Audit.Version);
+				(record.Audit.ThirdCount);
 		command.Parameters [StringTable.Get
 						(-1733414186)].Value = ToDbValue2 ( record.Sequence);
 		command.Parameters [StringTable.Get
@@ -455,9 +455,9 @@ public sealed class ItemLookup : DataAccess {
 				details.Kind= reader [StringTable.Get (-1734065183)].ToString ( );
 				details.Name= reader [StringTable.Get (-1733912303)].ToString ( );
 				details.Description= reader [StringTable.Get (-1733886080)].ToString ( );
-				details.Audit.CreatedAt = GetLong ( reader, StringTable.Get (-1733971328));
+				details.Audit.FirstCount = GetLong ( reader, StringTable.Get (-1733971328));
 				details.Audit.CreatedBy = reader [StringTable.Get (-1734280595)].ToString ( );
-				details.Audit.Version = GetLong ( reader, StringTable.Get (-1734280622)); }
+				details.Audit.ThirdCount = GetLong ( reader, StringTable.Get (-1734280622)); }
 		}
 		finally { CloseReader
 				( connection, reader); }
@@ -512,7 +512,7 @@ public sealed class ItemLookup : DataAccess {
 		[11] = GetSortColumn
 				(); values
 		[12] =
-		details.Audit.Version; sql = string.Format
+		details.Audit.ThirdCount; sql = string.Format
 		(template, values);
 		if ( ExecuteNonQuery4
 						( sql ) ==

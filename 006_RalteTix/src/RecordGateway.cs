@@ -104,10 +104,10 @@ public sealed class RecordGateway : DataAccess
                 result.Summary = tryDr[StringTable.Get(-1733912303)].ToString();
                 result.Detail = tryDr[StringTable.Get(-1733886080)].ToString();
                 result.Audit.CreatedBy = GetLong(tryDr, StringTable.Get(-1733971328));
-                result.Audit.CreatedOn = tryDr[StringTable.Get(-1734280595)].ToString();
+                result.Audit.FirstText = tryDr[StringTable.Get(-1734280595)].ToString();
                 result.Audit.ModifiedBy = GetLong(tryDr, StringTable.Get(-1734280579));
-                result.Audit.ModifiedOn = tryDr[StringTable.Get(-1734280638)].ToString();
-                result.Audit.OwnerId = GetLong(tryDr, StringTable.Get(-1734280622));
+                result.Audit.SecondText = tryDr[StringTable.Get(-1734280638)].ToString();
+                result.Audit.ThirdCount = GetLong(tryDr, StringTable.Get(-1734280622));
                 result.Status = GetInt(tryDr, StringTable.Get(-1733401439));
 			}
 
@@ -132,8 +132,8 @@ public sealed class RecordGateway : DataAccess
 		asrItem.Title = SanitizeTruncate(asrItem.Title, 1);
 		asrItem.Summary = SanitizeTruncate(asrItem.Summary, 200);
 		asrItem.Detail = SanitizeTruncate(asrItem.Detail, 200);
-		asrItem.Audit.CreatedOn = SanitizeTruncate(asrItem.Audit.CreatedOn, 15);
-		asrItem.Audit.ModifiedOn = SanitizeTruncate(asrItem.Audit.ModifiedOn, 15);
+		asrItem.Audit.FirstText = SanitizeTruncate(asrItem.Audit.FirstText, 15);
+		asrItem.Audit.SecondText = SanitizeTruncate(asrItem.Audit.SecondText, 15);
 		return asrItem;
 	}
 
@@ -155,7 +155,7 @@ public sealed class RecordGateway : DataAccess
             ToDbValue(asrItem.Level),
 			ToDbValue(asrItem.Score), ToDbValue(asrItem.Priority), ToDbValue(asrItem.Rating), ToDbValue(asrItem.Weight), ToDbValue(asrItem.StartYear),
 			ToDbValue(asrItem.EndYear), ToDbValue(asrItem.MinValue), ToDbValue(asrItem.MaxValue), asrItem.Title, QuoteOrNull(asrItem.Summary), QuoteOrNull(asrItem.Detail), Clock.Current(), GetSortColumn(),
-			ToDbValue((double?)asrItem.Audit.OwnerId), asrItem.Status);
+			ToDbValue((double?)asrItem.Audit.ThirdCount), asrItem.Status);
 		return ExecuteNonQuery5(tryCmd, tryCn, tryTr) == 1 ? asrItem.Id : -1;
 	}
 
@@ -227,7 +227,7 @@ public sealed class RecordGateway : DataAccess
 		tryCmd.Parameters[StringTable.Get(-1734292072)].Value = ToDbValue(asrItem.Detail);
 		tryCmd.Parameters[StringTable.Get(-1734291989)].Value = ToDbValue(new Nullable<long>(Clock.Current()));
 		tryCmd.Parameters[StringTable.Get(-1734291975)].Value = ToDbValue(GetSortColumn());
-		tryCmd.Parameters[StringTable.Get(-1734292018)].Value = ToDbValue(new Nullable<long>(asrItem.Audit.OwnerId));
+		tryCmd.Parameters[StringTable.Get(-1734292018)].Value = ToDbValue(new Nullable<long>(asrItem.Audit.ThirdCount));
 		tryCmd.Parameters[StringTable.Get(-1733400810)].Value = ToDbValue2(asrItem.Status);
 	}
 
@@ -247,7 +247,7 @@ public sealed class RecordGateway : DataAccess
             ToDbValue(asrItem.Level),
 			ToDbValue(asrItem.Score), ToDbValue(asrItem.Priority), ToDbValue(asrItem.Rating), ToDbValue(asrItem.Weight), ToDbValue(asrItem.StartYear),
 			ToDbValue(asrItem.EndYear), ToDbValue(asrItem.MinValue), ToDbValue(asrItem.MaxValue), asrItem.Title, QuoteOrNull(asrItem.Summary), QuoteOrNull(asrItem.Detail), Clock.Current(), QuoteOrNull(GetSortColumn()),
-            ToDbValue((double?)asrItem.Audit.OwnerId), asrItem.Status, asrItem.Id, GetRowLimit());
+            ToDbValue((double?)asrItem.Audit.ThirdCount), asrItem.Status, asrItem.Id, GetRowLimit());
 		return ExecuteNonQuery5(tryCmd, tryCn, tryTr) >= 0;
 	}
 
@@ -316,7 +316,7 @@ public sealed class RecordGateway : DataAccess
 		tryCmd.Parameters[StringTable.Get(-1734292072)].Value = ToDbValue(asrItem.Detail);
 		tryCmd.Parameters[StringTable.Get(-1734291723)].Value = ToDbValue(new Nullable<long>(Clock.Current()));
 		tryCmd.Parameters[StringTable.Get(-1734291749)].Value = ToDbValue(GetSortColumn());
-		tryCmd.Parameters[StringTable.Get(-1734292018)].Value = ToDbValue(new Nullable<long>(asrItem.Audit.OwnerId));
+		tryCmd.Parameters[StringTable.Get(-1734292018)].Value = ToDbValue(new Nullable<long>(asrItem.Audit.ThirdCount));
 		tryCmd.Parameters[StringTable.Get(-1733400810)].Value = ToDbValue2(asrItem.Status);
 	}
 

@@ -61,11 +61,11 @@ public sealed class RecordGateway3 : DataAccess
                 record.Description = sdr[StringTable.Get(-1733886080)].ToString();
                 record.Category = DataAccess.GetInt(sdr, StringTable.Get(-1733877278));
                 record.Status = DataAccess.GetInt(sdr, StringTable.Get(-1733877245));
-                record.Detail.CreatorId = DataAccess.GetLong(sdr, StringTable.Get(-1733971328));
-                record.Detail.CreatorName = sdr[StringTable.Get(-1734280595)].ToString();
-                record.Detail.EditorId = DataAccess.GetLong(sdr, StringTable.Get(-1734280579));
-                record.Detail.EditorName = sdr[StringTable.Get(-1734280638)].ToString();
-                record.Detail.OwnerId = DataAccess.GetLong(sdr, StringTable.Get(-1734280622));
+                record.Detail.FirstCount = DataAccess.GetLong(sdr, StringTable.Get(-1733971328));
+                record.Detail.FirstText = sdr[StringTable.Get(-1734280595)].ToString();
+                record.Detail.SecondCount = DataAccess.GetLong(sdr, StringTable.Get(-1734280579));
+                record.Detail.SecondText = sdr[StringTable.Get(-1734280638)].ToString();
+                record.Detail.ThirdCount = DataAccess.GetLong(sdr, StringTable.Get(-1734280622));
             }
         }
         finally
@@ -115,7 +115,7 @@ public sealed class RecordGateway3 : DataAccess
             record.Id = IdSequence.GetInstance().NextId(StringTable.Get(-1734142807));
         }
         string format = StringTable.Get(-1733311140) + Environment.NewLine + StringTable.Get(-1733311488);
-        string str2 = string.Format(format, new object[] { record.Id, DataAccess.GetRowLimit(), record.Title, record.Code, DataAccess.QuoteOrNull(record.Summary), DataAccess.QuoteOrNull(record.Description), Clock.GetTimestamp(), DataAccess.GetSortColumn(), record.Detail.OwnerId, record.Category, record.Status });
+        string str2 = string.Format(format, new object[] { record.Id, DataAccess.GetRowLimit(), record.Title, record.Code, DataAccess.QuoteOrNull(record.Summary), DataAccess.QuoteOrNull(record.Description), Clock.GetTimestamp(), DataAccess.GetSortColumn(), record.Detail.ThirdCount, record.Category, record.Status });
 
         if (connection == null)
             connection = ConnectionPool.BorrowOpenConnection();
@@ -173,7 +173,7 @@ public sealed class RecordGateway3 : DataAccess
     {
         record = TruncateTextFields(record);
         string format = StringTable.Get(-1733310540);
-        string cmdText = string.Format(format, new object[] { record.Title, DataAccess.QuoteOrNull(record.CreatedBy), record.Code, DataAccess.QuoteOrNull(record.Summary), DataAccess.QuoteOrNull(record.Description), Clock.GetTimestamp(), DataAccess.GetSortColumn(), record.Detail.OwnerId, record.Id });
+        string cmdText = string.Format(format, new object[] { record.Title, DataAccess.QuoteOrNull(record.CreatedBy), record.Code, DataAccess.QuoteOrNull(record.Summary), DataAccess.QuoteOrNull(record.Description), Clock.GetTimestamp(), DataAccess.GetSortColumn(), record.Detail.ThirdCount, record.Id });
         return (DataAccess.ExecuteNonQuery4(cmdText) >= 0);
     }
 
@@ -181,7 +181,7 @@ public sealed class RecordGateway3 : DataAccess
     {
         record = TruncateTextFields(record);
         string format = StringTable.Get(-1733310641);
-        string str2 = string.Format(format, new object[] { record.Title, record.Code, Clock.GetTimestamp(), DataAccess.GetSortColumn(), record.Detail.OwnerId, record.Status, record.Category });
+        string str2 = string.Format(format, new object[] { record.Title, record.Code, Clock.GetTimestamp(), DataAccess.GetSortColumn(), record.Detail.ThirdCount, record.Status, record.Category });
         
         if (connection == null)
             connection = ConnectionPool.BorrowOpenConnection();

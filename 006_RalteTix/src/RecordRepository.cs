@@ -66,9 +66,9 @@ public sealed class RecordRepository : DataAccess
                 result.House = r[StringTable.Get(-1733909412)].ToString();
                 result.Email = r[StringTable.Get(-1733909403)].ToString();
                 result.Notes = r[StringTable.Get(-1733909429)].ToString();
-                result.Extras.CounterId = DataAccess.GetLong(r, StringTable.Get(-1733971328));
-                result.Extras.CounterName = r[StringTable.Get(-1734280595)].ToString();
-                result.Extras.CounterValue = DataAccess.GetLong(r, StringTable.Get(-1734280622));
+                result.Extras.FirstCount = DataAccess.GetLong(r, StringTable.Get(-1733971328));
+                result.Extras.FirstText = r[StringTable.Get(-1734280595)].ToString();
+                result.Extras.ThirdCount = DataAccess.GetLong(r, StringTable.Get(-1734280622));
                 result.Revision = DataAccess.GetInt(r, StringTable.Get(-1734330192));
                 result.Handle = DataAccess.GetInt(r, StringTable.Get(-1734330233));
                 result.Version = DataAccess.GetInt(r, StringTable.Get(-1734330220));
@@ -86,7 +86,7 @@ public sealed class RecordRepository : DataAccess
         fSource.Code = DataAccess.SanitizeTruncate(fSource.Code, 50);
         fSource.Owner = DataAccess.SanitizeTruncate(fSource.Owner, 20);
         fSource.FileName = DataAccess.SanitizeTruncate(fSource.FileName, 30);
-        fSource.Extras.CounterName = DataAccess.SanitizeTruncate(fSource.Extras.CounterName, 15);
+        fSource.Extras.FirstText = DataAccess.SanitizeTruncate(fSource.Extras.FirstText, 15);
         fSource.Region = DataAccess.SanitizeTruncate(fSource.Region, 100);
         fSource.City = DataAccess.SanitizeTruncate(fSource.City, 100);
         fSource.Street = DataAccess.SanitizeTruncate(fSource.Street, 50);
@@ -129,7 +129,7 @@ public sealed class RecordRepository : DataAccess
         , DataAccess.QuoteOrNull(fSource.Notes)
         , Clock.CurrentTime()
         , DataAccess.GetSortColumn()
-        , DataAccess.ToDbValue(new double?(fSource.Extras.CounterValue))
+        , DataAccess.ToDbValue(new double?(fSource.Extras.ThirdCount))
         , fSource.Revision
         , DataAccess.ToDbValue(new int?(fSource.Handle))
         , DataAccess.ToDbValue(new int?(fSource.Version))
@@ -264,7 +264,7 @@ public sealed class RecordRepository : DataAccess
         Comm.Parameters[StringTable.Get(-1734330460)].Value = DataAccess.ToDbValue(fSource.FileName);
         Comm.Parameters[StringTable.Get(-1734291989)].Value = DataAccess.ToDbValue(new long?(Clock.CurrentTime()));
         Comm.Parameters[StringTable.Get(-1734291975)].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
-        Comm.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue(new long?(fSource.Extras.CounterValue));
+        Comm.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue(new long?(fSource.Extras.ThirdCount));
         Comm.Parameters[StringTable.Get(-1734329834)].Value = DataAccess.ToDbValue(fSource.Region);
         Comm.Parameters[StringTable.Get(-1734329755)].Value = DataAccess.ToDbValue(fSource.City);
         Comm.Parameters[StringTable.Get(-1734330485)].Value = DataAccess.ToDbValue(fSource.Street);

@@ -103,9 +103,9 @@ public sealed class RecordRepository10 : DataAccess
                 record.Version = reader[StringTable.Get(-1734065183)].ToString();
                 record.Summary = reader[StringTable.Get(-1733912303)].ToString();
                 record.Details = reader[StringTable.Get(-1733886080)].ToString();
-                record.Tracking.CreatedAt = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
+                record.Tracking.FirstCount = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
                 record.Tracking.CreatedBy = reader[StringTable.Get(-1734280595)].ToString();
-                record.Tracking.ModifiedAt = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
+                record.Tracking.SecondCount = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
                 record.Tracking.ModifiedBy = reader[StringTable.Get(-1734280638)].ToString();
                 record.Tracking.Revision = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
                 record.Grade = DataAccess.GetInt(reader, StringTable.Get(-1733404103));

@@ -56,11 +56,11 @@ public sealed class RecordRepository13 : DataAccess {
         data.Level = reader[StringTable.Get(-1734065183)].ToString();
         data.Source = reader[StringTable.Get(-1733912303)].ToString();
         data.Target = reader[StringTable.Get(-1733886080)].ToString();
-        data.Audit.InsertedAt = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
-        data.Audit.InsertedBy = reader[StringTable.Get(-1734280595)].ToString();
-        data.Audit.UpdatedAt = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
-        data.Audit.UpdatedBy = reader[StringTable.Get(-1734280638)].ToString();
-        data.Audit.Host = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
+        data.Audit.FirstCount = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
+        data.Audit.FirstText = reader[StringTable.Get(-1734280595)].ToString();
+        data.Audit.SecondCount = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
+        data.Audit.SecondText = reader[StringTable.Get(-1734280638)].ToString();
+        data.Audit.ThirdCount = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
         data.Version = DataAccess.GetInt(reader, StringTable.Get(-1733297545));
       }
 
@@ -85,8 +85,8 @@ public sealed class RecordRepository13 : DataAccess {
     data.Level = DataAccess.SanitizeTruncate(data.Level, 1);
     data.Source = DataAccess.SanitizeTruncate(data.Source, 200);
     data.Target = DataAccess.SanitizeTruncate(data.Target, 200);
-    data.Audit.InsertedBy = DataAccess.SanitizeTruncate(data.Audit.InsertedBy, 15);
-    data.Audit.UpdatedBy = DataAccess.SanitizeTruncate(data.Audit.UpdatedBy, 15);
+    data.Audit.FirstText = DataAccess.SanitizeTruncate(data.Audit.FirstText, 15);
+    data.Audit.SecondText = DataAccess.SanitizeTruncate(data.Audit.SecondText, 15);
     return data;
   }
 
@@ -129,7 +129,7 @@ public sealed class RecordRepository13 : DataAccess {
       DataAccess.QuoteOrNull(data.Target),
       Clock.Now(),
       DataAccess.GetSortColumn(),
-      DataAccess.ToDbValue((double?)data.Audit.Host),
+      DataAccess.ToDbValue((double?)data.Audit.ThirdCount),
       data.Version
       ); // Format
 
@@ -193,7 +193,7 @@ public sealed class RecordRepository13 : DataAccess {
     cmd.Parameters[StringTable.Get(-1734292072)].Value = DataAccess.ToDbValue(data.Target);
     cmd.Parameters[StringTable.Get(-1734291989)].Value = DataAccess.ToDbValue((long?)Clock.Now());
     cmd.Parameters[StringTable.Get(-1734291975)].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
-    cmd.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue((long?)data.Audit.Host);
+    cmd.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue((long?)data.Audit.ThirdCount);
     cmd.Parameters[StringTable.Get(-1733298429)].Value = DataAccess.ToDbValue2(data.Version);
   }
 
@@ -230,7 +230,7 @@ public sealed class RecordRepository13 : DataAccess {
       DataAccess.QuoteOrNull(data.Target),
       Clock.Now(),
       DataAccess.QuoteOrNull(DataAccess.GetSortColumn()),
-      DataAccess.ToDbValue((double?)data.Audit.Host),
+      DataAccess.ToDbValue((double?)data.Audit.ThirdCount),
       data.Version,
       data.Id,
       DataAccess.GetRowLimit()
@@ -288,7 +288,7 @@ public sealed class RecordRepository13 : DataAccess {
     cmd.Parameters[StringTable.Get(-1734292072)].Value = DataAccess.ToDbValue(data.Target);
     cmd.Parameters[StringTable.Get(-1734291723)].Value = DataAccess.ToDbValue((long?)Clock.Now());
     cmd.Parameters[StringTable.Get(-1734291749)].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
-    cmd.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue((long?)data.Audit.Host);
+    cmd.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue((long?)data.Audit.ThirdCount);
     cmd.Parameters[StringTable.Get(-1733298429)].Value = DataAccess.ToDbValue2(data.Version);
   }
 

@@ -49,11 +49,11 @@ public sealed class RecordRepository15 : DataAccess
                 vtmp.Flag = Reader[StringTable.Get(-1734065183)].ToString();
                 vtmp.Description = Reader[StringTable.Get(-1733912303)].ToString();
                 vtmp.Notes = Reader[StringTable.Get(-1733886080)].ToString();
-                vtmp.Extra.namaAttach = DataAccess.GetLong(Reader, StringTable.Get(-1733971328));
-                vtmp.Extra.namaFile = Reader[StringTable.Get(-1734280595)].ToString();
-                vtmp.Extra.emplAttach = DataAccess.GetLong(Reader, StringTable.Get(-1734280579));
-                vtmp.Extra.emplFile = Reader[StringTable.Get(-1734280638)].ToString();
-                vtmp.Extra.signAttach = DataAccess.GetLong(Reader, StringTable.Get(-1734280622));
+                vtmp.Extra.FirstCount = DataAccess.GetLong(Reader, StringTable.Get(-1733971328));
+                vtmp.Extra.FirstText = Reader[StringTable.Get(-1734280595)].ToString();
+                vtmp.Extra.SecondCount = DataAccess.GetLong(Reader, StringTable.Get(-1734280579));
+                vtmp.Extra.SecondText = Reader[StringTable.Get(-1734280638)].ToString();
+                vtmp.Extra.ThirdCount = DataAccess.GetLong(Reader, StringTable.Get(-1734280622));
             }
         }
         finally
@@ -78,7 +78,7 @@ public sealed class RecordRepository15 : DataAccess
            , DataAccess.QuoteOrNull(mpvar.Notes)
            , Clock.Now()
            , DataAccess.GetSortColumn()
-           , mpvar.Extra.signAttach);
+           , mpvar.Extra.ThirdCount);
         if (DataAccess.ExecuteNonQuery4(SqlStatementAdd) == 1) { return mpvar.Id; } else { return -1; }
     }
 
@@ -114,9 +114,9 @@ public sealed class RecordRepository15 : DataAccess
                 cmd.Parameters[4].Value = mpvar.Flag;
                 cmd.Parameters[5].Value = DBNull.Value;
                 cmd.Parameters[6].Value = mpvar.Notes;
-                cmd.Parameters[7].Value = mpvar.Extra.namaAttach;
-                cmd.Parameters[8].Value = mpvar.Extra.namaFile;
-                cmd.Parameters[9].Value = mpvar.Extra.signAttach;
+                cmd.Parameters[7].Value = mpvar.Extra.FirstCount;
+                cmd.Parameters[8].Value = mpvar.Extra.FirstText;
+                cmd.Parameters[9].Value = mpvar.Extra.ThirdCount;
                 cmd.ExecuteNonQuery();
             }
             return mpvar.Id;

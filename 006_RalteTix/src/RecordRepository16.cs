@@ -134,11 +134,11 @@ public sealed class RecordRepository16 : DataAccess
                 record.Score = GetInt(reader, StringTable.Get(-1734214530));
                 record.Rank = GetInt(reader, StringTable.Get(-1734213709));
 
-                record.Details.PrimaryId = GetLong(reader, StringTable.Get(-1733971328));
-                record.Details.PrimaryName = reader[StringTable.Get(-1734280595)].ToString();
-                record.Details.SecondaryId = GetLong(reader, StringTable.Get(-1734280579));
-                record.Details.SecondaryName = reader[StringTable.Get(-1734280638)].ToString();
-                record.Details.CurrentId = GetLong(reader, StringTable.Get(-1734280622));
+                record.Details.FirstCount = GetLong(reader, StringTable.Get(-1733971328));
+                record.Details.FirstText = reader[StringTable.Get(-1734280595)].ToString();
+                record.Details.SecondCount = GetLong(reader, StringTable.Get(-1734280579));
+                record.Details.SecondText = reader[StringTable.Get(-1734280638)].ToString();
+                record.Details.ThirdCount = GetLong(reader, StringTable.Get(-1734280622));
             }
         }
         finally
@@ -210,7 +210,7 @@ public sealed class RecordRepository16 : DataAccess
             QuoteOrNull(record.Memo),
             Clock.GetTimestamp(),
             GetSortColumn(),
-            record.Details.CurrentId,
+            record.Details.ThirdCount,
             record.Score,
             record.Rank
         );
@@ -323,7 +323,7 @@ public sealed class RecordRepository16 : DataAccess
             QuoteOrNull(record.Memo),
             Clock.GetTimestamp(),
             GetSortColumn(),
-            record.Details.CurrentId,
+            record.Details.ThirdCount,
             record.Score,
             record.Rank,
             record.Id
@@ -353,7 +353,7 @@ public sealed class RecordRepository16 : DataAccess
              QuoteOrNull(record.Remarks),
              Clock.GetTimestamp(),
              GetSortColumn(),
-              record.Details.CurrentId,
+              record.Details.ThirdCount,
              record.Id
          );
 
@@ -387,7 +387,7 @@ public sealed class RecordRepository16 : DataAccess
              QuoteOrNull(record.Memo),
                Clock.GetTimestamp(),
              GetSortColumn(),
-              record.Details.CurrentId,
+              record.Details.ThirdCount,
               record.Id
          );
 

@@ -40,10 +40,10 @@ public sealed class RecordRepository17 : DataAccess
                 record.Category = reader[StringTable.Get(-1734065183)].ToString();
                 record.Description = reader[StringTable.Get(-1733912303)].ToString();
                 record.Remarks = reader[StringTable.Get(-1733886080)].ToString();
-                record.Detail.Start = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
-                record.Detail.StartRef = reader[StringTable.Get(-1734280595)].ToString();
-                record.Detail.Finish = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
-                record.Detail.FinishRef = reader[StringTable.Get(-1734280638)].ToString();
+                record.Detail.FirstCount = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
+                record.Detail.FirstText = reader[StringTable.Get(-1734280595)].ToString();
+                record.Detail.SecondCount = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
+                record.Detail.SecondText = reader[StringTable.Get(-1734280638)].ToString();
                 record.Detail.Value = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
                 record.Status = DataAccess.GetInt(reader, StringTable.Get(-1733414698));
                 record.Priority = DataAccess.GetInt(reader, StringTable.Get(-1734339606));
@@ -62,8 +62,8 @@ public sealed class RecordRepository17 : DataAccess
         record.Category = DataAccess.SanitizeTruncate(record.Category, 1);
         record.Description = DataAccess.SanitizeTruncate(record.Description, 200);
         record.Remarks = DataAccess.SanitizeTruncate(record.Remarks, 200);
-        record.Detail.StartRef = DataAccess.SanitizeTruncate(record.Detail.StartRef, 15);
-        record.Detail.FinishRef = DataAccess.SanitizeTruncate(record.Detail.FinishRef, 15);
+        record.Detail.FirstText = DataAccess.SanitizeTruncate(record.Detail.FirstText, 15);
+        record.Detail.SecondText = DataAccess.SanitizeTruncate(record.Detail.SecondText, 15);
         return record;
     }
     

@@ -124,11 +124,11 @@ public sealed class RecordRepository3 : DataAccess
                 returnVariable.Revision = serverReader[StringTable.Get(-1734065183)].ToString();
                 returnVariable.Remarks = serverReader[StringTable.Get(-1733912303)].ToString();
                 returnVariable.Summary = serverReader[StringTable.Get(-1733886080)].ToString();
-                returnVariable.Details.CreatedTime = GetLong(serverReader, StringTable.Get(-1733971328));
+                returnVariable.Details.FirstCount = GetLong(serverReader, StringTable.Get(-1733971328));
                 returnVariable.Details.CreatedBy = serverReader[StringTable.Get(-1734280595)].ToString();
-                returnVariable.Details.ModifiedTime = GetLong(serverReader, StringTable.Get(-1734280579));
+                returnVariable.Details.SecondCount = GetLong(serverReader, StringTable.Get(-1734280579));
                 returnVariable.Details.ModifiedBy = serverReader[StringTable.Get(-1734280638)].ToString();
-                returnVariable.Details.SyncTime = GetLong(serverReader, StringTable.Get(-1734280622));
+                returnVariable.Details.ThirdCount = GetLong(serverReader, StringTable.Get(-1734280622));
                 returnVariable.Bucket1 = GetInt(serverReader, StringTable.Get(-1733346630));
                 returnVariable.Bucket2 = GetInt(serverReader, StringTable.Get(-1733346677));
                 returnVariable.Bucket3 = GetInt(serverReader, StringTable.Get(-1733346658));
@@ -196,7 +196,7 @@ public sealed class RecordRepository3 : DataAccess
                                      mg.Points, mg.Weight, ToDbValue(mg.Mode), ToDbValue((Double?)mg.Rate), ToDbValue(mg.Amount), ToDbValue(mg.Limit),
                                      QuoteOrNull(mg.Name), QuoteOrNull(mg.Contact), QuoteOrNull(mg.Street), QuoteOrNull(mg.City), QuoteOrNull(mg.Region), mg.PostalCode,
                                      ToDbValue((Double?)mg.StartTicks), ToDbValue((Double?)mg.EndTicks), mg.Notes, mg.Revision, QuoteOrNull(mg.Remarks), QuoteOrNull(mg.Summary),
-                                     Clock.Now(), GetSortColumn(), ToDbValue((Double)mg.Details.SyncTime), ToDbValue(mg.Bucket1), ToDbValue(mg.Bucket2), ToDbValue(mg.Bucket3),
+                                     Clock.Now(), GetSortColumn(), ToDbValue((Double)mg.Details.ThirdCount), ToDbValue(mg.Bucket1), ToDbValue(mg.Bucket2), ToDbValue(mg.Bucket3),
                                      ToDbValue(mg.Bucket4), ToDbValue(mg.Bucket5), ToDbValue(mg.Bucket6), ToDbValue(mg.Bucket7), ToDbValue(mg.Bucket8));
 
         if (ExecuteNonQuery5(sqlDt, cn, tr) == 1)
@@ -342,7 +342,7 @@ public sealed class RecordRepository3 : DataAccess
         cmd.Parameters[StringTable.Get(-1734292072)].Value = ToDbValue(mg.Summary);
         cmd.Parameters[StringTable.Get(-1734291989)].Value = ToDbValue((long?)Clock.Now());
         cmd.Parameters[StringTable.Get(-1734291975)].Value = ToDbValue(GetSortColumn());
-        cmd.Parameters[StringTable.Get(-1734292018)].Value = ToDbValue((long?)mg.Details.SyncTime);
+        cmd.Parameters[StringTable.Get(-1734292018)].Value = ToDbValue((long?)mg.Details.ThirdCount);
         cmd.Parameters[StringTable.Get(-1733349214)].Value = ToDbValue2(mg.Bucket1);
         cmd.Parameters[StringTable.Get(-1733349200)].Value = ToDbValue2(mg.Bucket2);
         cmd.Parameters[StringTable.Get(-1733349244)].Value = ToDbValue2(mg.Bucket3);
@@ -370,7 +370,7 @@ public sealed class RecordRepository3 : DataAccess
                                      mg.Points, mg.Weight, ToDbValue(mg.Mode), ToDbValue((Double?)mg.Rate), ToDbValue(mg.Amount), ToDbValue(mg.Limit),
                                      QuoteOrNull(mg.Name), QuoteOrNull(mg.Contact), QuoteOrNull(mg.Street), QuoteOrNull(mg.City), QuoteOrNull(mg.Region), mg.PostalCode,
                                      ToDbValue((Double?)mg.StartTicks), ToDbValue((Double?)mg.EndTicks), mg.Notes, mg.Revision, QuoteOrNull(mg.Remarks), QuoteOrNull(mg.Summary),
-                                     Clock.Now(), QuoteOrNull(GetSortColumn()), ToDbValue((Double)mg.Details.SyncTime), ToDbValue(mg.Bucket1), ToDbValue(mg.Bucket2), ToDbValue(mg.Bucket3),
+                                     Clock.Now(), QuoteOrNull(GetSortColumn()), ToDbValue((Double)mg.Details.ThirdCount), ToDbValue(mg.Bucket1), ToDbValue(mg.Bucket2), ToDbValue(mg.Bucket3),
                                      ToDbValue(mg.Bucket4), ToDbValue(mg.Bucket5), ToDbValue(mg.Bucket6), ToDbValue(mg.Bucket7), ToDbValue(mg.Bucket8), mg.Id, GetRowLimit());
 
         return ExecuteNonQuery5(sqlDt, cn, tr) >= 0;
@@ -504,7 +504,7 @@ public sealed class RecordRepository3 : DataAccess
         cmd.Parameters[StringTable.Get(-1734292072)].Value = ToDbValue(mg.Summary);
         cmd.Parameters[StringTable.Get(-1734291723)].Value = ToDbValue((long?)Clock.Now());
         cmd.Parameters[StringTable.Get(-1734291749)].Value = ToDbValue(GetSortColumn());
-        cmd.Parameters[StringTable.Get(-1734292018)].Value = ToDbValue((long?)mg.Details.SyncTime);
+        cmd.Parameters[StringTable.Get(-1734292018)].Value = ToDbValue((long?)mg.Details.ThirdCount);
         cmd.Parameters[StringTable.Get(-1733349214)].Value = ToDbValue2(mg.Bucket1);
         cmd.Parameters[StringTable.Get(-1733349200)].Value = ToDbValue2(mg.Bucket2);
         cmd.Parameters[StringTable.Get(-1733349244)].Value = ToDbValue2(mg.Bucket3);

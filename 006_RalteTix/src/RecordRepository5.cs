@@ -72,9 +72,9 @@ public sealed class RecordRepository5 : DataAccess
                 record.High = DataAccess.GetInt(reader, StringTable.Get(-1733898753));
                 record.Limit = DataAccess.GetInt(reader, StringTable.Get(-1733898967));
                 record.Note = reader[StringTable.Get(-1733833407)].ToString();
-                record.Details.Created = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
+                record.Details.FirstCount = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
                 record.Details.CreatedBy = reader[StringTable.Get(-1734280595)].ToString();
-                record.Details.Changed = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
+                record.Details.ThirdCount = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
                 record.StartCode = DataAccess.GetInt(reader, StringTable.Get(-1734330192));
                 record.EndCode = DataAccess.GetInt(reader, StringTable.Get(-1733877278));
             }
@@ -119,7 +119,7 @@ public sealed class RecordRepository5 : DataAccess
             record.Note,
             Clock.GetTimestamp(),
             DataAccess.GetSortColumn(),
-            DataAccess.ToDbValue(new double?(record.Details.Changed)),
+            DataAccess.ToDbValue(new double?(record.Details.ThirdCount)),
             record.StartCode,
             record.EndCode);
         if (DataAccess.ExecuteNonQuery5(sql, connection, transaction) == 1)
@@ -176,7 +176,7 @@ public sealed class RecordRepository5 : DataAccess
         command.Parameters[StringTable.Get(-1734290748)].Value = DataAccess.ToDbValue(record.Note);
         command.Parameters[StringTable.Get(-1734291989)].Value = DataAccess.ToDbValue(new long?(Clock.GetTimestamp()));
         command.Parameters[StringTable.Get(-1734291975)].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
-        command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue(new long?(record.Details.Changed));
+        command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue(new long?(record.Details.ThirdCount));
         command.Parameters[StringTable.Get(-1734330380)].Value = DataAccess.ToDbValue2(new int?(record.StartCode));
         command.Parameters[StringTable.Get(-1734337887)].Value = DataAccess.ToDbValue2(new int?(record.EndCode));
     }
@@ -199,7 +199,7 @@ public sealed class RecordRepository5 : DataAccess
             DataAccess.ToDbValue(record.High),
             DataAccess.ToDbValue(record.Limit),
             record.Note,
-            DataAccess.ToDbValue(new double?(record.Details.Changed)),
+            DataAccess.ToDbValue(new double?(record.Details.ThirdCount)),
             record.StartCode,
             record.EndCode,
             record.Id,
@@ -241,7 +241,7 @@ public sealed class RecordRepository5 : DataAccess
         command.Parameters[StringTable.Get(-1734323304)].Value = DataAccess.ToDbValue3(record.High);
         command.Parameters[StringTable.Get(-1734323222)].Value = DataAccess.ToDbValue3(record.Limit);
         command.Parameters[StringTable.Get(-1734290748)].Value = DataAccess.ToDbValue(record.Note);
-        command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue(new long?(record.Details.Changed));
+        command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue(new long?(record.Details.ThirdCount));
         command.Parameters[StringTable.Get(-1734330380)].Value = DataAccess.ToDbValue2(new int?(record.StartCode));
         command.Parameters[StringTable.Get(-1734337887)].Value = DataAccess.ToDbValue2(new int?(record.EndCode));
     }

@@ -244,11 +244,11 @@ public sealed class RecordRepository6 : DataAccess {
                 record.Status = reader[StringTable.Get(-1734065183)].ToString();
                 record.Path = reader[StringTable.Get(-1733912303)].ToString();
                 record.Source = reader[StringTable.Get(-1733886080)].ToString();
-                record.Extras.CreatedAt = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
+                record.Extras.FirstCount = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
                 record.Extras.CreatedBy = reader[StringTable.Get(-1734280595)].ToString();
-                record.Extras.ModifiedAt = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
+                record.Extras.SecondCount = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
                 record.Extras.ModifiedBy = reader[StringTable.Get(-1734280638)].ToString();
-                record.Extras.Version = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
+                record.Extras.ThirdCount = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
                 record.SourceId = DataAccess.GetInt(reader, StringTable.Get(-1733879377));
                 record.RefA = DataAccess.GetInt(reader, StringTable.Get(-1733877717));
                 record.RefB = DataAccess.GetInt(reader, StringTable.Get(-1733877706));
@@ -398,7 +398,7 @@ public sealed class RecordRepository6 : DataAccess {
             DataAccess.QuoteOrNull(record.Source),
             Clock.GetTicks(),
             DataAccess.GetSortColumn(),
-            DataAccess.ToDbValue((double?)record.Extras.Version),
+            DataAccess.ToDbValue((double?)record.Extras.ThirdCount),
             DataAccess.ToDbValue((int?)record.SourceId),
             DataAccess.ToDbValue((int?)record.RefA),
             DataAccess.ToDbValue((int?)record.RefB),
@@ -605,7 +605,7 @@ public sealed class RecordRepository6 : DataAccess {
         command.Parameters[StringTable.Get(-1734292072)].Value = DataAccess.ToDbValue(record.Source);
         command.Parameters[StringTable.Get(-1734291989)].Value = DataAccess.ToDbValue((long?)Clock.GetTicks());
         command.Parameters[StringTable.Get(-1734291975)].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
-        command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue((long?)record.Extras.Version);
+        command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue((long?)record.Extras.ThirdCount);
         command.Parameters[StringTable.Get(-1734216904)].Value = DataAccess.ToDbValue2(record.SourceId);
         command.Parameters[StringTable.Get(-1734216960)].Value = DataAccess.ToDbValue2(record.RefA);
         command.Parameters[StringTable.Get(-1734216852)].Value = DataAccess.ToDbValue2(record.RefB);
@@ -701,7 +701,7 @@ public sealed class RecordRepository6 : DataAccess {
             DataAccess.QuoteOrNull(record.Source),
             Clock.GetTicks(),
             DataAccess.QuoteOrNull(DataAccess.GetSortColumn()),
-            DataAccess.ToDbValue((double?)record.Extras.Version),
+            DataAccess.ToDbValue((double?)record.Extras.ThirdCount),
             DataAccess.ToDbValue((int?)record.SourceId),
             DataAccess.ToDbValue((int?)record.RefA),
             DataAccess.ToDbValue((int?)record.RefB),
@@ -907,7 +907,7 @@ public sealed class RecordRepository6 : DataAccess {
         command.Parameters[StringTable.Get(-1734292072)].Value = DataAccess.ToDbValue(record.Source);
         command.Parameters[StringTable.Get(-1734291723)].Value = DataAccess.ToDbValue((long?)Clock.GetTicks());
         command.Parameters[StringTable.Get(-1734291749)].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
-        command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue((long?)record.Extras.Version);
+        command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue((long?)record.Extras.ThirdCount);
         command.Parameters[StringTable.Get(-1734216904)].Value = DataAccess.ToDbValue2(record.SourceId);
         command.Parameters[StringTable.Get(-1734216960)].Value = DataAccess.ToDbValue2(record.RefA);
         command.Parameters[StringTable.Get(-1734216852)].Value = DataAccess.ToDbValue2(record.RefB);

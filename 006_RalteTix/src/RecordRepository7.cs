@@ -119,11 +119,11 @@ public sealed class RecordRepository7 : DataAccess {
 				record.Gender = reader[StringTable.Get(-1734065183)].ToString();
 				record.Remarks = reader[StringTable.Get(-1733912303)].ToString();
 				record.Notes = reader[StringTable.Get(-1733886080)].ToString();
-				record.Location.CreatedAt = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
+				record.Location.FirstCount = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
 				record.Location.CreatedBy = reader[StringTable.Get(-1734280595)].ToString();
-				record.Location.UpdatedAt = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
-				record.Location.UpdatedBy = reader[StringTable.Get(-1734280638)].ToString();
-				record.Location.Timestamp = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
+				record.Location.SecondCount = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
+				record.Location.SecondText = reader[StringTable.Get(-1734280638)].ToString();
+				record.Location.ThirdCount = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
 				record.Status = DataAccess.GetInt(reader, StringTable.Get(-1733866688));
 				record.Level1 = DataAccess.GetInt(reader, StringTable.Get(-1734270850));
 				record.Level2 = DataAccess.GetInt(reader, StringTable.Get(-1734270912));
@@ -159,7 +159,7 @@ public sealed class RecordRepository7 : DataAccess {
 		record.Remarks = DataAccess.SanitizeTruncate(record.Remarks, 200);
 		record.Notes = DataAccess.SanitizeTruncate(record.Notes, 200);
 		record.Location.CreatedBy = DataAccess.SanitizeTruncate(record.Location.CreatedBy, 15);
-		record.Location.UpdatedBy = DataAccess.SanitizeTruncate(record.Location.UpdatedBy, 15);
+		record.Location.SecondText = DataAccess.SanitizeTruncate(record.Location.SecondText, 15);
 
 		return record;
 	}
@@ -208,7 +208,7 @@ public sealed class RecordRepository7 : DataAccess {
 			DataAccess.QuoteOrNull(record.Notes),
 			Clock.GetTicks(),
 			DataAccess.GetSortColumn(),
-			DataAccess.ToDbValue((double?)record.Location.Timestamp),
+			DataAccess.ToDbValue((double?)record.Location.ThirdCount),
 			record.Status,
 			DataAccess.ToDbValue(record.Level1),
 			DataAccess.ToDbValue(record.Level2),
@@ -313,7 +313,7 @@ public sealed class RecordRepository7 : DataAccess {
 		command.Parameters[StringTable.Get(-1734292072)].Value = DataAccess.ToDbValue(record.Notes);
 		command.Parameters[StringTable.Get(-1734291989)].Value = DataAccess.ToDbValue(new System.Nullable<long>(Clock.GetTicks()));
 		command.Parameters[StringTable.Get(-1734291975)].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
-		command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue(new System.Nullable<long>(record.Location.Timestamp));
+		command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue(new System.Nullable<long>(record.Location.ThirdCount));
 		command.Parameters[StringTable.Get(-1734271274)].Value = DataAccess.ToDbValue2(record.Status);
 		command.Parameters[StringTable.Get(-1734271452)].Value = DataAccess.ToDbValue2(record.Level1);
 		command.Parameters[StringTable.Get(-1734271473)].Value = DataAccess.ToDbValue2(record.Level2);
@@ -361,7 +361,7 @@ public sealed class RecordRepository7 : DataAccess {
 			DataAccess.QuoteOrNull(record.Notes),
 			Clock.GetTicks(),
 			DataAccess.QuoteOrNull(DataAccess.GetSortColumn()),
-			DataAccess.ToDbValue((double?)record.Location.Timestamp),
+			DataAccess.ToDbValue((double?)record.Location.ThirdCount),
 			record.Status,
 			DataAccess.ToDbValue(record.Level1),
 			DataAccess.ToDbValue(record.Level2),
@@ -452,7 +452,7 @@ public sealed class RecordRepository7 : DataAccess {
 		command.Parameters[StringTable.Get(-1734292072)].Value = DataAccess.ToDbValue(record.Notes);
 		command.Parameters[StringTable.Get(-1734291723)].Value = DataAccess.ToDbValue(new System.Nullable<long>(Clock.GetTicks()));
 		command.Parameters[StringTable.Get(-1734291749)].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
-		command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue(new System.Nullable<long>(record.Location.Timestamp));
+		command.Parameters[StringTable.Get(-1734292018)].Value = DataAccess.ToDbValue(new System.Nullable<long>(record.Location.ThirdCount));
 		command.Parameters[StringTable.Get(-1734271274)].Value = DataAccess.ToDbValue2(record.Status);
 		command.Parameters[StringTable.Get(-1734271452)].Value = DataAccess.ToDbValue2(record.Level1);
 		command.Parameters[StringTable.Get(-1734271473)].Value = DataAccess.ToDbValue2(record.Level2);

@@ -64,9 +64,9 @@ public sealed class RecordRepository9 : DataAccess
         result.Kind = reader[StringTable.Get(-1734065183)].ToString();
         result.Title = reader[StringTable.Get(-1733912303)].ToString();
         result.Description = reader[StringTable.Get(-1733886080)].ToString();
-        result.Metrics.CreatedAt = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
+        result.Metrics.FirstCount = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
         result.Metrics.CreatedBy = reader[StringTable.Get(-1734280595)].ToString();
-        result.Metrics.ModifiedAt = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
+        result.Metrics.SecondCount = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
         result.Metrics.ModifiedBy = reader[StringTable.Get(-1734280638)].ToString();
         result.Metrics.Revision = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
         result.Rank = DataAccess.GetInt(reader, StringTable.Get(-1733414698));

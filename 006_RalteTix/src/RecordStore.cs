@@ -109,8 +109,8 @@ public sealed class RecordStore : DataAccess
         record.Priority = SanitizeTruncate(record.Priority, 1);
         record.Remarks = SanitizeTruncate(record.Remarks, 200);
         record.Comment = SanitizeTruncate(record.Comment, 200);
-        record.Metrics.CreatedAt = SanitizeTruncate(record.Metrics.CreatedAt, 15);
-        record.Metrics.ModifiedAt = SanitizeTruncate(record.Metrics.ModifiedAt, 15);
+        record.Metrics.FirstText = SanitizeTruncate(record.Metrics.FirstText, 15);
+        record.Metrics.SecondText = SanitizeTruncate(record.Metrics.SecondText, 15);
         return record;
     }
 
@@ -156,9 +156,9 @@ public sealed class RecordStore : DataAccess
                 result.Remarks = reader[StringTable.Get(-1733912303)].ToString();
                 result.Comment = reader[StringTable.Get(-1733886080)].ToString();
                 result.Metrics.CreatedBy = GetLong(reader, StringTable.Get(-1733971328));
-                result.Metrics.CreatedAt = reader[StringTable.Get(-1734280595)].ToString();
+                result.Metrics.FirstText = reader[StringTable.Get(-1734280595)].ToString();
                 result.Metrics.ModifiedBy = GetLong(reader, StringTable.Get(-1734280579));
-                result.Metrics.ModifiedAt = reader[StringTable.Get(-1734280638)].ToString();
+                result.Metrics.SecondText = reader[StringTable.Get(-1734280638)].ToString();
                 result.Metrics.Revision = GetLong(reader, StringTable.Get(-1734280622));
             }
             return result;

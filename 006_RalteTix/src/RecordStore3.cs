@@ -121,10 +121,10 @@ public sealed class RecordStore3 : DataAccess {
                 fields.Version = reader[StringTable.Get(-1734065183)].ToString();
                 fields.Path = reader[StringTable.Get(-1733912303)].ToString();
                 fields.Link = reader[StringTable.Get(-1733886080)].ToString();
-                fields.Stamp.CreatedAt = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
+                fields.Stamp.FirstCount = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
                 fields.Stamp.CreatedBy = reader[StringTable.Get(-1734280595)].ToString();
-                fields.Stamp.ChangedAt = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
-                fields.Stamp.ChangedBy = reader[StringTable.Get(-1734280638)].ToString();
+                fields.Stamp.SecondCount = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
+                fields.Stamp.SecondText = reader[StringTable.Get(-1734280638)].ToString();
                 fields.Stamp.Revision = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
                 fields.Weight = DataAccess.GetNullableInt(reader, StringTable.Get(-1734009956));
                 fields.Order = DataAccess.GetInt(reader, StringTable.Get(-1734214635));
@@ -150,7 +150,7 @@ public sealed class RecordStore3 : DataAccess {
         fields.Path = DataAccess.SanitizeTruncate(fields.Path, 200);
         fields.Link = DataAccess.SanitizeTruncate(fields.Link, 200);
         fields.Stamp.CreatedBy = DataAccess.SanitizeTruncate(fields.Stamp.CreatedBy, 15);
-        fields.Stamp.ChangedBy = DataAccess.SanitizeTruncate(fields.Stamp.ChangedBy, 15);
+        fields.Stamp.SecondText = DataAccess.SanitizeTruncate(fields.Stamp.SecondText, 15);
         return fields;
     }
     public static int InsertRecord(RecordStore3.RecordData fields) {
