@@ -18,6 +18,7 @@ class ResultSet
         names = new string[n];
         types = new Type[n];
         scales = new byte[n];
+        var digits = new int[n];
         for (int i = 0; i < n; i++)
         {
             names[i] = reader.GetName(i);
@@ -30,10 +31,16 @@ class ResultSet
             {
                 row[i] = reader.IsDBNull(i) ? null : reader.GetValue(i);
                 if (row[i] is decimal d)
+                {
                     scales[i] = Math.Max(scales[i], (byte)((decimal.GetBits(d)[3] >> 16) & 0xFF));
+                    digits[i] = Math.Max(digits[i], Math.Truncate(Math.Abs(d)).ToString(CultureInfo.InvariantCulture).Length);
+                }
             }
             Rows.Add(row);
         }
+        // A column's scale is the largest its values have, within the 38 digits of SQL Server's decimal.
+        for (int i = 0; i < n; i++)
+            scales[i] = (byte)Math.Min(scales[i], 38 - digits[i]);
     }
 
     public void Write(TokenWriter t)
@@ -139,7 +146,7 @@ class ResultSet
 
     static void WriteDecimal(TokenWriter t, decimal value, int scale)
     {
-        int[] bits = decimal.GetBits(value);
+        int[] bits = decimal.GetBits(Math.Round(value, scale));
         int own = (bits[3] >> 16) & 0xFF;
         var mantissa = (new BigInteger((uint)bits[2]) << 64) + (new BigInteger((uint)bits[1]) << 32) + (uint)bits[0];
         mantissa *= BigInteger.Pow(10, scale - own);
