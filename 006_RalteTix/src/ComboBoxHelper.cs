@@ -13,6 +13,22 @@ internal static partial class ComboBoxHelper
 
     #endregion
 
+    /// <summary>
+    /// The first row a lookup combo gets: None adds no row, Empty a row with no text, the others a
+    /// row labelled by GetCategoryLabel.
+    /// </summary>
+    public enum ComboCategory
+    {
+        None,
+        All,
+        Choose,
+        NotApplicable,
+        Nothing,
+        Empty,
+        EmptyEntry = Empty,
+        NotSelected = Choose
+    }
+
     #region Configuração
 
     /// <summary>

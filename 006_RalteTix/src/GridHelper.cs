@@ -54,8 +54,191 @@ internal sealed partial class GridHelper
             this.offset.Y = 0;
         }
         #endregion
+        #region "Panel"
+        /// <summary>
+        /// Shows the search panel above the grid: a text box with find next and previous, match
+        /// case, a filter box that keeps only the rows holding the text, and a close button. A
+        /// filled grid keeps filling the space below the panel; any other grid moves down by the
+        /// panel's height.
+        /// </summary>
+        public void mth()
+        {
+            this.panelHeight = 30;
+            this.panelSearch = new System.Windows.Forms.Panel();
+            this.labelSearch = new System.Windows.Forms.Label();
+            this.textSearch = new System.Windows.Forms.TextBox();
+            this.buttonFindNext = new System.Windows.Forms.Button();
+            this.buttonFindPrevious = new System.Windows.Forms.Button();
+            this.checkMatchCase = new System.Windows.Forms.CheckBox();
+            this.checkFilter = new System.Windows.Forms.CheckBox();
+            this.buttonClose = new System.Windows.Forms.Button();
+            this.panelSearch.Name = StringTable.nmb(-1733476866);
+            this.panelSearch.Height = this.panelHeight;
+            this.labelSearch.Text = "Find";
+            this.buttonFindNext.Text = ">";
+            this.buttonFindPrevious.Text = "<";
+            this.checkMatchCase.Text = "Aa";
+            this.checkFilter.Text = "Filter";
+            this.buttonClose.Text = "x";
+            System.Windows.Forms.Control[] items = new System.Windows.Forms.Control[] { this.labelSearch, this.textSearch, this.buttonFindPrevious, this.buttonFindNext, this.checkMatchCase, this.checkFilter, this.buttonClose };
+            int left = 4;
+            foreach (System.Windows.Forms.Control item in items)
+            {
+                item.Top = 4;
+                item.Left = left;
+                item.Height = this.panelHeight - 8;
+                item.Width = item == this.textSearch ? 200 : 60;
+                left += item.Width + 4;
+                this.panelSearch.Controls.Add(item);
+            }
+            this.textSearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyDown);
+            this.textSearch.TextChanged += new System.EventHandler(this.OnFilterChanged);
+            this.checkFilter.CheckedChanged += new System.EventHandler(this.OnFilterChanged);
+            this.buttonFindNext.Click += new System.EventHandler(this.OnFindNextClick);
+            this.buttonFindPrevious.Click += new System.EventHandler(this.OnFindPreviousClick);
+            this.buttonClose.Click += new System.EventHandler(this.OnCloseClick);
+
+            System.Windows.Forms.Control parent = this.gridControl.Parent;
+            if (parent == null)
+            {
+                return;
+            }
+            if (this.originalDock == System.Windows.Forms.DockStyle.Fill)
+            {
+                this.panelSearch.Dock = System.Windows.Forms.DockStyle.Top;
+                parent.Controls.Add(this.panelSearch);
+                this.gridControl.BringToFront();
+            }
+            else
+            {
+                this.panelSearch.SetBounds(this.gridControl.Left, this.gridControl.Top, this.gridControl.Width, this.panelHeight);
+                this.panelSearch.Anchor = this.gridControl.Anchor & ~System.Windows.Forms.AnchorStyles.Bottom;
+                this.gridControl.Dock = System.Windows.Forms.DockStyle.None;
+                this.gridControl.Top += this.panelHeight;
+                this.gridControl.Height = this.originalHeight - this.panelHeight;
+                parent.Controls.Add(this.panelSearch);
+            }
+            this.textSearch.Focus();
+        }
+
+        private void OnSearchKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode == System.Windows.Forms.Keys.Enter)
+            {
+                this.Find(e.Shift ? -1 : 1);
+                e.SuppressKeyPress = true;
+            }
+            else if (e.KeyCode == System.Windows.Forms.Keys.Escape)
+            {
+                this.ClosePanel();
+                e.SuppressKeyPress = true;
+            }
+        }
+
+        private void OnFindNextClick(object sender, System.EventArgs e)
+        {
+            this.Find(1);
+        }
+
+        private void OnFindPreviousClick(object sender, System.EventArgs e)
+        {
+            this.Find(-1);
+        }
+
+        private void OnCloseClick(object sender, System.EventArgs e)
+        {
+            this.ClosePanel();
+        }
+
+        /// <summary>
+        /// Focuses the next cell (direction 1) or the previous one (-1) whose shown text holds the
+        /// search text, going row by row from the last found cell and wrapping at the ends.
+        /// </summary>
+        private void Find(int direction)
+        {
+            string text = this.textSearch.Text;
+            int rows = this.gridView.RowCount;
+            int columns = this.gridView.Columns.Count;
+            if (text.Length == 0 || rows == 0 || columns == 0)
+            {
+                return;
+            }
+            System.StringComparison comparison = this.checkMatchCase.Checked ? System.StringComparison.Ordinal : System.StringComparison.OrdinalIgnoreCase;
+            int focused = this.gridView.FocusedRowHandle < 0 ? 0 : this.gridView.FocusedRowHandle;
+            int total = rows * columns;
+            int current = this.offset.Y == focused ? focused * columns + this.offset.X : (direction > 0 ? focused * columns - 1 : focused * columns + columns);
+            cancelSearch = false;
+            for (int step = 1; step <= total && !cancelSearch; step++)
+            {
+                int index = ((current + direction * step) % total + total) % total;
+                int row = index / columns;
+                int column = index % columns;
+                string shown = this.gridView.GetRowCellDisplayText(row, this.gridView.Columns[column]);
+                if (shown != null && shown.IndexOf(text, comparison) >= 0)
+                {
+                    this.offset.X = column;
+                    this.offset.Y = row;
+                    this.gridView.FocusedRowHandle = row;
+                    this.gridView.FocusedColumn = this.gridView.Columns[column];
+                    return;
+                }
+            }
+        }
+
+        /// <summary>With the filter box checked, keeps only the rows where a column holds the search text.</summary>
+        private void OnFilterChanged(object sender, System.EventArgs e)
+        {
+            if (!this.checkFilter.Checked || this.textSearch.Text.Length == 0)
+            {
+                this.gridView.ActiveFilterString = string.Empty;
+                return;
+            }
+            string text = this.textSearch.Text.Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]");
+            string filter = string.Empty;
+            foreach (DevExpress.XtraGrid.Columns.GridColumn column in this.gridView.Columns)
+            {
+                if (string.IsNullOrEmpty(column.FieldName))
+                {
+                    continue;
+                }
+                filter += (filter.Length == 0 ? string.Empty : " OR ") + "Convert([" + column.FieldName.Replace("]", "\\]") + "], 'System.String') LIKE '%" + text + "%'";
+            }
+            this.gridView.ActiveFilterString = filter;
+        }
+
+        private void ClosePanel()
+        {
+            cancelSearch = true;
+            this.gridView.ActiveFilterString = string.Empty;
+            if (this.panelSearch.Parent != null)
+            {
+                this.panelSearch.Parent.Controls.Remove(this.panelSearch);
+            }
+            if (this.originalDock != System.Windows.Forms.DockStyle.Fill)
+            {
+                this.gridControl.Top -= this.panelHeight;
+                this.gridControl.Height = this.originalHeight;
+                this.gridControl.Dock = this.originalDock;
+            }
+            this.panelSearch.Dispose();
+        }
+        #endregion
     }
     #endregion
+    /// <summary>Layout of the header text above an exported grid.</summary>
+    public enum ExportKind
+    {
+        horizontal,
+        vertical
+    }
+
+    /// <summary>How ApplyValueFilter joins the values of one column.</summary>
+    public enum FilterKind
+    {
+        AndFilter,
+        OrFilter
+    }
+
     public static readonly string[] ExportFormatKeys = new string[] 
     {
           StringTable.nmb(-1733978228), StringTable.nmb(-1733978214), StringTable.nmb(-1733978223), StringTable.nmb(-1733978172), StringTable.nmb(-1733978129), StringTable.nmb(-1733978125), StringTable.nmb(-1733978162)

@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.Common;
 using System.Drawing;
 using System.Windows.Forms;
+using EditMode = DataAccess.EditMode;
 
 public sealed class RecordEditForm4 : RecordEditForm5
 {
@@ -1380,7 +1381,7 @@ public sealed class RecordEditForm4 : RecordEditForm5
         RecordEditorForm editor = new RecordEditorForm(EditMode.Browse, id);
         if (editor.ShowDialog() == DialogResult.OK)
         {
-            id = editor.GetSelectedId();
+            id = editor.GetFocusedRowId();
             groupCombo.SelectedValue = id;
         }
         editor.Dispose();

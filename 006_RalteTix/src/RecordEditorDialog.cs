@@ -189,6 +189,21 @@ public sealed partial class RecordEditorDialog : RecordEditForm5 {
   private ToolStripButton unmarkButton;
   private GridColumn mainColumn3;
   private GridColumn mainColumn4;
+  /// <summary>
+  /// What the dialog shows: the records (browse and edit pages), the directory import, the file
+  /// import or the settings page. The ribbon opens it by the second set of names, in the same order.
+  /// </summary>
+  public enum ViewState {
+    Records,
+    DirectoryImport,
+    FileImport,
+    Settings,
+    All = Records,
+    Open = DirectoryImport,
+    Closed = FileImport,
+    Archived = Settings
+  }
+
   private ViewState viewState;
   private bool cancelRequested;
   private RecordRepository16.RecordData record;
@@ -277,7 +292,7 @@ public sealed partial class RecordEditorDialog : RecordEditForm5 {
       this.filePage.PageVisible = false;
       this.settingsPage.PageVisible = true;
 
-      ComboBoxHelper.SetItemsFromCollection(this.authModeCombo, DirectoryQuery.BuildAuthModeList());
+      ComboBoxHelper.SetItemsFromArray(this.authModeCombo, DirectoryQuery.BuildAuthModeList());
 
     } else if (this.viewState == ViewState.FileImport) {
       this.ActiveControl = this.fileGrid;
@@ -374,7 +389,7 @@ public sealed partial class RecordEditorDialog : RecordEditForm5 {
 
     this.filterCombo.Text = AppConfig.Connections.Directory.Filter;
 
-    ComboBoxHelper.SetItemsFromCollection(this.authModeCombo, DirectoryQuery.BuildAuthModeList());
+    ComboBoxHelper.SetItemsFromArray(this.authModeCombo, DirectoryQuery.BuildAuthModeList());
     // The stored auth mode falls back to a default value when it is empty.
     this.authModeCombo.SelectedValue = TextFormatter.DefaultIfEmpty(AppConfig.Connections.Directory.AuthMode, StringTable.Get(-1733908007));
 

@@ -91,7 +91,7 @@ public sealed class RecordEditorForm2 : ButtonDialog
         // The reset value is replaced at once by the loaded record.
         RecordRepository6.ResetRecord(out KidObj);
         KidObj = RecordRepository6.LoadRecord(recordId);
-        this.thisModalLoad(this);
+        this.aet(this);
     }
 
     #endregion
@@ -100,7 +100,7 @@ public sealed class RecordEditorForm2 : ButtonDialog
 
     private void RecordEditorForm2_Load(object sender, EventArgs e)
     {
-        this.thisModalLoad(this.Name, ButtonKind.Ok, ButtonKind.Cancel, ButtonKind.Help);
+        this.aet(this.Name, ButtonKind.Ok, ButtonKind.Cancel, ButtonKind.Help);
 
         txtName.Text = KidObj.Name;
         txtSCAge.Text = KidObj.Number.ToString();
@@ -120,7 +120,7 @@ public sealed class RecordEditorForm2 : ButtonDialog
         if (modalType == EditorMode.Remove || modalType == EditorMode.RemoveAll)
         {
             this.Text = LocalizedResources.GetText43();
-            setModalButton(ButtonKind.Delete);
+            SetFirstButtonKind(ButtonKind.Delete);
             gcCPID.Text = LocalizedResources.GetText43();
             label2.Text = LocalizedResources.GetText44() + StringTable.Get(-1733910358);
             filterToolStrip.Visible = false;
@@ -128,7 +128,7 @@ public sealed class RecordEditorForm2 : ButtonDialog
         }
         else
         {
-            setModalButton(ButtonKind.Save);
+            SetFirstButtonKind(ButtonKind.Save);
         }
 
         if (KidObj.Title == StringTable.Get(-1733908007))

@@ -13,6 +13,25 @@ using DevExpress.XtraGrid.Columns;
 
 public sealed partial class RecordListForm : ButtonDialog
 {
+    /// <summary>
+    /// The list shown: the buckets or the folders of the key. The ribbon opens them as the sales and
+    /// the purchase documents, in the same order.
+    /// </summary>
+    public enum ViewMode
+    {
+        Bucket,
+        Folder,
+        Sales = Bucket,
+        Purchases = Folder
+    }
+
+    /// <summary>What LoadSummary loads for the focused row: its records or its contents.</summary>
+    private enum RefreshMode
+    {
+        Records,
+        Contents
+    }
+
     #region "Constructor"
     private ViewMode _formMode;
     private string _strKey = string.Empty;
@@ -66,7 +85,7 @@ public sealed partial class RecordListForm : ButtonDialog
         _formMode = frmCIPEnum;
         _strKey = strKey;
         InitializeComponent();
-        this.AddFormHotkeyToNext(this);
+        this.aet(this);
 
     }
     #endregion
@@ -74,7 +93,7 @@ public sealed partial class RecordListForm : ButtonDialog
     #region "Private Functions"
     private void RecordListForm_Load(object sender, EventArgs e)
     {
-        this.LoadFormDimension(this.Name);
+        this.aet(this.Name);
         // Folder mode relabels the form and hides the records button. Bucket mode keeps the
         // designer texts.
         if (_formMode == ViewMode.Folder)

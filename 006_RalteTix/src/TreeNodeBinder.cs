@@ -120,6 +120,37 @@ public static class TreeNodeBinder
     }
     #endregion
 
+    // Names the callers use for the members above.
+    public static void AddNode(System.Windows.Forms.TreeView tree, string treeItemKey, string txt, string img)
+    {
+        SetNodeText(tree, treeItemKey, txt, img);
+    }
+
+    public static void AddNode(System.Windows.Forms.TreeView tree, string treeItemKey, string txt, string img, string key1, string key2)
+    {
+        SetNodeTextWithInfo(tree, treeItemKey, txt, img, key1, key2);
+    }
+
+    public static void AddNode(System.Windows.Forms.TreeView tree, string treeItemKey, string txt, string img, string key1, string key2, object key)
+    {
+        SetNodeTextWithData(tree, treeItemKey, txt, img, key1, key2, key);
+    }
+
+    public static void UpdateNode(System.Windows.Forms.TreeView tree, string treeItemKey, string txt, string img)
+    {
+        SetNodeText(tree, treeItemKey, txt, img);
+    }
+
+    public static void nlr(System.Windows.Forms.TreeView tree, string treeItemKey, string txt, string img)
+    {
+        SetNodeText(tree, treeItemKey, txt, img);
+    }
+
+    public static System.Windows.Forms.TreeNode nlr(System.Windows.Forms.TreeView tv, string key)
+    {
+        return FindFirstNode(tv, key);
+    }
+
     #region NodeTag 类型定义
     /// <summary>
     /// A value type: every copy taken from a node's Tag is independent of the stored one.
