@@ -208,6 +208,7 @@ class Session
             }
             catch (Exception e)
             {
+                Console.Error.WriteLine("error: " + Message(e) + "\n  in: " + statements[i]);
                 Fail(t, done, Message(e), final ? 0 : TokenWriter.More);
                 return false;
             }
