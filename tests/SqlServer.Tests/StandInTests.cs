@@ -1,4 +1,4 @@
-// Tests of the SQL Server stand-in (stubs/SqlServer): Mono's SqlClient, through 001's DatabaseHelper where it serves,
+// Tests of the SQL Server stand-in (stubs/SqlServer): Mono's SqlClient, through 001's DatabaseHelper and DatabaseConnection,
 // talks to the stand-in, which hands the statements to PostgreSQL.
 using System;
 using System.Data;
@@ -83,16 +83,15 @@ public class StandInTests : IDisposable
     [Fact]
     public void CommitKeepsRowsAndRollbackDropsThem()
     {
-        using (var connection = DatabaseHelper.GetDBConnection())
-        {
-            connection.Open();
-            var transaction = connection.BeginTransaction();
-            Insert(connection, transaction, 1, "kept");
-            transaction.Commit();
-            transaction = connection.BeginTransaction();
-            Insert(connection, transaction, 2, "dropped");
-            transaction.Rollback();
-        }
+        DatabaseConnection.CreateConnectionPoolArray(ConnectionString, 1);
+        var connection = (SqlConnection)DatabaseConnection.GetNewDatabaseConnectionAndOpen();
+        var transaction = connection.BeginTransaction();
+        Insert(connection, transaction, 1, "kept");
+        transaction.Commit();
+        transaction = connection.BeginTransaction();
+        Insert(connection, transaction, 2, "dropped");
+        transaction.Rollback();
+        DatabaseConnection.FreeDatabaseConnection(connection);
         var rows = DatabaseHelper.ExecuteSQLStatement("SELECT Name FROM " + table).Tables[0].Rows;
         Assert.Single(rows);
         Assert.Equal("kept", rows[0]["Name"]);
