@@ -13,7 +13,7 @@ public class LoginTests
     {
         var browser = new Browser();
         browser.Get("MainPage.aspx");
-        string answer = browser.LogIn(1, "admin");
+        string answer = browser.LogIn(Site.Person("plainuser", "U"), "admin");
         Assert.Contains("top.WorkSpace.location.href='UserMainMenu.aspx'", answer);
         Assert.Contains("UserRequestList.aspx", browser.Get("UserMainMenu.aspx"));
         Assert.Equal("UserMainMenu.aspx", browser.Address);
@@ -33,14 +33,20 @@ public class LoginTests
     }
 
     [Fact]
-    public void AUserSeesNeitherTheManagersNorTheAdministratorsMenu()
+    public void TheMainMenuShowsTheManagersAndAdministratorsLinksOnlyToTheirRoles()
     {
-        var browser = new Browser();
-        browser.LogIn(Site.Person("plainuser", "U"), "admin");
-        string menu = browser.Get("UserMainMenu.aspx");
+        var user = new Browser();
+        user.LogIn(Site.Person("plainuser", "U"), "admin");
+        string menu = user.Get("UserMainMenu.aspx");
         Assert.Contains("UserNewRequest.aspx?RequestType=U", menu);
         Assert.DoesNotContain("AdminApplicationParams.aspx", menu);
         Assert.DoesNotContain("href=\"Statistics.aspx\"", menu);
+
+        var admin = new Browser();
+        admin.LogIn(1, "admin");
+        menu = admin.Get("UserMainMenu.aspx");
+        Assert.Contains("AdminApplicationParams.aspx", menu);
+        Assert.Contains("href=\"Statistics.aspx\"", menu);
     }
 
     [Fact]
