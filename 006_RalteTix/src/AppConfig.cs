@@ -2959,11 +2959,12 @@ public sealed class AppConfig
     {
         public string ExeFileName;
         public string ExeName;
-        public bool Registered;
+        // Kept in the session's licence data, where the screens read them as sda, sdk and sdo.
+        public ref bool Registered { get { return ref AppConfig.Settings.SessionState.License.IsValid; } }
+        public ref string MachineName { get { return ref AppConfig.Settings.SessionState.License.Address; } }
+        public ref string Address { get { return ref AppConfig.Settings.SessionState.License.Phone; } }
         public string UserDomain;
-        public string MachineName;
         public string AccountInfo;
-        public string Address;
         public string UserName;
         public string DataFolder;
         public string TempFolder;
@@ -3185,15 +3186,5 @@ public sealed class AppConfig
         Standard,
         Basic,
         None
-    }
-}
-
-namespace System.Diagnostics.CodeAnalysis
-{
-    // Lets a struct member return a reference to one of its own fields (C# 11); the framework
-    // the program targets does not ship the attribute.
-    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Property | AttributeTargets.Parameter, AllowMultiple = false, Inherited = false)]
-    internal sealed class UnscopedRefAttribute : Attribute
-    {
     }
 }

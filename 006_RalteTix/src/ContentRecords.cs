@@ -59,7 +59,7 @@ public sealed class ContentRecords : DataAccess {
                 record.Path = reader[StringTable.Get(-1733912303)].ToString();
                 record.Locale = reader[StringTable.Get(-1733886080)].ToString();
                 record.Status = DataAccess.GetInt(reader, StringTable.Get(-1733877278));
-                record.Layout.CreatedBy = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
+                record.Layout.FirstCount = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
                 record.Layout.FirstText = reader[StringTable.Get(-1734280595)].ToString();
                 record.Layout.SecondCount = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
                 record.Layout.SecondText = reader[StringTable.Get(-1734280638)].ToString();
@@ -179,7 +179,7 @@ public sealed class ContentRecords : DataAccess {
             ItemRecords.InitItemRow(out item);
             item.Id = -1;
             item.Code = StringTable.Get(-1733908781);
-            item.Group = StringTable.Get(-1733906728);
+            item.TypeCode = StringTable.Get(-1733906728);
             item.Origin = StringTable.Get(-1733902992);
             // Each new catalogue item records which value column it came from, for example index 3
             // gives the prefix followed by 3.

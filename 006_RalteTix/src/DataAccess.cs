@@ -1891,10 +1891,23 @@ public partial class DataAccess
         }
     }
     /// <summary>
-    /// Lookup tables built on first use (GetLocalizedLabel's key index).
+    /// Key indexes built on first use by the label lookups (GetLocalizedLabel and the
+    /// repositories' own).
     /// </summary>
-    static class Cache
+    internal static class Cache
     {
         public static Dictionary<string, int> LabelIndex;
+        public static Dictionary<string, int> ModeIndex;
+        public static Dictionary<string, int> PageLabelIndex;
+    }
+}
+
+namespace System.Diagnostics.CodeAnalysis
+{
+    // Lets a struct member return a reference to one of its own fields (C# 11); the framework
+    // the program targets does not ship the attribute.
+    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Property | AttributeTargets.Parameter, AllowMultiple = false, Inherited = false)]
+    internal sealed class UnscopedRefAttribute : Attribute
+    {
     }
 }

@@ -282,7 +282,7 @@ public sealed class ItemRepository3 : DataAccess
 
   public static bool TryLoadWithDetail(int firstKey, int secondKey, out RecordGateway.RecordData record, out ItemRepository3.ItemData item)
   {
-    RecordGateway.Initialize(out record);
+    RecordGateway.InitRecord(out record);
     ItemRepository3.Initialize(out item);
     string sql = string.Format(StringTable.Get(-1733397796), (object) firstKey, (object) secondKey);
     sql += DataAccess.BuildOrderClause(StringTable.Get(-1733399144));
@@ -303,7 +303,7 @@ public sealed class ItemRepository3 : DataAccess
       {
         return false;
       }
-      record = RecordGateway.Load(recordId);
+      record = RecordGateway.GetRecord(recordId);
       item = ItemRepository3.Load(itemId);
       return true;
     }

@@ -287,7 +287,7 @@ public sealed class PageRecordRepository : DataAccess
 
     public static bool TryLoadByKey(int firstKey, int secondKey, out RecordGateway.RecordData gatewayRecord, out PageRecordRepository.PageRecordData pageRecord, out RecordRepository10.RecordData otherRecord)
     {
-        RecordGateway.Initialize(out gatewayRecord);
+        RecordGateway.InitRecord(out gatewayRecord);
         Reset(out pageRecord);
         RecordRepository10.Initialize(out otherRecord);
 
@@ -316,7 +316,7 @@ public sealed class PageRecordRepository : DataAccess
                 return false;
             }
 
-            gatewayRecord = RecordGateway.Load(gatewayId);
+            gatewayRecord = RecordGateway.GetRecord(gatewayId);
             pageRecord = Load(pageId);
 
             return true;

@@ -6,6 +6,21 @@ using System;
 
 public sealed partial class PageRecords : DataAccess
 {
+    /// <summary>
+    /// Which kinds of page a query lists; rfs lists all of them. The screens use the readable names.
+    /// </summary>
+    public enum PageKind
+    {
+        rfs,
+        rft,
+        rfu,
+        rfv,
+        System = rfs,
+        Security = rft,
+        PrintQueue = rfu,
+        Charts = rfv
+    }
+
     #region Constructors
 
     public PageRecords() { }

@@ -159,7 +159,7 @@ public sealed class PageStore : DataAccess
 				DataAccess.ToDbValue(new int?(record.EndNumber)),
 				DataAccess.QuoteOrNull(record.Contact),
 				DataAccess.QuoteOrNull(record.Status),
-				fx.gxc(),
+				Clock.gxc(),
 				DataAccess.GetSortColumn(),
 				DataAccess.ToDbValue(new double?(record.Extra.gtn)),
 				record.Sequence
@@ -249,7 +249,7 @@ public sealed class PageStore : DataAccess
 		command.Parameters["tutar_ondalik_basamak"].Value = DataAccess.ToDbValue2(new int?(record.EndNumber));
 		command.Parameters["ky_ekran_hotkey_char"].Value = DataAccess.ToDbValue(record.Contact);
 		command.Parameters["durumu"].Value = record.Status;
-		command.Parameters["kayit_tarihi"].Value = DataAccess.ToDbValue(new long?(fx.gxc()));
+		command.Parameters["kayit_tarihi"].Value = DataAccess.ToDbValue(new long?(Clock.gxc()));
 		command.Parameters["kt_kodu"].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
 		command.Parameters["kayit_soy_sirano"].Value = DataAccess.ToDbValue(new long?(record.Extra.gtn));
 		command.Parameters["v_kt_kodu"].Value = DataAccess.ToDbValue2(new int?(record.Sequence));
@@ -313,27 +313,27 @@ public sealed class PageStore : DataAccess
 		{
 			return -1;
 		}
-		if (id.toe(line, '-') != 10)
+		if (TextFormatter.toe(line, '-') != 10)
 		{
 			return -1;
 		}
-		line = id.igf(line);
+		line = TextFormatter.igf(line);
 
 		PageStore.PageData record;
 		PageStore.InitializeRecord(out record);
 		try
 		{
-			string amountText = id.ify(line, "-", 3);
+			string amountText = TextFormatter.ify(line, "-", 3);
 			// Fields are taken by position: 3 is Amount, 4 to 7 are the text fields, 8 and 9 are
 			// the numbers with -1 passed as the last argument, and 10 is Contact.
-			record.Amount = fx.gxc(amountText, "0000000000");
-			record.Description = id.ify(line, "-", 4).Trim();
-			record.Reference = id.ify(line, "-", 5).Trim();
-			record.Name = id.ify(line, "-", 6).Trim();
-			record.Address = id.ify(line, "-", 7).Trim();
-			record.StartNumber = id.ify(line, "-", 8, -1);
-			record.EndNumber = id.ify(line, "-", 9, -1);
-			record.Contact = id.ify(line, "-", 10).Trim();
+			record.Amount = Clock.gxc(amountText, "0000000000");
+			record.Description = TextFormatter.ify(line, "-", 4).Trim();
+			record.Reference = TextFormatter.ify(line, "-", 5).Trim();
+			record.Name = TextFormatter.ify(line, "-", 6).Trim();
+			record.Address = TextFormatter.ify(line, "-", 7).Trim();
+			record.StartNumber = TextFormatter.ify(line, "-", 8, -1);
+			record.EndNumber = TextFormatter.ify(line, "-", 9, -1);
+			record.Contact = TextFormatter.ify(line, "-", 10).Trim();
 			record.Status = status;
 			record.Sequence = userCode;
 			if (record.Name.Trim() == string.Empty || record.Contact.Trim() == string.Empty)
@@ -365,11 +365,11 @@ public sealed class PageStore : DataAccess
 		}
 		if (licenseCode != -1L)
 		{
-			filter += string.Format(" AND IFNULL(VisibleByLisansUser.L_KODU,2147483647) = 2147483647 ", fx.tlg(licenseCode));
+			filter += string.Format(" AND IFNULL(VisibleByLisansUser.L_KODU,2147483647) = 2147483647 ", Clock.tlg(licenseCode));
 		}
 		if (supplierCode != -1L)
 		{
-			filter += string.Format(" AND IFNULL(VisibleByLisansUser.tedarikci_kodu,-1) = {0} ", fx.tln(supplierCode));
+			filter += string.Format(" AND IFNULL(VisibleByLisansUser.tedarikci_kodu,-1) = {0} ", Clock.tln(supplierCode));
 		}
 		if (moduleRight != string.Empty)
 		{
@@ -407,11 +407,11 @@ public sealed class PageStore : DataAccess
 		}
 		if (licenseCode != -1L)
 		{
-			filter += string.Format(" AND IFNULL(VisibleByLisansUser.L_KODU,2147483647) = 2147483647 ", fx.tlg(licenseCode));
+			filter += string.Format(" AND IFNULL(VisibleByLisansUser.L_KODU,2147483647) = 2147483647 ", Clock.tlg(licenseCode));
 		}
 		if (supplierCode != -1L)
 		{
-			filter += string.Format(" AND IFNULL(VisibleByLisansUser.tedarikci_kodu,-1) = {0} ", fx.tln(supplierCode));
+			filter += string.Format(" AND IFNULL(VisibleByLisansUser.tedarikci_kodu,-1) = {0} ", Clock.tln(supplierCode));
 		}
 		if (moduleRight != string.Empty)
 		{
@@ -445,11 +445,11 @@ public sealed class PageStore : DataAccess
 		}
 		if (licenseCode != -1L)
 		{
-			filter += string.Format(" AND IFNULL(VisibleByLisansUser.L_KODU,2147483647) = 2147483647 ", fx.tlg(licenseCode));
+			filter += string.Format(" AND IFNULL(VisibleByLisansUser.L_KODU,2147483647) = 2147483647 ", Clock.tlg(licenseCode));
 		}
 		if (supplierCode != -1L)
 		{
-			filter += string.Format(" AND IFNULL(VisibleByLisansUser.tedarikci_kodu,-1) = {0} ", fx.tln(supplierCode));
+			filter += string.Format(" AND IFNULL(VisibleByLisansUser.tedarikci_kodu,-1) = {0} ", Clock.tln(supplierCode));
 		}
 		if (moduleRight != string.Empty)
 		{
@@ -472,11 +472,11 @@ public sealed class PageStore : DataAccess
 		string sql = "CREATE OR REPLACE VIEW SELTAVAN_SERVER_DATA AS" + System.Environment.NewLine + "                           SELECT  L_KODU, TEDARIKCI_KODU, ANA_LSANS_YETK_KOD, USERNAME" + System.Environment.NewLine + "                           FROM    (";
 		if (licenseCode != -1L)
 		{
-			sql += string.Format(" AND IFNULL(VisibleByLisansUser.L_KODU,2147483647) = 2147483647 ", fx.tlg(licenseCode));
+			sql += string.Format(" AND IFNULL(VisibleByLisansUser.L_KODU,2147483647) = 2147483647 ", Clock.tlg(licenseCode));
 		}
 		if (supplierCode != -1L)
 		{
-			sql += string.Format(" AND IFNULL(VisibleByLisansUser.tedarikci_kodu,-1) = {0} ", fx.tln(supplierCode));
+			sql += string.Format(" AND IFNULL(VisibleByLisansUser.tedarikci_kodu,-1) = {0} ", Clock.tln(supplierCode));
 		}
 		if (authorityCode != -1)
 		{

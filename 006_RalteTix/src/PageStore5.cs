@@ -5,6 +5,54 @@ using System.Text;
 
 public sealed partial class PageStore5: DataAccess {
     public struct PageRecord {
+    /// <summary>
+    /// Which pages CountByKind counts; All, and any kind without its own filter, counts every page.
+    /// </summary>
+    public enum CountKind {
+        All,
+        Active,
+        Inactive,
+        Draft,
+        Published,
+        Licensed
+    }
+
+    /// <summary>
+    /// The column HasStatus checks.
+    /// </summary>
+    public enum StatusCode {
+        Category,
+        Kind,
+        Rank,
+        Name,
+        Status,
+        Description
+    }
+
+    /// <summary>
+    /// The column SelectByKind lists; the page editor names them by rank, in the same order.
+    /// </summary>
+    public enum ListKind {
+        Category,
+        Kind,
+        Rank,
+        Status,
+        Description,
+        Primary = Category,
+        Secondary = Kind,
+        Tertiary = Rank,
+        Quaternary = Status,
+        Quinary = Description
+    }
+
+    /// <summary>
+    /// How GenerateCode makes a code: Random builds one from two random numbers, Default gives none.
+    /// </summary>
+    public enum CodeKind {
+        Default,
+        Random
+    }
+
         public DataAccess.ConnectionFlags Header;
 
         public int Id;

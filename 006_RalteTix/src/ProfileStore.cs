@@ -68,9 +68,9 @@ public sealed class ProfileStore : DataAccess
                 record.Enabled = reader[StringTable.Get(-1734065183)].ToString();
                 record.Comment = reader[StringTable.Get(-1733912303)].ToString();
                 record.Note = reader[StringTable.Get(-1733886080)].ToString();
-                record.Details.CreatedBy = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
+                record.Details.FirstCount = DataAccess.GetLong(reader, StringTable.Get(-1733971328));
                 record.Details.FirstText = reader[StringTable.Get(-1734280595)].ToString();
-                record.Details.ModifiedBy = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
+                record.Details.SecondCount = DataAccess.GetLong(reader, StringTable.Get(-1734280579));
                 record.Details.SecondText = reader[StringTable.Get(-1734280638)].ToString();
                 record.Details.ThirdCount = DataAccess.GetLong(reader, StringTable.Get(-1734280622));
             }

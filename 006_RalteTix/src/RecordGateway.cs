@@ -67,6 +67,11 @@ public sealed class RecordGateway : DataAccess
         ResetCounters(out asrItem.Audit);
 	}
 
+	// The names the report screens use for InitRecord, GetRecord and the per-employee query.
+	public static void mkk(out RecordGateway.RecordData asrItem) { InitRecord(out asrItem); }
+	public static RecordGateway.RecordData mkk(int pId) { return GetRecord(pId); }
+	public static string tvw(int theBehalfEmployeeId) { return BuildEmployeeFilter(theBehalfEmployeeId); }
+
 	public static RecordGateway.RecordData GetRecord(int pId)
 	{
         DbConnection tryCn = ConnectionPool.BorrowConnection();
@@ -103,9 +108,9 @@ public sealed class RecordGateway : DataAccess
                 result.Title = tryDr[StringTable.Get(-1734065183)].ToString();
                 result.Summary = tryDr[StringTable.Get(-1733912303)].ToString();
                 result.Detail = tryDr[StringTable.Get(-1733886080)].ToString();
-                result.Audit.CreatedBy = GetLong(tryDr, StringTable.Get(-1733971328));
+                result.Audit.FirstCount = GetLong(tryDr, StringTable.Get(-1733971328));
                 result.Audit.FirstText = tryDr[StringTable.Get(-1734280595)].ToString();
-                result.Audit.ModifiedBy = GetLong(tryDr, StringTable.Get(-1734280579));
+                result.Audit.SecondCount = GetLong(tryDr, StringTable.Get(-1734280579));
                 result.Audit.SecondText = tryDr[StringTable.Get(-1734280638)].ToString();
                 result.Audit.ThirdCount = GetLong(tryDr, StringTable.Get(-1734280622));
                 result.Status = GetInt(tryDr, StringTable.Get(-1733401439));

@@ -162,7 +162,7 @@ public sealed class RecordRepository11 : DataAccess
                 record.OptionalInt35 = GetNullableInt(reader, StringTable.Get(-1733315669));
                 record.OptionalInt36 = GetNullableInt(reader, StringTable.Get(-1733315662));
                 record.TextField29 = reader[StringTable.Get(-1734065183)].ToString();
-                record.Geometry.CreatedBy = GetLong(reader, StringTable.Get(-1733971328));
+                record.Geometry.FirstCount = GetLong(reader, StringTable.Get(-1733971328));
                 record.Geometry.FirstText = reader[StringTable.Get(-1734280595)].ToString();
                 record.Geometry.SecondCount = GetLong(reader, StringTable.Get(-1734280579));
                 record.Geometry.SecondText = reader[StringTable.Get(-1734280638)].ToString();
@@ -587,7 +587,7 @@ public sealed class RecordRepository11 : DataAccess
 
     static public bool TryLoadPair(int firstKey, int secondKey, out RecordGateway.RecordData gatewayRecord, out RecordData record)
     {
-        RecordGateway.ResetRecord(out gatewayRecord);
+        RecordGateway.InitRecord(out gatewayRecord);
         ResetRecord(out record);
         string sql = string.Format(StringTable.Get(-1733319959), firstKey, secondKey);
         sql += BuildOrderClause(StringTable.Get(-1733399144));
@@ -607,7 +607,7 @@ public sealed class RecordRepository11 : DataAccess
             {
                 return false;
             }
-            gatewayRecord = RecordGateway.LoadRecord(gatewayId);
+            gatewayRecord = RecordGateway.GetRecord(gatewayId);
             record = LoadRecord(recordId);
             return true;
         }

@@ -3,6 +3,15 @@ using System.Linq;
 
 public sealed class RecordRepository16 : DataAccess
 {
+    /// <summary>
+    /// Whether ImportFile adds the lines that match no record or updates the ones that do.
+    /// </summary>
+    public enum ImportMode
+    {
+        Add,
+        Update
+    }
+
     public static bool IsReady = true;
     private static int lastId = -1;
 

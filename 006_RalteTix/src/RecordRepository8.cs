@@ -6,6 +6,16 @@ using System;
 /// </summary>
 public sealed partial class RecordRepository8 : DataAccess
 {
+  /// <summary>
+  /// Which end of the ordered records a query reads; All adds neither ordering.
+  /// </summary>
+  public enum FilterMode
+  {
+    All,
+    oj_frst,
+    oj_last
+  }
+
   #region CONTROL FUNCTION DECLARATIONS
 
   public static bool IsReady = true;

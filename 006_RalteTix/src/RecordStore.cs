@@ -155,9 +155,9 @@ public sealed class RecordStore : DataAccess
                 result.Priority = reader[StringTable.Get(-1734065183)].ToString();
                 result.Remarks = reader[StringTable.Get(-1733912303)].ToString();
                 result.Comment = reader[StringTable.Get(-1733886080)].ToString();
-                result.Metrics.CreatedBy = GetLong(reader, StringTable.Get(-1733971328));
+                result.Metrics.FirstCount = GetLong(reader, StringTable.Get(-1733971328));
                 result.Metrics.FirstText = reader[StringTable.Get(-1734280595)].ToString();
-                result.Metrics.ModifiedBy = GetLong(reader, StringTable.Get(-1734280579));
+                result.Metrics.SecondCount = GetLong(reader, StringTable.Get(-1734280579));
                 result.Metrics.SecondText = reader[StringTable.Get(-1734280638)].ToString();
                 result.Metrics.Revision = GetLong(reader, StringTable.Get(-1734280622));
             }
