@@ -149,14 +149,37 @@ namespace DevExpress.Skins
     {
         public SkinColor(Color color) { SolidImageCenterColor = color; }
         public Color SolidImageCenterColor { get; }
+        public Color ForeColor { get; set; } = SystemColors.ControlText;
+        public Color BackColor => SolidImageCenterColor;
         public bool IsEmpty => SolidImageCenterColor.IsEmpty;
+    }
+
+    /// <summary>The picture of a skin element: a plain tile of its colour.</summary>
+    public class SkinImage
+    {
+        public SkinImage(Image image) { Image = image; }
+        public Image Image { get; }
     }
 
     public class SkinElement
     {
+        private SkinImage image;
         public SkinElement(string name, Color color) { Name = name; Color = new SkinColor(color); }
         public string Name { get; }
         public SkinColor Color { get; }
+        public SkinImage Image
+        {
+            get
+            {
+                if (image == null)
+                {
+                    var bmp = new Bitmap(16, 16);
+                    using (var g = Graphics.FromImage(bmp)) g.Clear(Color.SolidImageCenterColor);
+                    image = new SkinImage(bmp);
+                }
+                return image;
+            }
+        }
     }
 
     /// <summary>A skin: its elements by name, coloured from the system colours.</summary>
@@ -214,5 +237,18 @@ namespace DevExpress.UserSkins
     {
         public static bool Registered { get; private set; }
         public static void Register() { Registered = true; }
+    }
+}
+
+namespace DevExpress.XtraSplashScreen
+{
+    /// <summary>Splash screens: the form shown is remembered; nothing is drawn.</summary>
+    public static class SplashScreenManager
+    {
+        public static Type ShownType { get; private set; }
+        public static bool IsSplashFormVisible => ShownType != null;
+        public static void ShowForm(Type splashFormType) { ShownType = splashFormType; }
+        public static void CloseForm() { ShownType = null; }
+        public static void CloseForm(bool throwExceptionIfAlreadyClosed) { ShownType = null; }
     }
 }

@@ -350,7 +350,34 @@ namespace DevExpress.XtraGrid.Columns
             set { visibleIndex = value; visible = value >= 0; Changed(); }
         }
         public int Width { get => width; set { width = value; Changed(); } }
-        public int AbsoluteIndex => View?.Columns.IndexOf(this) ?? -1;
+        /// <summary>The column's position in the view's Columns; setting it moves the column there.</summary>
+        public int AbsoluteIndex
+        {
+            get => View?.Columns.IndexOf(this) ?? -1;
+            set
+            {
+                var cols = View?.Columns;
+                if (cols == null || value < 0 || value >= cols.Count || cols.IndexOf(this) == value) return;
+                cols.Remove(this);
+                cols.Insert(value, this);
+            }
+        }
+
+        /// <summary>The column's place among the sorted columns; -1 when not sorted.</summary>
+        public int SortIndex
+        {
+            get => View == null || sortOrder == ColumnSortOrder.None ? -1 : View.SortedColumns().IndexOf(this);
+            set
+            {
+                if (View == null) return;
+                if (value < 0) { SortOrder = ColumnSortOrder.None; return; }
+                var sorted = View.SortedColumns();
+                sorted.Remove(this);
+                sorted.Insert(Math.Min(value, sorted.Count), this);
+                if (sortOrder == ColumnSortOrder.None) sortOrder = ColumnSortOrder.Ascending;
+                View.SetSortedColumns(sorted);
+            }
+        }
         public int GroupIndex { get; set; } = -1;
         public object Tag { get; set; }
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
@@ -442,6 +469,7 @@ namespace DevExpress.XtraGrid.Columns
             foreach (var i in infos) { base.InsertItem(Count, i); if (i.Column != null) i.Column.SortOrder = i.SortOrder; }
             view.OnSortChanged();
         }
+        internal void ClearSilently() => Items.Clear();
         public void ClearAndAddRange(GridColumnSortInfo[] infos) { Clear(); AddRange(infos); }
         protected override void InsertItem(int index, GridColumnSortInfo item) { base.InsertItem(index, item); if (item.Column != null) item.Column.SortOrder = item.SortOrder; }
         protected override void ClearItems() { foreach (var i in this) if (i.Column != null) i.Column.SortOrder = ColumnSortOrder.None; base.ClearItems(); view.OnSortChanged(); }

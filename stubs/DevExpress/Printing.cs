@@ -102,14 +102,9 @@ namespace DevExpress.XtraPrinting
 
     public class PageArea
     {
-        public StringCollection Content { get; } = new StringCollection();
+        public System.Collections.Specialized.StringCollection Content { get; } = new System.Collections.Specialized.StringCollection();
         public BrickAlignment LineAlignment { get; set; }
         public Font Font { get; set; }
-    }
-
-    public class StringCollection : Collection<string>
-    {
-        public void AddRange(string[] items) { foreach (var s in items) Add(s); }
     }
 
     /// <summary>Page header and footer texts: left, centre and right parts.</summary>

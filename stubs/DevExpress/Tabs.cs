@@ -91,6 +91,7 @@ namespace DevExpress.XtraTab
 
         public XtraTabPageCollection TabPages { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public PageAppearance AppearancePage { get; } = new PageAppearance();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
         public DefaultBoolean ShowTabHeader { get => showTabHeader; set { showTabHeader = value; header.Visible = value != DefaultBoolean.False; } }

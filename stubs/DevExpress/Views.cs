@@ -69,6 +69,10 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual bool PostEditor() => true;
         public virtual void BeginUpdate() { }
         public virtual void EndUpdate() { }
+        public void SaveLayoutToXml(string path) => SaveLayoutToXml(path, null);
+        public void RestoreLayoutFromXml(string path) => RestoreLayoutFromXml(path, null);
+        public virtual void SaveLayoutToXml(string path, OptionsLayoutGrid options) { }
+        public virtual void RestoreLayoutFromXml(string path, OptionsLayoutGrid options) { }
         public virtual void BeginInit() { }
         public virtual void EndInit() { }
         public void Focus() => gridControl?.Grid.Focus();
@@ -445,12 +449,29 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void OnSortChanged() { if (Bound) ApplySortAndFilter(true); }
         internal void ApplyFilter() { if (Bound) ApplySortAndFilter(true); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
 
+        private List<GridColumn> sortOrderList = new List<GridColumn>();
+
+        /// <summary>The sorted columns in sort order.</summary>
+        internal List<GridColumn> SortedColumns()
+        {
+            var list = SortInfo.Select(s => s.Column).Where(c => c != null && c.SortOrder != ColumnSortOrder.None).ToList();
+            foreach (var c in sortOrderList) if (c.SortOrder != ColumnSortOrder.None && !list.Contains(c) && Columns.Contains(c)) list.Add(c);
+            foreach (var c in Columns.Where(c => c.SortOrder != ColumnSortOrder.None && !list.Contains(c)).OrderByDescending(c => c.GroupIndex)) list.Add(c);
+            return list;
+        }
+
+        internal void SetSortedColumns(List<GridColumn> columns)
+        {
+            SortInfo.ClearSilently();
+            sortOrderList = columns.ToList();
+            OnSortChanged();
+        }
+
         private void ApplySortAndFilter(bool keepFocus)
         {
             if (display == null) return;
             object focused = keepFocus ? GetRow(focusedRow) : null;
-            var sortColumns = SortInfo.Select(s => s.Column).Where(c => c != null).ToList();
-            sortColumns.AddRange(Columns.Where(c => c.SortOrder != ColumnSortOrder.None && !sortColumns.Contains(c)).OrderByDescending(c => c.GroupIndex));
+            var sortColumns = SortedColumns();
             var sortParts = sortColumns.Where(c => c.SortOrder != ColumnSortOrder.None && display.Table.Columns.Contains(c.FieldName))
                 .Select(c => "[" + c.FieldName + "]" + (c.SortOrder == ColumnSortOrder.Descending ? " DESC" : " ASC")).ToList();
             string sort = sortParts.Count > 0 ? string.Join(", ", sortParts) : baseSort;
@@ -751,7 +772,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             doc.Save(stream);
         }
-        public void SaveLayoutToXml(string path) { using (var f = File.Create(path)) SaveLayoutToStream(f); }
+        public override void SaveLayoutToXml(string path, OptionsLayoutGrid options) { using (var f = File.Create(path)) SaveLayoutToStream(f, options); }
 
         public void RestoreLayoutFromStream(Stream stream) => RestoreLayoutFromStream(stream, null);
         public void RestoreLayoutFromStream(Stream stream, OptionsLayoutGrid options)
@@ -776,7 +797,7 @@ namespace DevExpress.XtraGrid.Views.Base
             finally { EndColumnsUpdate(); }
             OnSortChanged();
         }
-        public void RestoreLayoutFromXml(string path) { using (var f = File.OpenRead(path)) RestoreLayoutFromStream(f); }
+        public override void RestoreLayoutFromXml(string path, OptionsLayoutGrid options) { using (var f = File.OpenRead(path)) RestoreLayoutFromStream(f, options); }
 
         public override void BeginUpdate() { BeginColumnsUpdate(); }
         public override void EndUpdate() { EndColumnsUpdate(); }
