@@ -11,6 +11,15 @@ using System.Collections.Specialized;
 /// </summary>
 internal sealed partial class ActivationValidator
 {
+	/// <summary>
+	/// Typ inicializacie: Default bez registra, RegKey s klucom v HKLM.
+	/// </summary>
+	public enum ActivationMode
+	{
+		Default,
+		RegKey
+	}
+
 	private ActivationMode mKey;
 	private char[,] mSecureCode;
 	private UInt16[] mSecureSeq;

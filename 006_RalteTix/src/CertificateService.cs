@@ -13,6 +13,27 @@ using System.Security.Cryptography;
 
 internal sealed partial class CertificateService
 { 
+    /// <summary>Where a certificate is read from: a file or the user's store.</summary>
+    public enum CertificateSource
+    {
+        File,
+        Store
+    }
+
+    /// <summary>The content encryption algorithm of an enveloped message.</summary>
+    public enum EncryptionKeySize
+    {
+        Diffie_Hellman,
+        RC2
+    }
+
+    /// <summary>Algorithm identifiers (OIDs) for enveloped messages: ESDH key agreement and RC2-CBC.</summary>
+    internal static class Constants
+    {
+        public const string CERT_DIFFIE_HELLMAN_ALG_OID = "1.2.840.113549.1.9.16.3.5";
+        public const string CERT_RC2128bit_ALG_OID = "1.2.840.113549.3.2";
+    }
+
     public CertificateService()
     { 
 

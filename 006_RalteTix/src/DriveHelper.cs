@@ -22,6 +22,17 @@ using System.Runtime.InteropServices;
 // Lấy USB path
 public static partial class DriveHelper
 {
+    // Values GetDriveType returns (DRIVE_UNKNOWN ... DRIVE_RAMDISK).
+    public enum DriveKind
+    {
+        Unknown = 0,
+        NoRootDirectory = 1,
+        Removable = 2,
+        Fixed = 3,
+        Remote = 4,
+        CDRom = 5,
+        RamDisk = 6
+    }
     [DllImport("kernel32.dll", EntryPoint = "GetDriveType")]
     public static extern DriveKind GetDriveType([MarshalAs(UnmanagedType.LPStr)] string lpRootPathName);
     [DllImport("Kernel32.dll", EntryPoint = "GetVolumeInformation", CharSet = CharSet.Auto, SetLastError = true)]

@@ -557,6 +557,13 @@ internal sealed class MessageBuilder
 
 public static partial class HelpLauncher
 {
+    public enum HelpFileType
+    {
+        Chm,
+        Html,
+        Web
+    }
+
     static string helpFilePath = string.Empty;
     static HelpFileType helpFileType = HelpFileType.Chm;
 
