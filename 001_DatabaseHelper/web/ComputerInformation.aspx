@@ -1,1 +1,0 @@
-<%@ Page Language="C#" Inherits="ASP.computerinformation_aspx" ClassName="computerinformation_page" %>
