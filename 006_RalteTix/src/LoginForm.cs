@@ -87,7 +87,7 @@ public sealed partial class LoginForm : ButtonDialog
         base.CancelButton = this.cancelButton;
         if (this.accessMode == AccessChecker.AccessMode.Windows)
         {
-            this.afb(false);
+            this.SetButtonsVisible(false);
             base.Update();
             // Blocks the UI thread for 1000 ms so the user sees the dialog before it closes
             // itself.

@@ -514,6 +514,50 @@ public sealed partial class MainForm2 : XtraForm, IMainView {
     RefreshStatus(reload);
   }
 
+  // The same two calls under the names the screens use for the main window (AppConfig's
+  // session Guard, Monitor, Handler, MainWindow, Screens, Workspace, Progress, MainForm): the
+  // ones made under a ValidationState test schedule the poll, the others refresh the status.
+  public void Start() {
+    SchedulePollTimer();
+  }
+
+  public void Verify() {
+    SchedulePollTimer();
+  }
+
+  public void Run() {
+    SchedulePollTimer();
+  }
+
+  public void EnableStatusProcessing() {
+    SchedulePollTimer();
+  }
+
+  public void Reload(bool reload) {
+    RefreshStatus(reload);
+  }
+
+  public void Update(bool reload) {
+    RefreshStatus(reload);
+  }
+
+  public void SetActive(bool reload) {
+    RefreshStatus(reload);
+  }
+
+  public void RefreshData() {
+    RefreshStatus();
+  }
+
+  // ImportForm switches the ribbon off while it imports (tsi) and redraws the sync button (jvs).
+  public void tsi(bool enabled) {
+    SetRibbonEnabled(enabled);
+  }
+
+  public void jvs() {
+    UpdateSyncIndicator();
+  }
+
 
 
   internal void RefreshStatus(bool reload) {

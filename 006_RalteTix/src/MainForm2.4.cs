@@ -197,7 +197,7 @@ public sealed partial class MainForm2 : DevExpress.XtraEditors.XtraForm, IMainVi
 		barButton120.Visibility = RecordRepository16.CanPrintReports() ? BarItemVisibility.Always : BarItemVisibility.Never;
 
 		ribbonPage2.Visible = RecordRepository16.CanEditSettings() || RecordRepository16.CanDeleteRecords();
-		archivePageGroup.Visible = RecordRepository16.CanEditSettings() || RecordRepository16.CanDeleteRecords();
+		ribbonPageGroup4.Visible = RecordRepository16.CanEditSettings() || RecordRepository16.CanDeleteRecords();
 		barButton7.Visibility = (RecordRepository16.CanEditSettings() || RecordRepository16.CanDeleteRecords()) ? BarItemVisibility.Always : BarItemVisibility.Never;
 		barButton12.Visibility = (RecordRepository16.CanEditSettings() || RecordRepository16.CanDeleteRecords()) ? BarItemVisibility.Always : BarItemVisibility.Never;
 		barButton48.Visibility = (RecordRepository16.CanEditSettings() || RecordRepository16.CanDeleteRecords()) ? BarItemVisibility.Always : BarItemVisibility.Never;

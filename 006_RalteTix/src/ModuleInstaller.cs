@@ -30,11 +30,11 @@ internal sealed partial class ModuleInstaller
 	{
 		string installDirectory = contact.ContactEmail;
 		string directoryText = installDirectory;
-		// Only when the directory ends with a separator is it passed through id.igb before being
+		// Only when the directory ends with a separator is it passed through TextFormatter.igb before being
 		// substituted into the templates.
 		if (directoryText.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()))
 		{
-			installDirectory = id.igb(installDirectory);
+			installDirectory = TextFormatter.igb(installDirectory);
 		}
 		string directoryScript = string.Empty;
 		string filePath = System.IO.Path.Combine(AppConfig.Settings.sdu.snz, "AI_INSTALL_BAT_DIZIN.bat");
@@ -164,12 +164,12 @@ internal sealed partial class ModuleInstaller
 		return true;
 	}
 	/// <summary>
-	/// Asks the user for confirmation unless the path starts with "\\" and id.toe counts at least 3
+	/// Asks the user for confirmation unless the path starts with "\\" and TextFormatter.toe counts at least 3
 	/// backslashes in it. Answering No returns false.
 	/// </summary>
 	public static bool ConfirmOverwrite(string path)
 	{
-		if (!path.StartsWith(@"\\") || id.toe(path, '\\') < 3)
+		if (!path.StartsWith(@"\\") || TextFormatter.toe(path, '\\') < 3)
 		{
 			if (Logger.nky(LocalizedResources.GetString2022(), System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No)
 			{
@@ -430,8 +430,8 @@ internal sealed partial class ModuleInstaller
 		}
 		string commandLine = ModuleInstaller.BuildLaunchArguments(tempDirectory, string.Empty);
 		// The command line is split at a backslash into the program path and its arguments.
-		string fileName = id.ify(commandLine, @"\", true);
-		string arguments = id.iga(commandLine, @"\", true);
+		string fileName = TextFormatter.ify(commandLine, @"\", true);
+		string arguments = TextFormatter.iga(commandLine, @"\", true);
 		if (!FileChecks.igl(fileName, arguments, out error))
 		{
 			Logger.nkx(fileName, arguments, error);
@@ -528,6 +528,363 @@ internal sealed partial class ModuleInstaller
 		{
 			crv(name);
 		}
+
+		// The session's store is the folder named by the contact record (its ContactEmail field,
+		// the install directory, a local or UNC path). Folder arguments are relative to it; an
+		// empty folder is the store itself.
+		private bool showMessages;
+
+		public void crn(bool value)
+		{
+			showMessages = value;
+		}
+		public void Initialize(bool value)
+		{
+			crn(value);
+		}
+		private void crt(string value)
+		{
+			errorText = value;
+		}
+		private void cru(string value)
+		{
+			currentFile = value;
+		}
+		private void cro(string value)
+		{
+			sourceDirectory = value;
+		}
+		private void crp(string value)
+		{
+			targetDirectory = value;
+		}
+		private void crq(string value)
+		{
+			userName = value;
+		}
+		private void crr(string value)
+		{
+			password = value;
+		}
+		private void crs(string value)
+		{
+			serverName = value;
+		}
+		private void crv(string value)
+		{
+			sessionName = value;
+		}
+		/// <summary>
+		/// Takes the session's name and records from the user settings.
+		/// </summary>
+		private void tae()
+		{
+			crv(AppConfig.Settings.seh.sjc);
+			contact = AppConfig.Settings.seh.sjd;
+			address = AppConfig.Settings.seh.sje;
+			site = AppConfig.Settings.seh.sjf;
+		}
+		public void crn(RecordLayouts.ContactRecord value)
+		{
+			contact = value;
+		}
+		public void crn(RecordLayouts.AddressRecord value)
+		{
+			address = value;
+		}
+		public void crn(RecordLayouts.SiteRecord value)
+		{
+			site = value;
+		}
+		public void AddAttribute(RecordLayouts.ContactRecord value)
+		{
+			crn(value);
+		}
+		public void AddAttribute(RecordLayouts.AddressRecord value)
+		{
+			crn(value);
+		}
+		public void AddAttribute(RecordLayouts.SiteRecord value)
+		{
+			crn(value);
+		}
+		/// <summary>
+		/// The text of the last failure, empty when none.
+		/// </summary>
+		public string crt()
+		{
+			return errorText;
+		}
+		public string getLastErrorMessage()
+		{
+			return crt();
+		}
+		private string GetFolder(string folder)
+		{
+			string root = contact.ContactEmail == null ? string.Empty : contact.ContactEmail;
+			if (folder == null || folder == string.Empty)
+			{
+				return root;
+			}
+			return System.IO.Path.Combine(root, folder.Replace('\\', System.IO.Path.DirectorySeparatorChar));
+		}
+		private bool Fail(string text)
+		{
+			crt(text);
+			isOpen = false;
+			if (showMessages)
+			{
+				Logger.ShowError(text);
+			}
+			return false;
+		}
+		/// <summary>
+		/// Opens the session: the store folder must exist. showErrors reports a failure to the
+		/// user (as long as crn(false) has not turned messages off), showSuccess reports success.
+		/// </summary>
+		public bool crn(bool showErrors, bool showSuccess)
+		{
+			bool messages = showMessages;
+			showMessages = showMessages && showErrors;
+			try
+			{
+				crt(string.Empty);
+				string root = GetFolder(string.Empty);
+				if (root == string.Empty || !System.IO.Directory.Exists(root))
+				{
+					return Fail(root);
+				}
+				isOpen = true;
+				if (showSuccess && messages)
+				{
+					Logger.ShowInformation(root);
+				}
+				return true;
+			}
+			finally
+			{
+				showMessages = messages;
+			}
+		}
+		public bool Connect(bool showErrors, bool showSuccess)
+		{
+			return crn(showErrors, showSuccess);
+		}
+		public bool Check(bool showErrors, bool showSuccess)
+		{
+			return crn(showErrors, showSuccess);
+		}
+		public bool Initialize(bool showErrors, bool showSuccess)
+		{
+			return crn(showErrors, showSuccess);
+		}
+		public bool getListOfFiles(bool showErrors, bool showSuccess)
+		{
+			return crn(showErrors, showSuccess);
+		}
+		public bool LoadTemplates(bool showErrors, bool showSuccess)
+		{
+			return crn(showErrors, showSuccess);
+		}
+		public bool AttributeRun(bool showErrors, bool showSuccess)
+		{
+			return crn(showErrors, showSuccess);
+		}
+		public bool Begin(bool showSuccess)
+		{
+			return crn(true, showSuccess);
+		}
+		/// <summary>
+		/// Closes the session.
+		/// </summary>
+		public void tah()
+		{
+			isOpen = false;
+			agentClient = null;
+		}
+		public void done()
+		{
+			tah();
+		}
+		/// <summary>
+		/// Adds to files the names of the files in folder that match pattern (all files for an
+		/// empty pattern); withFolders adds the sub-folders' names too.
+		/// </summary>
+		public bool crn(string folder, string pattern, bool withFolders, System.Collections.Specialized.StringCollection files)
+		{
+			try
+			{
+				string path = GetFolder(folder);
+				if (!System.IO.Directory.Exists(path))
+				{
+					return Fail(path);
+				}
+				if (pattern == null || pattern == string.Empty)
+				{
+					pattern = "*";
+				}
+				fileList.Clear();
+				foreach (string file in System.IO.Directory.GetFiles(path, pattern))
+				{
+					fileList.Add(System.IO.Path.GetFileName(file));
+				}
+				if (withFolders)
+				{
+					foreach (string directory in System.IO.Directory.GetDirectories(path, pattern))
+					{
+						fileList.Add(System.IO.Path.GetFileName(directory));
+					}
+				}
+				foreach (string name in fileList)
+				{
+					files.Add(name);
+				}
+				return true;
+			}
+			catch (System.Exception exception)
+			{
+				return Fail(exception.Message);
+			}
+		}
+		public bool crn(string folder, bool withFolders, System.Collections.Specialized.StringCollection files)
+		{
+			return crn(folder, string.Empty, withFolders, files);
+		}
+		public bool Collect(string folder, string pattern, bool withFolders, System.Collections.Specialized.StringCollection files)
+		{
+			return crn(folder, pattern, withFolders, files);
+		}
+		/// <summary>
+		/// Tells through exists whether folder holds a file or folder of that name; the result is
+		/// false only when the check itself fails.
+		/// </summary>
+		public bool crn(string folder, string name, out bool exists)
+		{
+			exists = false;
+			try
+			{
+				string path = System.IO.Path.Combine(GetFolder(folder), name.Replace('\\', System.IO.Path.DirectorySeparatorChar));
+				exists = System.IO.File.Exists(path) || System.IO.Directory.Exists(path);
+				return true;
+			}
+			catch (System.Exception exception)
+			{
+				return Fail(exception.Message);
+			}
+		}
+		/// <summary>
+		/// As above; withFolders false counts files only.
+		/// </summary>
+		public bool crn(string folder, string name, bool withFolders, out bool exists)
+		{
+			if (!crn(folder, name, out exists))
+			{
+				return false;
+			}
+			if (exists && !withFolders)
+			{
+				exists = System.IO.File.Exists(System.IO.Path.Combine(GetFolder(folder), name.Replace('\\', System.IO.Path.DirectorySeparatorChar)));
+			}
+			return true;
+		}
+		public bool RemoteFileExists(string folder, string name, bool withFolders, out bool exists)
+		{
+			return crn(folder, name, withFolders, out exists);
+		}
+		public bool TryFindTemplate(string folder, string name, bool withFolders, out bool exists)
+		{
+			return crn(folder, name, withFolders, out exists);
+		}
+		/// <summary>
+		/// Copies the file name from folder to the local path target.
+		/// </summary>
+		public bool crn(string folder, string name, string target)
+		{
+			try
+			{
+				cru(name);
+				System.IO.File.Copy(System.IO.Path.Combine(GetFolder(folder), name), target, true);
+				return true;
+			}
+			catch (System.Exception exception)
+			{
+				return Fail(exception.Message);
+			}
+		}
+		public bool Download(string folder, string name, string target)
+		{
+			return crn(folder, name, target);
+		}
+		public bool getListOfFiles(string folder, string name, string target)
+		{
+			return crn(folder, name, target);
+		}
+		/// <summary>
+		/// Removes the file name from folder.
+		/// </summary>
+		public bool crn(string folder, string name)
+		{
+			try
+			{
+				cru(name);
+				System.IO.File.Delete(System.IO.Path.Combine(GetFolder(folder), name));
+				return true;
+			}
+			catch (System.Exception exception)
+			{
+				return Fail(exception.Message);
+			}
+		}
+		public bool SaveTemplate(string folder, string name)
+		{
+			return crn(folder, name);
+		}
+		/// <summary>
+		/// Copies the local file source into folder under the name name, creating the folder
+		/// when it is missing.
+		/// </summary>
+		public bool cro(string folder, string source, string name)
+		{
+			try
+			{
+				cru(name);
+				string path = GetFolder(folder);
+				System.IO.Directory.CreateDirectory(path);
+				System.IO.File.Copy(source, System.IO.Path.Combine(path, name), true);
+				return true;
+			}
+			catch (System.Exception exception)
+			{
+				return Fail(exception.Message);
+			}
+		}
+		public bool Upload(string folder, string source, string name)
+		{
+			return cro(folder, source, name);
+		}
+		/// <summary>
+		/// Creates the folder name inside folder.
+		/// </summary>
+		public bool cro(string folder, string name)
+		{
+			try
+			{
+				System.IO.Directory.CreateDirectory(System.IO.Path.Combine(GetFolder(folder), name.Replace('\\', System.IO.Path.DirectorySeparatorChar)));
+				return true;
+			}
+			catch (System.Exception exception)
+			{
+				return Fail(exception.Message);
+			}
+		}
+	}
+
+	/// <summary>
+	/// The client of a remote agent that an InstallSession may hold; this build reaches the store
+	/// through the file system only, so a session never creates one.
+	/// </summary>
+	private sealed class AgentClient
+	{
 	}
 	#endregion
 	#region Variables

@@ -360,7 +360,7 @@ internal static class Launcher
         // with no way out.
         while (!AppConfig.Settings.Database.State.Connected)
         {
-            if (ConnectionPool.GetKind() == DatabaseKind.SqlServer)
+            if (ConnectionPool.GetKind() == DataAccess.DatabaseKind.SqlServer)
             {
                 // Pooled connections are cleared so that new settings from the database dialog are
                 // used.
