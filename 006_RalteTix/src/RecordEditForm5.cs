@@ -195,7 +195,10 @@ public class RecordEditForm5 : ButtonDialog
         get { return deletedCount; }
     }
 
-    /// <summary>Name of the table the browse grid shows (the name its DataSet table carries).</summary>
+    /// <summary>
+    /// Name of the table the browse grid shows (the name its DataSet table carries); a refresh that
+    /// leaves the grid without a DataMember binds this table.
+    /// </summary>
     public void SetSearchText(string text)
     {
         searchText = text ?? string.Empty;
@@ -211,6 +214,12 @@ public class RecordEditForm5 : ButtonDialog
         mainView = view;
         if (mainView != null)
         {
+            // A grid on the browse page that isn't docked fills the page below the toolbar.
+            if (mainView.GridControl != null && mainView.GridControl.Parent == BrowsePage && mainView.GridControl.Dock == DockStyle.None)
+            {
+                mainView.GridControl.Dock = DockStyle.Fill;
+                mainView.GridControl.BringToFront();
+            }
             mainView.DoubleClick += new EventHandler(this.OnGridDoubleClick);
             mainView.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.OnFocusedRowChanged);
         }
