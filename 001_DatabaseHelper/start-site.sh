@@ -12,6 +12,7 @@ mkdir -p "$run"
 stop() {
   if [ -f "$run/nginx.pid" ]; then kill "$(cat "$run/nginx.pid")" 2>/dev/null || true; rm -f "$run/nginx.pid"; fi
   if [ -f "$run/fastcgi.pid" ]; then kill "$(cat "$run/fastcgi.pid")" 2>/dev/null || true; rm -f "$run/fastcgi.pid"; fi
+  if [ -f "$run/smtp.pid" ]; then kill "$(cat "$run/smtp.pid")" 2>/dev/null || true; rm -f "$run/smtp.pid"; fi
 }
 stop
 [ "${1:-}" = "stop" ] && exit 0
@@ -68,6 +69,12 @@ $rewrites
   }
 }
 CONF
+
+# The SMTP server the application parameters name (SMTPServerName 127.0.0.1): Debian's aiosmtpd keeps each message
+# in the maildir run/mail.
+setsid /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:$SMTP_PORT -c aiosmtpd.handlers.Mailbox "$run/mail" \
+  >"$run/smtp.log" 2>&1 </dev/null &
+echo $! >"$run/smtp.pid"
 
 setsid fastcgi-mono-server4 /applications=/:"$site"/ /socket=tcp:127.0.0.1:$FASTCGI_PORT /printlog=True \
   >"$run/fastcgi.log" 2>&1 </dev/null &
