@@ -76,9 +76,9 @@ public static class AccountNameSplitter
                 return string.Join("-", parts);
             }
         }
-        catch (Exception ex)
+        catch (Exception)
         {
-            Logger.Trace(ex.Message);
+            // No adapter list here (or no registry): the fallback below answers.
         }
         return string.Empty;
     }
@@ -98,9 +98,9 @@ public static class AccountNameSplitter
                 }
             }
         }
-        catch (Exception ex)
+        catch (Exception)
         {
-            Logger.Trace(ex.Message);
+            // No adapter list here (or no registry): the fallback below answers.
         }
         return GetProxyAddress() != string.Empty;
     }
@@ -118,9 +118,9 @@ public static class AccountNameSplitter
                 }
             }
         }
-        catch (Exception ex)
+        catch (Exception)
         {
-            Logger.Trace(ex.Message);
+            // No adapter list here (or no registry): the fallback below answers.
         }
         string variable = Environment.GetEnvironmentVariable("http_proxy") ?? Environment.GetEnvironmentVariable("HTTP_PROXY");
         Uri uri;

@@ -103,9 +103,12 @@ public static class CryptoHelper
             File.WriteAllText(targetPath, EncryptWithDefaults(content), encoding);
             return true;
         }
-        catch (Exception ex)
+        catch (IOException)
         {
-            Logger.Write(sourcePath, ex.Message);
+            return false;
+        }
+        catch (UnauthorizedAccessException)
+        {
             return false;
         }
     }
@@ -117,9 +120,12 @@ public static class CryptoHelper
         {
             return DecryptWithDefaults(File.ReadAllText(path, Encoding.GetEncoding(1250)));
         }
-        catch (Exception ex)
+        catch (IOException)
         {
-            Logger.Write(path, ex.Message);
+            return string.Empty;
+        }
+        catch (UnauthorizedAccessException)
+        {
             return string.Empty;
         }
     }

@@ -1,0 +1,40 @@
+using Xunit;
+
+public class AddressTests
+{
+    // The network scan walks IPv4 addresses as numbers; typed addresses lose blanks and leading zeros.
+    [Fact]
+    public void AddressesAndNumbersConvertBothWays()
+    {
+        Assert.Equal("10.1.2.3", AccountNameSplitter.Normalize(" 010.001.002.003 "));
+        Assert.Equal(3232235777L, AccountNameSplitter.ToNumber("192.168.1.1"));
+        Assert.Equal("192.168.1.1", AccountNameSplitter.FromNumber(3232235777u));
+        Assert.Equal(0L, AccountNameSplitter.ToNumber("192.168.1"));
+        Assert.Equal(0L, AccountNameSplitter.ToNumber("192.168.1.256"));
+        Assert.True(AccountNameSplitter.vbg("10.0.0.2") > AccountNameSplitter.vbg("9.255.255.255"));
+    }
+
+    [Fact]
+    public void RangesAndPrefixListsListEveryAddress()
+    {
+        Assert.Equal(new[] { "10.0.0.254", "10.0.0.255", "10.0.1.0", "10.0.1.1" }, ToArray(AccountNameSplitter.BuildRange("10.0.1.1", "10.0.0.254")));
+        Assert.Empty(AccountNameSplitter.BuildRange("10.0.0.1", "host"));
+        Assert.Equal(new[] { "192.168.5.1", "192.168.5.7", "192.168.5.8", "192.168.5.9" }, ToArray(AccountNameSplitter.BuildPrefixList("192.168.5.", "1, 7-9\r\nx")));
+    }
+
+    [Fact]
+    public void DomainNamesAreLabelsOfLettersDigitsAndHyphens()
+    {
+        Assert.True(AccountNameSplitter.vbi("corp-01.example"));
+        Assert.False(AccountNameSplitter.vbi("corp..example"));
+        Assert.False(AccountNameSplitter.vbi("-corp"));
+        Assert.False(AccountNameSplitter.vbi(" "));
+    }
+
+    private static string[] ToArray(System.Collections.Specialized.StringCollection items)
+    {
+        string[] result = new string[items.Count];
+        items.CopyTo(result, 0);
+        return result;
+    }
+}
