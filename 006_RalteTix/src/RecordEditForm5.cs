@@ -542,7 +542,7 @@ public class RecordEditForm5 : ButtonDialog
     }
 
     /// <summary>Opens the edit page for a new record, unless the can-add handler refuses.</summary>
-    public bool BeginAdd()
+    private bool BeginAdd()
     {
         if (IsEditing())
         {
@@ -588,7 +588,7 @@ public class RecordEditForm5 : ButtonDialog
     /// Deletes the selected rows (the focused one when none is selected) one by one through the
     /// delete handler, which sees each as the focused row. Several rows are confirmed once here.
     /// </summary>
-    public bool DeleteSelected()
+    private bool DeleteSelected()
     {
         int[] handles = GetSelectedHandles();
         if (IsEditing() || deleteHandler == null || handles.Length == 0)
@@ -637,7 +637,7 @@ public class RecordEditForm5 : ButtonDialog
     /// Checks the registered controls, then hands the record to the save handler; back to the
     /// browse page when it accepts. False while in browse mode or when refused.
     /// </summary>
-    public bool Save()
+    private bool Save()
     {
         if (!IsEditing())
         {
@@ -663,7 +663,7 @@ public class RecordEditForm5 : ButtonDialog
     }
 
     /// <summary>Leaves the edit page without saving.</summary>
-    public void CancelEdit()
+    private void CancelEdit()
     {
         if (!IsEditing())
         {
