@@ -386,6 +386,9 @@ public sealed class ItemRecords : DataAccess
         public int Depth;
 
         public QueryCounters Extra;
+
+        // The name the editors use for the type code.
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string res { get { return ref TypeCode; } }
     } /*ItemRow*/ 
     #endregion
 } /*ItemRecords*/

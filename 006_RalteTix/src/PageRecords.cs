@@ -567,6 +567,11 @@ PageRow row)
         public int SortOrder;
         public int GroupId;
         public QueryCounters Extra;
+
+        // The names the import screen uses for the country, the flag and the group.
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string rec { get { return ref Country; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string red { get { return ref Flag; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int reg { get { return ref GroupId; } }
     } /*PageRow*/
 
     #endregion

@@ -67,6 +67,9 @@ public sealed class PageRepository : DataAccess
         record.Priority = -1;
         DataAccess.ResetCounters(out record.Limits);
     }
+    // InitPage with an out record clears it, as ResetPage does.
+    public static void InitPage(out PageRepository.PageRecord record) { ResetPage(out record); }
+
     public static PageRepository.PageRecord LoadPage(int id)
     {
         System.Data.Common.DbConnection connection = ConnectionPool.BorrowConnection();

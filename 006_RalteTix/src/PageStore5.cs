@@ -4,7 +4,6 @@ using System.Data.Common;
 using System.Text;
 
 public sealed partial class PageStore5: DataAccess {
-    public struct PageRecord {
     /// <summary>
     /// Which pages CountByKind counts; All, and any kind without its own filter, counts every page.
     /// </summary>
@@ -53,6 +52,7 @@ public sealed partial class PageStore5: DataAccess {
         Random
     }
 
+    public struct PageRecord {
         public DataAccess.ConnectionFlags Header;
 
         public int Id;
@@ -1825,20 +1825,20 @@ public sealed partial class PageStore5: DataAccess {
 
                     record.Id = -1;
 
-                    record.PageId = newId;
+                    record.StatusId = newId;
 
-                    record.SectionId = -1;
+                    record.SourceId = -1;
 
-                    record.MasterId = masterId;
+                    record.RefM = masterId;
 
-                    if (copyAll || record.TypeId == masterTypeId) {
+                    if (copyAll || record.ReportId == masterTypeId) {
                         int savedId = RecordRepository6.SaveRecordInTransaction(record, connection, transaction);
 
                         if (savedId == -1) {
                             return -1;
                         }
 
-                        if (record.TypeId == masterTypeId) {
+                        if (record.ReportId == masterTypeId) {
                             masterId = savedId;
                         }
 
@@ -1903,23 +1903,23 @@ public sealed partial class PageStore5: DataAccess {
                         var linkedId = DataAccess.GetInt(linkedReader, StringTable.Get(-1733822886));
 
                         record = RecordRepository6.LoadRecord(linkedId);
-                        record.StatusFlag = StringTable.Get(-1733902992);
-                        record.VisibleFlag = StringTable.Get(-1733902992);
+                        record.Status = StringTable.Get(-1733902992);
+                        record.FlagI = StringTable.Get(-1733902992);
                         record.Id = -1;
-                        record.PageId = newId;
-                        record.SectionId = -1;
-                        record.RefId1 = -1;
-                        record.RefId2 = -1;
-                        record.RefId3 = -1;
-                        record.RefId4 = -1;
-                        record.OwnerId = -1;
-                        record.RefId5 = -1;
-                        record.RefId6 = -1;
-                        record.RefId7 = -1;
-                        record.RefId8 = -1;
+                        record.StatusId = newId;
+                        record.SourceId = -1;
+                        record.RefA = -1;
+                        record.RefB = -1;
+                        record.RefC = -1;
+                        record.RefD = -1;
+                        record.RefE = -1;
+                        record.RefF = -1;
+                        record.RefG = -1;
+                        record.RefH = -1;
+                        record.RefI = -1;
                         record.GroupId = -1;
-                        record.LockId = -1;
-                        record.MasterId = masterId;
+                        record.RefK = -1;
+                        record.RefM = masterId;
 
                         var savedLinkedId = RecordRepository6.SaveRecordInTransaction(record, connection, transaction);
 
@@ -1956,22 +1956,22 @@ public sealed partial class PageStore5: DataAccess {
                                                  childReader, StringTable.Get(-1733822886)));
 
                                     record.Id = -1;
-                                    record.StatusFlag = StringTable.Get(-1733902992);
-                                    record.PageId = newId;
-                                    record.SectionId = -1;
-                                    record.RefId1 = -1;
-                                    record.RefId2 = -1;
-                                    record.RefId3 = -1;
-                                    record.RefId4 = -1;
-                                    record.OwnerId = -1;
-                                    record.RefId5 = -1;
-                                    record.RefId6 = -1;
-                                    record.RefId7 = -1;
-                                    record.RefId8 = -1;
+                                    record.Status = StringTable.Get(-1733902992);
+                                    record.StatusId = newId;
+                                    record.SourceId = -1;
+                                    record.RefA = -1;
+                                    record.RefB = -1;
+                                    record.RefC = -1;
+                                    record.RefD = -1;
+                                    record.RefE = -1;
+                                    record.RefF = -1;
+                                    record.RefG = -1;
+                                    record.RefH = -1;
+                                    record.RefI = -1;
                                     record.GroupId = -1;
-                                    record.LockId = -1;
-                                    record.ParentRecordId = parentRecordId;
-                                    record.MasterId = masterId;
+                                    record.RefK = -1;
+                                    record.ParentId = parentRecordId;
+                                    record.RefM = masterId;
 
                                     savedLinkedId = RecordRepository6.SaveRecordInTransaction(
                                                         record, connection, transaction);

@@ -72,6 +72,12 @@ public sealed class ProfileStore2 : DataAccess
     /// <summary>
     /// load the dbarg structure
     /// </summary>
+    // Other names the editors use: ResetProfile and odo clear a profile, InitializeProfile with a
+    // profile inserts it and returns its id.
+    public static void ResetProfile(out ProfileStore2.ProfileData profile) { InitializeProfile(out profile); }
+    public static void odo(out ProfileStore2.ProfileData profile) { InitializeProfile(out profile); }
+    public static int InitializeProfile(ProfileStore2.ProfileData profile) { return InsertProfile(profile); }
+
     public static ProfileStore2.ProfileData LoadProfile(int id)
     {
         DbConnection cn = ConnectionPool.BorrowConnection();

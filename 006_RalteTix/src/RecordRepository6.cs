@@ -94,6 +94,52 @@ public sealed class RecordRepository6 : DataAccess {
         public int RefO;
         public int RefP;
         public DataAccess.QueryCounters Extras;
+        // The short names the import and report screens use, in the fields' order.
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref QSC hzx { get { return ref FlagA; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref QSC hzy { get { return ref FlagB; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref QSC hzz { get { return ref FlagC; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref QSC iaa { get { return ref FlagD; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref QSC iab { get { return ref FlagE; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref QSC iac { get { return ref FlagF; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref QSC iad { get { return ref FlagG; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref QSC iae { get { return ref FlagH; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int? iaf { get { return ref Quantity; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref QSC iag { get { return ref LabelA; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref QSC iah { get { return ref LabelB; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref QSC iai { get { return ref LabelC; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref QSC ial { get { return ref Category; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref QSC iam { get { return ref Location; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref QSC iap { get { return ref PageName; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref QSC iaq { get { return ref PageCode; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int? ias { get { return ref OptionB; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref double? iat { get { return ref ValueA; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref long? iax { get { return ref Stamp1; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref long? iay { get { return ref Stamp2; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref long? iaz { get { return ref Stamp3; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref long? iba { get { return ref Stamp4; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref long? ibc { get { return ref Stamp6; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref QSC ibm { get { return ref Status; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref QSC ibn { get { return ref Path; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref QSC ibo { get { return ref Source; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int ibp { get { return ref SourceId; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int ibq { get { return ref RefA; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int ibr { get { return ref RefB; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int ibs { get { return ref RefC; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int ibt { get { return ref RefD; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int ibu { get { return ref RefE; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int ibv { get { return ref StatusId; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int ibw { get { return ref GroupId; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int ibx { get { return ref ReportId; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int iby { get { return ref RefF; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int ibz { get { return ref RefG; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int ica { get { return ref RefH; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int icb { get { return ref RefI; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int icc { get { return ref RefJ; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int icd { get { return ref RefK; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int ice { get { return ref CategoryId; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int icg { get { return ref LinkCount; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int ich { get { return ref ParentId; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int ici { get { return ref RefM; } }
     }
     public static void ResetRecord(out RecordData record) {
         DataAccess.ResetFlags(out record.Meta);
@@ -1109,6 +1155,21 @@ public sealed class RecordRepository6 : DataAccess {
             ConnectionPool.ReturnConnection(connection);
         }
         return committed;
+    }
+    // The same registration inside the caller's transaction; the caller commits or rolls back.
+    public static bool RegisterPageVersion(int pageId, int versionId, DbConnection connection, DbTransaction transaction) {
+        QSC sql = string.Format(StringTable.Get(-1734221740),
+        DataAccess.ToDbValue((int?)pageId),
+        Clock.GetTicks(),
+        DataAccess.GetSortColumn(),
+        versionId);
+        if (DataAccess.ExecuteNonQuery5(sql, connection, transaction) == -1) return false;
+        sql = string.Format(StringTable.Get(-1734220840),
+        DataAccess.ToDbValue((int?)pageId),
+        Clock.GetTicks(),
+        DataAccess.GetSortColumn(),
+        versionId);
+        return DataAccess.ExecuteNonQuery5(sql, connection, transaction) != -1;
     }
     public static bool UpdateLinkA(int value, int id) {
         QSC template = StringTable.Get(-1734220990);

@@ -38,4 +38,28 @@ public sealed partial class ServerConnection
         this.state = ConnectionState2.Disconnected;
         this.yq(string.Empty);
     }
+
+    public enum ConnectionState2
+    {
+        Disconnected,
+        Connected
+    }
+
+    // The settings the constructor passes on, in its order: host, port, secure flag, user name,
+    // password, and the last message.
+    public void yn(string value) { this.host = value; }
+    public void yn(int value) { this.port = value; }
+    public void yn(bool value) { this.secure = value; }
+    public void yo(string value) { this.userName = value; }
+    public void yp(string value) { this.password = value; }
+    public void yq(string value) { this.lastMessage = value; }
+
+    // Types of two fields that nothing reads yet.
+    private sealed class ConnectionOptions2
+    {
+    }
+
+    private sealed class MessageCodec
+    {
+    }
 }
