@@ -26,6 +26,9 @@ if [ -x "$root/stubs/SqlServer/start.sh" ]; then
   runuser -u postgres -- psql -q -v ON_ERROR_STOP=1 -d helpdesk -f - <"$here/schema.sql" >"$run/schema.log"
 fi
 
+# Attachments are kept in the site folder's UPLOAD directory (FilesUploader).
+mkdir -p "$site/UPLOAD"
+
 # The settings that override web.config's appSettings (the build leaves this file alone).
 cat >"$site/local.config" <<CONF
 <appSettings>
