@@ -669,7 +669,17 @@ public sealed class RecordRepository12 : DataAccess
         Category2 = 2,
         Category3 = 3,
         Category4 = 4,
-        Category5 = 5
+        Category5 = 5,
+        // The names the screens use, in the same order.
+        Init = Category1,
+        Neuspelo = Category2,
+        UToku = Category3,
+        Uspesno = Category4,
+        UPripremi = Category5,
+        All = None,
+        Open = Category2,
+        Closed = Category3,
+        Pending = Category4
     }
 
     public struct RecordData

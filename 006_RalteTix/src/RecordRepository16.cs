@@ -1111,5 +1111,9 @@ public sealed class RecordRepository16 : DataAccess
         public int Rank;
 
         public DataAccess.QueryCounters Details;
+
+        // The names the record editor and the access check use for the area.
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string Title { get { return ref Area; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string Scope { get { return ref Area; } }
     }
 }

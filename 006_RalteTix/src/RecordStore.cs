@@ -43,6 +43,10 @@ public sealed class RecordStore : DataAccess
         public DataAccess.QueryCounters Metrics;
     }
 
+    // Other names the editors use for ResetRecord.
+    public static void InitRecord(out RecordData record) { ResetRecord(out record); }
+    public static void Reset(out RecordData record) { ResetRecord(out record); }
+
     public static void ResetRecord(out RecordData record)
     {
         ResetFlags(out record.Header);

@@ -35,6 +35,9 @@ public sealed class RecordStore5 : DataAccess
     /// <summary>
     /// load the dbarg structure - this works for critical and non-critical args
     /// </summary>
+    // The name the catalogue screen uses for InitializeRecord.
+    public static void ResetRecord(out RecordStore5.RecordData record) { InitializeRecord(out record); }
+
     public static void InitializeRecord(out RecordStore5.RecordData record)
     {
         ResetFlags(out record.Key);
