@@ -110,7 +110,7 @@ namespace DevExpress.XtraBars
             v.Text = caption;
             v.ToolTipText = string.IsNullOrEmpty(hint) ? caption : hint;
             v.Image = large && largeGlyph != null ? largeGlyph : glyph ?? largeGlyph;
-            v.ImageScaling = ToolStripItemImageScaling.None;
+            v.ImageScaling = large ? ToolStripItemImageScaling.SizeToFit : ToolStripItemImageScaling.None;
             v.Enabled = enabled;
             v.Visible = visibility != BarItemVisibility.Never;
             v.Alignment = Alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
@@ -120,6 +120,12 @@ namespace DevExpress.XtraBars
                 v.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
             else v.DisplayStyle = ToolStripItemDisplayStyle.Image;
             v.TextImageRelation = large ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText;
+            if (large && v.Image != null)
+            {
+                // Large ribbon buttons: fixed size, picture above the caption.
+                v.AutoSize = false;
+                v.Size = new Size(Math.Max(v.Image.Width + 12, TextRenderer.MeasureText(caption, v.Font).Width + 12), v.Image.Height + v.Font.Height + 12);
+            }
         }
 
         public override string ToString() => caption;

@@ -127,7 +127,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonQuickAccessToolbarLocation ToolbarLocation
         {
             get => toolbarLocation;
-            set { toolbarLocation = value; toolbarStrip.Visible = value != RibbonQuickAccessToolbarLocation.Hidden; LayoutChanged(null); }
+            set { toolbarLocation = value; LayoutChanged(null); }
         }
 
         public RibbonPage SelectedPage
@@ -161,6 +161,7 @@ namespace DevExpress.XtraBars.Ribbon
             if (selectedPage == null || !Pages.Contains(selectedPage) || !selectedPage.Visible)
                 selectedPage = Pages.FirstOrDefault(p => p.Visible);
             Fill(toolbarStrip, Toolbar.ItemLinks, false, null);
+            toolbarStrip.Visible = toolbarLocation != RibbonQuickAccessToolbarLocation.Hidden && toolbarStrip.Items.Count > 0;
             RebuildPageStrip();
             Clear(groupStrip);
             if (selectedPage != null)
@@ -218,6 +219,9 @@ namespace DevExpress.XtraBars.Ribbon
 
         private void FitHeight()
         {
+            int tallest = groupStrip.Items.Cast<ToolStripItem>().Where(i => !i.AutoSize).Select(i => i.Height + 4).DefaultIfEmpty(0).Max();
+            groupStrip.AutoSize = tallest == 0;
+            if (tallest > 0 && groupStrip.Height != tallest) groupStrip.Height = tallest;
             int h = groupStrip.Height + pageStrip.Height + (toolbarStrip.Visible ? toolbarStrip.Height : 0);
             if (Height != h) Height = h;
         }
