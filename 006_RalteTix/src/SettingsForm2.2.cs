@@ -576,7 +576,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.detailSeventeenButton, global::StringTable.GetString(-1733932129));
         this.detailSeventeenButton.Name = global::StringTable.GetString(-1733932129);
         this.detailSeventeenButton.UseVisualStyleBackColor = true;
-        this.detailSeventeenButton.Click += new global::System.EventHandler(this.OnDetailSeventeenClick);
+        this.detailSeventeenButton.Click += new global::System.EventHandler(this.BtnSystemInfo_Click);
         // 
         // itemToolStrip
         // 
@@ -591,14 +591,14 @@ public sealed partial class SettingsForm2 : ButtonDialog
         this.itemAddButton.Image = ((global::System.Drawing.Image)(global::LocalizedResources.BitmapResource015()));
         resources.ApplyResources(this.itemAddButton, global::StringTable.GetString(-1733932245));
         this.itemAddButton.Name = global::StringTable.GetString(-1733932245);
-        this.itemAddButton.Click += new global::System.EventHandler(this.OnItemAddClick);
+        this.itemAddButton.Click += new global::System.EventHandler(this.NewTrialLink_LinkClicked);
         // 
         // itemRemoveButton
         // 
         this.itemRemoveButton.Image = ((global::System.Drawing.Image)(global::LocalizedResources.GetImage70()));
         resources.ApplyResources(this.itemRemoveButton, global::StringTable.GetString(-1733932275));
         this.itemRemoveButton.Name = global::StringTable.GetString(-1733932275);
-        this.itemRemoveButton.Click += new global::System.EventHandler(this.OnItemRemoveClick);
+        this.itemRemoveButton.Click += new global::System.EventHandler(this.TrialInfoLink_LinkClicked);
         // 
         // displayCheck
         // 
@@ -607,7 +607,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         this.displayCheck.UseVisualStyleBackColor = true;
         // Toggling the display check runs its handler, which can change other controls on this
         // page.
-        this.displayCheck.CheckedChanged += new global::System.EventHandler(this.HandleDisplayCheckChanged);
+        this.displayCheck.CheckedChanged += new global::System.EventHandler(this.CompanyCodeTextbox_TextChanged);
         // 
         // displayLabelFour
         // 
@@ -736,21 +736,21 @@ public sealed partial class SettingsForm2 : ButtonDialog
         this.subtitleBox.Name = global::StringTable.GetString(-1733934070);
         // The subtitle, author and version handlers run on each keystroke, after the case
         // conversion.
-        this.subtitleBox.TextChanged += new global::System.EventHandler(this.HandleSubtitleTextChanged);
+        this.subtitleBox.TextChanged += new global::System.EventHandler(this.IDClinical_TextChanged);
         // 
         // authorBox
         // 
         this.authorBox.CharacterCasing = global::System.Windows.Forms.CharacterCasing.Upper;
         resources.ApplyResources(this.authorBox, global::StringTable.GetString(-1733933975));
         this.authorBox.Name = global::StringTable.GetString(-1733933975);
-        this.authorBox.TextChanged += new global::System.EventHandler(this.HandleAuthorTextChanged);
+        this.authorBox.TextChanged += new global::System.EventHandler(this.AuthorBox_TextChanged);
         // 
         // versionBox
         // 
         this.versionBox.CharacterCasing = global::System.Windows.Forms.CharacterCasing.Upper;
         resources.ApplyResources(this.versionBox, global::StringTable.GetString(-1733934004));
         this.versionBox.Name = global::StringTable.GetString(-1733934004);
-        this.versionBox.TextChanged += new global::System.EventHandler(this.HandleVersionTextChanged);
+        this.versionBox.TextChanged += new global::System.EventHandler(this.VersionBox_TextChanged);
         // 
         // dateLabel
         // 
@@ -952,7 +952,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.secondActionButton, global::StringTable.GetString(-1733935021));
         this.secondActionButton.Name = global::StringTable.GetString(-1733935021);
         this.secondActionButton.UseVisualStyleBackColor = true;
-        this.secondActionButton.Click += new global::System.EventHandler(this.OnSecondActionClick);
+        this.secondActionButton.Click += new global::System.EventHandler(this.BtnBrowseBillingFileLocation_Click);
         // 
         // thirdActionButton
         // 
@@ -960,7 +960,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.thirdActionButton, global::StringTable.GetString(-1733934193));
         this.thirdActionButton.Name = global::StringTable.GetString(-1733934193);
         this.thirdActionButton.UseVisualStyleBackColor = true;
-        this.thirdActionButton.Click += new global::System.EventHandler(this.OnThirdActionClick);
+        this.thirdActionButton.Click += new global::System.EventHandler(this.BtnBrowseFileLocationMasterData_Click);
         // 
         // firstActionButton
         // 
@@ -968,7 +968,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.firstActionButton, global::StringTable.GetString(-1733934085));
         this.firstActionButton.Name = global::StringTable.GetString(-1733934085);
         this.firstActionButton.UseVisualStyleBackColor = true;
-        this.firstActionButton.Click += new global::System.EventHandler(this.OnFirstActionClick);
+        this.firstActionButton.Click += new global::System.EventHandler(this.BtnBrowsePurchasingFileLocation_Click);
         // 
         // optionSixBox
         // 
@@ -1088,7 +1088,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.reportBrowseButton, global::StringTable.GetString(-1733837503));
         this.reportBrowseButton.Name = global::StringTable.GetString(-1733837503);
         this.reportBrowseButton.UseVisualStyleBackColor = true;
-        this.reportBrowseButton.Click += new global::System.EventHandler(this.OnReportBrowseClick);
+        this.reportBrowseButton.Click += new global::System.EventHandler(this.BtnRebuildLinks_Click);
         // 
         // reportPathBox
         // 
@@ -1205,7 +1205,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.colorButtonSix, global::StringTable.GetString(-1733837003));
         this.colorButtonSix.Name = global::StringTable.GetString(-1733837003);
         this.colorButtonSix.UseVisualStyleBackColor = true;
-        this.colorButtonSix.Click += new global::System.EventHandler(this.OnColorButtonSixClick);
+        this.colorButtonSix.Click += new global::System.EventHandler(this.BtnRunScripts_Click);
         // 
         // detailActionButton
         // 
@@ -1213,7 +1213,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.detailActionButton, global::StringTable.GetString(-1733836946));
         this.detailActionButton.Name = global::StringTable.GetString(-1733836946);
         this.detailActionButton.UseVisualStyleBackColor = true;
-        this.detailActionButton.Click += new global::System.EventHandler(this.OnDetailActionClick);
+        this.detailActionButton.Click += new global::System.EventHandler(this.BtnCreateDatabase_Click);
         // 
         // colorCheckThree
         // 
@@ -1226,14 +1226,14 @@ public sealed partial class SettingsForm2 : ButtonDialog
         this.colorCheckThree.UseVisualStyleBackColor = true;
         // This handler and the overwrite check's handler are the same method. It has to tell the
         // sender apart if the two need different handling.
-        this.colorCheckThree.CheckedChanged += new global::System.EventHandler(this.HandleExportOptionChanged);
+        this.colorCheckThree.CheckedChanged += new global::System.EventHandler(this.MasterDataNewDatabase_CheckedChanged);
         // 
         // exportOverwriteCheck
         // 
         resources.ApplyResources(this.exportOverwriteCheck, global::StringTable.GetString(-1733837139));
         this.exportOverwriteCheck.Name = global::StringTable.GetString(-1733837139);
         this.exportOverwriteCheck.UseVisualStyleBackColor = true;
-        this.exportOverwriteCheck.CheckedChanged += new global::System.EventHandler(this.HandleExportOptionChanged);
+        this.exportOverwriteCheck.CheckedChanged += new global::System.EventHandler(this.MasterDataNewDatabase_CheckedChanged);
         // 
         // exportNoteBox
         // 
@@ -1284,7 +1284,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
             resources.GetString(global::StringTable.GetString(-1733838553))});
         this.exportFormatCombo.Name = global::StringTable.GetString(-1733838443);
         // SelectedIndexChanged does not fire here, because no index is set during setup.
-        this.exportFormatCombo.SelectedIndexChanged += new global::System.EventHandler(this.HandleExportFormatChanged);
+        this.exportFormatCombo.SelectedIndexChanged += new global::System.EventHandler(this.MasterDataAdapterType_SelectedIndexChanged);
         // 
         // colorButtonSeven
         // 
@@ -1292,7 +1292,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.colorButtonSeven, global::StringTable.GetString(-1733903020));
         this.colorButtonSeven.Name = global::StringTable.GetString(-1733903020);
         this.colorButtonSeven.UseVisualStyleBackColor = true;
-        this.colorButtonSeven.Click += new global::System.EventHandler(this.OnColorButtonSevenClick);
+        this.colorButtonSeven.Click += new global::System.EventHandler(this.BtnBrowseOthersFileLocation_Click);
         // 
         // exportBrowseButton
         // 
@@ -1300,7 +1300,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.exportBrowseButton, global::StringTable.GetString(-1733838574));
         this.exportBrowseButton.Name = global::StringTable.GetString(-1733838574);
         this.exportBrowseButton.UseVisualStyleBackColor = true;
-        this.exportBrowseButton.Click += new global::System.EventHandler(this.OnExportBrowseClick);
+        this.exportBrowseButton.Click += new global::System.EventHandler(this.BtnBrowseDataFileLocation_Click);
         // 
         // colorBox
         // 
@@ -1348,7 +1348,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         this.exportRunButton.Image = ((global::System.Drawing.Image)(global::LocalizedResources.GetImage61()));
         this.exportRunButton.Name = global::StringTable.GetString(-1733838757);
         this.exportRunButton.UseVisualStyleBackColor = true;
-        this.exportRunButton.Click += new global::System.EventHandler(this.OnExportRunClick);
+        this.exportRunButton.Click += new global::System.EventHandler(this.BtnExportConnection_Click);
         // 
         // exportNameBox
         // 
@@ -1404,7 +1404,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         this.fontCombo.FormattingEnabled = true;
         resources.ApplyResources(this.fontCombo, global::StringTable.GetString(-1733838136));
         this.fontCombo.Name = global::StringTable.GetString(-1733838136);
-        this.fontCombo.SelectedIndexChanged += new global::System.EventHandler(this.HandleFontChanged);
+        this.fontCombo.SelectedIndexChanged += new global::System.EventHandler(this.FontCombo_SelectedIndexChanged);
         // 
         // sizeTenthButton
         // 
@@ -1412,7 +1412,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         this.sizeTenthButton.Image = ((global::System.Drawing.Image)(global::LocalizedResources.GetImage19()));
         this.sizeTenthButton.Name = global::StringTable.GetString(-1733838301);
         this.sizeTenthButton.UseVisualStyleBackColor = true;
-        this.sizeTenthButton.Click += new global::System.EventHandler(this.OnSizeTenthClick);
+        this.sizeTenthButton.Click += new global::System.EventHandler(this.BtnHelp_Click);
         // 
         // detailGroup
         // 
@@ -1445,7 +1445,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
             this.detailHiddenTab});
         // The Selected event fires when the user moves between detail pages. The handler can
         // refresh the fields on the page that was picked.
-        this.detailTabs.Selected += new global::DevExpress.XtraTab.TabPageEventHandler(this.HandleDetailTabSelected);
+        this.detailTabs.Selected += new global::DevExpress.XtraTab.TabPageEventHandler(this.DetailTabs_PageSelected);
         // 
         // detailFirstTab
         // 
@@ -1461,7 +1461,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.detailSixteenButton, global::StringTable.GetString(-1733839362));
         this.detailSixteenButton.Name = global::StringTable.GetString(-1733839362);
         this.detailSixteenButton.UseVisualStyleBackColor = true;
-        this.detailSixteenButton.Click += new global::System.EventHandler(this.OnDetailSixteenClick);
+        this.detailSixteenButton.Click += new global::System.EventHandler(this.BtnBrowseExportFolder_Click);
         // 
         // detailSixteenBox
         // 
@@ -1493,7 +1493,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.colorButtonTwo, global::StringTable.GetString(-1733839682));
         this.colorButtonTwo.Name = global::StringTable.GetString(-1733839682);
         this.colorButtonTwo.UseVisualStyleBackColor = true;
-        this.colorButtonTwo.Click += new global::System.EventHandler(this.OnColorButtonTwoClick);
+        this.colorButtonTwo.Click += new global::System.EventHandler(this.DetailSevenBox_Validating);
         // 
         // detailFourUpDown
         // 
@@ -1573,7 +1573,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.colorButtonOne, global::StringTable.GetString(-1733838857));
         this.colorButtonOne.Name = global::StringTable.GetString(-1733838857);
         this.colorButtonOne.UseVisualStyleBackColor = true;
-        this.colorButtonOne.Click += new global::System.EventHandler(this.OnColorButtonOneClick);
+        this.colorButtonOne.Click += new global::System.EventHandler(this.DetailTwoBox_Validating);
         // 
         // colorGroup
         // 
@@ -1683,7 +1683,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.colorButtonThree, global::StringTable.GetString(-1733840470));
         this.colorButtonThree.Name = global::StringTable.GetString(-1733840470);
         this.colorButtonThree.UseVisualStyleBackColor = true;
-        this.colorButtonThree.Click += new global::System.EventHandler(this.OnColorButtonThreeClick);
+        this.colorButtonThree.Click += new global::System.EventHandler(this.DetailTenBox_Validating);
         // 
         // detailElevenBox
         // 
@@ -1807,14 +1807,14 @@ public sealed partial class SettingsForm2 : ButtonDialog
         this.detailFirstToolButton.Image = ((global::System.Drawing.Image)(global::LocalizedResources.BitmapResource080()));
         resources.ApplyResources(this.detailFirstToolButton, global::StringTable.GetString(-1733839934));
         this.detailFirstToolButton.Name = global::StringTable.GetString(-1733839934);
-        this.detailFirstToolButton.Click += new global::System.EventHandler(this.OnDetailFirstToolClick);
+        this.detailFirstToolButton.Click += new global::System.EventHandler(this.BtnInstall_Click);
         // 
         // detailSecondToolButton
         // 
         this.detailSecondToolButton.Image = ((global::System.Drawing.Image)(global::LocalizedResources.BitmapResource080()));
         resources.ApplyResources(this.detailSecondToolButton, global::StringTable.GetString(-1733840117));
         this.detailSecondToolButton.Name = global::StringTable.GetString(-1733840117);
-        this.detailSecondToolButton.Click += new global::System.EventHandler(this.OnDetailSecondToolClick);
+        this.detailSecondToolButton.Click += new global::System.EventHandler(this.BtnWriteTemplates_Click);
         // 
         // shortcutSeparator
         // 
@@ -1863,7 +1863,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.sizeFirstButton, global::StringTable.GetString(-1733841466));
         this.sizeFirstButton.Name = global::StringTable.GetString(-1733841466);
         this.sizeFirstButton.UseVisualStyleBackColor = true;
-        this.sizeFirstButton.Click += new global::System.EventHandler(this.OnSizeFirstClick);
+        this.sizeFirstButton.Click += new global::System.EventHandler(this.BtnValidateItems_Click);
         // 
         // itemsGrid
         // 
@@ -2290,7 +2290,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.sizeFifthButton, global::StringTable.GetString(-1733843844));
         this.sizeFifthButton.Name = global::StringTable.GetString(-1733843844);
         this.sizeFifthButton.UseVisualStyleBackColor = true;
-        this.sizeFifthButton.Click += new global::System.EventHandler(this.OnSizeFifthClick);
+        this.sizeFifthButton.Click += new global::System.EventHandler(this.BtnClearBackgroundImage_Click);
         // 
         // logoPicture
         // 
@@ -2305,7 +2305,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.logoButton, global::StringTable.GetString(-1733843069));
         this.logoButton.Name = global::StringTable.GetString(-1733843069);
         this.logoButton.UseVisualStyleBackColor = true;
-        this.logoButton.Click += new global::System.EventHandler(this.OnLogoClick);
+        this.logoButton.Click += new global::System.EventHandler(this.BtnBackgroundImage_Click);
         // 
         // logoLabel
         // 
@@ -2335,7 +2335,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.aboutButton, global::StringTable.GetString(-1733843083));
         this.aboutButton.Name = global::StringTable.GetString(-1733843083);
         this.aboutButton.UseVisualStyleBackColor = true;
-        this.aboutButton.Click += new global::System.EventHandler(this.OnAboutClick);
+        this.aboutButton.Click += new global::System.EventHandler(this.BtnBackgroundColor_Click);
         // 
         // aboutBox
         // 
@@ -2436,7 +2436,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.sizeEighthButton, global::StringTable.GetString(-1733844701));
         this.sizeEighthButton.Name = global::StringTable.GetString(-1733844701);
         this.sizeEighthButton.UseVisualStyleBackColor = true;
-        this.sizeEighthButton.Click += new global::System.EventHandler(this.OnSizeEighthClick);
+        this.sizeEighthButton.Click += new global::System.EventHandler(this.BtnScaleBackColor_Click);
         // 
         // sizeSixthButton
         // 
@@ -2444,7 +2444,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.sizeSixthButton, global::StringTable.GetString(-1733844707));
         this.sizeSixthButton.Name = global::StringTable.GetString(-1733844707);
         this.sizeSixthButton.UseVisualStyleBackColor = true;
-        this.sizeSixthButton.Click += new global::System.EventHandler(this.OnSizeSixthClick);
+        this.sizeSixthButton.Click += new global::System.EventHandler(this.BtnTargetBackColor_Click);
         // 
         // sizeNinthButton
         // 
@@ -2452,14 +2452,14 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.sizeNinthButton, global::StringTable.GetString(-1733844663));
         this.sizeNinthButton.Name = global::StringTable.GetString(-1733844663);
         this.sizeNinthButton.UseVisualStyleBackColor = true;
-        this.sizeNinthButton.Click += new global::System.EventHandler(this.OnSizeNinthClick);
+        this.sizeNinthButton.Click += new global::System.EventHandler(this.BtnScaleForeColor_Click);
         // 
         // sizeCheck
         // 
         resources.ApplyResources(this.sizeCheck, global::StringTable.GetString(-1733844831));
         this.sizeCheck.Name = global::StringTable.GetString(-1733844831);
         this.sizeCheck.UseVisualStyleBackColor = true;
-        this.sizeCheck.CheckedChanged += new global::System.EventHandler(this.HandleSizeCheckChanged);
+        this.sizeCheck.CheckedChanged += new global::System.EventHandler(this.SizeCheck_CheckedChanged);
         // 
         // sizeSeventhButton
         // 
@@ -2467,7 +2467,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.sizeSeventhButton, global::StringTable.GetString(-1733844858));
         this.sizeSeventhButton.Name = global::StringTable.GetString(-1733844858);
         this.sizeSeventhButton.UseVisualStyleBackColor = true;
-        this.sizeSeventhButton.Click += new global::System.EventHandler(this.OnSizeSeventhClick);
+        this.sizeSeventhButton.Click += new global::System.EventHandler(this.BtnTargetForeColor_Click);
         // 
         // sizeOptionsGroup
         // 
@@ -2490,7 +2490,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.sizeButton, global::StringTable.GetString(-1733844943));
         this.sizeButton.Name = global::StringTable.GetString(-1733844943);
         this.sizeButton.UseVisualStyleBackColor = true;
-        this.sizeButton.Click += new global::System.EventHandler(this.OnSizeButtonClick);
+        this.sizeButton.Click += new global::System.EventHandler(this.BtnFirstBackColor_Click);
         // 
         // sizeSecondButton
         // 
@@ -2498,7 +2498,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.sizeSecondButton, global::StringTable.GetString(-1733844894));
         this.sizeSecondButton.Name = global::StringTable.GetString(-1733844894);
         this.sizeSecondButton.UseVisualStyleBackColor = true;
-        this.sizeSecondButton.Click += new global::System.EventHandler(this.OnSizeSecondClick);
+        this.sizeSecondButton.Click += new global::System.EventHandler(this.BtnFirstForeColor_Click);
         // 
         // sizeGroup
         // 
@@ -2521,7 +2521,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.sizeThirdButton, global::StringTable.GetString(-1733844086));
         this.sizeThirdButton.Name = global::StringTable.GetString(-1733844086);
         this.sizeThirdButton.UseVisualStyleBackColor = true;
-        this.sizeThirdButton.Click += new global::System.EventHandler(this.OnSizeThirdClick);
+        this.sizeThirdButton.Click += new global::System.EventHandler(this.BtnSecondBackColor_Click);
         // 
         // sizeFourthButton
         // 
@@ -2529,7 +2529,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.sizeFourthButton, global::StringTable.GetString(-1733843989));
         this.sizeFourthButton.Name = global::StringTable.GetString(-1733843989);
         this.sizeFourthButton.UseVisualStyleBackColor = true;
-        this.sizeFourthButton.Click += new global::System.EventHandler(this.OnSizeFourthClick);
+        this.sizeFourthButton.Click += new global::System.EventHandler(this.BtnSecondForeColor_Click);
         // 
         // layoutTab
         // 
@@ -2640,7 +2640,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.colorButtonFive, global::StringTable.GetString(-1733845563));
         this.colorButtonFive.Name = global::StringTable.GetString(-1733845563);
         this.colorButtonFive.UseVisualStyleBackColor = true;
-        this.colorButtonFive.Click += new global::System.EventHandler(this.OnColorButtonFiveClick);
+        this.colorButtonFive.Click += new global::System.EventHandler(this.CredentialsHostBox_Validating);
         // 
         // proxyTimeoutUpDown
         // 
@@ -2659,7 +2659,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.proxyBrowseButton, global::StringTable.GetString(-1733845653));
         this.proxyBrowseButton.Name = global::StringTable.GetString(-1733845653);
         this.proxyBrowseButton.UseVisualStyleBackColor = true;
-        this.proxyBrowseButton.Click += new global::System.EventHandler(this.OnProxyBrowseClick);
+        this.proxyBrowseButton.Click += new global::System.EventHandler(this.BtnDetectProxy_Click);
         // 
         // credentialsUserBox
         // 
@@ -2702,7 +2702,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         this.credentialsSecureCheck.Name = global::StringTable.GetString(-1733845943);
         this.credentialsSecureCheck.UseVisualStyleBackColor = true;
         // Toggling the secure check runs HandleSecureChanged.
-        this.credentialsSecureCheck.CheckedChanged += new global::System.EventHandler(this.HandleSecureChanged);
+        this.credentialsSecureCheck.CheckedChanged += new global::System.EventHandler(this.CredentialsSecureCheck_CheckedChanged);
         // 
         // licenseGroup
         // 
@@ -2831,14 +2831,14 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.colorButtonFour, global::StringTable.GetString(-1733846574));
         this.colorButtonFour.Name = global::StringTable.GetString(-1733846574);
         this.colorButtonFour.UseVisualStyleBackColor = true;
-        this.colorButtonFour.Click += new global::System.EventHandler(this.OnColorButtonFourClick);
+        this.colorButtonFour.Click += new global::System.EventHandler(this.BtnCreateLogin_Click);
         // 
         // colorCheck
         // 
         resources.ApplyResources(this.colorCheck, global::StringTable.GetString(-1733846769));
         this.colorCheck.Name = global::StringTable.GetString(-1733846769);
         this.colorCheck.UseVisualStyleBackColor = true;
-        this.colorCheck.CheckedChanged += new global::System.EventHandler(this.HandleColorCheckChanged);
+        this.colorCheck.CheckedChanged += new global::System.EventHandler(this.ColorCheck_CheckedChanged);
         // 
         // itemFooterLabel
         // 
@@ -2906,7 +2906,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
             0});
         // ValueChanged fires only after setup. The starting value is set before the handler is
         // attached, so loading does not trigger it.
-        this.itemCodeUpDown.ValueChanged += new global::System.EventHandler(this.HandleItemCodeChanged);
+        this.itemCodeUpDown.ValueChanged += new global::System.EventHandler(this.ItemCodeUpDown_ValueChanged);
         // 
         // itemCodeLabel
         // 
@@ -2934,13 +2934,13 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.itemNoteBox, global::StringTable.GetString(-1733846348));
         this.itemNoteBox.ForeColor = global::System.Drawing.Color.Blue;
         this.itemNoteBox.Name = global::StringTable.GetString(-1733846348);
-        this.itemNoteBox.Click += new global::System.EventHandler(this.OnItemNoteClick);
+        this.itemNoteBox.Click += new global::System.EventHandler(this.BtnOpenItemNote_Click);
         // 
         // itemDescriptionBox
         // 
         resources.ApplyResources(this.itemDescriptionBox, global::StringTable.GetString(-1733846297));
         this.itemDescriptionBox.Name = global::StringTable.GetString(-1733846297);
-        this.itemDescriptionBox.TextChanged += new global::System.EventHandler(this.HandleItemDescriptionChanged);
+        this.itemDescriptionBox.TextChanged += new global::System.EventHandler(this.ItemDescriptionBox_TextChanged);
         // 
         // itemNameBox
         // 
@@ -2948,7 +2948,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         this.itemNameBox.Name = global::StringTable.GetString(-1733846488);
         // The name and description handlers run on every text change, including changes made from
         // code.
-        this.itemNameBox.TextChanged += new global::System.EventHandler(this.HandleItemNameChanged);
+        this.itemNameBox.TextChanged += new global::System.EventHandler(this.UpdateItemNote);
         // 
         // itemSecondToolStrip
         // 
@@ -2963,7 +2963,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         this.itemEditButton.Image = ((global::System.Drawing.Image)(global::LocalizedResources.LoadImage101()));
         resources.ApplyResources(this.itemEditButton, global::StringTable.GetString(-1733846422));
         this.itemEditButton.Name = global::StringTable.GetString(-1733846422);
-        this.itemEditButton.Click += new global::System.EventHandler(this.OnItemEditClick);
+        this.itemEditButton.Click += new global::System.EventHandler(this.ItemNameBox_Validating);
         // 
         // itemDeleteButton
         // 
@@ -3051,7 +3051,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.sizeApplyButton, global::StringTable.GetString(-1733847929));
         this.sizeApplyButton.Image = ((global::System.Drawing.Image)(global::LocalizedResources.GetBitmap17()));
         this.sizeApplyButton.Name = global::StringTable.GetString(-1733847929);
-        this.sizeApplyButton.Click += new global::System.EventHandler(this.OnSizeApplyClick);
+        this.sizeApplyButton.Click += new global::System.EventHandler(this.BtnFirstPage_Click);
         // 
         // SettingsForm2
         // 

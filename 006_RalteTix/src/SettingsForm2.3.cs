@@ -74,7 +74,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
 			this.detailSplitContainer.SplitterDistance = 0;
 			this.navigationTree.Visible = false;
 			this.contentTabs.SelectedTabPage = this.pages[0];
-			this.ShowWizardPage();
+			this.UpdateNavigationButtons();
 			this.reportBrowseButton.Visible = false;
 		}
 		else if (this.startView == SettingsForm2.DialogMode.Normal)
@@ -119,14 +119,14 @@ public sealed partial class SettingsForm2 : ButtonDialog
 			}
 			return;
 		}
-		if (!this.ValidateAdvanced())
+		if (!this.ValidateManualExpiry())
 		{
 			this.contentTabs.SelectedTabPage = this.advancedTab;
 			this.ActiveControl = this.actionBox;
 			ev.Cancel = true;
 			return;
 		}
-		if (!this.ValidateGeneral())
+		if (!this.RunRegisterNonWSLite())
 		{
 			this.contentTabs.SelectedTabPage = this.generalTab;
 			this.ActiveControl = this.nameBox;
@@ -140,7 +140,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
 		// passing validation leaves it true, and that later decides whether the connection pool is
 		// reset and the monitor is switched on.
 		AppConfig.Settings.Export.Options.Active = true;
-		if (!this.ValidateExport())
+		if (!this.TestConnectionSettings())
 		{
 			this.contentTabs.SelectedTabPage = this.exportPage;
 			this.ActiveControl = this.exportSuffixBox;
@@ -149,7 +149,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
 			ev.Cancel = true;
 			return;
 		}
-		if (!this.ValidateBackup())
+		if (!this.HasReportPath())
 		{
 			this.contentTabs.SelectedTabPage = this.backupPage;
 			this.ActiveControl = this.reportPathBox;
@@ -260,13 +260,13 @@ public sealed partial class SettingsForm2 : ButtonDialog
 			ev.Cancel = true;
 			return;
 		}
-		this.SaveExportValues();
+		this.StoreConnectionSettings();
 		// This saves the form values and then writes the configuration out. It runs before the
 		// connection string is rebuilt, so the rebuild reads the values just entered.
 		this.HandleRefreshRequested(this, null);
 		// With no connection kind set yet, a connection string is built from the stored SQL setup
 		// so that the following read of the active string has something to return.
-		if (ConnectionPool.GetKind() == ConnectionKind.None)
+		if (ConnectionPool.GetKind() == DataAccess.DatabaseKind.None)
 		{
 			ConnectionPool.SetConnectionString(SqlSetup.BuildConnectionString(SqlSetup.LoadConnectionInfo()));
 		}
@@ -283,7 +283,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
 		ImportForm3.BuildDataFile();
 		ImportForm3.SaveAllPages();
 		SettingsForm.ExportSettings();
-		MessageBuilder.HasMarker(this.GetReportText());
+		MessageBuilder.HasMarker(this.GetSelectedItemMode());
 		AppConfig.WriteRegistryEntry();
 		AppConfig.Settings.Session.State.Dirty = false;
 		// The node images are disposed only on a successful close. Every cancelling path returns
@@ -504,7 +504,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
 		// directly, so dependent controls update even when Checked did not change and no event
 		// fired.
 		this.exportOverwriteCheck.Checked = (AppConfig.Settings.Export.Options.Name == string.Empty);
-		this.HandleExportOverwriteChanged(this, null);
+		this.MasterDataNewDatabase_CheckedChanged(this, null);
 		this.exportTemplateBox.Text = AppConfig.Settings.Export.Options.Template;
 		this.exportSuffixBox.Text = AppConfig.Settings.Export.Options.Suffix;
 		this.exportPrefixBox.Text = AppConfig.Settings.Export.Options.Prefix;
@@ -523,10 +523,10 @@ public sealed partial class SettingsForm2 : ButtonDialog
 		{
 			this.exportFormatCombo.SelectedIndex = 0;
 		}
-		this.HandleExportFormatChanged(this, null);
+		this.MasterDataAdapterType_SelectedIndexChanged(this, null);
 		this.exportExtensionBox.Text = AppConfig.Settings.Export.Options.Extension;
 		this.exportFolderBox.Text = CryptoHelper.DecryptWithDefaults(AppConfig.Settings.Export.Options.Folder);
-		this.exportNoteBox.Text = this.FormatConnectionText(ConnectionPool.GetActiveConnectionString());
+		this.exportNoteBox.Text = MaskPassword(ConnectionPool.GetActiveConnectionString());
 		this.colorCheckThree.Checked = AppConfig.Settings.Export.Options.ColorEnabled;
 		this.detailCheck.Checked = AppConfig.Settings.Export.Options.DetailEnabled;
 		string provider = AppConfig.Settings.Connection.Provider;
@@ -540,7 +540,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
 		{
 			this.fontCombo.SelectedValue = StringTable.Get(-1733907806);
 		}
-		this.HandleProviderChanged(this, null);
+		this.FontCombo_SelectedIndexChanged(this, null);
 		this.detailSixteenBox.Text = AppConfig.Settings.Document.InstallPath;
 		// An empty install path falls back to the local connection path. On save, the one box is
 		// written to both settings.
@@ -574,7 +574,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
 		this.detailElevenBox.Text = AppConfig.Settings.Connection.Remote.Service.Trim();
 		this.detailFourteenBox.Text = AppConfig.Settings.Connection.Remote.Domain.Trim();
 		this.detailFifteenBox.Text = AppConfig.Settings.Connection.Remote.Instance.Trim();
-		this.PrepareItemsGrid();
+		this.InitializeItemsGrid();
 		// PrepareItemsGrid must run first: it supplies the DataSet whose first table receives one
 		// row per account, numbered from 1.
 		DataTable dataTable = ((DataSet)this.itemsGrid.DataSource).Tables[0];
@@ -649,7 +649,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
 		this.sizeFirstBox.BackColor = AppConfig.Settings.Appearance.Colors.FirstBack;
 		this.sizeFirstBox.ForeColor = AppConfig.Settings.Appearance.Colors.FirstFore;
 		this.sizeCheck.Checked = AppConfig.Settings.Appearance.Colors.Enabled;
-		this.HandleSizeCheckChanged(this, null);
+		this.SizeCheck_CheckedChanged(this, null);
 		this.sizeTargetBox.BackColor = AppConfig.Settings.Appearance.Colors.TargetBack;
 		this.sizeTargetBox.ForeColor = AppConfig.Settings.Appearance.Colors.TargetFore;
 		this.sizeScaleBox.BackColor = AppConfig.Settings.Appearance.Colors.ScaleBack;
@@ -659,7 +659,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
 		this.credentialsCheckTwo.Checked = AppConfig.Settings.Network.Subscription.Enabled;
 		this.credentialsCheckOne.Checked = AppConfig.Settings.Network.UseCredentials;
 		this.credentialsSecureCheck.Checked = AppConfig.Settings.Network.Credentials.Secure;
-		this.HandleSecureCheckChanged(this, null);
+		this.CredentialsSecureCheck_CheckedChanged(this, null);
 		this.credentialsHostBox.Text = AppConfig.Settings.Network.Credentials.Host;
 		this.proxyTimeoutUpDown.Value = MathHelper.Clamp((decimal)AppConfig.Settings.Network.Credentials.Timeout, this.proxyTimeoutUpDown.Minimum, this.proxyTimeoutUpDown.Maximum);
 		this.credentialsPassBox.Text = CryptoHelper.DecryptWithDefaults(AppConfig.Settings.Network.Credentials.Password);
@@ -687,7 +687,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
 		this.colorCheckTwo.Checked = AppConfig.Settings.Items.CheckColor;
 		this.itemNameBox.Text = AppConfig.Settings.Item.Name;
 		this.colorCheck.Checked = (this.itemNameBox.Text == string.Empty);
-		this.HandleColorCheckChanged(this, null);
+		this.ColorCheck_CheckedChanged(this, null);
 		this.itemCodeUpDown.Value = MathHelper.Clamp((decimal)AppConfig.Settings.Item.Code, this.itemCodeUpDown.Minimum, this.itemCodeUpDown.Maximum);
 		this.itemDescriptionBox.Text = AppConfig.Settings.Item.Description;
 		// The stored mode is clamped to the range 0 to 3, so out-of-range values map to the
@@ -752,7 +752,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
 		AppConfig.Settings.Actions.PluginEnabled = this.pluginCheck.Checked;
 		AppConfig.Settings.Backup.ReportCount = (int)this.reportCountUpDown.Value;
 		AppConfig.Settings.Backup.ReportPath = this.reportPathBox.Text;
-		this.SaveExportValues();
+		this.StoreConnectionSettings();
 		AppConfig.Settings.Export.Options.DetailEnabled = this.detailCheck.Checked;
 		DataTable dataTable = ((DataSet)this.itemsGrid.DataSource).Tables[0];
 		// Grid rows are written back by index into Accounts. The new-item row is hidden, so the

@@ -17,14 +17,14 @@ public sealed partial class SettingsForm2 : ButtonDialog
 		}
 		else if (this.contentTabs.SelectedTabPage == this.advancedTab)
 		{
-			if (!DialupEmail())
+			if (!ValidateManualExpiry())
 			{
 				return;
 			}
 		}
 		else if (this.contentTabs.SelectedTabPage == this.generalTab)
 		{
-			if (!SendEmail())
+			if (!RunRegisterNonWSLite())
 			{
 				Logger.ShowWarning(LocalizedResources.GetString068());
 				return;
@@ -32,10 +32,10 @@ public sealed partial class SettingsForm2 : ButtonDialog
 		}
 		else if (this.contentTabs.SelectedTabPage == this.exportPage)
 		{
-			// Runs before PrinterActivation, so the cleanup takes place even when activation then
+			// Runs before TestConnectionSettings, so the cleanup takes place even when the test then
 			// fails and the page stays put.
-			BtnDalsiPromazat_Click(this, null);
-			if (!PrinterActivation())
+			DBGeneratorMasterDataConnectedDatabaseName_Validating(this, null);
+			if (!TestConnectionSettings())
 			{
 				Logger.ShowWarning(LocalizedResources.GetString067());
 				return;
@@ -48,7 +48,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
 		}
 		else if (this.contentTabs.SelectedTabPage == this.backupPage)
 		{
-			if (!ActivationCommand())
+			if (!HasReportPath())
 			{
 				return;
 			}
@@ -63,13 +63,13 @@ public sealed partial class SettingsForm2 : ButtonDialog
 				return;
 			}
 
-			BtnObnovitPasw_Click(this, null);
-			BtnObnovitKlienta_Click(this, null);
+			BtnWriteTemplates_Click(this, null);
+			BtnInstall_Click(this, null);
 			AppConfig.Settings.Application.CompanyCodeOfClient = this.detailSixteenBox.Text;
 		}
 		else if (this.contentTabs.SelectedTabPage == this.confirmPage)
 		{
-			if (!AutoEnded())
+			if (!ValidateItems())
 			{
 				return;
 			}
@@ -81,7 +81,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
 			this.pageIndex ++;
 
 		this.contentTabs.SelectedTabPage = this.pages[pageIndex];
-		TabPageActivationVisible();
+		UpdateNavigationButtons();
 	}
 
 	private void OnBackClick(object sender, EventArgs e)
@@ -91,7 +91,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
 			this.pageIndex --;
 
 		this.contentTabs.SelectedTabPage = this.pages[pageIndex];
-		TabPageActivationVisible();
+		UpdateNavigationButtons();
 	}
 
 	private void OnHelpClick(object sender, EventArgs e)
@@ -109,7 +109,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
 
 		RecordLayouts.SiteRecord providerDownload;
 
-		GetProviderData(out provider, out providerDialup, out providerEmail, out providerDownload);
+		CollectInstallRecords(out provider, out providerDialup, out providerEmail, out providerDownload);
 
 		ModuleInstaller.InstallSession attrProviderData = new ModuleInstaller.InstallSession(provider);
 		attrProviderData.AddAttribute(providerDialup);
@@ -140,5 +140,32 @@ public sealed partial class SettingsForm2 : ButtonDialog
 	private void OnSaveClick(object sender, EventArgs e)
 	{
 		this.TrySaveCurrent(true);
+	}
+
+	/// <summary>
+	/// Empties the item fields, so the note built from them is emptied too.
+	/// </summary>
+	private void OnItemDeleteClick(object sender, EventArgs e)
+	{
+		this.itemNameBox.Text = string.Empty;
+		this.itemDescriptionBox.Text = string.Empty;
+		this.itemCodeUpDown.Value = this.itemCodeUpDown.Minimum;
+	}
+}
+
+namespace RalteTix
+{
+	/// <summary>
+	/// Names the activation wizard uses. The client-server provider is the one whose settings sit
+	/// on the third provider tab (its host box is the one TrySaveCurrent requires). The help
+	/// topics and the cloud inbox file have no text in the code: they stay empty.
+	/// </summary>
+	internal static class ExpressDial
+	{
+		public static readonly string ProviderClientServer = StringTable.Get(-1733924312);
+		public static readonly string HelpExpressDial = string.Empty;
+		public static readonly string S_FORM_ACTIVATION_CLOSE = string.Empty;
+		public static readonly string FolderExpressDialCloud = string.Empty;
+		public static readonly string FileExpressDialMailClientInbox = string.Empty;
 	}
 }

@@ -352,6 +352,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
     private XtraTabPage[] pages;
     private DialogMode startView;
     private int pageIndex;
+    private Label proxyDetailLabel;
 
     public SettingsForm2(DialogMode mode)
         : base()
