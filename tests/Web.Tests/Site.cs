@@ -28,16 +28,38 @@ public static class Site
             var logon = TryGet("Logon.aspx");
             if (logon == null || !logon.Contains("DropDownList_UserName"))
             {
-                string root = AppContext.BaseDirectory;
-                while (!File.Exists(Path.Combine(root, "001_DatabaseHelper", "start-site.sh")))
-                    root = Path.GetDirectoryName(root.TrimEnd('/'));
-                var start = new ProcessStartInfo("bash", Path.Combine(root, "001_DatabaseHelper", "start-site.sh")) { UseShellExecute = false };
+                var start = new ProcessStartInfo("bash", Path.Combine(Root, "001_DatabaseHelper", "start-site.sh")) { UseShellExecute = false };
                 start.EnvironmentVariables["AUTHENTICATION_TYPE"] = "P";
                 using (var p = Process.Start(start))
                     if (!p.WaitForExit(300000) || p.ExitCode != 0) throw new Exception("start-site.sh failed");
             }
             DatabaseHelper.SetDBConnectionString(ConnectionString);
             ready = true;
+        }
+    }
+
+    // The repository's root folder.
+    public static string Root
+    {
+        get
+        {
+            string root = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "001_DatabaseHelper", "start-site.sh")))
+                root = Path.GetDirectoryName(root.TrimEnd('/'));
+            return root;
+        }
+    }
+
+    // Runs a statement on the site's database with the given parameter values (@p0, @p1, ...); returns the first value.
+    public static object Sql(string sql, params object[] values)
+    {
+        Start();
+        using (var c = new SqlConnection(ConnectionString))
+        {
+            c.Open();
+            var command = new SqlCommand(sql, c);
+            for (int i = 0; i < values.Length; i++) command.Parameters.AddWithValue("@p" + i, values[i]);
+            return command.ExecuteScalar();
         }
     }
 
@@ -104,6 +126,43 @@ public class Browser
             Address = response.ResponseUri.AbsolutePath.TrimStart('/');
             return reader.ReadToEnd();
         }
+    }
+
+    // The values a browser would send back from the page's form: inputs, checked boxes, selected options, text areas.
+    public static Dictionary<string, string> Form(string html)
+    {
+        var form = new Dictionary<string, string>();
+        foreach (Match m in Regex.Matches(html, "<input([^>]*)>"))
+        {
+            string a = m.Groups[1].Value;
+            string name = Attribute(a, "name"), type = Attribute(a, "type") ?? "text", value = Attribute(a, "value") ?? "";
+            if (name == null || type == "submit" || type == "image" || type == "button" || type == "file") continue;
+            if ((type == "checkbox" || type == "radio") && !a.Contains("checked")) continue;
+            form[name] = type == "checkbox" ? "on" : WebUtility.HtmlDecode(value);
+        }
+        foreach (Match m in Regex.Matches(html, "<textarea[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</textarea>", RegexOptions.Singleline))
+            form[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value).TrimStart('\r', '\n');
+        foreach (Match m in Regex.Matches(html, "<select[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
+        {
+            Match option = Regex.Match(m.Groups[2].Value, "<option selected=\"selected\" value=\"([^\"]*)\"");
+            if (!option.Success) option = Regex.Match(m.Groups[2].Value, "<option value=\"([^\"]*)\"");
+            if (option.Success) form[m.Groups[1].Value] = WebUtility.HtmlDecode(option.Groups[1].Value);
+        }
+        return form;
+    }
+
+    static string Attribute(string attributes, string name)
+    {
+        Match m = Regex.Match(attributes, "\\b" + name + "=\"([^\"]*)\"", RegexOptions.IgnoreCase);
+        return m.Success ? m.Groups[1].Value : null;
+    }
+
+    // Opens the page and sends its form back with the given fields changed (a button's name to press it).
+    public string Submit(string page, Dictionary<string, string> fields)
+    {
+        var form = Form(Get(page));
+        foreach (var f in fields) form[f.Key] = f.Value;
+        return Send(page, string.Join("&", form.Select(f => Uri.EscapeDataString(f.Key) + "=" + Uri.EscapeDataString(f.Value))));
     }
 
     // Signs in on Logon.aspx in mode P: picks the person, gives the password.

@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading;
+using Xunit;
+
+// Pages doing their jobs on the served site, as a user and the administrator would use them.
+public class JobsTests
+{
+    static readonly object prepared = new object();
+    static bool ready;
+
+    // The administrator seeds the initial data (menu button), assigns category 1 to himself as solver and turns
+    // the e-mail notification on, sent to the SMTP server on this machine.
+    public JobsTests()
+    {
+        lock (prepared)
+        {
+            if (ready) return;
+            var admin = new Browser();
+            admin.LogIn(1, "admin");
+            admin.Submit("UserMainMenu.aspx", new Dictionary<string, string> { ["Button1"] = "x" });
+            if (Site.Sql("SELECT COUNT(*) FROM THDAssignRule WHERE THDRequestCategory_FK = 1 AND TPersonSolver1_FK = 1").ToString() == "0")
+                admin.Submit("RequestCategoryAssignment.aspx", new Dictionary<string, string>
+                    { ["ListBox_RequestCategory"] = "1", ["ListBox_Solvers"] = "1", ["Button_AssignCategoriesToSolver"] = "x" });
+            admin.Submit("AdminApplicationParams.aspx", new Dictionary<string, string>
+                { ["TextBox_SMTPServerName"] = "127.0.0.1", ["CheckBox_EmailNofification"] = "on", ["TextBox_EmailAddressFrom"] = "helpdesk@localhost",
+                  ["CheckBox_SolverNewRequestsNavigate"] = "", ["Button_SaveApplicationParams"] = "x" });
+            ready = true;
+        }
+    }
+
+    // A user files a request; returns its number.
+    static int NewRequest(Browser user, string subject)
+    {
+        string answer = user.Submit("UserNewRequest.aspx?RequestType=U", new Dictionary<string, string>
+        {
+            ["DropDownList_RequestCategory"] = "1", ["DropDownList_RequestPriority"] = "3", ["TextBox_RequestSubject"] = subject,
+            ["TextBox_RequestText"] = "The printer does not print.", ["TextBox_EmailAddress"] = "user@localhost", ["Button_SaveRequest"] = "x",
+        });
+        return int.Parse(Regex.Match(answer, "pod číslem (\\d+)").Groups[1].Value);
+    }
+
+    [Fact]
+    public void EveryPageTheMenusLinkToAnswersWithoutAServerError()
+    {
+        var admin = new Browser();
+        admin.LogIn(1, "admin");
+        var pages = new List<string> { "UserMainMenu.aspx", "UserInformation.aspx", "MainPage.aspx" };
+        foreach (string menu in pages.ToList())
+            pages.AddRange(Regex.Matches(admin.Get(menu), "(?:href|src)=\"([A-Za-z]+\\.aspx[^\"]*)\"").Cast<Match>()
+                .Select(m => System.Net.WebUtility.HtmlDecode(m.Groups[1].Value)).Where(p => !p.StartsWith("Logon", StringComparison.OrdinalIgnoreCase)));
+        pages.AddRange(new[] { "ComputerInformation.aspx?TComputer_PK=-1&TPerson_PK=1", "RequestNote.aspx?request_id=1", "RequestClone.aspx?request_id=1",
+            "UserRequestDetail.aspx?request_id=1", "UserNewRequestConfirmation.aspx?request_id=1", "UserInformationForm.aspx?person_id=1" });
+        Assert.True(pages.Count > 30);
+        foreach (string page in pages.Distinct())
+        {
+            string html = admin.Get(page);
+            Assert.False(html.Contains("<title>Error 500</title>"), page);
+            Assert.NotEqual("logon.aspx", admin.Address);
+        }
+    }
+
+    [Fact]
+    public void ANewRequestGetsANumberAndIsMailedToTheSolversOfItsCategory()
+    {
+        var user = new Browser();
+        user.LogIn(Site.Person("plainuser", "U"), "admin");
+        string subject = "Printer " + Guid.NewGuid().ToString("N");
+        int number = NewRequest(user, subject);
+
+        Assert.Equal(subject, Site.Sql("SELECT Subject FROM THDUserRequest WHERE THDUserRequest_PK = @p0", number));
+        string mail = Path.Combine(Site.Root, "001_DatabaseHelper", "run", "mail", "new");
+        Assert.Contains(Directory.GetFiles(mail).Select(File.ReadAllText),
+            text => text.Contains("To: <admin@localhost>") && text.Contains("Request subject: " + subject));
+    }
+
+    [Fact]
+    public void ASolverTakesOnAndResolvesARequest()
+    {
+        var user = new Browser();
+        user.LogIn(Site.Person("plainuser", "U"), "admin");
+        int number = NewRequest(user, "Screen " + Guid.NewGuid().ToString("N"));
+
+        var solver = new Browser();
+        solver.LogIn(1, "admin");
+        Assert.Contains("request_id=" + number + "\"", solver.Get("SolverRequestList.aspx?RequestStatus1=New&RequestStatus2=Reopened&Assigned=0"));
+        string detail = "UserRequestDetail.aspx?request_id=" + number;
+        solver.Submit(detail, new Dictionary<string, string> { ["DropDownList_SolverName"] = "1", ["Button_SetSolver"] = "x" });
+        solver.Submit(detail, new Dictionary<string, string> { ["Button_SetProcessedStatus"] = "x" });
+        solver.Submit(detail, new Dictionary<string, string> { ["TextBox_SolutionText"] = "Cable replaced.", ["Button_UpdateRequestSolution"] = "x" });
+        solver.Submit(detail, new Dictionary<string, string> { ["Button_SetResolvedStatus"] = "x" });
+
+        Assert.Equal("Resolved", Site.Sql("SELECT RequestStatusCode FROM THDUserRequest r JOIN THDRequestStatus s ON s.THDRequestStatus_PK = r.THDRequestStatus_FK "
+            + "WHERE r.THDUserRequest_PK = @p0 AND r.TSupportPerson_FK = 1 AND r.SolutionText LIKE '%Cable replaced.'", number));
+        Assert.Contains("request_id=" + number + "\"", solver.Get("SolverRequestList.aspx?RequestStatus1=Resolved&RequestStatus2=None&Assigned=1"));
+    }
+}
