@@ -4,8 +4,9 @@ using System.Windows.Forms;
 /// <summary>
 /// Messages to the user (message boxes titled with the product name) and lines in the program's
 /// log (AppConfig.logger, a FileLogger; nothing is written while it is not open yet). A message
-/// about a file, folder or statement shows its name, then the detail text when there is one.
-/// Every message shown is also written to the log at its level. The short names are the
+/// about a file, folder or statement shows its name, then the detail text when there is one
+/// (in the log: "name: detail" on one line). Every message shown is also written to the log at
+/// its level. The short names are the
 /// callers' other vocabulary for the same members.
 /// </summary>
 public static class Logger
@@ -36,6 +37,17 @@ public static class Logger
         return name + Environment.NewLine + Environment.NewLine + detail;
     }
 
+    /// <summary>A log line about a name: the name, then ": " and the detail when there is one.</summary>
+    private static string Line(string name, string detail)
+    {
+        name = name ?? string.Empty;
+        if (string.IsNullOrEmpty(detail))
+        {
+            return name;
+        }
+        return name == string.Empty ? detail : name + ": " + detail;
+    }
+
     /// <summary>An information line in the log.</summary>
     public static void Write(string message)
     {
@@ -47,7 +59,7 @@ public static class Logger
     /// <summary>An error line in the log about a name (file, record), with the detail.</summary>
     public static void Write(string name, string detail)
     {
-        WriteLog(FileLogger.LogLevel.Error, Compose(name, detail));
+        WriteLog(FileLogger.LogLevel.Error, Line(name, detail));
     }
     public static void nkx(string name, string detail) { Write(name, detail); }
     public static void Log(string name, string detail) { Write(name, detail); }
@@ -57,7 +69,7 @@ public static class Logger
     /// <summary>An error line in the log about a command and its arguments, with the detail.</summary>
     public static void Write(string name, string arguments, string detail)
     {
-        WriteLog(FileLogger.LogLevel.Error, Compose(Compose(name, arguments), detail));
+        WriteLog(FileLogger.LogLevel.Error, Line(Line(name, arguments), detail));
     }
     public static void nkx(string name, string arguments, string detail) { Write(name, arguments, detail); }
 
@@ -77,7 +89,7 @@ public static class Logger
     /// <summary>A warning line in the log about a name (folder, file), with the detail.</summary>
     public static void LogWarning(string name, string detail)
     {
-        Warn(Compose(name, detail));
+        Warn(Line(name, detail));
     }
 
     /// <summary>A trace line in the log.</summary>
@@ -92,7 +104,7 @@ public static class Logger
 
     private static DialogResult Box(string message, MessageBoxButtons buttons, MessageBoxIcon icon, FileLogger.LogLevel level)
     {
-        WriteLog(level, message);
+        WriteLog(level, (message ?? string.Empty).Replace(Environment.NewLine + Environment.NewLine, ": ").Replace(Environment.NewLine, " "));
         return MessageBox.Show(message ?? string.Empty, Application.ProductName, buttons, icon);
     }
 
