@@ -1,0 +1,39 @@
+using System;
+using Xunit;
+
+// The rules the pages' jobs rest on: key sequences, UNIX-second dates, and -1 standing for NULL keys.
+public class RulesTests
+{
+    public RulesTests() { Site.Start(); }
+
+    [Fact]
+    public void ATablesSequenceStartsAtOneAndCountsUp()
+    {
+        string table = "TTest" + Guid.NewGuid().ToString("N");
+        Assert.Equal(1, DatabaseHelper.GetSequenceValue(table));
+        Assert.Equal(2, DatabaseHelper.GetSequenceValue(table));
+        Site.Sql("DELETE FROM TSequence WHERE TableName = @p0", table);
+    }
+
+    [Fact]
+    public void DatesAreWholeSecondsSince1970()
+    {
+        Assert.Equal(new DateTime(1970, 1, 2), DatabaseHelper.DotNETDateTimeFromUnixTime(86400));
+        var now = new DateTime(2026, 12, 13, 16, 30, 15);
+        Assert.Equal(now, DatabaseHelper.DotNETDateTimeFromUnixTime(DatabaseHelper.UnixTimeFromDotNetDateTime(now.AddMilliseconds(900))));
+    }
+
+    [Fact]
+    public void AMissingKeyIsWrittenAsNullAndReadBackAsMinusOne()
+    {
+        Assert.Equal("NULL", DatabaseHelper.AdjustNumericDBField(-1));
+        var connection = DatabaseHelper.GetDBConnection();
+        connection.Open();
+        using (var reader = DatabaseHelper.ExecuteSQLStatementDR("SELECT TSupportPerson_FK FROM THDUserRequest WHERE 1 = 0 UNION ALL SELECT " + DatabaseHelper.AdjustNumericDBField(-1), connection))
+        {
+            Assert.True(reader.Read());
+            Assert.Equal(-1, DatabaseHelper.GetLong(reader, "TSupportPerson_FK"));
+        }
+        connection.Close();
+    }
+}
