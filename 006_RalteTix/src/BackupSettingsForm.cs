@@ -54,7 +54,7 @@ public sealed class BackupSettingsForm : ButtonDialog
 	{
 		InitializeComponent();
 
-		InitializeDialog(this);
+		aet(this);
 	}
 
 	#region Windows Form implementations (Events)
@@ -64,7 +64,7 @@ public sealed class BackupSettingsForm : ButtonDialog
 	/// </summary>
 	private void form_Load(object sender, EventArgs e)
 	{
-		InitializeDialog(Name, ButtonKind.Ok, ButtonKind.Cancel, ButtonKind.Help);
+		aet(Name, ButtonKind.Ok, ButtonKind.Cancel, ButtonKind.Help);
 
 		loadGlobalSettings();
 

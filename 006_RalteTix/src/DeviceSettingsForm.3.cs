@@ -62,12 +62,12 @@ public sealed partial class DeviceSettingsForm : ButtonDialog
     }
 
     /// <summary>
-    /// Business rules are applied and menu state is set before the first ShowRecord. ShowRecord
+    /// The dialog is set up by its name and menu state is set before the first ShowRecord. ShowRecord
     /// loads the record and, through the filter handler, its first tab.
     /// </summary>
     private void OnFormLoad( object sender, System.EventArgs e )
     {
-        this.ApplyBusinessRules( base.Name );
+        this.aet( base.Name );
         MenuItemSeventeen.Enabled = ReportPageBuilder.DataFileExists();
 
         // Puts the splitter 100 pixels above the bottom of the container, which leaves the lower

@@ -9,6 +9,42 @@ using System.ServiceProcess;
 
 public sealed partial class DeviceSettingsForm : ButtonDialog
 {
+    /// <summary>
+    /// The page the dialog opens on (ActivateSelectedTab); the tab members follow the order of the
+    /// pages in MainTabControl. Default (0, also default(ItemRecord)) and the kinds that have no page
+    /// of their own leave the first page selected. Contact and Profile name the pages that list
+    /// contacts (ContactStore) and profiles (ProfileStore3).
+    /// </summary>
+    public enum ItemRecord
+    {
+        Default,
+        MainPageOne,
+        Details,
+        MainPageTwo,
+        MainPageThree,
+        MainPageFour,
+        MainPageFive,
+        FilterPageOne,
+        FilterPageTwo,
+        Extra,
+        FilterPageThree,
+        FilterPageFour,
+        FilterPageFive,
+        FilterPageSix,
+        FilterPageSeven,
+        Contact = Details,
+        Profile = MainPageTwo,
+        Device = 15,
+        Product,
+        Page,
+        Site,
+        Link,
+        SalesAction,
+        Invoice,
+        Standard,
+        Extended
+    }
+
     private void OnEditRowClick(object sender, EventArgs e)
     {int recordId; int parentId; RecordEditForm editForm;
         recordId = GridHelper.GetFocusedCellInt(StatusGridView, StatusColumnOne);

@@ -382,10 +382,9 @@ public sealed partial class DeviceSettingsForm : ButtonDialog
 	private GridColumn ExtraColumnSeventeen;
 	
 	/// <summary>
-	/// Record the dialog opens on; stays null when the parameterless constructor is used, so code
-	/// reading it must allow for null.
+	/// Page the dialog opens on; stays Default when the parameterless constructor is used.
 	/// </summary>
-	private ItemRecord SourceRecord = null;
+	private ItemRecord SourceRecord = ItemRecord.Default;
 	/// <summary>
 	/// -1 means no source number was given; only the three-argument constructor sets a real value.
 	/// </summary>

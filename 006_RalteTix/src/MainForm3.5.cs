@@ -106,6 +106,42 @@ public sealed partial class MainForm3 : ButtonDialog {
     /// Receives the result by value; changes made inside the callback are not seen by the caller.
     /// </summary>
     public delegate void ProgressCallback(OperationResult result);
+
+    /// <summary>
+    /// Opens the tool window with no preselected computer: modal, or as a child of the main window.
+    /// </summary>
+    public static void Open(bool modal)
+    {
+        Open(new MainForm3(), modal);
+    }
+
+    /// <summary>
+    /// Opens the tool window on one computer id (-1 for none).
+    /// </summary>
+    public static void Open(int id, bool modal)
+    {
+        Open(new MainForm3(id), modal);
+    }
+
+    /// <summary>
+    /// Opens the tool window on the given computer ids.
+    /// </summary>
+    public static void Open(System.Collections.Specialized.StringCollection ids, bool modal)
+    {
+        Open(new MainForm3(ids), modal);
+    }
+
+    private static void Open(MainForm3 frm, bool modal)
+    {
+        if (modal) {
+            frm.ShowDialog();
+            frm.Dispose();
+        }
+        else {
+            frm.MdiParent = AppConfig.Connections.SessionState.Current.MainWindow;
+            frm.Show();
+        }
+    }
   }
 
 #endregion RalteTix - Server

@@ -45,13 +45,13 @@ public sealed class MultilineInputDialog : ButtonDialog
         this.val.MaxLength = maxChars;
         this.val.MaxLength = maxChars;
 
-        // Load passes backupTitle, not title, to CorrectForms.
+        // Load passes backupTitle, not title, to aet.
         _title = backupTitle;
 
         this.SetEditable(false);
 
         // Basic UI setup
-        this.CorrectForms(this);
+        this.aet(this);
     }
 
     #endregion
@@ -209,11 +209,11 @@ public sealed class MultilineInputDialog : ButtonDialog
         // cancel.
         if (GetEditable())
         {
-            this.CorrectForms(_title, ButtonKind.Ok, ButtonKind.Cancel, ButtonKind.Save);
+            this.aet(_title, ButtonKind.Ok, ButtonKind.Cancel, ButtonKind.Save);
             return;
         }
 
-        this.CorrectForms(_title, ButtonKind.Ok, ButtonKind.None, ButtonKind.Edit);
+        this.aet(_title, ButtonKind.Ok, ButtonKind.None, ButtonKind.Edit);
     }
 
     private void Form_Shown(object sender, EventArgs e)
@@ -224,7 +224,7 @@ public sealed class MultilineInputDialog : ButtonDialog
         }
         else
         {
-            this.ActiveControl = this.GetEditButton();
+            this.ActiveControl = this.GetOkButton();
         }
 
 

@@ -3,8 +3,6 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using SageFrame.Web.SageFrameSetupUtilities.Classes;
-
 public sealed class PathListForm : ButtonDialog
 {
     private System.ComponentModel.IContainer components;
@@ -90,10 +88,10 @@ public sealed class PathListForm : ButtonDialog
 
     private void PathListForm_Load(object sender, EventArgs e)
     {
-        SetActiveButton(Name);
+        aet(Name);
         // Runs on Load, so the grid is filled from the copied paths each time the form is first
         // shown.
-        userInfoControl.LoadFilteredData(colFileList, Constants.SageFrameSuperUserName);
+        userInfoControl.LoadFilteredData(colFileList, StringTable.Get(-1733848478));
     }
 
     public void SetMode(DeviceSettingsForm.ItemRecord mode)

@@ -5,6 +5,17 @@ using System.Windows.Forms;
 
 public sealed partial class RecordManagerForm : RecordEditForm5
 {
+    /// <summary>
+    /// The page the form opens on: Browse the list, Generate the batch page; General keeps the
+    /// page the designer selected.
+    /// </summary>
+    public enum StartTab
+    {
+        General,
+        Browse,
+        Generate
+    }
+
     private StartTab startTab;
     private PageManager.PageRecord currentRecord;
     private ToolStripButton detachButton;

@@ -1849,8 +1849,8 @@ public sealed class SettingsForm : ButtonDialog
 
     private void SettingsForm_Load(object sender, EventArgs e)
     {
-        aeu(false);
-        aeu(this.Name);
+        SetFirstButtonVisible(false);
+        SetHelpTopic(this.Name);
         ComboBoxHelper.SetItemsFromCollection(cboMaintDatabase, DriveHelper.GetRemovableDrives());
         btnMaintSchedulingRun_Click(this, null);
         pnlRecords.LoadAllRecords();

@@ -36,7 +36,7 @@ public sealed class SettingsTreeForm : ButtonDialog
         this.sourceGrid = null;
         this.scaleDivisor = -1;
         this.InitializeComponent();
-        this.ApplyFormStyle(this);
+        this.aet(this);
     }
 
     /// <summary>
@@ -69,7 +69,7 @@ public sealed class SettingsTreeForm : ButtonDialog
 
     private void OnFormLoad(object sender, EventArgs e)
     {
-        this.SetHelpVisible(false);
+        this.SetFirstButtonVisible(false);
         this.SetHelpTopic(base.Name);
         // These keys match the image-key strings passed to TreeNodeBinder.AddNode below, so they
         // must stay in step with those strings.
