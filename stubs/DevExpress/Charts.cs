@@ -136,7 +136,7 @@ namespace DevExpress.XtraCharts
         private SeriesViewBase view = new SeriesViewBase(ViewType.Bar);
         public SeriesLabelBase Label { get; set; } = new SeriesLabelBase();
         public SeriesViewBase View { get => view; set { view = value ?? new SeriesViewBase(ViewType.Bar); ViewChanged(); } }
-        public PointOptions LegendPointOptions { get; set; } = new PointOptions();
+        public PointOptions LegendPointOptions { get; set; } = new PointOptions { PointView = PointView.Argument };
         public bool SynchronizePointOptions { get; set; } = true;
         public object DataSource { get; set; }
         public string ArgumentDataMember { get; set; }

@@ -160,17 +160,8 @@ namespace DevExpress.XtraGrid
         public bool IsPrintingAvailable => true;
 
         /// <summary>Prints the main view's rows through the default printer.</summary>
-        public void Print()
-        {
-            using (var doc = new GridPrintDocument(this)) doc.Print();
-        }
-
-        public void ShowPrintPreview()
-        {
-            using (var doc = new GridPrintDocument(this))
-            using (var dlg = new PrintPreviewDialog { Document = doc, Width = 900, Height = 700 })
-                dlg.ShowDialog(FindForm());
-        }
+        public void Print() => new GridPageSource(this).Print(null);
+        public void ShowPrintPreview() => new GridPageSource(this).ShowPreview(true);
 
         public void ExportToText(string path) => ExportToText(path, new TextExportOptions());
         public void ExportToText(string path, TextExportOptions options)
@@ -179,30 +170,33 @@ namespace DevExpress.XtraGrid
         }
     }
 
-    /// <summary>Prints a grid's visible columns and rows as a plain table.</summary>
-    internal class GridPrintDocument : System.Drawing.Printing.PrintDocument
+    /// <summary>A grid's visible columns and rows as pages of a plain table.</summary>
+    internal class GridPageSource : XtraPrinting.Native.PageSource
     {
         private readonly ColumnView view;
-        private int nextRow;
-        public GridPrintDocument(GridControl grid) { view = grid.MainView as ColumnView; DocumentName = grid.Name; }
+        private readonly List<int> pageStarts = new List<int>();
+        public GridPageSource(GridControl grid) { view = grid.MainView as ColumnView; Title = grid.Name; }
         public string Header { get; set; }
-        protected override void OnBeginPrint(System.Drawing.Printing.PrintEventArgs e) { nextRow = 0; base.OnBeginPrint(e); }
-        protected override void OnPrintPage(System.Drawing.Printing.PrintPageEventArgs e)
+        public override int Begin(Graphics measure, Rectangle marginBounds)
         {
-            base.OnPrintPage(e);
-            if (view == null) { e.HasMorePages = false; return; }
-            nextRow = TablePrinter.PrintPage(e, Header, view, nextRow);
-            e.HasMorePages = nextRow < view.RowCount;
+            pageStarts.Clear();
+            if (view == null) return 1;
+            int row = 0;
+            do { pageStarts.Add(row); row = TablePrinter.PrintPage(measure, marginBounds, pageStarts.Count == 1 ? Header : null, view, row); }
+            while (row < view.RowCount && pageStarts.Count < 10000);
+            return pageStarts.Count;
+        }
+        public override void DrawPage(Graphics g, int pageIndex, Rectangle marginBounds)
+        {
+            if (view != null) TablePrinter.PrintPage(g, marginBounds, pageIndex == 0 ? Header : null, view, pageStarts[pageIndex]);
         }
     }
 
     internal static class TablePrinter
     {
         /// <summary>Draws the header and the rows from <paramref name="firstRow"/> that fit; returns the next row.</summary>
-        public static int PrintPage(System.Drawing.Printing.PrintPageEventArgs e, string header, ColumnView view, int firstRow)
+        public static int PrintPage(Graphics g, Rectangle bounds, string header, ColumnView view, int firstRow)
         {
-            var g = e.Graphics;
-            var bounds = e.MarginBounds;
             using (var font = new Font("Arial", 8f))
             using (var bold = new Font("Arial", 8f, FontStyle.Bold))
             {
@@ -226,7 +220,7 @@ namespace DevExpress.XtraGrid
                 y += lineHeight;
                 g.DrawLine(Pens.Black, bounds.Left, y, bounds.Right, y);
                 int row = firstRow;
-                for (; row < view.RowCount && y + lineHeight <= bounds.Bottom; row++)
+                for (; row < view.RowCount && (y + lineHeight <= bounds.Bottom || row == firstRow); row++)
                 {
                     x = bounds.Left;
                     for (int i = 0; i < columns.Count; i++)

@@ -145,88 +145,78 @@ namespace DevExpress.XtraPrinting
 
         public void CreateDocument() { created = true; }
 
-        internal PrintDocument BuildDocument()
+        internal Native.PageSource BuildSource()
         {
             created = true;
-            var doc = new LinkDocument(this);
-            doc.DefaultPageSettings.Landscape = Landscape || PrintingSystem.PageSettings.Landscape;
-            PaperSize size = null;
-            try { size = doc.PrinterSettings.PaperSizes.Cast<PaperSize>().FirstOrDefault(p => p.Kind == PaperKind); } catch (Exception) { }
-            if (size != null) doc.DefaultPageSettings.PaperSize = size;
-            if (!string.IsNullOrEmpty(PrintingSystem.PageSettings.PrinterName)) doc.PrinterSettings.PrinterName = PrintingSystem.PageSettings.PrinterName;
-            return doc;
+            var src = new LinkPageSource(this) { Landscape = Landscape || PrintingSystem.PageSettings.Landscape };
+            Size paper = PaperSizes.Of(PaperKind);
+            src.PageSize = paper;
+            src.Title = (Component as Control)?.Name ?? "Document";
+            return src;
         }
 
-        public void ShowPreview() => Preview(false);
-        public void ShowPreviewDialog() => Preview(true);
+        public void ShowPreview() => BuildSource().ShowPreview(false);
+        public void ShowPreviewDialog() => BuildSource().ShowPreview(true);
+        public void Print() => BuildSource().Print(PrintingSystem.PageSettings.PrinterName);
+        public void Print(string printerName) => BuildSource().Print(printerName);
+        public void PrintDlg() => BuildSource().PrintWithDialog();
 
-        private void Preview(bool modal)
-        {
-            var doc = BuildDocument();
-            var dlg = new PrintPreviewDialog { Document = doc, Width = 900, Height = 700, Text = Localization.PreviewLocalizer.Active.GetLocalizedString(Localization.PreviewStringId.PreviewForm_Caption) };
-            dlg.FormClosed += (s, e) => doc.Dispose();
-            if (modal) { dlg.ShowDialog(); dlg.Dispose(); }
-            else dlg.Show();
-        }
-
-        public void Print() { using (var doc = BuildDocument()) doc.Print(); }
-        public void Print(string printerName) { using (var doc = BuildDocument()) { if (!string.IsNullOrEmpty(printerName)) doc.PrinterSettings.PrinterName = printerName; doc.Print(); } }
-
-        public void PrintDlg()
-        {
-            using (var doc = BuildDocument())
-            using (var dlg = new PrintDialog { Document = doc, UseEXDialog = true })
-                if (dlg.ShowDialog() == DialogResult.OK) doc.Print();
-        }
-
-        private sealed class LinkDocument : PrintDocument
+        /// <summary>Page header, header areas, then the component: a grid's rows or a control's picture.</summary>
+        private sealed class LinkPageSource : Native.PageSource
         {
             private readonly PrintableComponentLink link;
-            private int nextRow, page;
-            public LinkDocument(PrintableComponentLink link) { this.link = link; DocumentName = (link.Component as Control)?.Name ?? "Document"; }
+            private readonly List<int> pageStarts = new List<int>();
+            public LinkPageSource(PrintableComponentLink link) { this.link = link; }
 
-            protected override void OnBeginPrint(PrintEventArgs e) { nextRow = 0; page = 0; base.OnBeginPrint(e); }
+            private ColumnView View => (link.Component as GridControl)?.MainView as ColumnView ?? link.Component as ColumnView;
 
-            protected override void OnPrintPage(PrintPageEventArgs e)
+            public override int Begin(Graphics measure, Rectangle m)
             {
-                base.OnPrintPage(e);
-                page++;
-                Graphics g = e.Graphics;
-                Rectangle m = e.MarginBounds;
+                pageStarts.Clear();
+                var view = View;
+                if (view == null) return 1;
+                int row = 0;
+                do { pageStarts.Add(row); row = TablePrinter.PrintPage(measure, Body(measure, pageStarts.Count - 1, m, false), null, view, row); }
+                while (row < view.RowCount && pageStarts.Count < 10000);
+                return pageStarts.Count;
+            }
+
+            /// <summary>Draws (or only measures) the header parts; returns the rectangle left for the body.</summary>
+            private Rectangle Body(Graphics g, int page, Rectangle m, bool draw)
+            {
                 float y = m.Top;
-                // page header: left / centre / right parts
                 if (link.PageHeaderFooter is PageHeaderFooter phf && phf.Header.Content.Count > 0)
                 {
                     using (var f = phf.Header.Font ?? new Font("Arial", 9f))
                     {
                         var aligns = new[] { StringAlignment.Near, StringAlignment.Center, StringAlignment.Far };
-                        for (int i = 0; i < phf.Header.Content.Count && i < 3; i++)
-                            using (var sf = new StringFormat { Alignment = aligns[i] })
-                                g.DrawString(phf.Header.Content[i], f, Brushes.Black, new RectangleF(m.Left, y, m.Width, f.GetHeight(g) + 2), sf);
+                        if (draw)
+                            for (int i = 0; i < phf.Header.Content.Count && i < 3; i++)
+                                using (var sf = new StringFormat { Alignment = aligns[i] })
+                                    g.DrawString(phf.Header.Content[i], f, Brushes.Black, new RectangleF(m.Left, y, m.Width, f.GetHeight(g) + 2), sf);
                         y += f.GetHeight(g) + 6;
                     }
                 }
                 var marginal = new BrickGraphics(new SizeF(m.Width, m.Height));
                 link.CreateMarginalHeaderArea?.Invoke(link, new CreateAreaEventArgs(marginal));
-                foreach (var b in marginal.Bricks) b.Draw(g, new PointF(m.Left, y));
+                if (draw) foreach (var b in marginal.Bricks) b.Draw(g, new PointF(m.Left, y));
                 y += marginal.Height;
-                if (page == 1)
+                if (page == 0)
                 {
                     var header = new BrickGraphics(new SizeF(m.Width, m.Height));
                     link.CreateReportHeaderArea?.Invoke(link, new CreateAreaEventArgs(header));
-                    foreach (var b in header.Bricks) b.Draw(g, new PointF(m.Left, y));
+                    if (draw) foreach (var b in header.Bricks) b.Draw(g, new PointF(m.Left, y));
                     y += header.Height + 4;
                 }
-                var body = new Rectangle(m.Left, (int)y, m.Width, Math.Max(10, m.Bottom - (int)y));
-                var grid = link.Component as GridControl;
-                var view = grid?.MainView as ColumnView ?? link.Component as ColumnView;
-                if (view != null)
-                {
-                    var args = new PrintPageEventArgs(g, body, e.PageBounds, e.PageSettings);
-                    nextRow = TablePrinter.PrintPage(args, null, view, nextRow);
-                    e.HasMorePages = nextRow < view.RowCount;
-                }
-                else if (link.Component is Control c && c.Width > 0 && c.Height > 0)
+                return new Rectangle(m.Left, (int)y, m.Width, Math.Max(10, m.Bottom - (int)y));
+            }
+
+            public override void DrawPage(Graphics g, int pageIndex, Rectangle m)
+            {
+                Rectangle body = Body(g, pageIndex, m, true);
+                var view = View;
+                if (view != null) { TablePrinter.PrintPage(g, body, null, view, pageStarts[pageIndex]); return; }
+                if (link.Component is Control c && c.Width > 0 && c.Height > 0)
                 {
                     using (var bmp = new Bitmap(c.Width, c.Height))
                     {
@@ -242,9 +232,23 @@ namespace DevExpress.XtraPrinting
                         }
                         g.DrawImage(bmp, target);
                     }
-                    e.HasMorePages = false;
                 }
-                else e.HasMorePages = false;
+            }
+        }
+    }
+
+    /// <summary>Paper sizes in hundredths of an inch.</summary>
+    internal static class PaperSizes
+    {
+        public static Size Of(PaperKind kind)
+        {
+            switch (kind)
+            {
+                case PaperKind.Letter: return new Size(850, 1100);
+                case PaperKind.Legal: return new Size(850, 1400);
+                case PaperKind.A3: return new Size(1169, 1654);
+                case PaperKind.A5: return new Size(583, 827);
+                default: return new Size(827, 1169);
             }
         }
     }

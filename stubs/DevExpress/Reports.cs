@@ -365,31 +365,20 @@ namespace DevExpress.XtraReports.UI
         public void BeginInit() { }
         public void EndInit() { }
 
-        internal PrintDocument CreatePrintDocument() => new ReportDocument(this);
+        internal XtraPrinting.Native.PageSource CreatePageSource()
+        {
+            var src = new ReportPageSource(this) { Landscape = Landscape, Title = string.IsNullOrEmpty(DisplayName) ? Name : DisplayName };
+            src.PageSize = PaperKind == PaperKind.Custom ? new Size(PageWidth, PageHeight) : XtraPrinting.PaperSizes.Of(PaperKind);
+            if (Margins != null) src.Margins = Margins;
+            return src;
+        }
         public void CreateDocument() { }
 
-        public void ShowPreview() => Preview(false);
-        public void ShowPreviewDialog() => Preview(true);
-        private void Preview(bool modal)
-        {
-            var doc = CreatePrintDocument();
-            var dlg = new PrintPreviewDialog { Document = doc, Width = 900, Height = 700, Text = string.IsNullOrEmpty(DisplayName) ? Name : DisplayName };
-            dlg.FormClosed += (s, e) => doc.Dispose();
-            if (modal) { dlg.ShowDialog(); dlg.Dispose(); } else dlg.Show();
-        }
-
-        public void Print() { using (var doc = CreatePrintDocument()) doc.Print(); }
-        public void Print(string printerName) { using (var doc = CreatePrintDocument()) { if (!string.IsNullOrEmpty(printerName)) doc.PrinterSettings.PrinterName = printerName; doc.Print(); } }
-        public DialogResult PrintDialog()
-        {
-            using (var doc = CreatePrintDocument())
-            using (var dlg = new System.Windows.Forms.PrintDialog { Document = doc, UseEXDialog = true })
-            {
-                var r = dlg.ShowDialog();
-                if (r == DialogResult.OK) doc.Print();
-                return r;
-            }
-        }
+        public void ShowPreview() => CreatePageSource().ShowPreview(false);
+        public void ShowPreviewDialog() => CreatePageSource().ShowPreview(true);
+        public void Print() => CreatePageSource().Print(null);
+        public void Print(string printerName) => CreatePageSource().Print(printerName);
+        public DialogResult PrintDialog() => CreatePageSource().PrintWithDialog();
 
         /// <summary>Opens the report in the (preview) designer window.</summary>
         public void ShowDesigner()
@@ -455,36 +444,26 @@ namespace DevExpress.XtraReports.UI
     }
 
     /// <summary>Lays a report out into pages and prints them.</summary>
-    internal sealed class ReportDocument : PrintDocument
+    internal sealed class ReportPageSource : XtraPrinting.Native.PageSource
     {
         private readonly XtraReport report;
         private List<List<Placed>> pages;
-        private int pageIndex;
-
         private struct Placed
         {
             public Band Band; public float Y; public XtraReportBase Scope; public Dictionary<XtraReportBase, object> Rows;
         }
 
-        public ReportDocument(XtraReport report)
+        public ReportPageSource(XtraReport report) { this.report = report; }
+
+        public override int Begin(Graphics measure, Rectangle marginBounds)
         {
-            this.report = report;
-            DocumentName = string.IsNullOrEmpty(report.DisplayName) ? report.Name ?? "Report" : report.DisplayName;
-            DefaultPageSettings.Landscape = report.Landscape;
-            if (report.Margins != null) DefaultPageSettings.Margins = report.Margins;
+            report.RaiseBeforePrint(new PrintEventArgs());
+            pages = Layout(marginBounds.Height);
+            return pages.Count;
         }
 
-        protected override void OnBeginPrint(PrintEventArgs e)
+        private List<List<Placed>> Layout(float pageHeight)
         {
-            base.OnBeginPrint(e);
-            report.RaiseBeforePrint(e);
-            pages = Layout(DefaultPageSettings);
-            pageIndex = 0;
-        }
-
-        private List<List<Placed>> Layout(PageSettings settings)
-        {
-            float pageHeight = (settings.Landscape ? settings.PaperSize.Width : settings.PaperSize.Height) - settings.Margins.Top - settings.Margins.Bottom;
             var pageHeader = report.Bands.OfType<PageHeaderBand>().FirstOrDefault(b => b.Visible);
             var pageFooter = report.Bands.OfType<PageFooterBand>().FirstOrDefault(b => b.Visible);
             float footerHeight = pageFooter?.Height ?? 0;
@@ -600,13 +579,11 @@ namespace DevExpress.XtraReports.UI
             return source as IList;
         }
 
-        protected override void OnPrintPage(PrintPageEventArgs e)
+        public override void DrawPage(Graphics g, int index, Rectangle m)
         {
-            base.OnPrintPage(e);
-            if (pages == null || pages.Count == 0) { e.HasMorePages = false; return; }
-            var ctx = new RenderContext { PageIndex = pageIndex, PageCount = pages.Count };
-            var m = e.MarginBounds;
-            foreach (var p in pages[pageIndex])
+            if (pages == null || index >= pages.Count) return;
+            var ctx = new RenderContext { PageIndex = index, PageCount = pages.Count };
+            foreach (var p in pages[index])
             {
                 ctx.Rows.Clear();
                 foreach (var kv in p.Rows) ctx.Rows[kv.Key] = kv.Value;
@@ -614,10 +591,8 @@ namespace DevExpress.XtraReports.UI
                 ctx.Scope = p.Scope;
                 p.Band.RaiseBeforePrint(new PrintEventArgs());
                 if (!p.Band.Visible) continue;
-                p.Band.Draw(e.Graphics, new PointF(m.Left, m.Top + p.Y - p.Band.Top), ctx);
+                p.Band.Draw(g, new PointF(m.Left, m.Top + p.Y - p.Band.Top), ctx);
             }
-            pageIndex++;
-            e.HasMorePages = pageIndex < pages.Count;
         }
     }
 
@@ -718,7 +693,7 @@ namespace DevExpress.XtraReports.UserDesigner
     public class XRDesignPanel : Panel
     {
         private readonly List<ICommandHandler> handlers = new List<ICommandHandler>();
-        private readonly PrintPreviewControl preview = new PrintPreviewControl { Dock = DockStyle.Fill, AutoZoom = true };
+        private readonly FlowLayoutPanel preview = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, BackColor = Color.Gray, FlowDirection = FlowDirection.TopDown, WrapContents = false };
         private XtraReport report;
         public XRDesignPanel() { Controls.Add(preview); }
         public string FileName { get; set; }
@@ -726,7 +701,10 @@ namespace DevExpress.XtraReports.UserDesigner
         public void OpenReport(XtraReport value)
         {
             report = value;
-            preview.Document = value?.CreatePrintDocument();
+            foreach (Control c in preview.Controls.Cast<Control>().ToArray()) { (c as PictureBox)?.Image?.Dispose(); c.Dispose(); }
+            if (value == null) return;
+            foreach (var page in value.CreatePageSource().RenderPages())
+                preview.Controls.Add(new PictureBox { Image = page, SizeMode = PictureBoxSizeMode.AutoSize, Margin = new Padding(10) });
         }
         public void AddCommandHandler(ICommandHandler handler) { if (handler != null) handlers.Insert(0, handler); }
         public void RemoveCommandHandler(ICommandHandler handler) => handlers.Remove(handler);
