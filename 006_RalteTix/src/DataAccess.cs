@@ -9,6 +9,9 @@ using System.Data.Common;
 using System.Threading;
 using System.Collections.Specialized;
 
+// The desktop tests reach the data layer's internal helpers (SqlSetup) directly.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Desktop.Tests")]
+
 public partial class DataAccess
 {
     static DataAccess.DatabaseKind databaseKind;
