@@ -53,14 +53,24 @@ public static class TextFormatter
     public static long Parse(string text, long fallback) { return ify(text, fallback); }
     public static long ParseOrDefault(string text, long fallback) { return ify(text, fallback); }
 
-    /// <summary>A long integer read from the text; 0 when the text is empty or no number (summed display values).</summary>
+    /// <summary>A long integer read from the text; -1 when it is none.</summary>
     public static long tns(string text)
+    {
+        return ify(text, -1L);
+    }
+    public static long ParseLong(string text) { return tns(text); }
+
+    /// <summary>A long integer read from the text; 0 when the text is empty or no number (summed values).</summary>
+    public static long lKosongkan(string text)
     {
         return ify(text, 0L);
     }
-    public static long ParseLong(string text) { return tns(text); }
-    public static long lKosongkan(string text) { return tns(text); }
-    public static long ToLong(object value) { return value == null || value is DBNull ? 0L : tns(Convert.ToString(value, CultureInfo.InvariantCulture)); }
+
+    /// <summary>A cell value as a long integer; 0 when it is empty (null, DBNull) or no number.</summary>
+    public static long ToLong(object value)
+    {
+        return value == null || value is DBNull ? 0L : lKosongkan(Convert.ToString(value, CultureInfo.InvariantCulture));
+    }
 
     /// <summary>A long integer read from the text; null when it is none.</summary>
     public static long? ToNullable(string text)

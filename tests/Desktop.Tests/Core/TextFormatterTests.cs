@@ -75,7 +75,9 @@ public class TextFormatterTests
         Assert.Equal(17, TextFormatter.ToInt(" 17 "));
         Assert.Equal(0, TextFormatter.ToInt("", 0));
         Assert.Equal(-1L, TextFormatter.ify("12a", -1L));
+        Assert.Equal(-1L, TextFormatter.ParseLong(""));
         Assert.Equal(0L, TextFormatter.lKosongkan(""));
+        Assert.Equal(0L, TextFormatter.ToLong((object)System.DBNull.Value));
         Assert.Null(TextFormatter.ToNullable(" "));
         Assert.Equal(5L, TextFormatter.ToNullableLong("5"));
     }
