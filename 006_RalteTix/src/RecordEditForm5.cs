@@ -138,12 +138,15 @@ public class RecordEditForm5 : ButtonDialog
         this.ItemTree.Dock = DockStyle.Fill;
 
         this.BrowsePage.Name = "BrowsePage";
+        this.BrowsePage.Text = "List";
         this.BrowsePage.Controls.Add(this.BrowseToolbar);
         this.EditPage.Name = "EditPage";
+        this.EditPage.Text = "Record";
         this.EditPage.AutoScroll = true;
         this.EditPage.Controls.Add(this.EditToolbar);
         this.EditPage.PageVisible = false;
         this.TreePage.Name = "TreePage";
+        this.TreePage.Text = "Tree";
         this.TreePage.Controls.Add(this.ItemTree);
         this.TreePage.PageVisible = false;
 
