@@ -1,55 +1,51 @@
-using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 /// <summary>
-/// Number boxes that fill up their digits: when the box is left, a number shorter than the box's
-/// MaxLength is padded to it (nlp with leading zeros, nlo with trailing zeros).
+/// Number boxes: keys that cannot be part of the number are refused as they are typed. nlp
+/// boxes take a decimal number (read back with Convert.ToDouble, so in the user's notation),
+/// nlo boxes a whole number (Convert.ToInt32). A minus sign is taken at the start only.
 /// </summary>
 public static class ControlStyler
 {
     public static void nlp(TextBox box)
     {
-        box.Leave += new EventHandler(PadLeft);
+        box.KeyPress += new KeyPressEventHandler(AcceptDecimalKey);
     }
 
     public static void nlo(TextBox box)
     {
-        box.Leave += new EventHandler(PadRight);
+        box.KeyPress += new KeyPressEventHandler(AcceptIntegerKey);
     }
 
-    private static bool IsNumber(string text)
+    /// <summary>Whether the key may be typed into a number box holding text with the caret at start.</summary>
+    public static bool IsNumberKey(string text, int start, char key, bool decimals)
     {
-        if (text == string.Empty)
+        if (char.IsDigit(key) || char.IsControl(key))
         {
-            return false;
+            return true;
         }
-        foreach (char c in text)
+        if (key == '-')
         {
-            if (!char.IsDigit(c))
-            {
-                return false;
-            }
+            return start == 0 && text.IndexOf('-') < 0;
         }
-        return true;
+        string separator = NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
+        if (decimals && separator.Length == 1 && key == separator[0])
+        {
+            return text.IndexOf(key) < 0;
+        }
+        return false;
     }
 
-    private static void PadLeft(object sender, EventArgs e)
-    {
-        TextBox box = (TextBox)sender;
-        string text = box.Text.Trim();
-        if (IsNumber(text) && text.Length < box.MaxLength && box.MaxLength < 64)
-        {
-            box.Text = text.PadLeft(box.MaxLength, '0');
-        }
-    }
-
-    private static void PadRight(object sender, EventArgs e)
+    private static void AcceptDecimalKey(object sender, KeyPressEventArgs e)
     {
         TextBox box = (TextBox)sender;
-        string text = box.Text.Trim();
-        if (IsNumber(text) && text.Length < box.MaxLength && box.MaxLength < 64)
-        {
-            box.Text = text.PadRight(box.MaxLength, '0');
-        }
+        e.Handled = !IsNumberKey(box.Text, box.SelectionStart, e.KeyChar, true);
+    }
+
+    private static void AcceptIntegerKey(object sender, KeyPressEventArgs e)
+    {
+        TextBox box = (TextBox)sender;
+        e.Handled = !IsNumberKey(box.Text, box.SelectionStart, e.KeyChar, false);
     }
 }
