@@ -1114,11 +1114,12 @@ internal sealed partial class LocalizedResources {
 				        
 				/// <summary>
 				/// Accessors that callers use under their own names. Their items are looked up by the
-				/// accessor's name. A missing text is returned as null, like the accessors above; a missing
-				/// image is returned as a blank placeholder.
+				/// accessor's name. A missing text is returned as that name, as the texts above are
+				/// their string-table id's text; a missing image is returned as a blank placeholder.
 				/// </summary>
 				private static string GetNamedString(string name) {
-            return GetResourceManager().GetString(name, resourceCulture); }
+            string text = GetResourceManager().GetString(name, resourceCulture);
+            return text == null ? name : text; }
 				        
 				private static global::System.Drawing.Bitmap GetNamedBitmap(string name) {
             object obj = GetResourceManager().GetObject(name, resourceCulture);

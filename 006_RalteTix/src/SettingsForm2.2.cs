@@ -1277,7 +1277,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         this.exportFormatCombo.FormattingEnabled = true;
         resources.ApplyResources(this.exportFormatCombo, global::StringTable.GetString(-1733838443));
         // The two format entries are read from the resources in this order.
-        // HandleExportFormatChanged and any code using SelectedIndex depend on index 0 and index 1
+        // MasterDataAdapterType_SelectedIndexChanged and any code using SelectedIndex depend on index 0 and index 1
         // keeping their meaning.
         this.exportFormatCombo.Items.AddRange(new object[] {
             resources.GetString(global::StringTable.GetString(-1733838391)),
@@ -2701,7 +2701,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
         resources.ApplyResources(this.credentialsSecureCheck, global::StringTable.GetString(-1733845943));
         this.credentialsSecureCheck.Name = global::StringTable.GetString(-1733845943);
         this.credentialsSecureCheck.UseVisualStyleBackColor = true;
-        // Toggling the secure check runs HandleSecureChanged.
+        // Toggling the secure check runs CredentialsSecureCheck_CheckedChanged.
         this.credentialsSecureCheck.CheckedChanged += new global::System.EventHandler(this.CredentialsSecureCheck_CheckedChanged);
         // 
         // licenseGroup

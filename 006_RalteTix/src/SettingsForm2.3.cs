@@ -136,7 +136,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
 				return;
 			}
 		}
-		// Active is set before ValidateExport runs and is cleared only when validation fails. A
+		// Active is set before TestConnectionSettings runs and is cleared only when validation fails. A
 		// passing validation leaves it true, and that later decides whether the connection pool is
 		// reset and the monitor is switched on.
 		AppConfig.Settings.Export.Options.Active = true;
@@ -575,7 +575,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
 		this.detailFourteenBox.Text = AppConfig.Settings.Connection.Remote.Domain.Trim();
 		this.detailFifteenBox.Text = AppConfig.Settings.Connection.Remote.Instance.Trim();
 		this.InitializeItemsGrid();
-		// PrepareItemsGrid must run first: it supplies the DataSet whose first table receives one
+		// InitializeItemsGrid must run first: it supplies the DataSet whose first table receives one
 		// row per account, numbered from 1.
 		DataTable dataTable = ((DataSet)this.itemsGrid.DataSource).Tables[0];
 		for (int i = 0; i < AppConfig.Settings.Accounts.Length; i++)
