@@ -432,8 +432,9 @@ public static class TextFormatter
     }
 
     /// <summary>
-    /// A compact digit text (e.g. a time "123045") with the separator put between each pair of
-    /// digits ("12:30:45"); other texts stay as they are.
+    /// A compact digit text (e.g. a time "123045", or "830" stored as a number) with the
+    /// separator put between each pair of digits ("12:30:45", "08:30"); other texts stay as they
+    /// are.
     /// </summary>
     public static string ify(string text, char separator)
     {
@@ -442,7 +443,7 @@ public static class TextFormatter
             return string.Empty;
         }
         string value = text.Trim();
-        if (value.Length < 4 || value.Length % 2 != 0)
+        if (value.Length < 3 || value.Length > 6)
         {
             return value;
         }
@@ -452,6 +453,10 @@ public static class TextFormatter
             {
                 return value;
             }
+        }
+        if (value.Length % 2 != 0)
+        {
+            value = "0" + value;
         }
         StringBuilder sb = new StringBuilder();
         for (int i = 0; i < value.Length; i += 2)

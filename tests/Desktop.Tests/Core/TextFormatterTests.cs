@@ -101,6 +101,18 @@ public class TextFormatterTests
         Assert.Equal("column", TextFormatter.TrimIndexDigit("column3"));
     }
 
+    // Report time columns hold the time as digits; the labels show it with ':' between the parts.
+    [Theory]
+    [InlineData("0830", "08:30")]
+    [InlineData("830", "08:30")]
+    [InlineData("123045", "12:30:45")]
+    [InlineData("12:30", "12:30")]
+    [InlineData("", "")]
+    public void TimeDigitsGetTheSeparator(string stored, string shown)
+    {
+        Assert.Equal(shown, TextFormatter.InsertSeparator(stored, ':'));
+    }
+
     [Fact]
     public void CsvCellsAreQuotedOnlyWhenNeeded()
     {
