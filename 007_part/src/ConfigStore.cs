@@ -172,6 +172,6 @@ public sealed class ConfigStore
 
     public class DatabaseSection
     {
-        public string Connection = "Data Source=127.0.0.1,1433;Initial Catalog=master;User ID=sa;Password=sa";
+        public string Connection = "Data Source=127.0.0.1;Initial Catalog=monitor;User ID=sqlserver;Password=sqlserver";
     }
 }

@@ -145,10 +145,6 @@ public sealed class WebServer
                     Protocol.ResponsePacketStructType response;
                     response.ResponseCode = Protocol.SetStringField(Protocol.GetStringField(request.RequestCode), 50);
                     response.ResultCode = Protocol.SetStringField(accepted ? StringPool.GetString(-1549467695) : string.Empty, 50);
-                    byte[] answer = Protocol.GetStructure(response);
-                    stream.Write(answer, 0, answer.Length);
-                    Interlocked.Add(ref bytesOut, answer.Length);
-                    Interlocked.Increment(ref requests);
                     string line = string.Join("\t", new string[] { DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), host, accepted.ToString(),
                         Protocol.GetStringField(request.ControlStructure), Protocol.GetStringField(request.RequestCode),
                         Protocol.GetStringField(request.ComputerName), Protocol.GetStringField(request.IpAddress),
@@ -164,6 +160,10 @@ public sealed class WebServer
                     {
                         ConfigStore.Log.Info(line);
                     }
+                    byte[] answer = Protocol.GetStructure(response);
+                    stream.Write(answer, 0, answer.Length);
+                    Interlocked.Add(ref bytesOut, answer.Length);
+                    Interlocked.Increment(ref requests);
                     Report(host, line, MessageLevel.Connected);
                 }
             }
