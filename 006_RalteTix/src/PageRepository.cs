@@ -36,6 +36,9 @@ public sealed class PageRepository : DataAccess
         public int SortOrder;
         public int Priority;
         public DataAccess.QueryCounters Limits;
+
+        // The name the import screen uses for the subtitle kept in Phone.
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string Subtitle { get { return ref Phone; } }
     }
     public static bool IsEnabled = true;
     public static void ResetPage(out PageRepository.PageRecord record)

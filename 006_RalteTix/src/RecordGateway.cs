@@ -34,6 +34,9 @@ public sealed class RecordGateway : DataAccess
         public string Detail;
         public int Status;
         public DataAccess.QueryCounters Audit;
+
+        // The name the report dashboard uses for the panel height kept in Weight.
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int mod { get { return ref Weight; } }
     }
     #endregion
 

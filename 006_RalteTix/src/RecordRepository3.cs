@@ -881,3 +881,9 @@ public sealed class RecordRepository3 : DataAccess
         public DataAccess.QueryCounters Details;
     }
 }
+
+// The PowerShell assembly this file's using names is not to be had for .NET Framework here, and
+// nothing in the file uses it; the empty namespace lets the using stand.
+namespace System.Management.Automation
+{
+}

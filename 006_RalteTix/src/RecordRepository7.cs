@@ -38,6 +38,11 @@ public sealed class RecordRepository7 : DataAccess {
 		public int Level11;
 		public int Level12;
 		public DataAccess.QueryCounters Location;
+
+		// The names the editors use for the flag kept in Gender.
+		[System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string Active { get { return ref Gender; } }
+		[System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string Country { get { return ref Gender; } }
+		[System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string Category { get { return ref Gender; } }
 	}
 
 	public static bool IsEnabled = true;

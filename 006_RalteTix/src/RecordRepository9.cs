@@ -25,6 +25,9 @@ public sealed class RecordRepository9 : DataAccess
     public int Limit;
 
     public DataAccess.QueryCounters Metrics;
+
+    // The name the attachment editor uses for Flag.
+    [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string Module { get { return ref Flag; } }
   }
 
   public RecordRepository9()
