@@ -9,6 +9,8 @@ using System.Threading;
 /// </summary>
 public sealed class MailExportScheduler
 {
+    // Schedules that are on stay referenced here, so their timer lives when the caller keeps none.
+    private static readonly System.Collections.Generic.List<MailExportScheduler> scheduled = new System.Collections.Generic.List<MailExportScheduler>();
     private Timer timer;
     private MonitorForm.LogHandler progress;
 
@@ -19,8 +21,9 @@ public sealed class MailExportScheduler
 
     public void SetScheduleEnabled(bool enabled)
     {
-        lock (this)
+        lock (scheduled)
         {
+            scheduled.Remove(this);
             if (timer != null)
             {
                 timer.Dispose();
@@ -28,6 +31,7 @@ public sealed class MailExportScheduler
             }
             if (enabled)
             {
+                scheduled.Add(this);
                 TimeSpan period = TimeSpan.FromMinutes(Math.Max(1, ConfigStore.config.Centr.Intervalo));
                 timer = new Timer(delegate { ExecuteExport(); }, null, period, period);
             }
