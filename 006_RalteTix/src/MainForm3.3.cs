@@ -119,7 +119,7 @@ public sealed partial class MainForm3 : ButtonDialog
         {
             if (batchRadio.Checked)
             {
-                var user = new DirectoryQuery(DirectoryQuery.SearchKind.Computers);
+                var user = new DirectoryQuery(DirectoryQuery.SearchKind.Computer);
                 user.SetHost(queryTextBox.Text.Trim());
                 user.SetPort((int)maxResults.Value);
                 user.SetUserName(serverTextBox.Text.Trim());

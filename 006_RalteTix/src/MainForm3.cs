@@ -335,9 +335,9 @@ public sealed partial class MainForm3 : ButtonDialog
     /// </summary>
     private bool cancelRequested;
     /// <summary>
-    /// Null until a search reports progress; code that reads it has to allow for null.
+    /// Counts of the running address search; all zero until a search starts.
     /// </summary>
-    private RequestArgs searchProgress = null;
+    private RequestArgs searchProgress;
 
     /// <summary>
     /// Volatile so a stop set on one thread is seen by worker loops reading it on other threads
