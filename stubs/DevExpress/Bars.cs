@@ -305,7 +305,7 @@ namespace DevExpress.XtraBars
 
         private static void SetEditorValue(Control c, object value)
         {
-            if (c is XtraEditors.RadioGroup rg) rg.EditValue = value;
+            if (c is XtraEditors.RadioGroup rg) rg.SetEditValueSilently(value);
             else if (c is CheckBox cb) cb.Checked = value is bool && (bool)value;
             else c.Text = value?.ToString() ?? string.Empty;
         }

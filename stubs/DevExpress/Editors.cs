@@ -156,14 +156,18 @@ namespace DevExpress.XtraEditors
         public object EditValue
         {
             get => selectedIndex >= 0 && selectedIndex < properties.Items.Count ? properties.Items[selectedIndex].Value : null;
-            set
-            {
-                int index = -1;
-                for (int i = 0; i < properties.Items.Count; i++)
-                    if (Equals(properties.Items[i].Value, value) || (value != null && Equals(properties.Items[i].Value?.ToString(), value.ToString()))) { index = i; break; }
-                SelectedIndex = index;
-            }
+            set => SelectedIndex = IndexOf(value);
         }
+
+        private int IndexOf(object value)
+        {
+            for (int i = 0; i < properties.Items.Count; i++)
+                if (Equals(properties.Items[i].Value, value) || (value != null && Equals(properties.Items[i].Value?.ToString(), value.ToString()))) return i;
+            return -1;
+        }
+
+        /// <summary>Shows a value without raising the change events (a bar item pushing its EditValue).</summary>
+        internal void SetEditValueSilently(object value) { selectedIndex = IndexOf(value); Sync(); }
 
         public event EventHandler EditValueChanged;
 

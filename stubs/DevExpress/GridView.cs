@@ -315,7 +315,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                 }
                 return;
             }
-            if (e.RowIndex < 0 || CustomDrawCell == null || !(Dgv.Columns[e.ColumnIndex].Tag is GridColumn column)) return;
+            if (e.RowIndex < 0 || !(Dgv.Columns[e.ColumnIndex].Tag is GridColumn column)) return;
+            if (CustomDrawCell == null)
+            {
+                if (column.ColumnEdit is RepositoryItemCheckEdit) { PaintCheck(e, column); e.Handled = true; }
+                return;
+            }
             using (var cache = new GraphicsCache(e.Graphics))
             {
                 var appearance = new AppearanceObject();
@@ -328,8 +333,36 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
+        /// <summary>A check edit cell: a box ticked when the value is the edit's ValueChecked.</summary>
+        private void PaintCheck(DataGridViewCellPaintingEventArgs e, GridColumn column)
+        {
+            e.PaintBackground(e.ClipBounds, (e.State & DataGridViewElementStates.Selected) != 0);
+            bool on = IsChecked(e.RowIndex, column);
+            int size = Math.Min(13, Math.Min(e.CellBounds.Width, e.CellBounds.Height) - 2);
+            var box = new Rectangle(e.CellBounds.X + (e.CellBounds.Width - size) / 2, e.CellBounds.Y + (e.CellBounds.Height - size) / 2, size, size);
+            ControlPaint.DrawCheckBox(e.Graphics, box, on ? ButtonState.Checked | ButtonState.Flat : ButtonState.Normal | ButtonState.Flat);
+        }
+
+        internal bool IsChecked(int rowHandle, GridColumn column)
+        {
+            var ce = column.ColumnEdit as RepositoryItemCheckEdit;
+            object v = GetRowCellValue(rowHandle, column);
+            if (ce == null || v == null || v == DBNull.Value) return false;
+            return Equals(v, ce.ValueChecked) || string.Equals(v.ToString(), ce.ValueChecked?.ToString(), StringComparison.OrdinalIgnoreCase);
+        }
+
         internal override void OnCellClick(DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && Dgv.Columns[e.ColumnIndex].Tag is GridColumn cc && cc.ColumnEdit is RepositoryItemCheckEdit ce
+                && OptionsBehavior.Editable && cc.OptionsColumn.AllowEdit && !cc.OptionsColumn.ReadOnly && !ce.ReadOnly)
+            {
+                // a click toggles the check edit between its two values
+                object newValue = IsChecked(e.RowIndex, cc) ? ce.ValueUnchecked : ce.ValueChecked;
+                var args = new ChangingEventArgs(GetRowCellValue(e.RowIndex, cc), newValue);
+                ce.RaiseEditValueChanging(this, args);
+                if (!args.Cancel) SetRowCellValue(e.RowIndex, cc, args.NewValue);
+                Dgv.InvalidateCell(e.ColumnIndex, e.RowIndex);
+            }
             if (RowCellClick == null || e.RowIndex < 0 || e.ColumnIndex < 0) return;
             var column = Dgv.Columns[e.ColumnIndex].Tag as GridColumn;
             Point p = Dgv.PointToClient(Control.MousePosition);

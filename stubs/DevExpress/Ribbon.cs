@@ -223,7 +223,12 @@ namespace DevExpress.XtraBars.Ribbon
             groupStrip.AutoSize = tallest == 0;
             if (tallest > 0 && groupStrip.Height != tallest) groupStrip.Height = tallest;
             int h = groupStrip.Height + pageStrip.Height + (toolbarStrip.Visible ? toolbarStrip.Height : 0);
-            if (Height != h) Height = h;
+            if (Height != h)
+            {
+                Height = h;
+                Parent?.PerformLayout();
+                Parent?.Invalidate(true);
+            }
         }
     }
 

@@ -81,6 +81,7 @@ namespace DevExpress.XtraTab
         private XtraTabPage selected;
         private DefaultBoolean showTabHeader = DefaultBoolean.Default;
         private bool adding;
+        private XtraTabPage pendingSelected; // selected before it was added (designer order)
 
         public XtraTabControl()
         {
@@ -101,7 +102,8 @@ namespace DevExpress.XtraTab
             get => selected;
             set
             {
-                if (value == selected || (value != null && (!TabPages.Contains(value) || !value.PageVisible))) return;
+                if (value != null && !TabPages.Contains(value)) { pendingSelected = value; return; }
+                if (value == selected || (value != null && !value.PageVisible)) return;
                 var prev = selected;
                 var changing = new TabPageChangingEventArgs(prev, value);
                 SelectedPageChanging?.Invoke(this, changing);
@@ -136,7 +138,8 @@ namespace DevExpress.XtraTab
             page.Dock = DockStyle.Fill;
             if (!Controls.Contains(page)) { adding = true; Controls.Add(page); adding = false; }
             page.BringToFront();
-            if (selected == null && page.PageVisible) SelectedTabPage = page;
+            if (page == pendingSelected && page.PageVisible) { pendingSelected = null; SelectedTabPage = page; }
+            else if (selected == null && page.PageVisible) SelectedTabPage = page;
             else page.Visible = page == selected;
             UpdateHeader();
         }
@@ -259,6 +262,10 @@ namespace DevExpress.XtraTabbedMdi
                 {
                     strip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, RenderMode = ToolStripRenderMode.System };
                     mdiParent.Controls.Add(strip);
+                    // dock the strip just outside the MDI client: under the ribbon and menus
+                    mdiParent.Controls.SetChildIndex(strip, 0);
+                    var client = mdiParent.Controls.OfType<MdiClient>().FirstOrDefault();
+                    if (client != null) mdiParent.Controls.SetChildIndex(client, 0);
                     mdiParent.MdiChildActivate += OnChildActivate;
                     OnChildActivate(mdiParent, EventArgs.Empty);
                 }

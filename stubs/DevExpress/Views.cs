@@ -409,8 +409,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 foreach (var c in VisibleColumnsInOrder())
                 {
                     DataGridViewColumn col;
-                    if (c.ColumnEdit is RepositoryItemCheckEdit ce)
-                        col = new DataGridViewCheckBoxColumn { TrueValue = ce.ValueChecked, FalseValue = ce.ValueUnchecked };
+                    if (c.ColumnEdit is RepositoryItemCheckEdit)
+                        col = new DataGridViewTextBoxColumn(); // drawn as a check box by the view
                     else if (c.ColumnEdit is RepositoryItemPictureEdit)
                         col = new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom };
                     else if (c.ColumnEdit is RepositoryItemComboBox cb)
@@ -424,7 +424,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     col.Name = string.IsNullOrEmpty(c.Name) ? c.FieldName : c.Name;
                     col.HeaderText = c.OptionsColumn.ShowCaption ? c.GetCaption() : string.Empty;
                     col.Width = Math.Max(c.Width, 5);
-                    col.ReadOnly = !editable || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || (c.ColumnEdit?.ReadOnly ?? false);
+                    col.ReadOnly = c.ColumnEdit is RepositoryItemCheckEdit || !editable || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || (c.ColumnEdit?.ReadOnly ?? false);
                     col.SortMode = c.OptionsColumn.AllowSort == DefaultBoolean.False || c.SortMode == ColumnSortMode.Custom ? DataGridViewColumnSortMode.NotSortable : DataGridViewColumnSortMode.Automatic;
                     col.Tag = c;
                     if (c.AppearanceCell.Options.UseBackColor) col.DefaultCellStyle.BackColor = c.AppearanceCell.BackColor;
@@ -681,6 +681,14 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (!args.Valid) { e.Cancel = true; if (!string.IsNullOrEmpty(args.ErrorText)) dgv.Rows[e.RowIndex].ErrorText = args.ErrorText; }
             };
             dgv.DataError += (s, e) => { e.ThrowException = false; };
+            dgv.CellParsing += (s, e) =>
+            {
+                // a tick goes back to the data as the check edit's ValueChecked / ValueUnchecked
+                if (GridControl?.MainView != this || e.ColumnIndex < 0 || !(dgv.Columns[e.ColumnIndex].Tag is GridColumn c) || !(c.ColumnEdit is RepositoryItemCheckEdit ce)) return;
+                bool on = e.Value is bool b ? b : e.Value is CheckState cs && cs == CheckState.Checked;
+                e.Value = on ? ce.ValueChecked : ce.ValueUnchecked;
+                e.ParsingApplied = true;
+            };
             dgv.Click += (s, e) => { if (GridControl?.MainView == this) RaiseClick(e); };
             dgv.DoubleClick += (s, e) => { if (GridControl?.MainView == this) RaiseDoubleClick(e); };
             dgv.MouseDown += (s, e) => { if (GridControl?.MainView == this) RaiseMouseDown(e); };
@@ -711,7 +719,18 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             var column = Dgv.Columns[e.ColumnIndex].Tag as GridColumn;
-            if (column == null || Dgv.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn || Dgv.Columns[e.ColumnIndex] is DataGridViewImageColumn) return;
+            if (column == null || Dgv.Columns[e.ColumnIndex] is DataGridViewImageColumn) return;
+            if (Dgv.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
+            {
+                // a check edit shows its "checked" value (ValueChecked, e.g. "1") as a tick
+                if (column.ColumnEdit is RepositoryItemCheckEdit ce)
+                {
+                    object v = GetRowCellValue(e.RowIndex, column);
+                    e.Value = v != null && v != DBNull.Value && (Equals(v, ce.ValueChecked) || string.Equals(v.ToString(), ce.ValueChecked?.ToString(), StringComparison.OrdinalIgnoreCase));
+                    e.FormattingApplied = true;
+                }
+                return;
+            }
             if (!string.IsNullOrEmpty(column.DisplayFormat.FormatString) || CustomColumnDisplayText != null)
             {
                 e.Value = DisplayText(column, GetRowCellValue(e.RowIndex, column), e.RowIndex);
