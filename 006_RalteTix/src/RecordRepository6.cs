@@ -1171,6 +1171,36 @@ public sealed class RecordRepository6 : DataAccess {
         versionId);
         return DataAccess.ExecuteNonQuery5(sql, connection, transaction) != -1;
     }
+    // The short names the import, page and object screens call, each standing for the method of
+    // the same parameters (and result) below.
+    public static QSC hxn(int value, int parentId, int groupId, int categoryId, QSC name) { return BuildDetailQuery(value, parentId, groupId, categoryId, name); }
+    public static bool hxn(QSC name, int id, DbConnection connection, DbTransaction transaction) { return ResetAll(name, id, connection, transaction); }
+    public static bool hxn(QSC name, int groupId, int value, DbConnection connection, DbTransaction transaction) { return ResetPageFilter(name, groupId, value, connection, transaction); }
+    public static bool hxn(int id, QSC text, DbConnection connection, DbTransaction transaction) { return UpdateText(id, text, connection, transaction); }
+    public static bool hxn(int id, DbConnection connection, DbTransaction transaction) { return RemoveRecord(id, connection, transaction); }
+    public static bool hxn(int id, int sequence, bool force) { return AssignItem(id, sequence, force); }
+    public static int hxo(int id) { return LookupParentId(id); }
+    public static int hxo(QSC value) { return LookupId(value); }
+    public static QSC hxo(int id, int groupId, int value) { return BuildRangeClauseB(id, groupId, value); }
+    public static bool hxo(int value, int id) { return UpdateLinkA(value, id); }
+    public static bool hxp(int value, int id) { return UpdateLinkB(value, id); }
+    public static QSC hxr(int value) { return BuildGroupQuery(value); }
+    public static QSC hxs(int value) { return BuildGroupQueryB(value); }
+    public static QSC hxt(int value) { return BuildGroupQueryC(value); }
+    // The readable names the settings tree, device and record screens use, each for the method of
+    // the same parameters; the tree lists its five queries in the summary queries' order.
+    public static QSC BuildListQuery(QSC kinds, int groupId) { return BuildSummaryQueryA(kinds, groupId); }
+    public static QSC BuildBranchQuery(QSC kinds, int groupId) { return BuildSummaryQueryB(kinds, groupId); }
+    public static QSC BuildDetailQuery(QSC kinds, int groupId) { return BuildSummaryQueryC(kinds, groupId); }
+    public static QSC BuildUsageQuery(QSC kinds, int groupId) { return BuildSummaryQueryD(kinds, groupId); }
+    public static QSC BuildHistoryQuery(QSC kinds, int groupId) { return BuildSummaryQueryE(kinds, groupId); }
+    public static QSC BuildSettingQuery(int value, QSC name, QSC code, int groupId) { return BuildSearchQuery(value, name, code, groupId); }
+    public static bool SetAssignedId(int id, int sequence, bool force) { return AssignItem(id, sequence, force); }
+    public static bool SaveLevels(int first, int second, int third, int fourth, int fifth, int sixth, QSC text, QSC tag, int id) { return UpdateDetails(first, second, third, fourth, fifth, sixth, text, tag, id); }
+    public static bool RegisterPageVersion(int id, long? stamp) { return UpdateStampA(id, stamp); }
+    public static bool ReleasePageVersion(int id, long? stamp) { return UpdateStampB(id, stamp); }
+    public static bool AddCheckEntry(int id, int orderIndex, QSC shortCode, long ticks, QSC profileName, int value) { return UpdateAssignment(id, orderIndex, shortCode, ticks, profileName, value); }
+
     public static bool UpdateLinkA(int value, int id) {
         QSC template = StringTable.Get(-1734220990);
         QSC sql = string.Format(template,
