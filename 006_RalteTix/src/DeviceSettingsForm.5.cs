@@ -45,6 +45,54 @@ public sealed partial class DeviceSettingsForm : ButtonDialog
         Extended
     }
 
+    /// <summary>
+    /// The computer record the dialog shows (ShowRecord selects it): its name for the title, the
+    /// installer and message headers, its address, description and package path.
+    /// </summary>
+    private static class ReportHelper
+    {
+        private static PageStore5.PageRecord current;
+
+        public static void SelectRecord(int id)
+        {
+            current = PageStore5.Find(id);
+        }
+
+        public static string GetRecordName()
+        {
+            return current.Category ?? string.Empty;
+        }
+
+        public static string GetSecondaryName()
+        {
+            return current.Kind ?? string.Empty;
+        }
+
+        public static string GetRecordDescription()
+        {
+            return current.Description ?? string.Empty;
+        }
+
+        public static string GetExportPath()
+        {
+            return current.Code ?? string.Empty;
+        }
+
+        public static string GetHeader()
+        {
+            return GetRecordName();
+        }
+
+        /// <summary>
+        /// Selects the record again (after its data changed) and gives its header.
+        /// </summary>
+        public static string GetHeader(int id)
+        {
+            SelectRecord(id);
+            return GetHeader();
+        }
+    }
+
     private void OnEditRowClick(object sender, EventArgs e)
     {int recordId; int parentId; RecordEditForm editForm;
         recordId = GridHelper.GetFocusedCellInt(StatusGridView, StatusColumnOne);
