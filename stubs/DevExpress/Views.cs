@@ -157,6 +157,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private int columnsUpdate;
         private bool syncing;
         private readonly HashSet<int> selected = new HashSet<int>();
+        private Dictionary<DataRow, int> sourceIndex; // list-source index of each row, built on demand
 
         public ColumnView()
         {
@@ -186,8 +187,10 @@ namespace DevExpress.XtraGrid.Views.Base
             source = dataSource;
             sourceList = ResolveList(dataSource, member);
             var sourceView = sourceList as DataView;
+            sourceIndex = null;
             if (sourceView != null)
             {
+                sourceView.ListChanged += (s, e) => { if (ReferenceEquals(sourceList, s)) sourceIndex = null; };
                 baseFilter = sourceView.RowFilter ?? string.Empty;
                 baseSort = sourceView.Sort ?? string.Empty;
                 display = new DataView(sourceView.Table, baseFilter, baseSort, sourceView.RowStateFilter);
@@ -252,8 +255,13 @@ namespace DevExpress.XtraGrid.Views.Base
             if (row == null || sourceList == null) return -1;
             if (row is DataRowView drv && sourceList is DataView sv)
             {
-                for (int i = 0; i < sv.Count; i++) if (sv[i].Row == drv.Row) return i;
-                return -1;
+                if (sourceIndex == null)
+                {
+                    sourceIndex = new Dictionary<DataRow, int>();
+                    for (int i = 0; i < sv.Count; i++) sourceIndex[sv[i].Row] = i;
+                }
+                int index;
+                return sourceIndex.TryGetValue(drv.Row, out index) ? index : -1;
             }
             return sourceList.IndexOf(row);
         }
@@ -588,7 +596,22 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public int SelectedRowsCount => GetSelectedRows().Length;
 
-        public bool IsRowSelected(int rowHandle) => GetSelectedRows().Contains(rowHandle);
+        public bool IsRowSelected(int rowHandle)
+        {
+            if (!IsValidRowHandle(rowHandle)) return false;
+            if (selected.Contains(rowHandle)) return true;
+            var dgv = Dgv;
+            if (dgv != null && dgv.RowCount == RowCount && dgv.RowCount > 0)
+            {
+                if ((dgv.Rows.GetRowState(rowHandle) & DataGridViewElementStates.Selected) != 0) return true;
+                int cells = dgv.GetCellCount(DataGridViewElementStates.Selected);
+                if (cells > 0 && dgv.SelectionMode == DataGridViewSelectionMode.CellSelect)
+                    foreach (DataGridViewCell c in dgv.SelectedCells) if (c.RowIndex == rowHandle) return true;
+                if (cells > 0 || selected.Count > 0) return false;
+            }
+            else if (selected.Count > 0) return false;
+            return rowHandle == focusedRow;
+        }
 
         public void SelectRow(int rowHandle)
         {
