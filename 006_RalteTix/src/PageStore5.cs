@@ -1807,7 +1807,7 @@ public sealed partial class PageStore5: DataAccess {
 
             DbConnection readConnection = ConnectionPool.BorrowConnection();
 
-            DbDataReader reader = DataAccess.ExecuteReader3(RecordRepository6.BuildRecordQuery(LanguageInfo.GetCurrentIndex(), sourceId, -1), readConnection);
+            DbDataReader reader = DataAccess.ExecuteReader3(RecordRepository6.BuildSelectQuery(LanguageInfo.GetCurrentIndex(), sourceId, -1), readConnection);
 
             if (reader == null) {
                 return -1;
@@ -1889,7 +1889,7 @@ public sealed partial class PageStore5: DataAccess {
 
                 var linkedTransaction = linkedConnection.BeginTransaction(System.Data.IsolationLevel.ReadUncommitted);
 
-                var linkedReader = DataAccess.ExecuteReader2(RecordRepository6.BuildLinkedQuery(StringTable.Get(-1733377006), sourceId), linkedConnection, linkedTransaction);
+                var linkedReader = DataAccess.ExecuteReader2(RecordRepository6.BuildFilterA(StringTable.Get(-1733377006), sourceId), linkedConnection, linkedTransaction);
 
                 if (linkedReader == null)
                 {
@@ -1941,7 +1941,7 @@ public sealed partial class PageStore5: DataAccess {
 
                             try
                             {
-                                childReader = DataAccess.ExecuteReader2(RecordRepository6.BuildRecordQuery(linkedId), childConnection, childTransaction);
+                                childReader = DataAccess.ExecuteReader2(RecordRepository6.BuildGroupQuery(linkedId), childConnection, childTransaction);
 
                                 if (childReader == null)
                                 {

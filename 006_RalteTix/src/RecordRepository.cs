@@ -629,3 +629,38 @@ public sealed class RecordRepository : DataAccess
         public DataAccess.QueryCounters Extras;
     }
 }
+
+/// <summary>
+/// The shared-folder records ImportFile links an imported file to. The class is declared nowhere
+/// in the program and none of its statements survives, so it runs no SQL: a folder gets no record
+/// (-1) and a file no link id (-1), which ImportFile stores as "no link".
+/// </summary>
+public static class ArchiveHelper
+{
+    public struct PackageInfo
+    {
+        public long fId;
+        public string fPath;
+    }
+
+    public static void setDefault(out PackageInfo info)
+    {
+        info.fId = -1;
+        info.fPath = string.Empty;
+    }
+
+    public static long dlmInsertRec(string path)
+    {
+        return -1;
+    }
+
+    public static int getINetId(DataAccess.EditMode mode, int id, long folderId)
+    {
+        return -1;
+    }
+
+    public static int getINetId(PackageInfo info)
+    {
+        return -1;
+    }
+}
