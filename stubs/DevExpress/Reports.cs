@@ -412,7 +412,9 @@ namespace DevExpress.XtraReports.UI
 
         public void DrawControl(Graphics g, XRControl c, PointF origin)
         {
-            if (!c.Visible || !c.RaisePrintOnPage(PageIndex, PageCount)) return;
+            var before = new PrintEventArgs();
+            c.RaiseBeforePrint(before);
+            if (before.Cancel || !c.Visible || !c.RaisePrintOnPage(PageIndex, PageCount)) return;
             c.Draw(g, origin, this);
         }
 
@@ -451,7 +453,10 @@ namespace DevExpress.XtraReports.UI
         private struct Placed
         {
             public Band Band; public float Y; public XtraReportBase Scope; public Dictionary<XtraReportBase, object> Rows;
+            public Dictionary<XtraReportBase, int[]> Positions; // row index and row count of each scope
         }
+
+        private readonly Dictionary<XtraReportBase, int[]> positions = new Dictionary<XtraReportBase, int[]>();
 
         public ReportPageSource(XtraReport report) { this.report = report; }
 
@@ -471,6 +476,7 @@ namespace DevExpress.XtraReports.UI
             List<Placed> page = null;
             float y = 0;
             var rows = new Dictionary<XtraReportBase, object>();
+            positions.Clear();
 
             Action newPage = () =>
             {
@@ -485,7 +491,7 @@ namespace DevExpress.XtraReports.UI
                 if (band == null || !band.Visible) return;
                 if (band.PageBreak == PageBreak.BeforeBand && y > (pageHeader?.Height ?? 0)) newPage();
                 if (y + band.Height > pageHeight - footerHeight && y > (pageHeader?.Height ?? 0)) newPage();
-                page.Add(new Placed { Band = band, Y = y, Scope = scope, Rows = new Dictionary<XtraReportBase, object>(rows) });
+                page.Add(new Placed { Band = band, Y = y, Scope = scope, Rows = new Dictionary<XtraReportBase, object>(rows), Positions = new Dictionary<XtraReportBase, int[]>(positions) });
                 y += band.Height;
                 if (band.PageBreak == PageBreak.AfterBand) newPage();
             };
@@ -514,6 +520,7 @@ namespace DevExpress.XtraReports.UI
             {
                 object row = list != null ? list[i] : null;
                 rows[scope] = row;
+                positions[scope] = new[] { i, count };
                 scope.currentRow = row;
                 scope.RaiseRowChanged(i, count);
                 bool changed = false;
@@ -526,6 +533,7 @@ namespace DevExpress.XtraReports.UI
                 foreach (var d in details) LayoutRows(d, rows, place);
             }
             rows.Remove(scope);
+            positions.Remove(scope);
         }
 
         private sealed class GroupFieldCollectionFrom : GroupFieldCollection
@@ -567,11 +575,19 @@ namespace DevExpress.XtraReports.UI
             if (source == null) return null;
             if (source is DataSet ds)
             {
-                string[] parts = member.Split('.');
-                if (parts.Length >= 2 && parent != null && rows.TryGetValue(parent, out object prow) && prow is DataRowView pv && pv.Row.Table.ChildRelations.Contains(parts[parts.Length - 1]))
-                    return pv.CreateChildView(parts[parts.Length - 1]);
-                DataTable t = parts[0].Length > 0 && ds.Tables.Contains(parts[0]) ? ds.Tables[parts[0]] : ds.Tables.Count > 0 ? ds.Tables[0] : null;
-                return t?.DefaultView;
+                // "Relation", "Table.Relation": the child rows of the enclosing row of the relation's parent table
+                string last = member.Contains('.') ? member.Substring(member.LastIndexOf('.') + 1) : member;
+                if (last.Length > 0 && ds.Relations.Contains(last))
+                {
+                    DataRelation rel = ds.Relations[last];
+                    for (XtraReportBase p = parent; p != null; p = p.Parent as XtraReportBase)
+                        if (rows.TryGetValue(p, out object prow) && prow is DataRowView pv && pv.Row.Table == rel.ParentTable)
+                            return pv.CreateChildView(rel);
+                    return rel.ChildTable.DefaultView;
+                }
+                string first = member.Split('.')[0];
+                if (first.Length == 0) return ds.Tables.Count > 0 ? ds.Tables[0].DefaultView : new DataView();
+                return ds.Tables.Contains(first) ? ds.Tables[first].DefaultView : (IList)new object[0];
             }
             if (source is DataTable dt) return dt.DefaultView;
             if (source is DataView dv) return dv;
@@ -583,11 +599,21 @@ namespace DevExpress.XtraReports.UI
         {
             if (pages == null || index >= pages.Count) return;
             var ctx = new RenderContext { PageIndex = index, PageCount = pages.Count };
+            var raised = new Dictionary<XtraReportBase, object>();
             foreach (var p in pages[index])
             {
                 ctx.Rows.Clear();
                 foreach (var kv in p.Rows) ctx.Rows[kv.Key] = kv.Value;
-                foreach (var kv in p.Rows) kv.Key.currentRow = kv.Value;
+                foreach (var kv in p.Rows)
+                {
+                    kv.Key.currentRow = kv.Value;
+                    // the program's row-changed handlers set up the labels for the row about to be drawn
+                    if ((!raised.TryGetValue(kv.Key, out object last) || !ReferenceEquals(last, kv.Value)) && p.Positions != null && p.Positions.TryGetValue(kv.Key, out int[] pos))
+                    {
+                        raised[kv.Key] = kv.Value;
+                        kv.Key.RaiseRowChanged(pos[0], pos[1]);
+                    }
+                }
                 ctx.Scope = p.Scope;
                 p.Band.RaiseBeforePrint(new PrintEventArgs());
                 if (!p.Band.Visible) continue;
