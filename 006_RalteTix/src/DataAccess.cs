@@ -47,10 +47,11 @@ public partial class DataAccess
     }
     /// <summary>
     /// The database the program talks to. The static constructor fixes SqlServer; ConnectionPool
-    /// can also open the others.
+    /// can also open the others. None is "no kind set yet".
     /// </summary>
     public enum DatabaseKind
     {
+        None,
         SqlServer,
         Oracle,
         OleDb,
