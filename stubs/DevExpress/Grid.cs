@@ -442,7 +442,7 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumn AddVisible(string fieldName) { var c = AddField(fieldName); c.Visible = true; return c; }
         public void AddRange(GridColumn[] columns) { view.BeginColumnsUpdate(); foreach (var c in columns) Add(c); view.EndColumnsUpdate(); }
 
-        protected override void InsertItem(int index, GridColumn item) { item.View = view; base.InsertItem(index, item); view.OnColumnsChanged(); }
+        protected override void InsertItem(int index, GridColumn item) { item.View = view; base.InsertItem(index, item); view.ColumnAdded(); view.OnColumnsChanged(); }
         protected override void RemoveItem(int index) { this[index].View = null; base.RemoveItem(index); view.OnColumnsChanged(); }
         protected override void ClearItems() { foreach (var c in this) c.View = null; base.ClearItems(); view.OnColumnsChanged(); }
     }

@@ -158,6 +158,8 @@ namespace DevExpress.XtraGrid.Views.Base
         private bool syncing;
         private readonly HashSet<int> selected = new HashSet<int>();
         private Dictionary<DataRow, int> sourceIndex; // list-source index of each row, built on demand
+        private bool autoPopulated, populating;
+        internal void ColumnAdded() { if (!populating) autoPopulated = false; }
 
         public ColumnView()
         {
@@ -197,7 +199,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 rows = display;
             }
             else { display = null; rows = sourceList; }
-            if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateColumns();
+            // columns the view made itself follow the data source; columns the program made stay
+            if ((Columns.Count == 0 || autoPopulated) && OptionsBehavior.AutoPopulateColumns) { PopulateColumns(); autoPopulated = true; }
             ApplySortAndFilter(false);
             RebuildGridColumns();
             if (Dgv != null)
@@ -371,6 +374,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public void PopulateColumns()
         {
             BeginColumnsUpdate();
+            populating = true;
             Columns.Clear();
             PropertyDescriptorCollection props = rows != null ? ListBindingHelper.GetListItemProperties(rows) : null;
             if (props == null && sourceList != null) props = ListBindingHelper.GetListItemProperties(sourceList);
@@ -383,6 +387,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     Columns.Add(new GridColumn { FieldName = p.Name, Caption = p.DisplayName, Name = "col" + p.Name, VisibleIndex = index++ });
                 }
             }
+            populating = false;
             EndColumnsUpdate();
         }
 
