@@ -16,6 +16,7 @@ public class JobsTests
     // the e-mail notification on, sent to the SMTP server on this machine.
     public JobsTests()
     {
+        Site.Start();
         lock (prepared)
         {
             if (ready) return;

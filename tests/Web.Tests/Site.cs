@@ -72,6 +72,7 @@ public static class Site
     public static int Person(string userName, string role)
     {
         Start();
+        lock (started)
         using (var c = new SqlConnection(ConnectionString))
         {
             c.Open();
