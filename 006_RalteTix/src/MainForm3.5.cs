@@ -700,7 +700,9 @@ public sealed partial class MainForm3 : ButtonDialog {
     }
 
     /// <summary>
-    /// Blocks until every search worker has ended; slots already cleared are skipped.
+    /// Waits until every search worker has ended; slots already cleared are skipped. Messages are
+    /// pumped meanwhile, because a worker hands its rows to the form's thread and would otherwise
+    /// wait for it forever.
     /// </summary>
     private void WaitForWorkers()
     {
@@ -712,7 +714,11 @@ public sealed partial class MainForm3 : ButtonDialog {
         {
             if (workerThreads[loop] != null)
             {
-                workerThreads[loop].Join();
+                while (workerThreads[loop].IsAlive)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
                 workerThreads[loop] = null;
             }
         }
