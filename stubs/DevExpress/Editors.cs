@@ -118,6 +118,7 @@ namespace DevExpress.XtraEditors
     public class TextEdit : TextBox
     {
         public virtual object EditValue { get => Text; set => Text = value?.ToString() ?? string.Empty; }
+        public new virtual int SelectionStart { get => base.SelectionStart; set => base.SelectionStart = value; }
     }
 
     /// <summary>Radio buttons laid out in columns; EditValue is the checked item's value.</summary>

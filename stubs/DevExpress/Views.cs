@@ -432,7 +432,7 @@ namespace DevExpress.XtraGrid.Views.Base
                         foreach (var i in cb.Items) cc.Items.Add(i);
                         col = cc;
                     }
-                    else col = new DataGridViewTextBoxColumn();
+                    else col = new TextEditColumn();
                     col.DataPropertyName = c.FieldName;
                     col.Name = string.IsNullOrEmpty(c.Name) ? c.FieldName : c.Name;
                     col.HeaderText = c.OptionsColumn.ShowCaption ? c.GetCaption() : string.Empty;
@@ -660,7 +660,18 @@ namespace DevExpress.XtraGrid.Views.Base
 
         // ---- editing ----
 
-        public Control ActiveEditor => Dgv?.EditingControl;
+        private TextEditProxy editorProxy;
+        /// <summary>The editor of the cell being edited (a TextEdit for text cells); null when none.</summary>
+        public Control ActiveEditor
+        {
+            get
+            {
+                Control c = Dgv?.EditingControl;
+                if (c == null || c is DevExpress.XtraEditors.TextEdit || !(c is TextBox tb)) return c;
+                if (editorProxy == null || editorProxy.Inner != tb) editorProxy = new TextEditProxy(tb);
+                return editorProxy;
+            }
+        }
         public void ShowEditor() { Dgv?.BeginEdit(true); }
         public override void HideEditor() { Dgv?.CancelEdit(); Dgv?.EndEdit(); }
         public void CloseEditor() { PostEditor(); Dgv?.EndEdit(); }
