@@ -20,10 +20,10 @@ stop
 # The site folder is assembled by the build.
 [ -f "$site/bin/Helpdesk.dll" ] || dotnet build "$here/Helpdesk.csproj" >"$run/build.log"
 
-# The database: the SQL Server stand-in creates the database helpdesk on PostgreSQL; the schema goes in beside it.
+# The database: the SQL Server stand-in creates the database (helpdesk) on PostgreSQL; the schema goes in beside it.
 if [ -x "$root/stubs/SqlServer/start.sh" ]; then
-  "$root/stubs/SqlServer/start.sh"
-  runuser -u postgres -- psql -q -v ON_ERROR_STOP=1 -d helpdesk -f - <"$here/schema.sql" >"$run/schema.log"
+  "$root/stubs/SqlServer/start.sh" "$HELPDESK_DATABASE"
+  runuser -u postgres -- psql -q -v ON_ERROR_STOP=1 -d "$HELPDESK_DATABASE" -f - <"$here/schema.sql" >"$run/schema.log"
 fi
 
 # Attachments are kept in the site folder's UPLOAD directory (FilesUploader).
@@ -32,7 +32,7 @@ mkdir -p "$site/UPLOAD"
 # The settings that override web.config's appSettings (the build leaves this file alone).
 cat >"$site/local.config" <<CONF
 <appSettings>
-  <add key="ConnectionString" value="Data Source=127.0.0.1,${SQLSERVER_PORT:-1433};Initial Catalog=helpdesk;User ID=sa;Password=helpdesk;" />
+  <add key="ConnectionString" value="Data Source=127.0.0.1,${SQLSERVER_PORT:-1433};Initial Catalog=$HELPDESK_DATABASE;User ID=sa;Password=helpdesk;" />
   <add key="AuthenticationType" value="$AUTHENTICATION_TYPE" />
 </appSettings>
 CONF

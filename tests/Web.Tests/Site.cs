@@ -16,7 +16,7 @@ public static class Site
     public static readonly int Port = int.Parse(Environment.GetEnvironmentVariable("HTTP_PORT") ?? "8088");
     public static readonly string Url = "http://127.0.0.1:" + Port + "/";
     public static readonly string ConnectionString = "Data Source=127.0.0.1," + (Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433")
-        + ";Initial Catalog=helpdesk;User ID=sa;Password=helpdesk;";
+        + ";Initial Catalog=" + (Environment.GetEnvironmentVariable("HELPDESK_DATABASE") ?? "helpdesk") + ";User ID=sa;Password=helpdesk;";
     static readonly object started = new object();
     static bool ready;
 
