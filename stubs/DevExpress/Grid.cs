@@ -219,6 +219,7 @@ namespace DevExpress.XtraGrid
                 }
                 y += lineHeight;
                 g.DrawLine(Pens.Black, bounds.Left, y, bounds.Right, y);
+                y += 3;
                 int row = firstRow;
                 for (; row < view.RowCount && (y + lineHeight <= bounds.Bottom || row == firstRow); row++)
                 {
