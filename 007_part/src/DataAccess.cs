@@ -834,7 +834,7 @@ public class DataAccess
     {
         SQL,
         ORACLE,
-        SQLSERVER_NATIVE, ORACLE_NATIVE, ACESS_OLEDB, SQLSERVER_OLEDB
+        SQLSERVER_NATIVE = SQL, ORACLE_NATIVE = ORACLE, ACESS_OLEDB, SQLSERVER_OLEDB
     }
 
     public enum CommandKind : int { ListByPartCode, Target_CloseValue, Limited }
