@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Numerics;
+using System.Text.RegularExpressions;
 using Npgsql;
 
 class ResultSet
@@ -12,7 +13,7 @@ class ResultSet
     readonly byte[] scales;
     public readonly List<object[]> Rows = new List<object[]>();
 
-    public ResultSet(NpgsqlDataReader reader)
+    public ResultSet(NpgsqlDataReader reader, string statement, Dictionary<string, string> spellings)
     {
         int n = reader.FieldCount;
         names = new string[n];
@@ -21,7 +22,7 @@ class ResultSet
         var digits = new int[n];
         for (int i = 0; i < n; i++)
         {
-            names[i] = reader.GetName(i);
+            names[i] = Spelling(reader.GetName(i), statement, spellings);
             types[i] = reader.GetFieldType(i);
         }
         while (reader.Read())
@@ -41,6 +42,16 @@ class ResultSet
         // A column's scale is the largest its values have, within the 38 digits of SQL Server's decimal.
         for (int i = 0; i < n; i++)
             scales[i] = (byte)Math.Min(scales[i], 38 - digits[i]);
+    }
+
+    // A result column's name as SQL Server gives it: spelled as the statement spells it (an alias, a column named in
+    // the select list), else as the database keeps its spelling (a comment), else as PostgreSQL gives it.
+    static string Spelling(string name, string statement, Dictionary<string, string> spellings)
+    {
+        var m = Regex.Match(statement, @"(?<![\w@])" + Regex.Escape(name) + @"(?!\w)", RegexOptions.IgnoreCase);
+        if (m.Success)
+            return m.Value;
+        return spellings.TryGetValue(name, out string spelled) ? spelled : name;
     }
 
     public void Write(TokenWriter t)

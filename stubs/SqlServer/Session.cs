@@ -14,6 +14,7 @@ class Session
     readonly string postgres;
     int packetSize = 4096;
     NpgsqlConnection pg;
+    readonly Dictionary<string, string> spellings = new Dictionary<string, string>();
     NpgsqlTransaction tx;
     long transactions;
     readonly Dictionary<int, string> prepared = new Dictionary<int, string>();
@@ -99,6 +100,12 @@ class Session
         {
             pg = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(postgres) { Database = database }.ConnectionString);
             pg.Open();
+            // SQL Server names result columns as their table defines them; PostgreSQL folds unquoted names to lower
+            // case. A schema may keep each column's spelling as its comment (001_DatabaseHelper/schema.sql does).
+            using (var c = new NpgsqlCommand("SELECT description FROM pg_description WHERE objsubid > 0 AND description ~ '^\\w+$'", pg))
+            using (var d = c.ExecuteReader())
+                while (d.Read())
+                    spellings[d.GetString(0).ToLowerInvariant()] = d.GetString(0);
         }
         catch (Exception e)
         {
@@ -193,7 +200,7 @@ class Session
                     using (var reader = cmd.ExecuteReader())
                     {
                         if (reader.FieldCount > 0)
-                            set = new ResultSet(reader);
+                            set = new ResultSet(reader, statements[i], spellings);
                         reader.Close();
                         affected = reader.RecordsAffected;
                     }
