@@ -1,0 +1,59 @@
+// The data layer (DataAccess, ConnectionPool, SqlSetup, the repositories) reaches AppConfig, whose
+// session group holds the main window (MainForm2); none of them is in the build yet (see
+// 006_RalteTix/build/data.props). Define DATA_IN_BUILD once they are.
+#if DATA_IN_BUILD
+using Xunit;
+
+// SqlSetup turns the settings' connection into the connection string for SqlClient.
+public class ConnectionStringTests
+{
+    private static SqlSetup.ConnectionInfo Info(string server, string instance, string mode)
+    {
+        SqlSetup.ConnectionInfo info;
+        SqlSetup.ClearConnectionInfo(out info);
+        info.ServerName = server;
+        info.InstanceName = instance;
+        info.DatabaseName = "raltetix";
+        info.AuthenticationMode = mode;
+        return info;
+    }
+
+    [Fact]
+    public void NoServerMeansTheLocalOneAndTheInstanceIsAppended()
+    {
+        string text = SqlSetup.BuildConnectionString(Info(string.Empty, "SQL1", string.Empty));
+        Assert.StartsWith(@"Data Source=(local)\SQL1;Initial Catalog=raltetix;", text);
+
+        text = SqlSetup.BuildConnectionString(Info(@"SRV\", "SQL1", string.Empty));
+        Assert.StartsWith(@"Data Source=SRV\SQL1;", text);
+    }
+
+    [Fact]
+    public void TheAuthenticationModeDecidesTheCredentials()
+    {
+        string windows = SqlSetup.BuildConnectionString(Info("SRV", string.Empty, "Fix User Username and Password"));
+        Assert.Contains("Integrated Security=SSPI;", windows);
+        Assert.DoesNotContain("User ID=", windows);
+
+        SqlSetup.ConnectionInfo user = Info("SRV", string.Empty, "Specific User Username and Password");
+        user.UserName = "sa";
+        user.Password = CryptoHelper.EncryptWithDefaults("secret");
+        string specific = SqlSetup.BuildConnectionString(user);
+        Assert.Contains("User ID=sa;Password=secret;", specific);
+
+        string other = SqlSetup.BuildConnectionString(Info("SRV", string.Empty, "anything else"));
+        Assert.DoesNotContain("Integrated Security", other);
+        Assert.DoesNotContain("User ID=", other);
+    }
+
+    // TrustedConnection decides pooling only.
+    [Fact]
+    public void TrustedConnectionTurnsPoolingOnAndOff()
+    {
+        SqlSetup.ConnectionInfo info = Info("SRV", string.Empty, string.Empty);
+        Assert.EndsWith("Pooling=True;", SqlSetup.BuildConnectionString(info));
+        info.TrustedConnection = false;
+        Assert.EndsWith("Pooling=False;", SqlSetup.BuildConnectionString(info));
+    }
+}
+#endif

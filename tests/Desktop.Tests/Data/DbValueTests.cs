@@ -1,0 +1,56 @@
+// The data layer (DataAccess, ConnectionPool, SqlSetup, the repositories) reaches AppConfig, whose
+// session group holds the main window (MainForm2); none of them is in the build yet (see
+// 006_RalteTix/build/data.props). Define DATA_IN_BUILD once they are.
+#if DATA_IN_BUILD
+using System;
+using System.Globalization;
+using System.Threading;
+using Xunit;
+
+// The values the repositories put into their SQL text and command parameters. The SQL words
+// themselves are hidden strings, so the expected texts are the string table's entries.
+public class DbValueTests
+{
+    private static readonly string NullLiteral = StringTable.Get(-1733876475);
+    private static readonly string Quote = StringTable.Get(-1733998663);
+
+    // Text goes into SQL quoted; a missing or blank text becomes the NULL literal.
+    [Fact]
+    public void QuoteOrNullQuotesTextAndTurnsBlankIntoNull()
+    {
+        Assert.Equal(NullLiteral, DataAccess.QuoteOrNull(null));
+        Assert.Equal(NullLiteral, DataAccess.QuoteOrNull("   "));
+        Assert.Equal(Quote + "Novak" + Quote, DataAccess.QuoteOrNull("Novak"));
+    }
+
+    // -1 is the program's "no value" for numbers; it is written as NULL, like a missing value.
+    [Fact]
+    public void MinusOneAndMissingNumbersAreWrittenAsNull()
+    {
+        Assert.Equal(NullLiteral, DataAccess.ToDbValue((int?)-1));
+        Assert.Equal(NullLiteral, DataAccess.ToDbValue((int?)null));
+        Assert.Equal("42", DataAccess.ToDbValue((int?)42));
+        Assert.Equal(DBNull.Value, DataAccess.ToDbValue((long?)-1));
+        Assert.Equal(63L, DataAccess.ToDbValue((long?)63));
+        Assert.Equal(DBNull.Value, DataAccess.ToDbValue(" "));
+        Assert.Equal("x", DataAccess.ToDbValue("x"));
+    }
+
+    // A decimal number goes into SQL with a point, whatever the user's culture writes.
+    [Fact]
+    public void DecimalNumbersAreWrittenWithAPoint()
+    {
+        CultureInfo previous = Thread.CurrentThread.CurrentCulture;
+        try
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("cs-CZ");
+            Assert.Equal("12.5", DataAccess.ToDbValue((double?)12.5));
+            Assert.Equal(NullLiteral, DataAccess.ToDbValue((double?)-1));
+        }
+        finally
+        {
+            Thread.CurrentThread.CurrentCulture = previous;
+        }
+    }
+}
+#endif

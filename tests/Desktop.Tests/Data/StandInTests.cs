@@ -1,0 +1,90 @@
+// The data layer (DataAccess, ConnectionPool, SqlSetup, the repositories) reaches AppConfig, whose
+// session group holds the main window (MainForm2); none of them is in the build yet (see
+// 006_RalteTix/build/data.props). Define DATA_IN_BUILD once they are.
+#if DATA_IN_BUILD
+using System;
+using System.Data.Common;
+using Xunit;
+
+// Needs the SQL Server stand-in (stubs/SqlServer/start.sh) on 127.0.0.1:1433 with the
+// database raltetix. The connections come from ConnectionPool, as in the program.
+public class StandInTests
+{
+    private const string ConnectionString = "Data Source=127.0.0.1,1433;Initial Catalog=raltetix;User ID=sa;Password=sa;Pooling=False;";
+
+    public StandInTests()
+    {
+        Assert.True(ConnectionPool.FillPool(ConnectionString, 11));
+        string error;
+        Assert.True(ConnectionPool.TryOpen(out error), error);
+        // Errors are kept in lastError instead of being shown in a message box.
+        DataAccess.logErrors = false;
+        DataAccess.lastError = string.Empty;
+    }
+
+    // GetInt and GetLong read each column type the server sends; NULL becomes -1.
+    [Fact]
+    public void ReaderValuesBecomeNumbersAndNullBecomesMinusOne()
+    {
+        DbConnection connection = ConnectionPool.BorrowConnection();
+        DbDataReader reader = DataAccess.ExecuteReader3(
+            "SELECT CAST(7 AS numeric(10,0)) AS d, CAST(5 AS smallint) AS s, CAST(NULL AS int) AS n, CAST(9000000000 AS bigint) AS b", connection);
+        try
+        {
+            Assert.True(reader.Read());
+            Assert.Equal(7, DataAccess.GetInt(reader, "d"));
+            Assert.Equal(5, DataAccess.GetInt(reader, "s"));
+            Assert.Equal(-1, DataAccess.GetInt(reader, "n"));
+            Assert.Equal(9000000000L, DataAccess.GetLong(reader, "b"));
+            Assert.Equal(-1L, DataAccess.GetLong(reader, "n"));
+        }
+        finally
+        {
+            DataAccess.CloseReader(connection, reader);
+        }
+    }
+
+    // PageRepository.LowestId asks for the first year of two usage tables. When the server
+    // answers with an error, the error is recorded and the id is -1; when only one table has
+    // rows, its year stands for both.
+    [Fact]
+    public void LowestIdHandlesTheServersAnswer()
+    {
+        Exec("DROP TABLE IF EXISTS support_account_usage_yearly");
+        Exec("DROP TABLE IF EXISTS support_account_module_minutes_yearly");
+        Assert.Equal(-1, PageRepository.LowestId());
+        Assert.Contains("support_account_module_minutes_yearly", DataAccess.lastError);
+
+        Exec("CREATE TABLE support_account_usage_yearly (MIN_YEAR int)");
+        try
+        {
+            Exec("INSERT INTO support_account_usage_yearly VALUES (2019)");
+            Exec("INSERT INTO support_account_usage_yearly VALUES (2017)");
+            Assert.Equal(2017, PageRepository.LowestId());
+        }
+        finally
+        {
+            Exec("DROP TABLE IF EXISTS support_account_usage_yearly");
+        }
+    }
+
+    private static void Exec(string sql)
+    {
+        DbConnection connection = ConnectionPool.BorrowConnection();
+        try
+        {
+            if (connection.State == System.Data.ConnectionState.Closed)
+            {
+                connection.Open();
+            }
+            DbCommand command = connection.CreateCommand();
+            command.CommandText = sql;
+            command.ExecuteNonQuery();
+        }
+        finally
+        {
+            ConnectionPool.ReturnConnection(connection);
+        }
+    }
+}
+#endif
