@@ -26,7 +26,7 @@ public sealed class ItemRecords : DataAccess
 
     public static void InitItemRow(out ItemRow row) 
     {
-        ResetFlags(out row.Status);
+        ResetFlags(out row.Header);
 
         row.Id = -1;
         row.CreatedAt = GetRowLimit();
@@ -364,7 +364,8 @@ public sealed class ItemRecords : DataAccess
 
     public struct ItemRow
     {
-        public ConnectionFlags Status;
+        // Named Header like the other records' flags: the screens call the type code Status.
+        public ConnectionFlags Header;
         public int Id;
         public int CreatedAt;
         public string Code;
@@ -387,8 +388,9 @@ public sealed class ItemRecords : DataAccess
 
         public QueryCounters Extra;
 
-        // The name the editors use for the type code.
+        // The names the editors use for the type code.
         [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string res { get { return ref TypeCode; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string Status { get { return ref TypeCode; } }
     } /*ItemRow*/ 
     #endregion
 } /*ItemRecords*/
