@@ -1,0 +1,220 @@
+// These tests use RecordEditForm5, which comes into the build with ButtonDialog and the data layer
+// (006_RalteTix/build/editors.props). Define EDITORS_IN_BUILD once it is.
+#if EDITORS_IN_BUILD
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Desktop.Tests.Editors
+{
+    /// <summary>
+    /// The rules of the shared record editor base: the browse and edit pages, the add / edit /
+    /// save / cancel / delete flow its screens plug their handlers into, the registered controls
+    /// that refuse a save, and Enter / Escape on the edit page.
+    /// </summary>
+    public class RecordEditForm5Tests
+    {
+        /// <summary>A screen as the program's editors build one: a grid of rows, a name and a count box.</summary>
+        private sealed class PartsScreen : RecordEditForm5
+        {
+            public readonly DevExpress.XtraGrid.GridControl Grid = new DevExpress.XtraGrid.GridControl();
+            public readonly DevExpress.XtraGrid.Views.Grid.GridView View = new DevExpress.XtraGrid.Views.Grid.GridView();
+            public readonly TextBox NameBox = new TextBox();
+            public readonly TextBox CountBox = new TextBox();
+            public readonly DataTable Rows = new DataTable("Part");
+            public int Saves;
+            public bool AllowAdd = true;
+
+            public PartsScreen(DataAccess.EditMode mode, int id)
+            {
+                Rows.Columns.Add("Id", typeof(int));
+                Rows.Columns.Add("Name", typeof(string));
+                Rows.Rows.Add(1, "one");
+                Rows.Rows.Add(2, "two");
+                Rows.Rows.Add(3, "three");
+                Grid.MainView = View;
+                View.GridControl = Grid;
+                BrowsePage.Controls.Add(Grid);
+                EditPage.Controls.Add(NameBox);
+                EditPage.Controls.Add(CountBox);
+                CurrentMode = mode;
+                SetCurrentRowId(id);
+            }
+
+            public bool EditPageShown { get { return EditPage.PageVisible && !BrowsePage.PageVisible; } }
+
+            public void Open()
+            {
+                Show();
+                SetSearchText("Part");
+                BindMainGrid(View);
+                SetRefreshHandler(new RefreshCallback(Reload));
+                SetFocusControl(NameBox);
+                RegisterRequiredControls(new Control[] { NameBox });
+                RegisterIntegerControls(new Control[] { CountBox });
+                SetCanAddHandler(new CanAddValidator(delegate { NameBox.Text = string.Empty; return AllowAdd; }));
+                SetEditHandler(new EditCallback(delegate { NameBox.Text = Row(GetFocusedRowId())["Name"].ToString(); }));
+                SetDeleteHandler(new DeleteValidator(delegate { Row(GetFocusedRowId()).Delete(); Rows.AcceptChanges(); return true; }));
+                SetSaveHandler(new SaveValidator(SavePart));
+                ShowEditor2();
+            }
+
+            private void Reload()
+            {
+                DataSet data = new DataSet();
+                data.Tables.Add(Rows.Copy());
+                Grid.DataSource = data;
+            }
+
+            private bool SavePart()
+            {
+                Saves++;
+                if (GetCurrentMode() == DataAccess.EditMode.Add)
+                {
+                    Rows.Rows.Add(9, NameBox.Text);
+                    SetCurrentRowId(9);
+                }
+                else
+                {
+                    Row(GetFocusedRowId())["Name"] = NameBox.Text;
+                }
+                return true;
+            }
+
+            public DataRow Row(int id)
+            {
+                return Rows.Select("Id = " + id)[0];
+            }
+
+            public void Add() { InsertButton.PerformClick(); }
+            public void Edit() { EditItemButton.PerformClick(); }
+            public void Delete() { DeleteButton.PerformClick(); }
+            public void SaveEdit() { SaveButton.PerformClick(); }
+
+            public bool Press(Keys key)
+            {
+                Message message = new Message();
+                MethodInfo process = typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance);
+                return (bool)process.Invoke(this, new object[] { message, key });
+            }
+        }
+
+        [Fact]
+        public void Browse_ShowsTheRowsAndFocusesTheGivenRow()
+        {
+            using (PartsScreen screen = new PartsScreen(DataAccess.EditMode.Browse, 2))
+            {
+                screen.Open();
+                Assert.Equal(3, screen.View.RowCount);
+                Assert.Equal(2, screen.GetFocusedRowId());
+                Assert.Equal(DataAccess.EditMode.Browse, screen.GetCurrentMode());
+                Assert.False(screen.EditPageShown);
+            }
+        }
+
+        [Fact]
+        public void Save_IsRefusedWhileARequiredBoxIsEmptyOrANumberBoxHoldsText()
+        {
+            using (PartsScreen screen = new PartsScreen(DataAccess.EditMode.Browse, -1))
+            {
+                screen.Open();
+                screen.Add();
+                Assert.True(screen.EditPageShown);
+                screen.SaveEdit();
+                Assert.True(screen.EditPageShown);
+                screen.NameBox.Text = "nine";
+                screen.CountBox.Text = "many";
+                screen.SaveEdit();
+                Assert.Equal(0, screen.Saves);
+                Assert.Equal(DataAccess.EditMode.Add, screen.GetCurrentMode());
+                Assert.True(screen.EditPageShown);
+            }
+        }
+
+        [Fact]
+        public void AddAndSave_GoesBackToBrowseOnTheSavedRow()
+        {
+            using (PartsScreen screen = new PartsScreen(DataAccess.EditMode.Browse, 1))
+            {
+                screen.Open();
+                screen.Add();
+                screen.NameBox.Text = "nine";
+                screen.CountBox.Text = "12";
+                screen.SaveEdit();
+                Assert.Equal(1, screen.Saves);
+                Assert.Equal(DataAccess.EditMode.Browse, screen.GetCurrentMode());
+                Assert.False(screen.EditPageShown);
+                Assert.Equal(4, screen.View.RowCount);
+                Assert.Equal(9, screen.GetFocusedRowId());
+            }
+        }
+
+        [Fact]
+        public void Add_RefusedByTheScreen_StaysInBrowse()
+        {
+            using (PartsScreen screen = new PartsScreen(DataAccess.EditMode.Browse, 1))
+            {
+                screen.AllowAdd = false;
+                screen.Open();
+                screen.Add();
+                Assert.Equal(DataAccess.EditMode.Browse, screen.GetCurrentMode());
+                Assert.False(screen.EditPageShown);
+            }
+        }
+
+        [Fact]
+        public void OnTheEditPage_EscapeCancelsAndEnterSaves_WhenSet()
+        {
+            using (PartsScreen screen = new PartsScreen(DataAccess.EditMode.Browse, 3))
+            {
+                screen.Open();
+                screen.Edit();
+                Assert.Equal("three", screen.NameBox.Text);
+                screen.NameBox.Text = "THREE";
+                Assert.True(screen.Press(Keys.Escape));
+                Assert.Equal(DataAccess.EditMode.Browse, screen.GetCurrentMode());
+                Assert.Equal("three", screen.Row(3)["Name"]);
+
+                screen.Edit();
+                screen.NameBox.Text = "THREE";
+                screen.EnterSaves = false;
+                Assert.False(screen.Press(Keys.Enter));
+                Assert.Equal(DataAccess.EditMode.Edit, screen.GetCurrentMode());
+                screen.EnterSaves = true;
+                Assert.True(screen.Press(Keys.Enter));
+                Assert.Equal(DataAccess.EditMode.Browse, screen.GetCurrentMode());
+                Assert.Equal("THREE", screen.Row(3)["Name"]);
+            }
+        }
+
+        [Fact]
+        public void OpenedToEditOrToAdd_StartsOnTheEditPage()
+        {
+            using (PartsScreen edit = new PartsScreen(DataAccess.EditMode.Edit, 3))
+            using (PartsScreen add = new PartsScreen(DataAccess.EditMode.New, -1))
+            {
+                edit.Open();
+                add.Open();
+                Assert.Equal(DataAccess.EditMode.Edit, edit.GetCurrentMode());
+                Assert.Equal("three", edit.NameBox.Text);
+                Assert.Equal(DataAccess.EditMode.Add, add.GetCurrentMode());
+                Assert.True(add.EditPageShown);
+            }
+        }
+
+        [Fact]
+        public void Delete_RemovesTheFocusedRowAndReloads()
+        {
+            using (PartsScreen screen = new PartsScreen(DataAccess.EditMode.Browse, 2))
+            {
+                screen.Open();
+                screen.Delete();
+                Assert.Equal(2, screen.View.RowCount);
+                Assert.Empty(screen.Rows.Select("Id = 2"));
+            }
+        }
+    }
+}
+#endif
