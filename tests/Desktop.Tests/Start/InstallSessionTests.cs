@@ -1,0 +1,113 @@
+// See AccessCheckerTests.cs: compiled once START_IN_BUILD is defined.
+#if START_IN_BUILD
+using System;
+using System.Collections.Specialized;
+using System.IO;
+using Xunit;
+
+// The session that import (ImportData, ImportForm), backup upload and download and the module
+// install go through. Its store is the folder the user settings' contact record names.
+[Collection("Start settings")]
+public class InstallSessionTests : IDisposable
+{
+    private readonly string store = Path.Combine(Path.GetTempPath(), "start-store-" + Guid.NewGuid().ToString("N"));
+
+    private ModuleInstaller.InstallSession Open(string folder)
+    {
+        AppConfig.Settings.seh.sjd.ContactEmail = folder;
+        ModuleInstaller.InstallSession session = new ModuleInstaller.InstallSession(true);
+        session.crn(false);
+        return session;
+    }
+
+    public void Dispose()
+    {
+        if (Directory.Exists(store))
+        {
+            Directory.Delete(store, true);
+        }
+    }
+
+    [Fact]
+    public void AMissingStoreDoesNotOpenAndNamesTheFolder()
+    {
+        ModuleInstaller.InstallSession session = Open(store);
+
+        Assert.False(session.Check(true, false));
+        Assert.Equal(store, session.crt());
+    }
+
+    [Fact]
+    public void CollectListsTheMatchingFilesOfAFolderAndFoldersOnlyWhenAsked()
+    {
+        Directory.CreateDirectory(Path.Combine(store, "IN", "sub.xml"));
+        File.WriteAllText(Path.Combine(store, "IN", "a.xml"), "a");
+        File.WriteAllText(Path.Combine(store, "IN", "b.txt"), "b");
+        ModuleInstaller.InstallSession session = Open(store);
+        Assert.True(session.Check(true, false));
+
+        StringCollection files = new StringCollection();
+        Assert.True(session.Collect("IN", "*.xml", false, files));
+        Assert.Equal(new[] { "a.xml" }, Names(files));
+
+        files.Clear();
+        Assert.True(session.crn("IN", "*.xml", true, files));
+        Assert.Equal(new[] { "a.xml", "sub.xml" }, Names(files));
+
+        Assert.False(session.Collect("OUT", "*.xml", false, files));
+        Assert.Equal(Path.Combine(store, "OUT"), session.crt());
+    }
+
+    [Fact]
+    public void AFileGoesUpIsFoundComesDownAndIsRemoved()
+    {
+        Directory.CreateDirectory(store);
+        string local = Path.Combine(store, "local.bak");
+        File.WriteAllText(local, "backup");
+        ModuleInstaller.InstallSession session = Open(store);
+
+        bool exists;
+        Assert.True(session.RemoteFileExists("BACKUP", "remote.bak", true, out exists));
+        Assert.False(exists);
+
+        Assert.True(session.Upload("BACKUP", local, "remote.bak"));
+        Assert.True(session.RemoteFileExists("BACKUP", "remote.bak", true, out exists));
+        Assert.True(exists);
+
+        string copy = Path.Combine(store, "copy.bak");
+        Assert.True(session.Download("BACKUP", "remote.bak", copy));
+        Assert.Equal("backup", File.ReadAllText(copy));
+
+        Assert.True(session.crn("BACKUP", "remote.bak"));
+        Assert.True(session.crn("BACKUP", "remote.bak", out exists));
+        Assert.False(exists);
+
+        Assert.False(session.Download("BACKUP", "remote.bak", copy));
+        Assert.NotEqual(string.Empty, session.crt());
+    }
+
+    [Fact]
+    public void AFolderIsCreatedWhenTheCheckFindsItMissingAndCountsOnlyWithFolders()
+    {
+        Directory.CreateDirectory(store);
+        ModuleInstaller.InstallSession session = Open(store);
+
+        bool exists;
+        Assert.True(session.crn(string.Empty, "ZipEx", out exists));
+        Assert.False(exists);
+        Assert.True(session.cro(string.Empty, "ZipEx"));
+        Assert.True(session.crn(string.Empty, "ZipEx", out exists));
+        Assert.True(exists);
+        Assert.True(session.crn(string.Empty, "ZipEx", false, out exists));
+        Assert.False(exists);
+    }
+
+    private static string[] Names(StringCollection files)
+    {
+        string[] names = new string[files.Count];
+        files.CopyTo(names, 0);
+        Array.Sort(names, StringComparer.Ordinal);
+        return names;
+    }
+}
+#endif
