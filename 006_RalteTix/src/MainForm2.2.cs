@@ -205,7 +205,7 @@ public sealed partial class MainForm2 : XtraForm, IMainView {
 
       // Steps run in a fixed order and the first one that fails returns false; ImportForm2 is the
       // only step whose result is not checked. Any exception also returns false.
-      if ((AppConfig.Settings.sev.shh) && (!ImportForm.elf(this))) {
+      if ((AppConfig.Settings.sev.shh) && (!ImportForm.ImportSelection(this))) {
         return false;
       }
 
@@ -289,7 +289,7 @@ public sealed partial class MainForm2 : XtraForm, IMainView {
       importForm.Show();
       
       // The form is given its MDI parent and shown before the file list is handed over.
-      importForm.elf(files);
+      importForm.ImportFiles(files);
     }
     catch (Exception) {
     }

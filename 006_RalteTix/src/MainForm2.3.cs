@@ -1053,11 +1053,11 @@ public sealed partial class MainForm2 : DevExpress.XtraEditors.XtraForm, IMainVi
             {
                 ImportForm importForm = new ImportForm();
 
-                // The import window is parented and shown before LoadFiles, so loading takes place
+                // The import window is parented and shown before ImportFiles, so loading takes place
                 // in a window that is already visible.
                 importForm.MdiParent = this;
                 importForm.Show();
-                importForm.LoadFiles(collection);
+                importForm.ImportFiles(collection);
             }
         }
         finally

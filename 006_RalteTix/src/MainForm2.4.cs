@@ -96,7 +96,7 @@ public sealed partial class MainForm2 : DevExpress.XtraEditors.XtraForm, IMainVi
 
 			string __Message = string.Empty;
 
-			string __s = RecordForm.NormalizePath(record.Title);
+			string __s = RecordForm.QPurgePreText(record.Title);
 
 			// When the check fails, its message is logged against the record title; no error is
 			// shown to the user.
