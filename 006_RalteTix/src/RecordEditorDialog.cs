@@ -868,13 +868,13 @@ public sealed partial class RecordEditorDialog : RecordEditForm5 {
     this.progressBar.Maximum = 100;
     this.progressBar.Step = 1;
 
-    DirectoryQuery query = new DirectoryQuery(DirectoryQuery.SearchKind.Default);
+    DirectoryQuery query = new DirectoryQuery(DirectoryQuery.SearchKind.Contact);
 
     if (this.nameOrderCombo.SelectedIndex == 0) {
-      query.SetNameOrder(DirectoryQuery.NameOrder.FirstLast);
+      query.SetNameOrder(DirectoryQuery.NameOrder.FirstSecond);
 
     } else if (this.nameOrderCombo.SelectedIndex == 1) {
-      query.SetNameOrder(DirectoryQuery.NameOrder.LastFirst);
+      query.SetNameOrder(DirectoryQuery.NameOrder.SecondFirst);
     }
 
     query.SetHost(this.hostText.Text.Trim());
