@@ -46,6 +46,40 @@ public class ConnectionStringTests
         Assert.DoesNotContain("User ID=", other);
     }
 
+    // The connection comes from the settings; when they name no server, the machine the session
+    // runs on is the server.
+    [Fact]
+    public void WithoutAServerInTheSettingsTheMachineIsTheServer()
+    {
+        AppConfig.ProxyCredentials saved = AppConfig.Settings.Update.Credentials;
+        string machine = AppConfig.Settings.Session.Machine.MachineName;
+        try
+        {
+            AppConfig.Settings.Update.Credentials.Server = " ";
+            AppConfig.Settings.Update.Credentials.Database = string.Empty;
+            AppConfig.Settings.Update.Credentials.Provider = "raltetix";
+            AppConfig.Settings.Update.Credentials.Driver = "Specific User Username and Password";
+            AppConfig.Settings.Update.Credentials.User = "sa";
+            AppConfig.Settings.Update.Credentials.Password = string.Empty;
+            AppConfig.Settings.Update.Credentials.Pooling = false;
+            AppConfig.Settings.Session.Machine.MachineName = "HOST";
+
+            SqlSetup.ConnectionInfo info = SqlSetup.LoadConnectionInfo();
+            Assert.Equal("HOST", info.ServerName);
+            Assert.Equal("raltetix", info.DatabaseName);
+            Assert.Equal("sa", info.UserName);
+            Assert.False(info.TrustedConnection);
+
+            AppConfig.Settings.Update.Credentials.Server = "SRV";
+            Assert.Equal("SRV", SqlSetup.LoadConnectionInfo().ServerName);
+        }
+        finally
+        {
+            AppConfig.Settings.Update.Credentials = saved;
+            AppConfig.Settings.Session.Machine.MachineName = machine;
+        }
+    }
+
     // TrustedConnection decides pooling only.
     [Fact]
     public void TrustedConnectionTurnsPoolingOnAndOff()
