@@ -544,7 +544,10 @@ public class RecordEditForm5 : ButtonDialog
         CancelEdit();
     }
 
-    /// <summary>Opens the edit page for a new record, unless the can-add handler refuses.</summary>
+    /// <summary>
+    /// Opens the edit page for a new record, unless the can-add handler refuses; the before-edit
+    /// handler runs first, in add mode.
+    /// </summary>
     private bool BeginAdd()
     {
         if (IsEditing())
@@ -553,14 +556,15 @@ public class RecordEditForm5 : ButtonDialog
         }
         currentMode = DataAccess.EditMode.Add;
         multiRowEdit = false;
+        // The before-edit handler loads the lookups the can-add handler then sets.
+        if (beforeEditHandler != null)
+        {
+            beforeEditHandler();
+        }
         if (canAddHandler != null && !canAddHandler())
         {
             currentMode = DataAccess.EditMode.Browse;
             return false;
-        }
-        if (beforeEditHandler != null)
-        {
-            beforeEditHandler();
         }
         ShowEditPage();
         return true;

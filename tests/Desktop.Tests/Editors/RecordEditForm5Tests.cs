@@ -23,6 +23,7 @@ namespace Desktop.Tests.Editors
             public readonly DevExpress.XtraGrid.Views.Grid.GridView View = new DevExpress.XtraGrid.Views.Grid.GridView();
             public readonly TextBox NameBox = new TextBox();
             public readonly TextBox CountBox = new TextBox();
+            public readonly ComboBox KindCombo = new ComboBox();
             public readonly DataTable Rows = new DataTable("Part");
             public int Saves;
             public bool AllowAdd = true;
@@ -39,6 +40,7 @@ namespace Desktop.Tests.Editors
                 BrowsePage.Controls.Add(Grid);
                 EditPage.Controls.Add(NameBox);
                 EditPage.Controls.Add(CountBox);
+                EditPage.Controls.Add(KindCombo);
                 CurrentMode = mode;
                 SetCurrentRowId(id);
             }
@@ -54,7 +56,10 @@ namespace Desktop.Tests.Editors
                 SetFocusControl(NameBox);
                 RegisterRequiredControls(new Control[] { NameBox });
                 RegisterIntegerControls(new Control[] { CountBox });
-                SetCanAddHandler(new CanAddValidator(delegate { NameBox.Text = string.Empty; return AllowAdd; }));
+                // As the screens do: the before-edit handler loads the lookups, the can-add handler
+                // then picks their first entry.
+                SetBeforeEditHandler(new BeforeEditCallback(delegate { if (KindCombo.Items.Count == 0) KindCombo.Items.AddRange(new object[] { "A", "B" }); }));
+                SetCanAddHandler(new CanAddValidator(delegate { NameBox.Text = string.Empty; KindCombo.SelectedIndex = 0; return AllowAdd; }));
                 SetEditHandler(new EditCallback(delegate { NameBox.Text = Row(GetFocusedRowId())["Name"].ToString(); }));
                 SetDeleteHandler(new DeleteValidator(delegate { Row(GetFocusedRowId()).Delete(); Rows.AcceptChanges(); return true; }));
                 SetSaveHandler(new SaveValidator(SavePart));
@@ -140,6 +145,7 @@ namespace Desktop.Tests.Editors
             {
                 screen.Open();
                 screen.Add();
+                Assert.Equal("A", screen.KindCombo.Text);
                 screen.NameBox.Text = "nine";
                 screen.CountBox.Text = "12";
                 screen.SaveEdit();
