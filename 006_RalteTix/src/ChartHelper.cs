@@ -304,4 +304,22 @@ static partial class ChartHelper {
     }
     throw new Exception(StringTable.Get(-1733442997));
 }
+
+    /// <summary>
+    /// Empties the chart: no title and no points in its first series.
+    /// </summary>
+    public static void ResetChart(ChartControl chart) {
+    chart.Titles.Clear();
+    chart.Series[0].Points.Clear();
+}
+
+    /// <summary>
+    /// Restyles the chart after its first series changed view: palette and appearance as
+    /// PopulateChartPoints sets them, and point labels only on the pie and doughnut views.
+    /// </summary>
+    public static void ApplyChartStyle(ChartControl chart) {
+    chart.PaletteName = StringTable.Get(-1733443052);
+    chart.AppearanceName = StringTable.Get(-1733865712);
+    chart.Series[0].Label.Visible = IsSupportedView(DevExpress.XtraCharts.Native.SeriesViewFactory.GetViewType(chart.Series[0].View));
+}
 }

@@ -8,7 +8,7 @@ public sealed partial class ColumnFilterToolbar : ButtonDialog
 	{
 		this.InitializeComponent();
 		// Runs after InitializeComponent so the settings apply to controls that already exist.
-		this.ApplyFormSettings(this);
+		this.RestoreWindowState(this);
 	}
 
 	protected override void Dispose(bool disposing)

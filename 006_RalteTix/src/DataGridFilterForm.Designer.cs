@@ -2099,6 +2099,30 @@ public sealed partial class DataGridFilterForm
         public int rowHandle;//RowIndex
         public int columnIndex;//ColumnIndex
     }
+
+    /// <summary>
+    /// The page the dialog opens on. Sort and Code have no page of their own and leave the dialog
+    /// on its first page.
+    /// </summary>
+    public enum DialogTab
+    {
+        Search,
+        Columns,
+        Filter,
+        Sort,
+        Print,
+        ColumnWidth,
+        Appearance,
+        Export,
+        Statistics,
+        Code
+    }
+
+    public enum StatisticKind
+    {
+        Integer,
+        Decimal
+    }
 }
 public sealed partial class DataGridFilterForm : ButtonDialog
 {

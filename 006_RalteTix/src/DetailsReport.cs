@@ -2867,6 +2867,7 @@ public sealed partial class DetailsReport : DevExpress.XtraReports.UI.XtraReport
     /// </summary>
     public static void ApplyDefaults(out AppConfig.AdvancedFlags options)
     {
+        options = new AppConfig.AdvancedFlags();
         options.ScheduleId = string.Empty;
         options.VisibleColumnCount = 10;
         options.ShowExtraColumnA = true;
@@ -2901,5 +2902,35 @@ public sealed partial class DetailsReport : DevExpress.XtraReports.UI.XtraReport
         options.ShowSignatureGroup1 = true;
         options.ShowSignatureGroup2 = true;
         options.ShowSignatureGroup3 = true;
+    }
+
+    /// <summary>
+    /// The report kinds: two sets of three, each set on its own schedule (the first kind of a set
+    /// plain, the second with sections 4 and 5, the third with sections 3 to 5), and the kind on
+    /// the schedule the options name. The report screen and the record screen name them in their
+    /// own words, in this order.
+    /// </summary>
+    public enum ReportKind
+    {
+        每日统计,
+        个人签到,
+        个人签退,
+        统计超时,
+        缺席汇总,
+        超时汇总,
+        统计日程,
+        Standard = 每日统计,
+        Summary = 个人签到,
+        Extended = 个人签退,
+        StandardGrouped = 统计超时,
+        SummaryGrouped = 缺席汇总,
+        ExtendedGrouped = 超时汇总,
+        Custom = 统计日程,
+        Overview = 每日统计,
+        Details = 个人签到,
+        History = 个人签退,
+        Devices = 统计超时,
+        Settings = 缺席汇总,
+        Changes = 超时汇总
     }
 }

@@ -9,6 +9,22 @@ using System.Data.OleDb;
 
 public sealed partial class ImportForm3 : ButtonDialog
 {
+    /// <summary>
+    /// The one page the form shows (OnFormLoad); Default shows none. The main window's summary
+    /// items name the page contexts in their own words, in this order.
+    /// </summary>
+    public enum ReportContext
+    {
+        Default,
+        Settings,
+        Export,
+        Lookup,
+        Cleanup,
+        Detailed = Settings,
+        Grouped = Export,
+        Totals = Lookup
+    }
+
     public struct ImportRequest
     {
         public RecordLayouts.ProfileRecord Source;

@@ -567,7 +567,7 @@ public sealed partial class ImportForm3 : ButtonDialog
         this.SetBusy(false);
         // This runs last, after every designer-created control is in place. The form passes itself
         // as the argument.
-        this.SetThemes(this);
+        this.RestoreWindowState(this);
     }
     #endregion 
 

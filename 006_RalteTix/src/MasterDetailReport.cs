@@ -846,4 +846,9 @@ public sealed partial class MasterDetailReport : DevExpress.XtraReports.UI.XtraR
         firstDetailReport.Visible = reportData.Tables[StringTable.nmb(-1734123066)].Rows.Count > 0;
         secondDetailReport.Visible = reportData.Tables[StringTable.nmb(-1734122499)].Rows.Count > 0;
     }
+
+    public enum ReportArgs
+    {
+        Standard
+    }
 }

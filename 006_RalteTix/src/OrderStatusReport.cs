@@ -563,4 +563,38 @@ public sealed partial class OrderStatusReport : DevExpress.XtraReports.UI.XtraRe
 		string secondRange = scaleRow[StringTable.nmb(-1734120440)] + StringTable.nmb(-1733903347) + scaleRow[StringTable.nmb(-1734120342)];
 		this.scaleDetailLabel.Text = string.Format(LocalizedResources.LoadText073(), firstRange, Clock.tlj(scaleRow[StringTable.nmb(-1734021215)].ToString()), secondRange, Clock.tlj(scaleRow[StringTable.nmb(-1734021364)].ToString())) + StringTable.nmb(-1733924323) + statusText;
 	}
+
+	/// <summary>
+	/// The report kinds. The report screen names its entries by layout (summary, totals, grouped,
+	/// detailed, each also by period), this class by the documents they select; each screen name
+	/// stands for the document kind whose branches give that layout (the by-period entries are the
+	/// scale kinds).
+	/// </summary>
+	public enum ReportKind
+	{
+		Overview,
+		SalesOrder,
+		SalesOrderScale,
+		PurchaseInvoice,
+		PurchaseInvoiceScale,
+		ReturnOrder,
+		ReturnOrderScale,
+		ReturnInvoice,
+		ReturnInvoiceScale,
+		TransferOrderEXAF,
+		TransferOrderEXAD,
+		PurchaseOrder,
+		ScaleDelivery,
+		Summary = SalesOrder,
+		SummaryByPeriod = SalesOrderScale,
+		Totals = PurchaseInvoice,
+		TotalsByPeriod = PurchaseInvoiceScale,
+		Grouped = ReturnOrder,
+		GroupedByPeriod = ReturnOrderScale,
+		Detailed = ReturnInvoice,
+		DetailedByPeriod = ReturnInvoiceScale,
+		Pending = TransferOrderEXAF,
+		Completed = TransferOrderEXAD,
+		Chart = ScaleDelivery
+	}
 }

@@ -24,7 +24,7 @@ public sealed class ReportForm : ButtonDialog {
         companyLink = filter;
         InitializeComponent();
         stateControls = new object[] { cboCompany };
-        this.SetProperties(this);
+        this.RestoreWindowState(this);
     }
     protected override void Dispose(bool disposing) {
         if (disposing && (components != null)) {
@@ -134,7 +134,7 @@ public sealed class ReportForm : ButtonDialog {
     private void ReportForm_Load(object sender, System.EventArgs e) {
         // Combo company name
         ComboBoxHelper.LoadLookup(cboCompany.ComboBox, LicenseStore.BuildConnectionString(), "Code", "Name");
-        this.SetProperties(Name);
+        this.Configure(Name);
         // An incoming link picks the company; if it resolves to -1 the first entry is used
         // instead. Without a link the combo keeps its own selection.
         if (companyLink != string.Empty) {

@@ -100,7 +100,7 @@ public sealed class ReportForm3 : ButtonDialog
 
     private void ReportForm3_Load(object sender, EventArgs e)
     {
-        ApplySettings(Name);
+        Configure(Name);
         // Defaults to the last month up to now, with both ends unchecked.
         dateRangePicker.SetPreset(0);
         dateRangePicker.SetStartDate(DateTime.Now.AddMonths(-1));

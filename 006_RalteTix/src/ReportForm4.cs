@@ -57,7 +57,7 @@ public sealed class ReportForm4 : ButtonDialog {
 	private bool _fBatal;
 	public ReportForm4() {
 		InitializeComponent();
-		KemaskiniGayaBorang((System.Windows.Forms.Form)this);
+		RestoreWindowState((System.Windows.Forms.Form)this);
 	}
 	protected override void Dispose(bool disposing) {
 		if (disposing && components != null) {
@@ -736,7 +736,7 @@ public sealed class ReportForm4 : ButtonDialog {
 	/// colours set from resources.
 	/// </summary>
 	private void ReportForm4_Load(System.Object sender, System.EventArgs e) {
-		KemaskiniGayaBorang(Name);
+		Configure(Name);
 		cmdStop.Enabled = false;
 		// This replaces the height of 40 set in InitializeComponent.
 		grdKungfig.ColumnPanelRowHeight = 50;

@@ -1150,6 +1150,27 @@ public sealed partial class ReportPanel : UserControl
         gridView.LeftCoord = 0;
     }
 
+    /// <summary>
+    /// One point per row: the first column is the argument and the second the value. A table
+    /// with fewer than two columns leaves the series empty.
+    /// </summary>
+    private void ShowChartData(ChartControl chart, DataTable table)
+    {
+        elapsedLabel.Text = DateTime.Now.Subtract(fetchingStartDateTime).Seconds.ToString() + " Sn...";
+        refreshButton.Enabled = true;
+        dataButton.Enabled = true;
+
+        chart.Series[0].Points.Clear();
+        if (table.Columns.Count < 2)
+            return;
+
+        foreach (DataRow row in table.Rows)
+        {
+            double value = row[1] == DBNull.Value ? 0d : Convert.ToDouble(row[1]);
+            chart.Series[0].Points.Add(new DevExpress.XtraCharts.SeriesPoint(row[0].ToString(), value));
+        }
+    }
+
     private void ShowGaugeData(ArcScaleComponent scale, DataSet ds)
     {
         elapsedLabel.Text = DateTime.Now.Subtract(fetchingStartDateTime).Seconds.ToString() + " Sn...";

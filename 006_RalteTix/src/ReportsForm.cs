@@ -1202,7 +1202,7 @@ public sealed class ReportsForm : ButtonDialog
 		string nodeName = this.reportsTreeView.SelectedNode.Name;
 		XtraReport report = null;
 		int selectedId = this.recordGridPanel.GetSelectedId();
-		TreeNode defaultNode = TreeNodeBinder.FindNode(this.reportsTreeView, StringTable.Get(-1733993258));
+		TreeNode defaultNode = TreeNodeBinder.FindFirstNode(this.reportsTreeView, StringTable.Get(-1733993258));
 		// Reports under the default root need a record picked in the grid; GetSelectedId returns
 		// -1 for none, and then nothing runs.
 		if (TreeNodeBinder.GetRootNode(this.reportsTreeView.SelectedNode) == defaultNode && selectedId == -1)
@@ -1312,11 +1312,11 @@ public sealed class ReportsForm : ButtonDialog
 		}
 		else if (nodeName == StringTable.Get(-1733993455))
 		{
-			report = new OrderDetailReport(OrderDetailReport.ReportKind.Standard, selectedId);
+			report = new OrderDetailReport(OrderDetailReport.ReportKind.Detail, selectedId);
 		}
 		else if (nodeName == StringTable.Get(-1733993393))
 		{
-			report = new OrderDetailReport(OrderDetailReport.ReportKind.Extended, selectedId);
+			report = new OrderDetailReport(OrderDetailReport.ReportKind.Visitor, selectedId);
 		}
 		else if (nodeName == StringTable.Get(-1733992516))
 		{

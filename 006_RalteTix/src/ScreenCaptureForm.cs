@@ -329,7 +329,7 @@ public sealed class ScreenCaptureForm : ButtonDialog
 
     private void ScreenCapture2_Load(object sender, EventArgs e)
     {
-        SetMaximizing(false);
+        InitializeLayout(false);
         ApplyLanguage(Name);
 
         TopMost = true;

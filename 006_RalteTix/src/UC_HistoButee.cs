@@ -57,7 +57,7 @@ public sealed class ChartGridPanel : UserControl
         SetShowLegend(true);
         SetItemLimit(10);
         SetScaleDivisor(-1L);
-        ComboBoxHelper.SetItemsFromCollection(chartTypeComboBox.ComboBox, ChartHelper.GetAllKeyLabels());
+        ComboBoxHelper.SetItemsFromArray(chartTypeComboBox.ComboBox, ChartHelper.GetAllKeyLabels());
         chartTypeComboBox.ComboBox.SelectedValue = StringTable.Get(-1734126930);
         // Called directly because setting SelectedValue before the list is shown may not raise the
         // event, and the series view must match the initial selection.
@@ -682,5 +682,22 @@ public sealed class ReportDesignCommandHandler : DevExpress.XtraReports.UserDesi
         ReportWizardRunner runner = new ReportWizardRunner(designPanel.Report);
         runner.RunWizard();
         handled = true;
+    }
+}
+
+/// <summary>
+/// Runs the report wizard over a report from the designer (ReportDesignCommandHandler): the
+/// wizard lays out the report's data source fields.
+/// </summary>
+public sealed class ReportWizardRunner {
+    private DevExpress.XtraReports.UI.XtraReport report;
+
+    public ReportWizardRunner(DevExpress.XtraReports.UI.XtraReport report) {
+        this.report = report;
+    }
+
+    public void RunWizard() {
+        CustomReportWizard wizard = new CustomReportWizard(report);
+        wizard.BuildReport();
     }
 }
