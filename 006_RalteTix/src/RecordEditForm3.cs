@@ -146,7 +146,7 @@ public sealed class RecordEditForm3 : RecordEditForm5
 
     private void LoadParts()
     {
-        mainGrid.DataSource = DataAccess.FillDataSet(RecordGateway4.GetBaseSelect(), "Part");
+        mainGrid.DataSource = DataAccess.FillDataSet(DataAccess.BuildPagingClause("Part"), "Part");
         mainGrid.DataMember = ((DataSet)mainGrid.DataSource).Tables[0].TableName;
     }
 
