@@ -391,7 +391,10 @@ public class RecordEditForm5 : ButtonDialog
         return handles.ToArray();
     }
 
-    /// <summary>Reloads the grid through the refresh handler and refocuses the current row.</summary>
+    /// <summary>
+    /// Reloads the grid through the refresh handler and refocuses the current row; when the
+    /// handler fails, its message stands in the status label.
+    /// </summary>
     public void RaiseRefresh()
     {
         int id = currentRowId;
@@ -402,6 +405,7 @@ public class RecordEditForm5 : ButtonDialog
             {
                 refreshHandler();
             }
+            SetStatusText(string.Empty);
             if (mainView != null && mainView.GridControl != null)
             {
                 DataSet data = mainView.GridControl.DataSource as DataSet;
@@ -410,6 +414,11 @@ public class RecordEditForm5 : ButtonDialog
                     mainView.GridControl.DataMember = searchText;
                 }
             }
+        }
+        catch (Exception error)
+        {
+            // A query that fails leaves the grid as it was; the screen stays open and says why.
+            SetStatusText(error.Message);
         }
         finally
         {

@@ -27,6 +27,7 @@ namespace Desktop.Tests.Editors
             public readonly DataTable Rows = new DataTable("Part");
             public int Saves;
             public bool AllowAdd = true;
+            public bool QueryFails;
 
             public PartsScreen(DataAccess.EditMode mode, int id)
             {
@@ -66,8 +67,16 @@ namespace Desktop.Tests.Editors
                 ShowEditor2();
             }
 
+            public string Status { get { return StatusLabel.Text; } }
+
             private void Reload()
             {
+                if (QueryFails)
+                {
+                    // As a screen's handler does when FillDataSet returns a set without tables.
+                    Grid.DataSource = new DataSet();
+                    Grid.DataMember = ((DataSet)Grid.DataSource).Tables[0].TableName;
+                }
                 DataSet data = new DataSet();
                 data.Tables.Add(Rows.Copy());
                 Grid.DataSource = data;
@@ -116,6 +125,19 @@ namespace Desktop.Tests.Editors
                 Assert.Equal(2, screen.GetFocusedRowId());
                 Assert.Equal(DataAccess.EditMode.Browse, screen.GetCurrentMode());
                 Assert.False(screen.EditPageShown);
+            }
+        }
+
+        [Fact]
+        public void Browse_AFailingQueryLeavesTheScreenOpenAndSaysWhy()
+        {
+            using (PartsScreen screen = new PartsScreen(DataAccess.EditMode.Browse, -1))
+            {
+                screen.QueryFails = true;
+                screen.Open();
+                Assert.Equal(0, screen.View.RowCount);
+                Assert.NotEqual(string.Empty, screen.Status);
+                Assert.Equal(-1, screen.GetFocusedRowId());
             }
         }
 
