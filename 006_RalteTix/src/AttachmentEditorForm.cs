@@ -106,13 +106,13 @@ public sealed class AttachmentEditorForm : RecordEditForm5
         smModule = moduleName;
         zCurDocId = curDocInfoId;
         InitializeComponent();
-        // SetCrash is called with the form here and again with its name in the load handler.
-        this.SetCrash(this);
+        // RestoreWindowState is called with the form here and Configure with its name in the load handler.
+        this.RestoreWindowState(this);
     }
 
     private void AttachmentEditorForm_Load(object sender, EventArgs e)
     {
-        this.SetCrash(Name);
+        this.Configure(Name);
         // The search text uses the same string table entry as the id sequence name passed to
         // IdSequence in OnSaving.
         SetSearchText(StringTable.Get(-1733967975));

@@ -12,9 +12,10 @@ using DevExpress.XtraGrid.Columns;
 
 public sealed partial class CatalogForm : RecordEditForm5
 {
+    public enum ViewMode { Browse, Files, Summary, Projects = Browse, Details = Summary }
     private ViewMode viewMode;
-    private PageStore2.PageRecord currentPage = null;
-    private RecordRepository18.RecordData currentItem = null;
+    private PageStore2.PageRecord currentPage;
+    private RecordRepository18.RecordData currentItem;
     private int scenePlanningId = -1;
 
     private DataSet propertySet;
@@ -31,7 +32,7 @@ public sealed partial class CatalogForm : RecordEditForm5
         viewMode = _flowModeToPlant;
         scenePlanningId = _scenePlanningId;
         InitializeComponent();
-        ApplyFormSettings(this);
+        RestoreWindowState(this);
     }
 
     public CatalogForm(int _testId)
@@ -39,7 +40,7 @@ public sealed partial class CatalogForm : RecordEditForm5
         // Ids are kept as strings and parsed back with TextFormatter.ToInt in LoadSelectedFiles.
         testIds.Add(_testId.ToString());
         InitializeComponent();
-        ApplyFormSettings(this);
+        RestoreWindowState(this);
     }
 
     public CatalogForm(StringCollection _testIds)
@@ -49,7 +50,7 @@ public sealed partial class CatalogForm : RecordEditForm5
             testIds.Add(strId);
         }
         InitializeComponent();
-        ApplyFormSettings(this);
+        RestoreWindowState(this);
     }
 
     public static void ShowForMode(ViewMode _flowModeToPlant, int _scenePlanningId)
@@ -62,7 +63,7 @@ public sealed partial class CatalogForm : RecordEditForm5
 
     private void CatalogForm_Load(object _sender, EventArgs _e)
     {
-        RestoreFormLayout(Name);
+        Configure(Name);
         SetSearchText(StringTable.Get(-1734072865));
         BindMainGrid(browseView);
         SetRefreshHandler(RefreshBrowseGrid);

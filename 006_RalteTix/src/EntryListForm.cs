@@ -11,6 +11,7 @@ using DevExpress.XtraTab;
 
 public sealed partial class EntryListForm : RecordEditForm5
 {
+	enum SearchScope2 { Assign, Clear }
 	IContainer components;
 	SplitContainer splitContainer;
 	GridControl mainGrid;
@@ -68,7 +69,7 @@ public sealed partial class EntryListForm : RecordEditForm5
 		InitializeComponent();
 		CurrentMode = mode;
 		SetCurrentRowId(rowId);
-		ApplyLanguage(this);
+		RestoreWindowState(this);
 	}
 	protected override void Dispose(bool disposing)
 	{
@@ -827,7 +828,7 @@ public sealed partial class EntryListForm : RecordEditForm5
 	}
 	void EntryListForm_Load (object sender, EventArgs e)
 	{
-		ApplyLanguage(Name);
+		Configure(Name);
 		SetSearchText(StringTable.Get(-1733923961));
 		BindMainGrid(mainView);
 		SetRefreshHandler(new RecordEditForm5.RefreshCallback(RefreshGrid));

@@ -1933,7 +1933,7 @@ public sealed class ImportEditorForm : RecordEditForm5 {
 		importProgressBar.Value = 0;
 		importProgressBar.Maximum = 100;
 		importProgressBar.Step = 1;
-		DirectoryQuery query = new DirectoryQuery(DirectoryQuery.SearchKind.cca);
+		DirectoryQuery query = new DirectoryQuery(DirectoryQuery.SearchKind.Group);
 		query.SetHost(hostTextBox.Text.Trim());
 		query.SetPort((int) portUpDown.Value);
 		query.SetBasePath(basePathTextBox.Text.Trim());

@@ -71,7 +71,7 @@ public sealed partial class MainForm4 : RecordEditForm5
         sortCombo1.SelectedValue = (pageSettings.Sort1Id != -1) ? pageSettings.Sort1Id.ToString() : StringTable.Get(-1733824310);
         sortCombo3.SelectedValue = (pageSettings.Sort3Id != -1) ? pageSettings.Sort3Id.ToString() : StringTable.Get(-1733824310);
         sortCombo2.SelectedValue = (pageSettings.Sort2Id != -1) ? pageSettings.Sort2Id.ToString() : StringTable.Get(-1733824310);
-        categoryCombo.SelectedValue = (pageSettings.CategoryId != -1) ? pageSettings.CategoryId.ToString() : StringTable.Get(-1733824310);
+        footerCombo.SelectedValue = (pageSettings.CategoryId != -1) ? pageSettings.CategoryId.ToString() : StringTable.Get(-1733824310);
         ///---------------------------------------------------
         logoTextBox2.Text = pageSettings.Logo2;
         logoTextBox1.Text = pageSettings.Logo1;
@@ -219,7 +219,7 @@ public sealed partial class MainForm4 : RecordEditForm5
         pageSettings.Sort1Id = ComboBoxHelper.GetSelectedIdOrDefault(sortCombo1);
         pageSettings.Sort3Id = ComboBoxHelper.GetSelectedIdOrDefault(sortCombo3);
         pageSettings.Sort2Id = ComboBoxHelper.GetSelectedIdOrDefault(sortCombo2);
-        pageSettings.CategoryId = ComboBoxHelper.GetSelectedIdOrDefault(categoryCombo);
+        pageSettings.CategoryId = ComboBoxHelper.GetSelectedIdOrDefault(footerCombo);
         //------------------------------------
         pageSettings.Logo2 = logoTextBox2.Text;
         pageSettings.Logo1 = logoTextBox1.Text;
@@ -379,8 +379,8 @@ public sealed partial class MainForm4 : RecordEditForm5
         // sortCombo2 copies sortCombo3's source after sortCombo3 has been loaded with the empty
         // row, so it needs no separate category update.
         ComboBoxHelper.CopyDataSourceTo(sortCombo3, sortCombo2);
-        ComboBoxHelper.CopyDataSourceTo(filterCombo2, categoryCombo);
-        ComboBoxHelper.UpdateCategoryRow(categoryCombo, ComboBoxHelper.ComboCategory.Empty);
+        ComboBoxHelper.CopyDataSourceTo(filterCombo2, footerCombo);
+        ComboBoxHelper.UpdateCategoryRow(footerCombo, ComboBoxHelper.ComboCategory.Empty);
     }
 
     private void OnCategoryChanged(object sender, EventArgs e)
@@ -403,7 +403,7 @@ public sealed partial class MainForm4 : RecordEditForm5
 
     private void OnReloadRequested(object sender, EventArgs e)
     {
-        this.LoadList();
+        this.RunSearch();
         UpdateRecordCount();
     }
 

@@ -479,9 +479,9 @@ public sealed partial class MainForm4 : RecordEditForm5 {
             new DevExpress.XtraGrid.Columns.GridColumnSortInfo(resultColumn1, DevExpress.Data.ColumnSortOrder.Ascending),
             new DevExpress.XtraGrid.Columns.GridColumnSortInfo(resultColumn2, DevExpress.Data.ColumnSortOrder.Ascending),
             new DevExpress.XtraGrid.Columns.GridColumnSortInfo(periodColumn, DevExpress.Data.ColumnSortOrder.Ascending)});
-        // FormatResultDisplayText replaces the shown text of cells. Columns set to sort or filter
+        // OnResultCustomColumnDisplayText replaces the shown text of cells. Columns set to sort or filter
         // by DisplayText use its output rather than the stored value.
-        resultView.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.FormatResultDisplayText);
+        resultView.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.OnResultCustomColumnDisplayText);
         // The same three lines repeat for every column: a resource key equal to the Name, a
         // FieldName that binds the data, and the column locked against editing and focus.
         // FieldName must match a field of the bound data exactly, or the column stays blank.
@@ -1984,10 +1984,10 @@ public sealed partial class MainForm4 : RecordEditForm5 {
         // With KeyPreview on, the form's key events fire before those of the focused control.
         base.KeyPreview = true;
         base.Name = StringTable.Get(-1733836450);
-        // HandleFormClosing and HandleFormLoad are attached last, after all child controls exist,
+        // MainForm4_FormClosing and MainForm4_Load are attached last, after all child controls exist,
         // so Load can rely on every control being built.
-        this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.HandleFormClosing);
-        this.Load += new System.EventHandler(this.HandleFormLoad);
+        this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm4_FormClosing);
+        this.Load += new System.EventHandler(this.MainForm4_Load);
         // ResumeLayout(false) skips an immediate pass, and PerformLayout then lays out once with
         // every child in place. Containers without a PerformLayout call are laid out by their
         // parents.

@@ -12,6 +12,7 @@ using DevExpress.XtraGrid.Views.Grid;
 /// </summary>
 public sealed partial class MainForm4 : RecordEditForm5
 {
+    public enum ViewMode { Add, Select, Post, Notify, Default = Add, Details = Post, Archive = Notify }
     #region 表單參數
     private ViewMode mode;
     private string keyColumnName = string.Empty;
@@ -326,6 +327,8 @@ public sealed partial class MainForm4 : RecordEditForm5
 
         this.aet(this);
     }
+
+    public static int OpenView(ViewMode mode, int DrawNo) { return ShowSelection(mode, DrawNo); }
 
     public static int ShowSelection(ViewMode mode, int DrawNo)
     {

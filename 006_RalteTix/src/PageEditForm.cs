@@ -28,6 +28,8 @@ public sealed partial class PageEditForm : RecordEditForm5
     private System.Windows.Forms.TextBox descriptionTextBox;
     private System.Windows.Forms.Label idLabel;
 
+    public enum EditMode { TypeA, TypeB, TypeC, TypeD, View, Standard = TypeA, Extended = TypeB, Template = TypeC, Shared = TypeD }
+
     /// <summary>
     /// Opens with no edit mode and row id -1.
     /// </summary>

@@ -8,6 +8,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraTab;
 
 public sealed partial class PageEditorForm : RecordEditForm5 {
+    private enum FetchMode { Link, Unlink }
     #region konštruktor formulára
     /// <summary>
     /// konštruktor formulára

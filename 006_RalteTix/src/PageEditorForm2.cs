@@ -14,6 +14,7 @@ using DevExpress.XtraTab;
 
 public sealed partial class PageEditorForm2 : RecordEditForm5
 {
+	private enum SelectionScope { wtGrid, wtNewRowGrid }
 	private RecordRepository4.RecordData st_transaction_manage_sa_table;
 	private ToolStripButton btn_save;
 	private System.ComponentModel.IContainer components;
@@ -102,7 +103,7 @@ public sealed partial class PageEditorForm2 : RecordEditForm5
 		this.InitializeComponent();
 		this.CurrentMode = pus_action;
 		this.SetCurrentRowId( pi_row_no );
-		this.ApplyFormSettings(this);
+		this.RestoreWindowState(this);
 	}
 
 	/// <summary>
@@ -126,7 +127,7 @@ public sealed partial class PageEditorForm2 : RecordEditForm5
 	private void PageEditorForm2_Load( object sender, EventArgs e )
 	{
 		// 초기화
-		this.ApplyFormSettings( this.Name );
+		this.Configure( this.Name );
 		this.SetSearchText( StringTable.Get( -1733908015 ) );
 		this.BindMainGrid( this.gdv_list );
 		this.SetRefreshHandler( new RefreshCallback( this.sub_search_data_list ) );
@@ -383,7 +384,7 @@ public sealed partial class PageEditorForm2 : RecordEditForm5
 
 	private void tsb_edit_page_Click( object sender, EventArgs e )
 	{
-		PageEditForm sf_new_from = new PageEditForm( PageEditForm.EditMode.wtInsert );
+		PageEditForm sf_new_from = new PageEditForm( PageEditForm.EditMode.Template );
 
 		// The data type list is reloaded only when the page editor closes with OK.
 		if ( sf_new_from.ShowDialog( ) == DialogResult.OK )

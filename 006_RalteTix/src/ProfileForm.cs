@@ -14,6 +14,8 @@ using System.Drawing;
 using System.Windows.Forms;
 public sealed partial class ProfileForm : RecordEditForm5
 {
+	public enum EditMode { Default, CardModels, Centers, Directory, Edit = CardModels, Copy = Centers, View = Directory }
+
 	private EditMode _showMode;
 
 	private bool _INT_EXIT_THREAD;
@@ -219,7 +221,7 @@ public sealed partial class ProfileForm : RecordEditForm5
 		CurrentMode = DataAccess.EditMode.Browse;
 		SetCurrentRowId(seq);
 		_showMode = EditMode.Default;
-		ApplyLanguage(this);
+		RestoreWindowState(this);
 	}
 
 	public ProfileForm(EditMode m)
@@ -243,7 +245,7 @@ public sealed partial class ProfileForm : RecordEditForm5
 
 	private void s_Load(object sender, EventArgs e)
 	{
-		ApplyLanguage(Name);
+		Configure(Name);
 		// SetFieldValues builds the column-map grid, which GetSetting reads back by row index when
 		// the form closes.
 		SetFieldValues();
@@ -302,7 +304,7 @@ public sealed partial class ProfileForm : RecordEditForm5
 		GridHelper.SetMultiSelect(grdViewDefImage, true);
 		RegisterRequiredControls(new Control[2] { txtStationID, txtCategory });
 		RegisterIntegerControls(new Control[1] { txtWidth });
-		ComboBoxHelper.SetItemsFromCollection(cboStatus, ItemRecords.GetPartLabels());
+		ComboBoxHelper.SetItemsFromArray(cboStatus, ItemRecords.GetPartLabels());
 		cboAddCardModelType.SelectedIndex = 0;
 		colImage.Caption = StringTable.Get(-1733903347);
 		repositoryItemPictureEdit2.NullText = StringTable.Get(-1733903347);

@@ -1,5 +1,3 @@
-namespace RalteTix
-{
     public sealed partial class MainForm4 : RecordEditForm5
     {
         /// <summary>
@@ -20,4 +18,3 @@ namespace RalteTix
             public string Value6;
         }
     }
-}
