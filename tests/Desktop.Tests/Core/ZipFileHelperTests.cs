@@ -1,0 +1,67 @@
+// ZipFileHelper is internal; the desktop tests see it through DataAccess.cs's InternalsVisibleTo,
+// which comes into the build with AppConfig's chain. Define CORE_IN_BUILD once it is.
+#if CORE_IN_BUILD
+using System;
+using System.Collections.Specialized;
+using System.IO;
+using Xunit;
+
+// Export packages are zip files with one text entry, optionally with a password; the import
+// reads their lines back.
+public class ZipFileHelperTests : IDisposable
+{
+    private readonly string dir = Path.Combine(Path.GetTempPath(), "core-zip-" + Guid.NewGuid().ToString("N"));
+
+    public ZipFileHelperTests()
+    {
+        Directory.CreateDirectory(dir);
+    }
+
+    public void Dispose()
+    {
+        Directory.Delete(dir, true);
+    }
+
+    [Fact]
+    public void PackageLinesReadBackWithThePassword()
+    {
+        string zip = Path.Combine(dir, "data.zip");
+        StringCollection lines = new StringCollection();
+        lines.AddRange(new string[] { "[Export]", "Count=2" });
+        string result;
+        Assert.True(ZipFileHelper.WriteZipFile(lines, zip, "pw", out result));
+        Assert.Equal(string.Empty, result);
+
+        StringCollection names = ZipFileHelper.ListZipEntries(zip, "pw", out result);
+        Assert.Equal(new string[] { "data.txt" }, ToArray(names));
+        Assert.Equal(new string[] { "[Export]", "Count=2" }, ToArray(ZipFileHelper.ReadZipWithPassword(zip, "pw", out result)));
+        Assert.Equal(string.Empty, result);
+        Assert.Equal(new string[] { "[Export]", "Count=2" }, ToArray(ZipFileHelper.ReadZipLines(zip, "data.txt", "pw", out result)));
+    }
+
+    [Fact]
+    public void WrongPasswordAndMissingFileAreReported()
+    {
+        string zip = Path.Combine(dir, "data.zip");
+        StringCollection lines = new StringCollection();
+        lines.Add("secret line");
+        string result;
+        Assert.True(ZipFileHelper.WriteZipFile(lines, zip, "pw", out result));
+
+        // The failure is reported in result (the lines read before it are not trusted).
+        ZipFileHelper.ReadZipWithPassword(zip, "other", out result);
+        Assert.NotEqual(string.Empty, result);
+
+        Assert.Empty(ZipFileHelper.ReadZipWithPassword(Path.Combine(dir, "missing.zip"), "pw", out result));
+        Assert.Equal(string.Empty, result);
+        Assert.False(ZipFileHelper.WriteZipFile(lines, string.Empty, "pw", out result));
+    }
+
+    private static string[] ToArray(StringCollection items)
+    {
+        string[] result = new string[items.Count];
+        items.CopyTo(result, 0);
+        return result;
+    }
+}
+#endif
