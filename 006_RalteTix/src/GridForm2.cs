@@ -23,7 +23,7 @@ public sealed class GridForm2 : ButtonDialog
     public GridForm2()
     {
         InitializeComponent();
-            this.aet((Form) this);
+            this.RestoreWindowState((Form) this);
     }
 
     public GridForm2(string title, string query) : this()
@@ -103,7 +103,7 @@ public sealed class GridForm2 : ButtonDialog
 
     private void FormLoadLookup(object sender, EventArgs e)
     {
-            this.aet(this.Name);
+            this.Configure(this.Name);
             this.Text = title;
             GridHelper.ApplyViewStyling(this.lookupGrid);
     }

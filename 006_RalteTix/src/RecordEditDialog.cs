@@ -90,7 +90,7 @@ public sealed class RecordEditDialog : ButtonDialog
     {
         this.recordId = xid;
         this.InitializeComponent();
-        this.aet(this);
+        this.RestoreWindowState(this);
     }
 
     protected override void Dispose(bool disposing)
@@ -475,7 +475,7 @@ public sealed class RecordEditDialog : ButtonDialog
     {
         // Prevents the dialog from being shrunk below 800 by 600 pixels.
         this.MinimumSize = new Size(800, 600);
-        this.aet(base.Name, ButtonDialog.ButtonKind.Ok, ButtonDialog.ButtonKind.Cancel, ButtonDialog.ButtonKind.Help);
+        this.Configure(base.Name, ButtonDialog.ButtonKind.Ok, ButtonDialog.ButtonKind.Cancel, ButtonDialog.ButtonKind.Help);
         // The record structure is initialised before any column is read, so fields the query does
         // not supply keep their initial values.
         RecordRepository7.InitializeRecord(out this.record);

@@ -103,7 +103,7 @@ public sealed class RecordEditForm : RecordEditForm5
         // OnLoad, so it must be set before the form loads.
         SetSelectedId(slipNum);
 
-        aet(this);
+        RestoreWindowState(this);
     }
 
     //Please do not rewrite or remove.

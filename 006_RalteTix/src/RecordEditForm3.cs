@@ -39,7 +39,7 @@ public sealed class RecordEditForm3 : RecordEditForm5
         RecordGateway4.ResetRecord(out part);
         CurrentMode = mode;
         this.SetCurrentRowId(id);
-        this.aet(this);
+        this.RestoreWindowState(this);
     }
 
     protected override void Dispose(bool disposing)
@@ -130,7 +130,7 @@ public sealed class RecordEditForm3 : RecordEditForm5
 
     private void RecordEditForm3_Load(object sender, EventArgs e)
     {
-        this.aet(Name);
+        this.Configure(Name);
         SetSearchText("Part");
         this.BindMainGrid(mainView);
         GridHelper.SetMultiSelect(mainView, true);

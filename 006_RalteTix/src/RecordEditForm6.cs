@@ -18,7 +18,7 @@ public sealed partial class RecordEditForm6 : RecordEditForm5
     public RecordEditForm6()
     {
         InitializeComponent();
-        aet((Form)this);
+        RestoreWindowState((Form)this);
     }
 
     /// <summary>
@@ -28,7 +28,7 @@ public sealed partial class RecordEditForm6 : RecordEditForm5
     /// <param name="objArguments">The Arguments of the event.</param>
     private void InitializeFormControlReferences(object objSender, EventArgs objArguments)
     {
-        aet(this.Name);
+        Configure(this.Name);
         SetSearchText(StringTable.Get(-1733847172));
         BindMainGrid(gridViewIdentifierType);
         SetRefreshHandler(new RefreshCallback(support_grdIdentifierType_Refresh_Data));

@@ -227,7 +227,7 @@ public sealed partial class RecordEditorDialog : RecordEditForm5 {
     this.InitializeComponent();
     this.viewState = ViewState.Records;
 
-    this.ApplyLanguage(this);
+    this.RestoreWindowState(this);
   }
 
   /// <summary>
@@ -237,7 +237,7 @@ public sealed partial class RecordEditorDialog : RecordEditForm5 {
     this.viewState = usage;
     this.InitializeComponent();
 
-    this.ApplyLanguage(this);
+    this.RestoreWindowState(this);
   }
 
   /// <summary>
@@ -275,7 +275,7 @@ public sealed partial class RecordEditorDialog : RecordEditForm5 {
   /// Form-Load-Ereignis
   /// </summary>
   private void HandleLoad(object sender, EventArgs e) {
-    this.ApplyLanguage(this.Name);
+    this.Configure(this.Name);
 
     // je nach Nutzung bestimmte Elemente unsichtbar schalten
     if (this.viewState == ViewState.Records) {

@@ -38,7 +38,7 @@ public sealed class RecordEditorForm : RecordEditForm5
         InitializeComponent();
         this.CurrentMode = mode;
         this.SetCurrentRowId(id);
-        this.ApplyFormSettings(this);
+        this.RestoreWindowState(this);
     }
 
     #endregion
@@ -81,7 +81,7 @@ public sealed class RecordEditorForm : RecordEditForm5
     {
         // Handlers are registered with the base form here, on Load, rather than in the
         // constructor; notes is the only required field and gets the focus.
-        this.ApplyFormSettings(Name);
+        this.Configure(Name);
         SetSearchText(StringTable.Get(-1733927158));
         this.BindMainGrid(recordView);
         GridHelper.SetMultiSelect(recordView, true);

@@ -91,7 +91,7 @@ public sealed class RecordEditorForm2 : ButtonDialog
         // The reset value is replaced at once by the loaded record.
         RecordRepository6.ResetRecord(out KidObj);
         KidObj = RecordRepository6.LoadRecord(recordId);
-        this.aet(this);
+        this.RestoreWindowState(this);
     }
 
     #endregion
@@ -100,7 +100,7 @@ public sealed class RecordEditorForm2 : ButtonDialog
 
     private void RecordEditorForm2_Load(object sender, EventArgs e)
     {
-        this.aet(this.Name, ButtonKind.Ok, ButtonKind.Cancel, ButtonKind.Help);
+        this.Configure(this.Name, ButtonKind.Ok, ButtonKind.Cancel, ButtonKind.Help);
 
         txtName.Text = KidObj.Name;
         txtSCAge.Text = KidObj.Number.ToString();

@@ -85,7 +85,7 @@ public sealed partial class RecordListForm : ButtonDialog
         _formMode = frmCIPEnum;
         _strKey = strKey;
         InitializeComponent();
-        this.aet(this);
+        this.RestoreWindowState(this);
 
     }
     #endregion
@@ -93,7 +93,7 @@ public sealed partial class RecordListForm : ButtonDialog
     #region "Private Functions"
     private void RecordListForm_Load(object sender, EventArgs e)
     {
-        this.aet(this.Name);
+        this.Configure(this.Name);
         // Folder mode relabels the form and hides the records button. Bucket mode keeps the
         // designer texts.
         if (_formMode == ViewMode.Folder)

@@ -23,7 +23,7 @@ public sealed class RecordViewerForm : ButtonDialog
     {
         this.InitializeComponent();
         recordIds.AddRange(ids);
-        this.aet(this);
+        this.RestoreWindowState(this);
     }
 
     public static void ShowRecord(int id)
@@ -76,7 +76,7 @@ public sealed class RecordViewerForm : ButtonDialog
 
     private void RecordViewerForm_Load(object sender, EventArgs e)
     {
-        this.aet(Name, ButtonKind.None, ButtonKind.None, ButtonKind.Close);
+        this.Configure(Name, ButtonKind.None, ButtonKind.None, ButtonKind.Close);
         recordGrid.DataSource = LoadRecords();
     }
 
