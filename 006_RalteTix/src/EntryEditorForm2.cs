@@ -8,7 +8,8 @@ using System.Windows.Forms;
 /// <summary>
 /// The log: the stored entries (RecordRepository3 records) in the browse grid, and the title,
 /// description and note of one entry on the edit page. The main window opens it with no row; the
-/// unit and detail grids open it as a dialog on one row, View mode leaving it read-only.
+/// unit and detail grids open it as a dialog on one row: on the browse page in View mode, on the
+/// edit page in Edit mode.
 /// </summary>
 public sealed class EntryEditorForm2 : RecordEditForm5
 {
@@ -70,9 +71,6 @@ public sealed class EntryEditorForm2 : RecordEditForm5
 		base.SetDeleteHandler(new RecordEditForm5.DeleteValidator(DeleteEntry));
 		base.SetSaveHandler(new RecordEditForm5.SaveValidator(SaveEntry));
 		base.RegisterRequiredControls(new Control[1] { titleTextBox });
-		// A log opened in View mode shows its rows but neither adds nor edits them.
-		base.SetEditAllowed(GetCurrentMode() != DataAccess.EditMode.View);
-		base.SetInsertVisible(GetCurrentMode() != DataAccess.EditMode.View);
 		base.ShowEditor2();
 	}
 
