@@ -2178,5 +2178,9 @@ public sealed class ImportEditorForm : RecordEditForm5 {
 		DirectoryImport,
 		FileImport,
 		Settings,
+		Single = Standard,
+		Batch = DirectoryImport,
+		Merge = FileImport,
+		Update = Settings,
 	}
 }

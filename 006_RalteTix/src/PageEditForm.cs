@@ -28,7 +28,7 @@ public sealed partial class PageEditForm : RecordEditForm5
     private System.Windows.Forms.TextBox descriptionTextBox;
     private System.Windows.Forms.Label idLabel;
 
-    public enum EditMode { TypeA, TypeB, TypeC, TypeD, View, Standard = TypeA, Extended = TypeB, Template = TypeC, Shared = TypeD }
+    public enum EditMode { TypeA, TypeB, TypeC, TypeD, Standard = TypeA, Extended = TypeB, Template = TypeC, Shared = TypeD, View = TypeC }
 
     /// <summary>
     /// Opens with no edit mode and row id -1.
