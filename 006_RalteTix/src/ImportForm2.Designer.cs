@@ -817,4 +817,20 @@ partial class ImportForm2
 		((System.ComponentModel.ISupportInitialize)(this.dfwUpdGridView)).EndInit();
 		this.ResumeLayout(false);
 	}
+
+	/// <summary>
+	/// The page the form opens on: the update download (the only mode that can Synchronize), the
+	/// exchange file import and export, or the import history. The main window's three items and
+	/// the start path name the same modes in their own words, in that order.
+	/// </summary>
+	public enum LoadMode
+	{
+		Update,
+		Import,
+		History,
+		Default = Update,
+		Customers = Update,
+		Suppliers = Import,
+		Employees = History
+	}
 }

@@ -57,7 +57,7 @@ public sealed partial class ImportForm2 : ButtonDialog
 		loadMode = mode;
 		ignorePending = ignorePendingCheck;
 		InitializeComponent();
-		Localize(this);
+		RestoreWindowState(this);
 	}
 
 	/// <summary>
@@ -65,7 +65,7 @@ public sealed partial class ImportForm2 : ButtonDialog
 	/// </summary>
 	private void OnFormLoad(object sender, EventArgs e)
 	{
-		Localize(Name);
+		Configure(Name);
 		dmainTabControl.ShowTabHeader = DevExpress.Utils.DefaultBoolean.False;
 
 		if (loadMode == LoadMode.Update)
@@ -733,7 +733,7 @@ public sealed partial class ImportForm2 : ButtonDialog
 								}
 								else
 								{
-									reference.Id = RecordGateway2.ExecuteScalarQuery(EditMode.Lookup, -1, reference.Tier, reference.Title, reference.FirstValue, reference.ThirdValue);
+									reference.Id = RecordGateway2.ExecuteScalarQuery(DataAccess.EditMode.Insert, -1, reference.Tier, reference.Title, reference.FirstValue, reference.ThirdValue);
 									if (reference.Id == -1)
 									{
 										RecordGateway2.Insert(reference);
@@ -782,7 +782,7 @@ public sealed partial class ImportForm2 : ButtonDialog
 							// A result of -1 means no record has this notes value, so the record
 							// is inserted. Otherwise the stored mark decides whether it is
 							// overwritten.
-							record.Id = RecordStore.WriteAudit(EditMode.Lookup, -1, record.Notes);
+							record.Id = RecordStore.WriteAudit(DataAccess.EditMode.Insert, -1, record.Notes);
 							if (record.Id == -1)
 							{
 								insertedRecords++;
@@ -845,7 +845,7 @@ public sealed partial class ImportForm2 : ButtonDialog
 								record.Notes = fields[4];
 								// A subpage whose owner record is missing creates it from the
 								// current buffer, reusing the fields of the last record row.
-								record.Id = RecordStore.WriteAudit(EditMode.Lookup, -1, record.Notes);
+								record.Id = RecordStore.WriteAudit(DataAccess.EditMode.Insert, -1, record.Notes);
 								if (record.Id == -1)
 								{
 									record.Id = RecordStore.Insert(record);
@@ -878,7 +878,7 @@ public sealed partial class ImportForm2 : ButtonDialog
 							firstProfile.Id = -1;
 							if (firstProfile.Description != string.Empty)
 							{
-								firstProfile.Id = ProfileStore.RunSqlCommand(EditMode.Lookup, -1, firstProfile.Description);
+								firstProfile.Id = ProfileStore.RunSqlCommand(DataAccess.EditMode.Insert, -1, firstProfile.Description);
 								if (firstProfile.Id == -1)
 								{
 									ProfileStore.SaveRecord(firstProfile);
@@ -889,7 +889,7 @@ public sealed partial class ImportForm2 : ButtonDialog
 							secondProfile.Id = -1;
 							if (secondProfile.Description != string.Empty)
 							{
-								secondProfile.Id = ProfileStore.RunSqlCommand(EditMode.Lookup, -1, secondProfile.Description);
+								secondProfile.Id = ProfileStore.RunSqlCommand(DataAccess.EditMode.Insert, -1, secondProfile.Description);
 								if (secondProfile.Id == -1)
 								{
 									ProfileStore.SaveRecord(secondProfile);
@@ -900,7 +900,7 @@ public sealed partial class ImportForm2 : ButtonDialog
 							thirdProfile.Id = -1;
 							if (thirdProfile.Description != string.Empty)
 							{
-								thirdProfile.Id = ProfileStore.RunSqlCommand(EditMode.Lookup, -1, thirdProfile.Description);
+								thirdProfile.Id = ProfileStore.RunSqlCommand(DataAccess.EditMode.Insert, -1, thirdProfile.Description);
 								if (thirdProfile.Id == -1)
 								{
 									ProfileStore.SaveRecord(thirdProfile);
@@ -911,7 +911,7 @@ public sealed partial class ImportForm2 : ButtonDialog
 							fourthProfile.Id = -1;
 							if (fourthProfile.Description != string.Empty)
 							{
-								fourthProfile.Id = ProfileStore.RunSqlCommand(EditMode.Lookup, -1, fourthProfile.Description);
+								fourthProfile.Id = ProfileStore.RunSqlCommand(DataAccess.EditMode.Insert, -1, fourthProfile.Description);
 								if (fourthProfile.Id == -1)
 								{
 									ProfileStore.SaveRecord(fourthProfile);
@@ -924,7 +924,7 @@ public sealed partial class ImportForm2 : ButtonDialog
 							page.Score = fourthProfile.Id;
 
 							// Pages are matched by kind, name and subtitle.
-							page.PageId = PageStore2.FindPageId(EditMode.Lookup, -1, page.Kind, page.Name, page.Subtitle);
+							page.PageId = PageStore2.FindPageId(DataAccess.EditMode.Insert, -1, page.Kind, page.Name, page.Subtitle);
 							if (page.PageId == -1)
 							{
 								if (page.Code == StringTable.Get(-1733849738))
@@ -986,7 +986,7 @@ public sealed partial class ImportForm2 : ButtonDialog
 							// A link attaches to the most recent page row and is stored only if
 							// the named top-level page exists.
 							change.Bucket = page.PageId;
-							change.Ordinal = PageStore2.FindPageId(EditMode.Lookup, -1, StringTable.Get(-1733908007), linkedName, linkedSubtitle);
+							change.Ordinal = PageStore2.FindPageId(DataAccess.EditMode.Insert, -1, StringTable.Get(-1733908007), linkedName, linkedSubtitle);
 							if (change.Ordinal != -1)
 							{
 								PageStore2.AddChangeRecord(change);
@@ -1045,7 +1045,7 @@ public sealed partial class ImportForm2 : ButtonDialog
 							detail.Signature = fields[42];
 							detail.Priority = page.PageId;
 
-							detail.Id = RecordRepository18.CountMatching(EditMode.Lookup, -1, detail.Suffix, string.Empty, detail.Priority);
+							detail.Id = RecordRepository18.CountMatching(DataAccess.EditMode.Insert, -1, detail.Suffix, string.Empty, detail.Priority);
 							if (detail.Id == -1)
 							{
 								if (detail.Reference == StringTable.Get(-1733849738))
@@ -1601,6 +1601,25 @@ public sealed partial class ImportForm2 : ButtonDialog
 		// Runs only when no reader loop returned early.
 		FileHelper.WriteLinesCollection(fileName, output);
 		return true;
+	}
+
+	/// <summary>
+	/// The window title names the page the mode opened on.
+	/// </summary>
+	private void SetCaption(string caption)
+	{
+		Text = caption;
+	}
+
+	/// <summary>
+	/// The dialog's own buttons follow the toolbar: off while an import or export runs, so the
+	/// form cannot be left in the middle of a run, and on again when it ends.
+	/// </summary>
+	private void SetButtonsEnabled(bool enabled)
+	{
+		SetFirstButtonEnabled(enabled);
+		SetSecondButtonEnabled(enabled);
+		SetThirdButtonEnabled(enabled);
 	}
 
 	private void OnStopClick(object sender, EventArgs e)

@@ -63,7 +63,7 @@ public sealed partial class SyncDialog : ButtonDialog
 	{
 		this.InitializeComponent();
 		mode = SyncMode.All;
-		this.ApplyTheme(this);
+		this.RestoreWindowState(this);
 	}
 	
 	protected override void Dispose(bool disposing)
@@ -452,7 +452,7 @@ public sealed partial class SyncDialog : ButtonDialog
 	
 	private void SyncDialog_Load(object sender, EventArgs e)
 	{
-		this.RestoreSettings(Name);
+		this.Configure(Name);
 		// A result of 0 selects the full path. The choice is fixed for the life of the dialog, and
 		// the row layout built below depends on it.
 		useFullSync = DataAccess.GetObjectId(StringTable.Get(-1733875552)) == 0;
@@ -1963,5 +1963,16 @@ public sealed partial class SyncDialog : ButtonDialog
 			ConnectionPool.ReturnConnection(conn02);
 			DataAccess.logErrors = true;
 		}
+	}
+
+	/// <summary>
+	/// Which records the plain path's listing is narrowed to: all of them, those to update or
+	/// those to delete. The dialog sets All.
+	/// </summary>
+	enum SyncMode
+	{
+		All,
+		Update,
+		Delete
 	}
 }
