@@ -48,7 +48,7 @@ public sealed partial class ColumnFilterToolbar : ButtonDialog
         int id = GridHelper.GetFocusedCellIntByNameOrDefault(Grid15View, StringTable.Get(-1733877263), -1);
         if (id == -1)
         {
-            this.LeftSummary.ClearItems();
+            this.LeftSummary.ClearData();
             return;
         }
 
@@ -67,7 +67,7 @@ public sealed partial class ColumnFilterToolbar : ButtonDialog
                 values = DataAccess.GetColumnValuesAsCollection(PageStore2.FormatNamedLabel(kind, code, extra, connection), StringTable.Get(-1733848478));
             else
                 return;
-            this.LeftSummary.SetItems(values, StringTable.Get(-1733848478));
+            this.LeftSummary.LoadFilteredData(values, StringTable.Get(-1733848478));
             return;
         }
         if (this.NestedTabControl.SelectedTabPage == NestedTabPage02)
@@ -79,7 +79,7 @@ public sealed partial class ColumnFilterToolbar : ButtonDialog
                 values = DataAccess.GetColumnValuesAsCollection(PageStore2.FormatNamedSuffix(kind, code, extra, connection), StringTable.Get(-1733848478));
             else
                 return;
-            this.RightSummary.SetItems(values, StringTable.Get(-1733848478));
+            this.RightSummary.LoadFilteredData(values, StringTable.Get(-1733848478));
             return;
         }
         if (this.NestedTabControl.SelectedTabPage == NestedTabPage03)
@@ -291,7 +291,7 @@ public sealed partial class ColumnFilterToolbar : ButtonDialog
             values = DataAccess.GetColumnValuesAsCollection(PageStore5.BuildKeyClause(id, AppConfig.Connections.AppSettings2.ConnectionString), StringTable.Get(-1733848478));
         else if (Toolbar05Button2.Checked)
             values = DataAccess.GetColumnValuesAsCollection(PageStore5.BuildSimpleClause(id, AppConfig.Connections.AppSettings2.ConnectionString), StringTable.Get(-1733848478));
-        this.ContextSummary.SetItems(values, StringTable.Get(-1733848478));
+        this.ContextSummary.LoadFilteredData(values, StringTable.Get(-1733848478));
     }
 
     private void OnSortByNameChecked(object sender, EventArgs e)

@@ -1,4 +1,3 @@
-using System.Collections.Specialized;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -18,9 +17,9 @@ public sealed partial class ColumnFilterToolbar
 	private Panel PageContainer;
 	private TreeView NavigationTree;
 	private SplitContainer ContentSplitter;
-	private SummaryList LeftSummary;
-	private SummaryList RightSummary;
-	private SummaryList ContextSummary;
+	private RecordGridPanel LeftSummary;
+	private RecordGridPanel RightSummary;
+	private RecordGridPanel ContextSummary;
 	private XtraTabControl MainTabControl;
 	private XtraTabControl NestedTabControl;
 	private XtraTabControl ThirdTabControl;
@@ -260,9 +259,9 @@ public sealed partial class ColumnFilterToolbar
 		this.PageContainer = new Panel();
 		this.NavigationTree = new TreeView();
 		this.ContentSplitter = new SplitContainer();
-		this.LeftSummary = new SummaryList();
-		this.RightSummary = new SummaryList();
-		this.ContextSummary = new SummaryList();
+		this.LeftSummary = new RecordGridPanel();
+		this.RightSummary = new RecordGridPanel();
+		this.ContextSummary = new RecordGridPanel();
 		this.MainTabControl = new XtraTabControl();
 		this.NestedTabControl = new XtraTabControl();
 		this.ThirdTabControl = new XtraTabControl();
@@ -896,33 +895,5 @@ public sealed partial class ColumnFilterToolbar
 		this.ClientSize = new System.Drawing.Size(960, 640);
 		this.Load += new System.EventHandler(this.InitializeNavigationTree);
 		this.ResumeLayout(false);
-	}
-
-	/// <summary>
-	/// A list of the values of one result column (the summary lists beside the grids).
-	/// </summary>
-	private sealed class SummaryList : ListBox
-	{
-		/// <summary>
-		/// Shows the values; null shows an empty list. column names the column they were read from.
-		/// </summary>
-		public void SetItems(StringCollection values, string column)
-		{
-			this.Tag = column;
-			this.Items.Clear();
-			if (values == null)
-			{
-				return;
-			}
-			foreach (string value in values)
-			{
-				this.Items.Add(value);
-			}
-		}
-
-		public void ClearItems()
-		{
-			this.Items.Clear();
-		}
 	}
 }

@@ -108,7 +108,7 @@ public sealed partial class ImportForm3 : ButtonDialog
 		UpdateButtonStates(this, null);
 		actionButton5.Enabled = false;
 		actionButton6.Enabled = false;
-		loadHandler = new LoadHandler(this.ImportInBackground);
+		loadHandler = new LoadHandler(this.ReportProgress);
 		statusLabel.Text = string.Empty;
 		if (context == ReportContext.Settings)
 		{
@@ -193,7 +193,7 @@ public sealed partial class ImportForm3 : ButtonDialog
 			logPage3.ShowCloseButton = DefaultBoolean.True;
 			mainTabs.SelectedTabPage = cleanupPage;
 			dataProvider.SetPreset(3);
-			ComboBoxHelper.SetItemsFromCollection(historyCombo2.ComboBox, RecordRepository5.GetAllLabels());
+			ComboBoxHelper.SetItemsFromArray(historyCombo2.ComboBox, RecordRepository5.GetAllLabels());
 			ComboBoxHelper.LoadLookup(commandCombo1.ComboBox, ItemRecords.BuildTextClause(StringTable.nmb(-1733906728)), StringTable.nmb(-1733906736), StringTable.nmb(-1733906881), string.Empty, ComboBoxHelper.ComboCategory.All);
 			// The second combo shares the first one's loaded data source instead of querying
 			// again.
@@ -406,7 +406,7 @@ public sealed partial class ImportForm3 : ButtonDialog
 			filterCheck2.Checked = ini.GetBoolOrDefault(StringTable.nmb(-1733908354), StringTable.nmb(-1733908412), true);
 			autoRunCheck.Checked = ini.GetBoolOrDefault(StringTable.nmb(-1733908354), StringTable.nmb(-1733907540), true);
 			filterCheck4.Checked = ini.GetBoolOrDefault(StringTable.nmb(-1733908354), StringTable.nmb(-1733907536), true);
-			age.Checked = ini.GetBoolOrDefault(StringTable.nmb(-1733908354), StringTable.nmb(-1733907559), true);
+			filterCheck3.Checked = ini.GetBoolOrDefault(StringTable.nmb(-1733908354), StringTable.nmb(-1733907559), true);
 			confirmDeleteCheck.Checked = ini.GetBoolOrDefault(StringTable.nmb(-1733908354), StringTable.nmb(-1733907485), false);
 			filterCheck8.Checked = ini.GetBoolOrDefault(StringTable.nmb(-1733908354), StringTable.nmb(-1733907466), false);
 			filterCheck5.Checked = ini.GetBoolOrDefault(StringTable.nmb(-1733908354), StringTable.nmb(-1733907496), false);

@@ -588,24 +588,24 @@ public sealed partial class ImportForm3 : ButtonDialog
             // -1 means no row limit when the first mode is selected.
             return -1;
         }
-        return detailSplit.GetSelectedValue();
+        return detailSplit.GetSelectedId();
     }
     private long GetSymbolValue()
     {
-        return dataProvider.GetSymbol();
+        return dataProvider.GetStartTicks();
     }
     private long GetChecksum()
     {
-        return dataProvider.GetChecksum();
+        return dataProvider.GetEndTicks();
     }
     private void OnGridEnter(object sender, System.EventArgs e)
     {
         detailSplit.Enabled = true;
         // Items and layout load only the first time the grid is entered while empty; later entries
         // keep the current rows.
-        if (detailSplit.GetMainView().RowCount == 0)
+        if (detailSplit.GetGridView().RowCount == 0)
         {
-            detailSplit.LoadItems();
+            detailSplit.LoadAllRecords();
             detailSplit.RestoreLayout();
         }
     }

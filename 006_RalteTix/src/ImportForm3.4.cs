@@ -210,7 +210,7 @@ public sealed partial class ImportForm3 : ButtonDialog
                         // A null result counts as a failure. The entry adds to Position and
                         // nothing is inserted, so Weight counts only the entries that were
                         // inserted.
-                        MemoryStream decrypted = CryptoHelper.DecryptStream(stream, this.XorEncode(key));
+                        MemoryStream decrypted = CryptoHelper.DecryptStream(stream, XorEncode(key));
                         if (decrypted != null)
                         {
                             lines = ZipFileHelper.ReadLines(decrypted);

@@ -73,13 +73,13 @@ public sealed partial class ImportForm3 : ButtonDialog
         DateTime startDate, endDate;
         // An unchecked start bound widens to DateTime.MinValue and an unchecked end bound to
         // DateTime.MaxValue, so an open side of the range never filters rows out.
-        startDate = this.dataProvider.syn().Date;
-        if (!this.dataProvider.syo())
+        startDate = this.dataProvider.GetStartDate().Date;
+        if (!this.dataProvider.GetStartChecked())
         {
             startDate = DateTime.MinValue;
         }
-        endDate = this.dataProvider.syp().Date;
-        if (!this.dataProvider.syq())
+        endDate = this.dataProvider.GetEndDate().Date;
+        if (!this.dataProvider.GetEndChecked())
         {
             endDate = DateTime.MaxValue;
         }
@@ -265,22 +265,22 @@ public sealed partial class ImportForm3 : ButtonDialog
     /// </summary>
     string BuildExportHeader(GridHelper.ExportKind direction, string append, GridView view)
     {
-        string user = LocalizedResources.GetString029() + ": " + this.dataProvider.syk().ToLower() + "\n";
+        string user = LocalizedResources.GetString029() + ": " + this.dataProvider.GetPresetText().ToLower() + "\n";
         // The period line is added only when syl() is positive. Either end that is not enabled is
         // written with the open-range text from GetString1842 instead of a date.
-        if (this.dataProvider.syl() > 0)
+        if (this.dataProvider.GetPresetIndex() > 0)
         {
-            if (this.dataProvider.syo())
+            if (this.dataProvider.GetStartChecked())
             {
-                user += Clock.tle(this.dataProvider.syn()) + " al ";
+                user += Clock.tle(this.dataProvider.GetStartDate()) + " al ";
             }
             else
             {
                 user += LocalizedResources.GetString1842() + " al ";
             }
-            if (this.dataProvider.syq())
+            if (this.dataProvider.GetEndChecked())
             {
-                user += Clock.tle(this.dataProvider.syp());
+                user += Clock.tle(this.dataProvider.GetEndDate());
             }
             else
             {
@@ -696,6 +696,7 @@ public sealed partial class ImportForm3 : ButtonDialog
     /// <param name="state">Estructura donde se guardan los parámetros de configuración</param>
     void ResetReportState(out ImportForm3.PageEntry state)
     {
+        state = new ImportForm3.PageEntry();
         state.Key = string.Empty;
         state.Name = string.Empty;
         state.Flags.Label = TextFormatter.igd(AppConfig.Settings.ValidationState.srj);

@@ -5,11 +5,101 @@ using System.Windows.Forms;
 using DevExpress.XtraTab;
 using DevExpress.XtraGrid.Columns;
 using System.Collections.Generic;
+using System.IO;
+using System.Xml.Serialization;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 
 public sealed partial class ImportForm3 : ButtonDialog
 {
+	/// <summary>
+	/// The key the profile combo showed when the settings page was loaded.
+	/// </summary>
+	private string selectedFilterText = string.Empty ;
+
+	/// <summary>
+	/// The profiles are kept beside the window settings, in the form's own file. No file, or one
+	/// that cannot be read, gives an empty list.
+	/// </summary>
+	void LoadProfiles ()
+	{
+		FilterState myList ;
+		myList.Title = Name ;
+		myList.Rows  = new List<PageEntry> () ;
+		string sFile = Path.Combine ( AppConfig.Connections.Paths.DataDirectory, Name + ".xml" ) ;
+		if ( File.Exists ( sFile ) )
+		{
+			try
+			{
+				XmlSerializer mySerializer = new XmlSerializer ( typeof ( FilterState ) ) ;
+				using ( StreamReader myReader = new StreamReader ( sFile ) )
+				{
+					myList = (FilterState)mySerializer.Deserialize ( myReader ) ;
+				}
+				if ( myList.Rows == null )
+				{
+					myList.Rows = new List<PageEntry> () ;
+				}
+			}
+			catch ( Exception ex )
+			{
+				Logger.Error ( ex.Message ) ;
+			}
+		}
+		catalog = myList ;
+	}
+
+	/// <summary>
+	/// Writes the profile list to the form's file; false when it cannot be written.
+	/// </summary>
+	bool SaveProfiles ()
+	{
+		string sFile = Path.Combine ( AppConfig.Connections.Paths.DataDirectory, Name + ".xml" ) ;
+		try
+		{
+			XmlSerializer mySerializer = new XmlSerializer ( typeof ( FilterState ) ) ;
+			using ( StreamWriter myWriter = new StreamWriter ( sFile ) )
+			{
+				mySerializer.Serialize ( myWriter, catalog ) ;
+			}
+			return true ;
+		}
+		catch ( Exception ex )
+		{
+			Logger.Error ( ex.Message ) ;
+			return false ;
+		}
+	}
+
+	StringCollection GetProfileNames ()
+	{
+		StringCollection myArray = new StringCollection () ;
+		if ( catalog.Rows == null ) return myArray ;
+		foreach ( PageEntry myUser in catalog.Rows )
+		{
+			myArray.Add ( myUser.Key ) ;
+		}
+		return myArray ;
+	}
+
+	/// <summary>
+	/// The profile named in the combo sets the settings controls, and its row gets the focus in the
+	/// profile grid. A name with no profile changes nothing.
+	/// </summary>
+	private void OnProfileSelected ( object sender, EventArgs e )
+	{
+		if ( catalog.Rows == null ) return ;
+		for ( int k = 0;k<catalog.Rows.Count;k++)
+		{
+			if ( catalog.Rows[k].Key == filterCombo.Text )
+			{
+				ApplyReportState ( catalog.Rows[k] ) ;
+				bottomGridView.FocusedRowHandle = k ;
+				return ;
+			}
+		}
+	}
+
 	void RebuildPageList ()
 	{
 		filterCombo.Items.Clear () ;
@@ -177,7 +267,7 @@ public sealed partial class ImportForm3 : ButtonDialog
 			DetailItem myISO = new DetailItem() ; 
 			myISO.Code   = uRow[StringTable.Get(-1733909473)].ToString();
 			myISO.Name   = uRow[StringTable.Get(-1733909403)].ToString();
-			myISO.Spec   = uRow[StringTable.Get(-1733909429)].ToString();
+			myISO.Category = uRow[StringTable.Get(-1733909429)].ToString();
 			myISO.Unit   = uRow[StringTable.Get(-1733909412)].ToString();
 			myISO.Remark = uRow[StringTable.Get(-1733908573)].ToString();
 			mtArray.Add ( myISO ); 

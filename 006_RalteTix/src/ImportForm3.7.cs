@@ -168,6 +168,11 @@ public sealed partial class ImportForm3 : ButtonDialog
         public int Rank;
         public int Weight;
         public int Position;
+
+        /// <summary>
+        /// The import counts the entries it has handled in Level (shown as "Processed - Priority").
+        /// </summary>
+        public int Processed { get { return Level; } set { Level = value; } }
     }
 
     private delegate void GridRowBinder(DevExpress.XtraGrid.GridControl grid, DataRow row);

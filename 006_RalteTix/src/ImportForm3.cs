@@ -37,6 +37,17 @@ public sealed partial class ImportForm3 : ButtonDialog
     /// pattern.
     /// </summary>
     private IContainer components;
+
+    // The pieces name these fields in their own words.
+    private ReportContext context { get { return _reportContext; } }
+    private FilterState catalog { get { return _filterState; } set { _filterState = value; } }
+    private LoadHandler loadHandler { get { return _RolMenuForDB; } set { _RolMenuForDB = value; } }
+    private System.Threading.Thread worker { get { return _GetRoleOptionsThread; } set { _GetRoleOptionsThread = value; } }
+    private DataAccess.EditMode editMode { get { return _editMode; } set { _editMode = value; } }
+    private IContainer components46 { get { return components; } }
+    private ImageList imageList { get { return imgMenuIcon; } }
+    private DataTable columnTable { get { return dtGroup; } }
+    private bool isLoading { get { return _isInitialized; } set { _isInitialized = value; } }
     #endregion
 
     #region Controls
