@@ -1571,4 +1571,57 @@ public sealed class ReportsForm : ButtonDialog
 		xtraReport.ShowDesigner();
 		((XRDesignForm)reportDesignTool.DesignForm).ActiveDesignPanel.FileName = fileName;
 	}
+
+	/// <summary>
+	/// A report tree entry as the form's resources hold it (the three roots InitializeComponent
+	/// reads): the entry's name key, then its children in brackets, "key(child,child(grandchild))".
+	/// Each key goes through the string table to give the entry's name, which RunReport compares.
+	/// </summary>
+	[TypeConverter(typeof(ReportsForm.ReportNodeConverter))]
+	public sealed class ReportNode : TreeNode
+	{
+	}
+
+	public sealed class ReportNodeConverter : TypeConverter
+	{
+		public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
+		{
+			return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
+		}
+
+		public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value)
+		{
+			string text = value as string;
+			if (text == null)
+			{
+				return base.ConvertFrom(context, culture, value);
+			}
+			int position = 0;
+			return ReportsForm.ReportNodeConverter.ReadNode(text, ref position);
+		}
+
+		private static ReportsForm.ReportNode ReadNode(string text, ref int position)
+		{
+			int start = position;
+			while (position < text.Length && text[position] != '(' && text[position] != ',' && text[position] != ')')
+			{
+				position++;
+			}
+			ReportsForm.ReportNode node = new ReportsForm.ReportNode();
+			node.Name = StringTable.Get(int.Parse(text.Substring(start, position - start), System.Globalization.CultureInfo.InvariantCulture));
+			node.Text = node.Name;
+			if (position < text.Length && text[position] == '(')
+			{
+				do
+				{
+					position++;
+					node.Nodes.Add(ReportsForm.ReportNodeConverter.ReadNode(text, ref position));
+				}
+				while (position < text.Length && text[position] == ',');
+				// The closing bracket.
+				position++;
+			}
+			return node;
+		}
+	}
 }
