@@ -189,7 +189,7 @@ public static class Clock
     }
     public static string FormatDate(long value) { return tlj(value); }
     public static string FormatDate(string text) { return tlj(text); }
-    public static string tle(long value) { return tlj(value); }
+    public static string tle(DateTime value) { return value.ToShortDateString(); }
     public static string gxh(int value) { return tlj((long)value); }
     public static string FormatId(uint value) { return tlj((long)value); }
     public static string FromUnixTimeText(uint value) { return tlj((long)value); }
