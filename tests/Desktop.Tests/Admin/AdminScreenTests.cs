@@ -1,18 +1,67 @@
 // The admin screens reach AppConfig, ButtonDialog and the main window, which are not yet in the
 // build (see 006_RalteTix/build/*.props); define ADMIN_IN_BUILD once they are.
 #if ADMIN_IN_BUILD
+using System;
+using System.Collections.Specialized;
 using System.Data;
+using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
 namespace Desktop.Tests.Admin
 {
+    internal static class Screen
+    {
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        public static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, Private).GetValue(form);
+        }
+
+        /// <summary>
+        /// Loads the settings as the start path does (Launcher.Main, step 1). Without a settings
+        /// file the load reports it in a message box; that box is answered here.
+        /// </summary>
+        public static void LoadSettings()
+        {
+            using (Timer answer = new Timer())
+            {
+                answer.Interval = 200;
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form open in new System.Collections.ArrayList(Application.OpenForms))
+                    {
+                        if (open.Modal && open.GetType().FullName.Contains("MessageBox"))
+                        {
+                            open.Close();
+                        }
+                    }
+                };
+                answer.Start();
+                AppConfig.GetInstance();
+            }
+        }
+
+        public static void Call(object form, string name)
+        {
+            form.GetType().GetMethod(name, Private, null, new Type[] { typeof(object), typeof(EventArgs) }, null).Invoke(form, new object[] { form, EventArgs.Empty });
+        }
+    }
+
     /// <summary>
     /// The barcode rules the record manager rests on: its preview and batch generation take the
     /// type by its display name and get no image for data the type cannot encode.
     /// </summary>
+    [Collection("Start settings")]
     public class BarcodeCatalogTests
     {
+        public BarcodeCatalogTests()
+        {
+            Screen.LoadSettings();
+        }
+
         [Fact]
         public void ImageOnlyForDataWithTheRightCheckDigit()
         {
@@ -38,7 +87,7 @@ namespace Desktop.Tests.Admin
 
             AppConfig.Connections.Export.Barcode.OutputMode = StringTable.Get(-1733909036);
             AppConfig.Connections.Export.Barcode.Separator = ";";
-            var lines = BarcodeCatalog.BuildExportLines(table);
+            StringCollection lines = BarcodeCatalog.BuildExportLines(table);
             Assert.Single(lines);
             Assert.Equal("7;5901234123457;42", lines[0]);
 
@@ -49,11 +98,57 @@ namespace Desktop.Tests.Admin
     }
 
     /// <summary>
+    /// The backup dialog (b28): a blank stored mode opens as local backup, the backup file is
+    /// found beside the marker file of the configured folder, and what the user types is kept in
+    /// the settings.
+    /// </summary>
+    [Collection("Start settings")]
+    public class BackupSettingsFormTests
+    {
+        public BackupSettingsFormTests()
+        {
+            Screen.LoadSettings();
+        }
+
+        [Fact]
+        public void LocalModeFindsTheBackupBesideTheMarkerAndKeepsTypedValues()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "backup" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, StringTable.Get(-1734177847)), string.Empty);
+            File.WriteAllText(Path.Combine(dir, StringTable.Get(-1734177798)), string.Empty);
+            AppConfig.Settings.Backup.Mode = string.Empty;
+            AppConfig.Settings.Backup.LocalFolder = dir;
+            AppConfig.Settings.Backup.LocalFile = string.Empty;
+            using (BackupSettingsForm form = new BackupSettingsForm())
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.Equal(StringTable.Get(-1733908781), AppConfig.Settings.Backup.Mode);
+                Assert.True(Screen.Field<RadioButton>(form, "localModeRadio").Checked);
+                Assert.Equal(dir, Screen.Field<TextBox>(form, "folderText").Text);
+                Assert.Equal(Path.Combine(dir, StringTable.Get(-1734177798)), Screen.Field<TextBox>(form, "backupFileText").Text);
+
+                Screen.Field<TextBox>(form, "backupFileText").Text = "  other.bak ";
+                Assert.Equal("other.bak", AppConfig.Settings.Backup.LocalFile);
+                form.Close();
+            }
+            Directory.Delete(dir, true);
+        }
+    }
+
+    /// <summary>
     /// The connectivity check the main window opens (b54/b55) and the tool window's login script
     /// button: names handed over are checked when the form shows, a new list waits for the user.
     /// </summary>
+    [Collection("Start settings")]
     public class ConnectivityCheckFormTests
     {
+        public ConnectivityCheckFormTests()
+        {
+            Screen.LoadSettings();
+        }
+
         private static ListView Results(Form form)
         {
             return (ListView)form.Controls.Find("resultsList", true)[0];
@@ -62,14 +157,15 @@ namespace Desktop.Tests.Admin
         [Fact]
         public void HandedOverNamesAreCheckedWhenShown()
         {
-            var names = new System.Collections.Specialized.StringCollection();
+            AppConfig.Settings.sep.snm.shz = 1000;
+            StringCollection names = new StringCollection();
             names.Add("127.0.0.1");
-            using (var form = new ConnectivityCheckForm(ConnectivityCheckForm.FormMode.Open, names))
+            using (ConnectivityCheckForm form = new ConnectivityCheckForm(ConnectivityCheckForm.FormMode.Open, names))
             {
                 form.Show();
                 Application.DoEvents();
                 ListView results = Results(form);
-                Assert.Equal(1, results.Items.Count);
+                Assert.Single(results.Items);
                 Assert.Equal("127.0.0.1", results.Items[0].Text);
                 Assert.Equal(System.Net.NetworkInformation.IPStatus.Success.ToString(), results.Items[0].SubItems[2].Text);
                 form.Close();
@@ -79,16 +175,49 @@ namespace Desktop.Tests.Admin
         [Fact]
         public void NewListWaitsForTheUsersNames()
         {
-            using (var form = new ConnectivityCheckForm(ConnectivityCheckForm.FormMode.New, null))
+            AppConfig.Settings.sep.snm.shz = 1000;
+            using (ConnectivityCheckForm form = new ConnectivityCheckForm(ConnectivityCheckForm.FormMode.New, null))
             {
                 form.Show();
                 Application.DoEvents();
-                Assert.Equal(0, Results(form).Items.Count);
+                Assert.Empty(Results(form).Items);
                 TextBox hosts = (TextBox)form.Controls.Find("hostsTextBox", true)[0];
                 Assert.False(hosts.ReadOnly);
-                hosts.Text = "127.0.0.1" + System.Environment.NewLine + "  " + System.Environment.NewLine;
+                hosts.Text = "127.0.0.1" + Environment.NewLine + "  " + Environment.NewLine;
                 ((Button)form.Controls.Find("checkButton", true)[0]).PerformClick();
-                Assert.Equal(1, Results(form).Items.Count);
+                Assert.Single(Results(form).Items);
+                form.Close();
+            }
+        }
+    }
+
+    /// <summary>
+    /// The network tool (b26): an address search pings the addresses typed in, on worker threads,
+    /// and lists the ones that answer with the name they resolve to.
+    /// </summary>
+    [Collection("Start settings")]
+    public class MainForm3Tests
+    {
+        public MainForm3Tests()
+        {
+            Screen.LoadSettings();
+        }
+
+        [Fact]
+        public void SingleAddressSearchListsTheAnsweringHost()
+        {
+            AppConfig.Settings.sep.snm.shz = 1000;
+            using (MainForm3 form = new MainForm3())
+            {
+                form.Show();
+                Application.DoEvents();
+                Screen.Field<RadioButton>(form, "singleRadio").Checked = true;
+                Screen.Field<TextBox>(form, "searchTextBox1").Text = "127.0.0.1";
+                Screen.Call(form, "RunSearch");
+                DataTable rows = Screen.Field<DataTable>(form, "dataTable");
+                Assert.Single(rows.Rows);
+                Assert.Equal("127.0.0.1", rows.Rows[0][StringTable.Get(-1733906605)]);
+                Assert.Equal(true, rows.Rows[0][StringTable.Get(-1733963892)]);
                 form.Close();
             }
         }
