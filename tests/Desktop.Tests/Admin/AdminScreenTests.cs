@@ -21,25 +21,35 @@ namespace Desktop.Tests.Admin
         }
 
         /// <summary>
+        /// Answers the message boxes shown meanwhile (closes them) until disposed; the screens
+        /// report a missing settings file or database that way.
+        /// </summary>
+        public static IDisposable AnswerBoxes()
+        {
+            Timer answer = new Timer();
+            answer.Interval = 200;
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form open in new System.Collections.ArrayList(Application.OpenForms))
+                {
+                    if (open.Modal && open.GetType().FullName.Contains("MessageBox"))
+                    {
+                        open.Close();
+                    }
+                }
+            };
+            answer.Start();
+            return answer;
+        }
+
+        /// <summary>
         /// Loads the settings as the start path does (Launcher.Main, step 1). Without a settings
         /// file the load reports it in a message box; that box is answered here.
         /// </summary>
         public static void LoadSettings()
         {
-            using (Timer answer = new Timer())
+            using (AnswerBoxes())
             {
-                answer.Interval = 200;
-                answer.Tick += (s, e) =>
-                {
-                    foreach (Form open in new System.Collections.ArrayList(Application.OpenForms))
-                    {
-                        if (open.Modal && open.GetType().FullName.Contains("MessageBox"))
-                        {
-                            open.Close();
-                        }
-                    }
-                };
-                answer.Start();
                 AppConfig.GetInstance();
             }
         }
