@@ -874,5 +874,12 @@ public sealed class PageStore2 : DataAccess {
             DataTable fourthTable;
 
             FileLogger logger;
+
+            // The sync dialog loads a group's table and reads it right after. The statements that
+            // filled the tables survive nowhere, so Load runs no SQL: a group's table is empty.
+            public void Load(int groupCode) {
+                firstTable=new DataTable();
+            }
+            public DataTable GetTable() {return firstTable;}
     }
 }

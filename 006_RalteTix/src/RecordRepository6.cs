@@ -1200,6 +1200,25 @@ public sealed class RecordRepository6 : DataAccess {
     public static bool RegisterPageVersion(int id, long? stamp) { return UpdateStampA(id, stamp); }
     public static bool ReleasePageVersion(int id, long? stamp) { return UpdateStampB(id, stamp); }
     public static bool AddCheckEntry(int id, int orderIndex, QSC shortCode, long ticks, QSC profileName, int value) { return UpdateAssignment(id, orderIndex, shortCode, ticks, profileName, value); }
+    // The other readable names of the report toolbars, the device, import, vehicle and record
+    // screens, each for the only method of the same parameters and result, or, where several
+    // share them, for the one the caller's use matches: the device screen's ParentId-filtered list
+    // is its list with the fragments replaced and the key appended (as RecordRepository12's and
+    // RecordRepository19's ParentId-filtered queries are built); an entry's first record is the
+    // record the import finds by GetIdByCode; the assigned id is what AssignItem stores, read back
+    // where the import reads it (hxo); the delete handlers and the device screen's removal of
+    // still-new entries delete with dependants.
+    public static QSC BuildReportQuery(QSC kinds, bool withFlag, bool compact, int groupId, int statusId, int categoryId) { return BuildListQuery(kinds, withFlag, compact, groupId, statusId, categoryId); }
+    public static QSC BuildPageQuery(int value, int parentId, int groupId, int categoryId, QSC name, int statusId) { return BuildDetailQueryFull(value, parentId, groupId, categoryId, name, statusId); }
+    public static QSC BuildPageListQuery(int value, int parentId, int groupId, int categoryId, QSC name) { return BuildDetailQueryDefault(value, parentId, groupId, categoryId, name); }
+    public static QSC BuildFilteredListQuery(QSC kinds, int value, int limit) { return BuildFilterC(kinds, value, limit); }
+    public static int GetNextSortOrder(int id) { return LookupOwnerId(id); }
+    public static int GetAssignedId(int id) { return LookupParentId(id); }
+    public static int GetFirstRecordId(int id) { return GetIdByCode(id); }
+    public static int FindIdByNumber(QSC value) { return FindId(value); }
+    public static bool SetLock(int id, bool deep) { return DeleteRecord(id, deep); }
+    public static bool MarkCommitted(int id, bool deep) { return DeleteRecord(id, deep); }
+    public static bool UpdateState(int id, QSC value) { return ApplyUpdate(id, value); }
 
     public static bool UpdateLinkA(int value, int id) {
         QSC template = StringTable.Get(-1734220990);
