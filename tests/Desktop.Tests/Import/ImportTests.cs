@@ -1,0 +1,126 @@
+// The import screens come into the build with the whole program (006_RalteTix/build/import.props):
+// define IMPORT_IN_BUILD once they are. Windows: run under xvfb-run -a.
+#if IMPORT_IN_BUILD
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+// The import reads its files through the install session: bare names are fetched from the store's
+// import folder into the working folder, and each file is then read by its type.
+[Collection("Start settings")]
+public class ImportFileTests : IDisposable
+{
+    private readonly string root = Path.Combine(Path.GetTempPath(), "import-" + Guid.NewGuid().ToString("N"));
+    private readonly string store;
+    private readonly string work;
+
+    public ImportFileTests()
+    {
+        AppConfig.GetInstance();
+        store = Path.Combine(root, "store");
+        work = Path.Combine(root, "work");
+        Directory.CreateDirectory(Path.Combine(store, StringTable.nmb(-1733884765)));
+        Directory.CreateDirectory(work);
+        AppConfig.Settings.seh.sjd.ContactEmail = store;
+        AppConfig.Settings.sdu.sob = work;
+    }
+
+    public void Dispose()
+    {
+        if (Directory.Exists(root))
+        {
+            Directory.Delete(root, true);
+        }
+    }
+
+    private string InStore(string name, string text)
+    {
+        string path = Path.Combine(store, StringTable.nmb(-1733884765), name);
+        File.WriteAllText(path, text);
+        return path;
+    }
+
+    [Fact]
+    public void AFolderOfFilesThatAreNotExchangeFilesImportsNoneLeavesTheStoreAsItWasAndRemovesTheWorkingCopies()
+    {
+        string first = InStore("first.csv", "[A]\r\nx=1\r\n");
+        string second = InStore("second.doc", "[B]\r\ny=2\r\n");
+
+        using (ImportForm form = new ImportForm())
+        {
+            // "missing.csv" is not in the store: its fetch fails and the next file still runs.
+            form.ReadFiles(new string[] { "first.csv", "missing.csv", "second.doc" });
+        }
+
+        Assert.True(File.Exists(first));
+        Assert.True(File.Exists(second));
+        Assert.Empty(Directory.GetFiles(work));
+        // The archive folder is made in the store when it is missing.
+        Assert.True(Directory.Exists(Path.Combine(store, StringTable.nmb(-1733884872))));
+    }
+
+    [Fact]
+    public void WithoutItsStoreTheImportReadsNothing()
+    {
+        string first = InStore("first.csv", "[A]\r\n");
+        AppConfig.Settings.seh.sjd.ContactEmail = Path.Combine(root, "absent");
+
+        using (ImportForm form = new ImportForm())
+        {
+            form.ReadFiles(new string[] { "first.csv" });
+        }
+
+        Assert.Empty(Directory.GetFiles(work));
+        Assert.False(Directory.Exists(Path.Combine(store, StringTable.nmb(-1733884872))));
+    }
+}
+
+// ImportForm2 opens on the page its mode names: the main window's update and import items.
+[Collection("Start settings")]
+public class ImportForm2PageTests
+{
+    public ImportForm2PageTests()
+    {
+        AppConfig.GetInstance();
+    }
+
+    private static T Field<T>(ImportForm2 form, string name)
+    {
+        return (T)typeof(ImportForm2).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+    }
+
+    [Fact]
+    public void TheUpdateItemOpensTheDownloadPageWithItsStatusGrid()
+    {
+        using (ImportForm2 form = new ImportForm2(ImportForm2.LoadMode.Customers, false))
+        {
+            form.Show();
+
+            DevExpress.XtraTab.XtraTabControl tabs = Field<DevExpress.XtraTab.XtraTabControl>(form, "dmainTabControl");
+            Assert.Same(Field<DevExpress.XtraTab.XtraTabPage>(form, "dimpMainXtraTabPage"), tabs.SelectedTabPage);
+            Assert.Equal(StringTable.Get(-1733999259), form.Text);
+            Assert.NotNull(Field<System.Data.DataTable>(form, "statusTable"));
+            form.Close();
+        }
+    }
+
+    [Fact]
+    public void TheImportItemOpensTheImportPageWithStopOff()
+    {
+        using (ImportForm2 form = new ImportForm2(ImportForm2.LoadMode.Suppliers, false))
+        {
+            form.Show();
+
+            DevExpress.XtraTab.XtraTabControl tabs = Field<DevExpress.XtraTab.XtraTabControl>(form, "dmainTabControl");
+            Assert.Same(Field<DevExpress.XtraTab.XtraTabPage>(form, "dimpTabPage"), tabs.SelectedTabPage);
+            Assert.Equal(StringTable.Get(-1733999272), form.Text);
+            Assert.False(Field<ToolStripButton>(form, "dimpToolStripButton4").Enabled);
+            // Only the update page can synchronize.
+            Assert.Null(Field<System.Data.DataTable>(form, "statusTable"));
+            form.Close();
+        }
+    }
+}
+#endif
