@@ -390,4 +390,58 @@ public sealed class SettingsTreeForm : ButtonDialog
         this.toolStrip.PerformLayout();
         this.ResumeLayout(false);
     }
+
+    /// <summary>
+    /// A menu tree entry as the form's resources hold it (the seven roots InitializeComponent
+    /// reads): the entry's key, then its children in brackets, "key(child,child(grandchild))". The
+    /// key is the node's name, which OnFormLoad looks up to give the entry its caption and query;
+    /// until then the key is shown.
+    /// </summary>
+    [System.ComponentModel.TypeConverter(typeof(SettingsTreeForm.MenuNodeConverter))]
+    public sealed class MenuNode : TreeNode
+    {
+    }
+
+    public sealed class MenuNodeConverter : System.ComponentModel.TypeConverter
+    {
+        public override bool CanConvertFrom(System.ComponentModel.ITypeDescriptorContext context, Type sourceType)
+        {
+            return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
+        }
+
+        public override object ConvertFrom(System.ComponentModel.ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value)
+        {
+            string text = value as string;
+            if (text == null)
+            {
+                return base.ConvertFrom(context, culture, value);
+            }
+            int position = 0;
+            return SettingsTreeForm.MenuNodeConverter.ReadNode(text, ref position);
+        }
+
+        private static SettingsTreeForm.MenuNode ReadNode(string text, ref int position)
+        {
+            int start = position;
+            while (position < text.Length && text[position] != '(' && text[position] != ',' && text[position] != ')')
+            {
+                position++;
+            }
+            SettingsTreeForm.MenuNode node = new SettingsTreeForm.MenuNode();
+            node.Name = text.Substring(start, position - start).Trim();
+            node.Text = node.Name;
+            if (position < text.Length && text[position] == '(')
+            {
+                do
+                {
+                    position++;
+                    node.Nodes.Add(SettingsTreeForm.MenuNodeConverter.ReadNode(text, ref position));
+                }
+                while (position < text.Length && text[position] == ',');
+                // The closing bracket.
+                position++;
+            }
+            return node;
+        }
+    }
 }
