@@ -183,11 +183,11 @@ public sealed class SettingsTreeForm : ButtonDialog
         // wait cursor showing.
         this.Cursor = Cursors.WaitCursor;
         TreeNodeBinder.NodeTag tag = (TreeNodeBinder.NodeTag)this.menuTreeView.SelectedNode.Tag;
-        this.chartGridPanel.SetTitle(tag.Title);
-        // The cast accepts a null FieldMap; only the employee entry passes a field map, the other
-        // entries pass none.
-        Dictionary<string, string> fieldMap = (Dictionary<string, string>)tag.FieldMap;
-        this.chartGridPanel.LoadDataTableMapped(tag.Query, "CUSTOM_HOME_BRANCH", "CustomHomeBranchApply", fieldMap);
+        this.chartGridPanel.SetTitle(tag.ToolTip);
+        // The cast accepts a null field map (the tag's Tag); only the employee entry passes a field
+        // map, the other entries pass none.
+        Dictionary<string, string> fieldMap = (Dictionary<string, string>)tag.Tag;
+        this.chartGridPanel.LoadDataTableMapped(tag.SelectedImageKey, "CUSTOM_HOME_BRANCH", "CustomHomeBranchApply", fieldMap);
         this.Cursor = Cursors.Default;
     }
 
