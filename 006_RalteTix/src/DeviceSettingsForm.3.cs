@@ -971,22 +971,22 @@ public sealed partial class DeviceSettingsForm : ButtonDialog
 
     private void OnPrimaryKind0Clicked( object sender, System.EventArgs e )
     {
-        OpenDialogForKind( StringTable.Get( -1733908007 ), RecordEditorForm2.EditorMode.New );
+        OpenDialogForKind( StringTable.Get( -1733908007 ), RecordEditorForm2.EditorMode.Add );
     }
 
     private void OnPrimaryKind1Clicked( object sender, System.EventArgs e )
     {
-        OpenDialogForKind( StringTable.Get( -1733908007 ), RecordEditorForm2.EditorMode.Edit );
+        OpenDialogForKind( StringTable.Get( -1733908007 ), RecordEditorForm2.EditorMode.Remove );
     }
 
     private void OnPrimaryKind2Clicked( object sender, System.EventArgs e )
     {
-        OpenDialogForKind( StringTable.Get( -1733908007 ), RecordEditorForm2.EditorMode.Copy );
+        OpenDialogForKind( StringTable.Get( -1733908007 ), RecordEditorForm2.EditorMode.AddAll );
     }
 
     private void OnPrimaryKind3Clicked( object sender, System.EventArgs e )
     {
-        OpenDialogForKind( StringTable.Get( -1733908007 ), RecordEditorForm2.EditorMode.View );
+        OpenDialogForKind( StringTable.Get( -1733908007 ), RecordEditorForm2.EditorMode.RemoveAll );
     }
 
     private void OnAddSecondaryClicked( object sender, System.EventArgs e )
@@ -1026,22 +1026,22 @@ public sealed partial class DeviceSettingsForm : ButtonDialog
 
     private void OnSecondaryKind0Clicked( object sender, System.EventArgs e )
     {
-        OpenDialogForKind( StringTable.Get( -1733909036 ), RecordEditorForm2.EditorMode.New );
+        OpenDialogForKind( StringTable.Get( -1733909036 ), RecordEditorForm2.EditorMode.Add );
     }
 
     private void OnSecondaryKind1Clicked( object sender, System.EventArgs e )
     {
-        OpenDialogForKind( StringTable.Get( -1733909036 ), RecordEditorForm2.EditorMode.Edit );
+        OpenDialogForKind( StringTable.Get( -1733909036 ), RecordEditorForm2.EditorMode.Remove );
     }
 
     private void OnSecondaryKind2Clicked( object sender, System.EventArgs e )
     {
-        OpenDialogForKind( StringTable.Get( -1733909036 ), RecordEditorForm2.EditorMode.Copy );
+        OpenDialogForKind( StringTable.Get( -1733909036 ), RecordEditorForm2.EditorMode.AddAll );
     }
 
     private void OnSecondaryKind3Clicked( object sender, System.EventArgs e )
     {
-        OpenDialogForKind( StringTable.Get( -1733909036 ), RecordEditorForm2.EditorMode.View );
+        OpenDialogForKind( StringTable.Get( -1733909036 ), RecordEditorForm2.EditorMode.RemoveAll );
     }
 
     /// <summary>
