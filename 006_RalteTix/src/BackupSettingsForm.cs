@@ -54,7 +54,7 @@ public sealed class BackupSettingsForm : ButtonDialog
 	{
 		InitializeComponent();
 
-		aet(this);
+		RestoreWindowState(this);
 	}
 
 	#region Windows Form implementations (Events)
@@ -64,7 +64,7 @@ public sealed class BackupSettingsForm : ButtonDialog
 	/// </summary>
 	private void form_Load(object sender, EventArgs e)
 	{
-		aet(Name, ButtonKind.Ok, ButtonKind.Cancel, ButtonKind.Help);
+		Configure(Name, ButtonKind.Ok, ButtonKind.Cancel, ButtonKind.Help);
 
 		loadGlobalSettings();
 

@@ -49,7 +49,7 @@ public sealed class ConnectivityCheckForm : ButtonDialog
         // Names handed over by the tool window are checked as given.
         hostsTextBox.ReadOnly = (mode == FormMode.EnabledAgains);
 
-        aet(this);
+        RestoreWindowState(this);
     }
 
     protected override void Dispose(bool disposing)
@@ -140,7 +140,7 @@ public sealed class ConnectivityCheckForm : ButtonDialog
 
     private void Form_Load(object sender, EventArgs e)
     {
-        aet(Name, ButtonKind.None, ButtonKind.None, ButtonKind.Close);
+        Configure(Name, ButtonKind.None, ButtonKind.None, ButtonKind.Close);
     }
 
     /// <summary>

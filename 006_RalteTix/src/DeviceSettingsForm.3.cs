@@ -67,7 +67,7 @@ public sealed partial class DeviceSettingsForm : ButtonDialog
     /// </summary>
     private void OnFormLoad( object sender, System.EventArgs e )
     {
-        this.aet( base.Name );
+        this.Configure( base.Name );
         MenuItemSeventeen.Enabled = ReportPageBuilder.DataFileExists();
 
         // Puts the splitter 100 pixels above the bottom of the container, which leaves the lower

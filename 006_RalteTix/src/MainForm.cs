@@ -88,7 +88,7 @@ public sealed class MainForm : ButtonDialog
 	{
 		this.InitializeComponent();
 		// Layout is applied to the control tree here and by form name again on load.
-		this.aet(this);
+		this.RestoreWindowState(this);
 	}
 
 	protected override void Dispose(bool disposing)
@@ -457,7 +457,7 @@ public sealed class MainForm : ButtonDialog
 
 	private void MainForm_Load(object @as, System.EventArgs by)
 	{
-		this.aet(base.Name);
+		this.Configure(base.Name);
 		this.serverLabel.Text = TextFormatter.Format(AppConfig.Settings.Database.Connection.ServerName, StringTable.Get(-1733968879));
 		this.providerLabel.Text = AppConfig.Settings.Database.Connection.Provider;
 		this.databaseLabel.Text = AppConfig.Settings.Database.Connection.DatabaseName;

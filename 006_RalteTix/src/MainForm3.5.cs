@@ -622,7 +622,7 @@ public sealed partial class MainForm3 : ButtonDialog {
     /// </summary>
     private void InitializeForm(object sender, EventArgs e)
     {
-        aet(Name);
+        Configure(Name);
 
         dataTable.Columns.Add(StringTable.Get(-1733912307), typeof(int));
         dataTable.Columns.Add(StringTable.Get(-1733963892), typeof(bool));

@@ -45,13 +45,13 @@ public sealed class MultilineInputDialog : ButtonDialog
         this.val.MaxLength = maxChars;
         this.val.MaxLength = maxChars;
 
-        // Load passes backupTitle, not title, to aet.
+        // Load passes backupTitle, not title, to Configure.
         _title = backupTitle;
 
         this.SetEditable(false);
 
         // Basic UI setup
-        this.aet(this);
+        this.RestoreWindowState(this);
     }
 
     #endregion
@@ -209,11 +209,11 @@ public sealed class MultilineInputDialog : ButtonDialog
         // cancel.
         if (GetEditable())
         {
-            this.aet(_title, ButtonKind.Ok, ButtonKind.Cancel, ButtonKind.Save);
+            this.Configure(_title, ButtonKind.Ok, ButtonKind.Cancel, ButtonKind.Save);
             return;
         }
 
-        this.aet(_title, ButtonKind.Ok, ButtonKind.None, ButtonKind.Edit);
+        this.Configure(_title, ButtonKind.Ok, ButtonKind.None, ButtonKind.Edit);
     }
 
     private void Form_Shown(object sender, EventArgs e)

@@ -88,7 +88,7 @@ public sealed class PathListForm : ButtonDialog
 
     private void PathListForm_Load(object sender, EventArgs e)
     {
-        aet(Name);
+        Configure(Name);
         // Runs on Load, so the grid is filled from the copied paths each time the form is first
         // shown.
         userInfoControl.LoadFilteredData(colFileList, StringTable.Get(-1733848478));

@@ -94,7 +94,7 @@ public sealed partial class RecordManagerForm : RecordEditForm5
         this.startTab = startTab;
         CurrentMode = DataAccess.EditMode.View;
         SetCurrentRowId(-1);
-        ApplyFormSettings(this);
+        RestoreWindowState(this);
     }
     private void RecordManagerForm_Load(object sender, EventArgs e)
     {

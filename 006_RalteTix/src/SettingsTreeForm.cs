@@ -36,7 +36,7 @@ public sealed class SettingsTreeForm : ButtonDialog
         this.sourceGrid = null;
         this.scaleDivisor = -1;
         this.InitializeComponent();
-        this.aet(this);
+        this.RestoreWindowState(this);
     }
 
     /// <summary>

@@ -58,7 +58,7 @@ public sealed class SqlEditorForm : ButtonDialog {
 
     public SqlEditorForm() {
         InitializeComponent();
-        this.ApplyLanguage(this);
+        this.RestoreWindowState(this);
     }
 
     protected override void Dispose(bool disposing) {
@@ -498,7 +498,7 @@ public sealed class SqlEditorForm : ButtonDialog {
     }
 
     private void SqlEditorForm_Load(object sender, EventArgs e) {
-        this.ApplyLanguage(base.Name);
+        this.Configure(base.Name);
 
         //-------------------------------------------
         //設定檔相關按鈕的狀況
