@@ -1582,6 +1582,8 @@ public sealed class ImportEditorForm : RecordEditForm5 {
 
 	}
 
+	public static int jad(DataAccess.EditMode contentType, int rowId) { return ShowEditor(contentType, rowId); }
+
 	public static int ShowEditor(DataAccess.EditMode contentType
 		, int rowId)
 		 {
