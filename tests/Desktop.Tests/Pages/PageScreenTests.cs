@@ -1,0 +1,217 @@
+// These tests open the page screens from the main window (MainForm2), which comes into the build
+// with the whole program (006_RalteTix/build/*.props). Define PAGES_IN_BUILD once it does.
+#if PAGES_IN_BUILD
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraTab;
+using Xunit;
+
+namespace Desktop.Tests.Pages
+{
+    /// <summary>
+    /// The main window as the start path leaves it: the settings read, a user with no roles signed
+    /// in, the window shown and known to the session. The data queries of the screens fail on the
+    /// empty database; the message boxes they raise are closed as they come.
+    /// </summary>
+    public sealed class MainWindowFixture : IDisposable
+    {
+        public readonly MainForm2 Main;
+        private readonly Thread closer;
+        private volatile bool running = true;
+
+        public MainWindowFixture()
+        {
+            closer = new Thread(CloseMessageBoxes);
+            closer.IsBackground = true;
+            closer.Start();
+            Application.ThreadException += delegate { };
+            AppConfig.GetInstance();
+            // With no settings file yet, the directory port is the one its settings section
+            // defaults to.
+            AppConfig.Connections.Directory.Port = 389;
+            AppConfig.Connections.AppSettings2.Roles = string.Empty;
+            Main = new MainForm2();
+            Main.Show();
+            Application.DoEvents();
+            AppConfig.Connections.SessionState.ssn.sna = Main;
+        }
+
+        private void CloseMessageBoxes()
+        {
+            while (running)
+            {
+                Thread.Sleep(500);
+                try
+                {
+                    foreach (Form form in Application.OpenForms)
+                    {
+                        if (form.Modal && form.IsHandleCreated)
+                        {
+                            Form box = form;
+                            box.BeginInvoke(new MethodInvoker(delegate { box.Close(); }));
+                        }
+                    }
+                }
+                catch (InvalidOperationException)
+                {
+                    // The list of open forms changed meanwhile; look again.
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            running = false;
+            Main.Dispose();
+        }
+    }
+
+    [CollectionDefinition("main window")]
+    public class MainWindowCollection : ICollectionFixture<MainWindowFixture>
+    {
+    }
+
+    /// <summary>
+    /// Each screen as its main-window handler opens it, in the mode the handler names.
+    /// </summary>
+    [Collection("main window")]
+    public class PageScreenTests
+    {
+        private readonly MainForm2 main;
+
+        public PageScreenTests(MainWindowFixture fixture)
+        {
+            main = fixture.Main;
+        }
+
+        /// <summary>Runs the main window's handler and returns the window it opened.</summary>
+        private Form Open(string handler)
+        {
+            int before = main.MdiChildren.Length;
+            typeof(MainForm2).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .Invoke(main, new object[] { null, null });
+            Application.DoEvents();
+            Form[] children = main.MdiChildren;
+            Assert.True(children.Length > before, handler + " opened no window");
+            return children[children.Length - 1];
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                {
+                    return (T)field.GetValue(owner);
+                }
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        [Fact]
+        public void ProfileLists_EachItemOpensItsOwnList_TheViewerTheDataTypes()
+        {
+            // The standard list is the first of the four profiles; the template list and the
+            // viewer open the fourth, the one PageEditorForm2 assigns its data types from.
+            using (Form form = Open("OpenListZero"))
+            {
+                Assert.IsType<PageEditForm>(form);
+                Assert.Equal(StringTable.nmb(-1733993633), ProfileStore.ProfileName);
+            }
+            using (Form form = Open("OpenListTwo"))
+            {
+                Assert.Equal(StringTable.Get(-1733939669), ProfileStore.ProfileName);
+            }
+            using (Form form = Open("OpenViewerForm"))
+            {
+                Assert.Equal(StringTable.Get(-1733939669), ProfileStore.ProfileName);
+                Assert.Equal(StringTable.Get(-1733939669) + StringTable.nmb(-1733993854), Field<DevExpress.XtraGrid.Columns.GridColumn>(form, "idColumn").FieldName);
+            }
+        }
+
+        [Fact]
+        public void PageEditor_UserWithoutTheMainFormRole_CanNeitherEditNorDelete()
+        {
+            using (Form form = Open("RunCommandReset"))
+            {
+                Assert.IsType<PageEditorForm>(form);
+                Assert.False(Field<ToolStripButton>(form, "EditItemButton").Available);
+                Assert.False(Field<ToolStripButton>(form, "DeleteButton").Available);
+                Assert.True(Field<ToolStripButton>(form, "InsertButton").Available);
+            }
+        }
+
+        [Fact]
+        public void Log_OpensOnItsList_AddOpensAnEmptyEntry_SaveNeedsATitle()
+        {
+            using (Form form = Open("OpenLog"))
+            {
+                Assert.IsType<EntryEditorForm2>(form);
+                XtraTabPage editPage = Field<XtraTabPage>(form, "EditPage");
+                Assert.False(editPage.PageVisible);
+
+                Field<ToolStripButton>(form, "InsertButton").PerformClick();
+                Assert.True(editPage.PageVisible);
+                Assert.Equal(DataAccess.EditMode.Add, ((RecordEditForm5)form).GetCurrentMode());
+                Assert.Equal(string.Empty, Field<TextBox>(form, "titleTextBox").Text);
+
+                // The title is required: with none the entry is not written and the page stays.
+                Field<ToolStripButton>(form, "SaveButton").PerformClick();
+                Assert.True(editPage.PageVisible);
+                Assert.Equal(DataAccess.EditMode.Add, ((RecordEditForm5)form).GetCurrentMode());
+            }
+        }
+
+        [Fact]
+        public void ProfileView_ShowsOnlyTheDirectorySettings()
+        {
+            using (Form form = Open("OpenReportThree"))
+            {
+                Assert.IsType<ProfileForm>(form);
+                Assert.False(Field<XtraTabPage>(form, "BrowsePage").PageVisible);
+                Assert.False(Field<XtraTabPage>(form, "EditPage").PageVisible);
+                Assert.False(Field<XtraTabPage>(form, "xtoStation").PageVisible);
+                Assert.Same(Field<Control>(form, "txtOPT"), form.ActiveControl);
+            }
+        }
+
+        [Fact]
+        public void ImportEditorBatch_ShowsOnlyTheDirectoryImport()
+        {
+            using (Form form = Open("OpenSearchOne"))
+            {
+                Assert.IsType<ImportEditorForm>(form);
+                Assert.False(Field<XtraTabPage>(form, "BrowsePage").PageVisible);
+                Assert.False(Field<XtraTabPage>(form, "EditPage").PageVisible);
+                Assert.False(Field<XtraTabPage>(form, "fileImportPage").PageVisible);
+                Assert.True(Field<XtraTabPage>(form, "settingsPage").PageVisible);
+            }
+        }
+
+        [Fact]
+        public void RecordEditorDetails_PostsFromTheSummaryWithThePostingStrip()
+        {
+            using (Form form = Open("OpenDataTwo"))
+            {
+                Assert.IsType<MainForm4>(form);
+                Assert.False(Field<ToolStrip>(form, "mainToolStrip").Visible);
+                Assert.True(Field<ToolStrip>(form, "fourthToolStrip").Visible);
+                Assert.Same(Field<XtraTabPage>(form, "summaryTab"), Field<XtraTabControl>(form, "TabControl").SelectedTabPage);
+            }
+        }
+
+        [Fact]
+        public void Catalog_OpensOnItsList()
+        {
+            using (Form form = Open("OpenCatalog"))
+            {
+                Assert.IsType<CatalogForm>(form);
+                Assert.Same(Field<XtraTabPage>(form, "BrowsePage"), Field<XtraTabControl>(form, "TabControl").SelectedTabPage);
+            }
+        }
+    }
+}
+#endif
