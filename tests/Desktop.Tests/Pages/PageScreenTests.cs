@@ -204,6 +204,21 @@ namespace Desktop.Tests.Pages
         }
 
         [Fact]
+        public void Attachments_EachItemOpensTheDocumentsOfItsOwnKind()
+        {
+            using (Form form = Open("OpenItemWindowFromCodeA"))
+            {
+                Assert.IsType<AttachmentEditorForm>(form);
+                Assert.Equal(StringTable.Get(-1734034510), Field<string[]>(form, "ownerFieldNames")[0]);
+            }
+            using (Form form = Open("OpenItemWindowFromCodeB"))
+            {
+                Assert.Equal(StringTable.Get(-1733822886), Field<string[]>(form, "ownerFieldNames")[0]);
+                Assert.Equal(StringTable.Get(-1733824103) + LanguageInfo.GetCurrentIndex(), Field<string[]>(form, "ownerFieldNames")[1]);
+            }
+        }
+
+        [Fact]
         public void Catalog_OpensOnItsList()
         {
             using (Form form = Open("OpenCatalog"))
