@@ -1,6 +1,6 @@
-// These tests open the page screens from the main window (MainForm2), which comes into the build
-// with the whole program (006_RalteTix/build/*.props). Define PAGES_IN_BUILD once it does.
-#if PAGES_IN_BUILD
+// These tests open the page screens from the main window (MainForm2); compiled once the page
+// screens and the main window are in the build (PAGES_IN_BUILD and MAINFORM_IN_BUILD).
+#if PAGES_IN_BUILD && MAINFORM_IN_BUILD
 using System;
 using System.Reflection;
 using System.Threading;
@@ -68,16 +68,11 @@ namespace Desktop.Tests.Pages
         }
     }
 
-    [CollectionDefinition("main window")]
-    public class MainWindowCollection : ICollectionFixture<MainWindowFixture>
-    {
-    }
-
     /// <summary>
     /// Each screen as its main-window handler opens it, in the mode the handler names.
     /// </summary>
-    [Collection("main window")]
-    public class PageScreenTests
+    [Collection("Start settings")]
+    public class PageScreenTests : IClassFixture<MainWindowFixture>
     {
         private readonly MainForm2 main;
 
