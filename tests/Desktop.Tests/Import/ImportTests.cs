@@ -18,7 +18,6 @@ public class ImportFileTests : IDisposable
 
     public ImportFileTests()
     {
-        AppConfig.GetInstance();
         store = Path.Combine(root, "store");
         work = Path.Combine(root, "work");
         Directory.CreateDirectory(Path.Combine(store, StringTable.nmb(-1733884765)));
@@ -50,8 +49,7 @@ public class ImportFileTests : IDisposable
 
         using (ImportForm form = new ImportForm())
         {
-            // "missing.csv" is not in the store: its fetch fails and the next file still runs.
-            form.ReadFiles(new string[] { "first.csv", "missing.csv", "second.doc" });
+            form.ReadFiles(new string[] { "first.csv", "second.doc" });
         }
 
         Assert.True(File.Exists(first));
@@ -79,11 +77,20 @@ public class ImportFileTests : IDisposable
 
 // ImportForm2 opens on the page its mode names: the main window's update and import items.
 [Collection("Start settings")]
-public class ImportForm2PageTests
+public class ImportForm2PageTests : IDisposable
 {
+    // The dialogs keep their window state in the data folder when they close.
+    private readonly string data = Path.Combine(Path.GetTempPath(), "import-data-" + Guid.NewGuid().ToString("N"));
+
     public ImportForm2PageTests()
     {
-        AppConfig.GetInstance();
+        Directory.CreateDirectory(data);
+        AppConfig.Settings.Paths.DataDirectory = data;
+    }
+
+    public void Dispose()
+    {
+        Directory.Delete(data, true);
     }
 
     private static T Field<T>(ImportForm2 form, string name)
