@@ -2,6 +2,7 @@
 // define IMPORT_IN_BUILD once they are. Windows: run under xvfb-run -a.
 #if IMPORT_IN_BUILD
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -128,6 +129,66 @@ public class ImportForm2PageTests : IDisposable
             Assert.Null(Field<System.Data.DataTable>(form, "statusTable"));
             form.Close();
         }
+    }
+}
+
+// Files dropped on the main window go to a new import window, but only those of the import's file
+// types; for anything else the user is told and nothing opens.
+[Collection("Start settings")]
+public class MainWindowDropTests : IDisposable
+{
+    private readonly string data = Path.Combine(Path.GetTempPath(), "import-drop-" + Guid.NewGuid().ToString("N"));
+
+    public MainWindowDropTests()
+    {
+        Directory.CreateDirectory(data);
+        AppConfig.Settings.Paths.DataDirectory = data;
+    }
+
+    public void Dispose()
+    {
+        Directory.Delete(data, true);
+    }
+
+    [Fact]
+    public void AFileOfAnotherTypeDroppedOnTheMainWindowOpensNoImportAndIsLeftAsItWas()
+    {
+        string path = Path.Combine(data, "dropped.txt");
+        File.WriteAllText(path, "[A]\r\nx=1\r\n");
+        int messages = 0;
+
+        using (MainForm2 window = new MainForm2())
+        using (Timer closer = new Timer())
+        {
+            // The message is modal: it is counted and closed from its own message loop.
+            closer.Interval = 200;
+            closer.Tick += (s, e) =>
+            {
+                List<Form> boxes = new List<Form>();
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.GetType().Name == "MessageBoxForm")
+                    {
+                        boxes.Add(form);
+                    }
+                }
+                foreach (Form box in boxes)
+                {
+                    messages++;
+                    box.Close();
+                }
+            };
+            closer.Start();
+
+            DataObject dropped = new DataObject(DataFormats.FileDrop, new string[] { path });
+            typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance, null, new Type[] { typeof(DragEventArgs) }, null)
+                .Invoke(window, new object[] { new DragEventArgs(dropped, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+
+            Assert.Equal(1, messages);
+            Assert.Empty(window.MdiChildren);
+        }
+
+        Assert.True(File.Exists(path));
     }
 }
 #endif
