@@ -43,7 +43,7 @@ public class ImportFileTests : IDisposable
     }
 
     [Fact]
-    public void AFolderOfFilesThatAreNotExchangeFilesImportsNoneLeavesTheStoreAsItWasAndRemovesTheWorkingCopies()
+    public void FilesOfOtherTypesAreFetchedFromTheStoreAndRefusedTheStoreKeepsThemAndTheWorkingCopiesAreRemoved()
     {
         string first = InStore("first.csv", "[A]\r\nx=1\r\n");
         string second = InStore("second.doc", "[B]\r\ny=2\r\n");
