@@ -322,7 +322,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SetRowCellValue(int rowHandle, string fieldName, object value)
         {
             SetValue(GetRow(rowHandle), fieldName, value);
-            Dgv?.InvalidateRow(rowHandle >= 0 && Dgv != null && rowHandle < Dgv.RowCount ? rowHandle : 0);
+            if (Dgv != null && rowHandle >= 0 && rowHandle < Dgv.RowCount)
+                Dgv.InvalidateRow(rowHandle);
         }
         public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(FocusedRowHandle, column, value);
         public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(FocusedRowHandle, fieldName, value);
