@@ -1188,6 +1188,17 @@ public sealed partial class ImportForm3
         zoomButton.DropDownItems.AddRange(new ToolStripItem[] { this.exportMenuItem1, this.exportMenuItem2, this.exportMenuItem3, this.exportMenuItem4 });
         historyToolStrip.Items.AddRange(new ToolStripItem[] { this.historyCombo1, this.historyCombo2, historyRefreshButton, this.historyButton, zoomButton });
         this.extraPage.Controls.AddRange(new Control[] { this.historyGrid, historyToolStrip });
+        // The day report's columns, looked up by name when its days are rebound (RefreshDayColumns).
+        GridColumn dayStartColumn = new GridColumn();
+        dayStartColumn.Name = "gridColumn38";
+        dayStartColumn.Visible = true;
+        this.historyGridView.Columns.Add(dayStartColumn);
+        for (int day = 1; day <= 31; day++)
+        {
+            GridColumn dayColumn = new GridColumn();
+            dayColumn.Name = "colDia" + day.ToString();
+            this.historyGridView.Columns.Add(dayColumn);
+        }
         this.detailTabs.TabPages.AddRange(new XtraTabPage[] { this.detailPage1, this.detailPage2, this.detailPage3, this.detailPage4 });
         this.advancedPage.Controls.Add(this.detailTabs);
         this.filterTabs.TabPages.AddRange(new XtraTabPage[] { this.filterPage1, this.filterPage2, this.extraTabPage, this.printTabPage });

@@ -1,0 +1,273 @@
+// The report screens reach AppConfig, ButtonDialog and the report stand-in's BandKind, which are not
+// all in the build yet (see 006_RalteTix/build/reports.props). Define REPORTS_IN_BUILD once they are.
+#if REPORTS_IN_BUILD
+using System;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+static class Reach
+{
+    // The windows keep their state in the settings folder (ButtonDialog); the tests give them a
+    // folder of their own instead of loading the program's settings.
+    public static string UseSettingsFolder(string folder)
+    {
+        string saved = AppConfig.Settings.Folders.ConfigDir;
+        Directory.CreateDirectory(folder);
+        AppConfig.Settings.Folders.ConfigDir = folder;
+        return saved;
+    }
+
+    public static T Field<T>(object owner, string name)
+    {
+        return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+    }
+
+    public static object Call(object owner, string name, params object[] args)
+    {
+        foreach (MethodInfo method in owner.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance))
+        {
+            if (method.Name == name && method.GetParameters().Length == args.Length)
+            {
+                return method.Invoke(owner, args);
+            }
+        }
+        throw new MissingMethodException(owner.GetType().Name, name);
+    }
+}
+
+// Totals: the grid dialog's statistics page sums, averages and bounds the column picked in its
+// column list over every row of the grid it was opened on.
+[Collection("Start settings")]
+public class GridStatisticsTests : IDisposable
+{
+    private readonly string folder = Path.Combine(Path.GetTempPath(), "report-tests-" + Guid.NewGuid().ToString("N"));
+    private readonly string savedFolder;
+
+    public GridStatisticsTests()
+    {
+        savedFolder = Reach.UseSettingsFolder(folder);
+    }
+
+    public void Dispose()
+    {
+        AppConfig.Settings.Folders.ConfigDir = savedFolder;
+        Directory.Delete(folder, true);
+    }
+
+    private static DataGridFilterForm OpenOn(params object[] amounts)
+    {
+        DataTable table = new DataTable("rows");
+        table.Columns.Add("name", typeof(string));
+        table.Columns.Add("amount", typeof(string));
+        for (int i = 0; i < amounts.Length; i++)
+        {
+            table.Rows.Add("row" + i, amounts[i]);
+        }
+        GridControl grid = new GridControl();
+        GridView view = new GridView();
+        grid.MainView = view;
+        grid.DataSource = table;
+        view.PopulateColumns();
+        DataGridFilterForm form = new DataGridFilterForm(view, DataGridFilterForm.DialogTab.Statistics);
+        form.Show();
+        // The second entry of the column list is the amount column.
+        Reach.Field<GridView>(form, "columnsView").FocusedRowHandle = 1;
+        return form;
+    }
+
+    private static string[] Figures(DataGridFilterForm form)
+    {
+        return new[]
+        {
+            Reach.Field<Label>(form, "sumLabel").Text,
+            Reach.Field<Label>(form, "averageLabel").Text,
+            Reach.Field<Label>(form, "maxLabel").Text,
+            Reach.Field<Label>(form, "minLabel").Text,
+        };
+    }
+
+    [Fact]
+    public void DecimalStatisticsGiveSumAverageAndBoundsOfTheColumn()
+    {
+        CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+        Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+        try
+        {
+            using (DataGridFilterForm form = OpenOn("1.5", "10", "-2.5", "3"))
+            {
+                Reach.Field<Button>(form, "decimalStatisticsButton").PerformClick();
+                Assert.Equal(new[] { "12", "3", "10", "-2.5" }, Figures(form));
+            }
+        }
+        finally
+        {
+            Thread.CurrentThread.CurrentCulture = culture;
+        }
+    }
+
+    [Fact]
+    public void IntegerStatisticsAreWholeNumbersWithGroupSeparators()
+    {
+        CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+        Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+        try
+        {
+            using (DataGridFilterForm form = OpenOn("1000", "2500", "3001"))
+            {
+                Reach.Field<Button>(form, "integerStatisticsButton").PerformClick();
+                Assert.Equal(new[] { "6,501", "2,167", "3,001", "1,000" }, Figures(form));
+            }
+        }
+        finally
+        {
+            Thread.CurrentThread.CurrentCulture = culture;
+        }
+    }
+
+    [Fact]
+    public void ACellThatIsNoNumberLeavesEveryFigureUnset()
+    {
+        using (DataGridFilterForm form = OpenOn("4", "n/a", "6"))
+        {
+            Reach.Field<Button>(form, "decimalStatisticsButton").PerformClick();
+            string unset = StringTable.nmb(-1733978158);
+            Assert.Equal(new[] { unset, unset, unset, unset }, Figures(form));
+        }
+    }
+}
+
+// Filters: the column filter window's first page narrows its grid with one toolbar filter at a
+// time, each button clearing the others.
+[Collection("Start settings")]
+public class ColumnFilterTests : IDisposable
+{
+    private readonly string folder = Path.Combine(Path.GetTempPath(), "report-tests-" + Guid.NewGuid().ToString("N"));
+    private readonly string savedFolder;
+
+    public ColumnFilterTests()
+    {
+        savedFolder = Reach.UseSettingsFolder(folder);
+    }
+
+    public void Dispose()
+    {
+        AppConfig.Settings.Folders.ConfigDir = savedFolder;
+        Directory.Delete(folder, true);
+    }
+
+    private static ColumnFilterToolbar OpenWithRows()
+    {
+        DataTable table = new DataTable("rows");
+        table.Columns.Add("TransactionType", typeof(int));
+        table.Columns.Add("ResT", typeof(decimal));
+        table.Columns.Add("BaseSerials", typeof(string));
+        table.Rows.Add(0, 5m, "NoSerial");
+        table.Rows.Add(1, -3m, "S1");
+        table.Rows.Add(0, 0m, "S2");
+        table.Rows.Add(2, 7m, "NoSerial");
+        ColumnFilterToolbar form = new ColumnFilterToolbar();
+        form.Show();
+        Reach.Field<GridControl>(form, "Grid01").DataSource = table;
+        return form;
+    }
+
+    private static int Shown(ColumnFilterToolbar form, string button)
+    {
+        Reach.Field<ToolStripButton>(form, button).PerformClick();
+        return Reach.Field<GridView>(form, "Grid01View").RowCount;
+    }
+
+    [Fact]
+    public void EachFilterKeepsItsRowsAndTheFirstButtonShowsAllAgain()
+    {
+        using (ColumnFilterToolbar form = OpenWithRows())
+        {
+            Assert.Equal(2, Shown(form, "Toolbar01Button4"));
+            Assert.Equal(3, Shown(form, "Toolbar01Button5"));
+            Assert.Equal(1, Shown(form, "Toolbar01Button6"));
+            Assert.Equal(2, Shown(form, "Toolbar01Button2"));
+            Assert.Equal(2, Shown(form, "Toolbar06Button3"));
+            Assert.Equal(4, Shown(form, "Toolbar01Button1"));
+        }
+    }
+
+    [Fact]
+    public void OnlyTheLastFilterButtonStaysChecked()
+    {
+        using (ColumnFilterToolbar form = OpenWithRows())
+        {
+            Shown(form, "Toolbar01Button4");
+            Shown(form, "Toolbar01Button6");
+            Assert.False(Reach.Field<ToolStripButton>(form, "Toolbar01Button4").Checked);
+            Assert.True(Reach.Field<ToolStripButton>(form, "Toolbar01Button6").Checked);
+            Assert.False(Reach.Field<ToolStripButton>(form, "Toolbar01Button1").Checked);
+        }
+    }
+}
+
+// The summary window's profiles: named settings presets listed on its settings page and kept
+// beside the window settings.
+[Collection("Start settings")]
+public class ReportProfileTests : IDisposable
+{
+    private readonly string folder = Path.Combine(Path.GetTempPath(), "report-profiles-" + Guid.NewGuid().ToString("N"));
+    private readonly string savedFolder;
+
+    public ReportProfileTests()
+    {
+        savedFolder = Reach.UseSettingsFolder(folder);
+    }
+
+    public void Dispose()
+    {
+        AppConfig.Settings.Folders.ConfigDir = savedFolder;
+        Directory.Delete(folder, true);
+    }
+
+    private static void Add(ImportForm3 form, string key, string name)
+    {
+        Reach.Call(form, "OnAddClicked", form, EventArgs.Empty);
+        Reach.Field<TextBox>(form, "nameBox").Text = key;
+        Reach.Field<TextBox>(form, "noteTextBox2").Text = name;
+        Reach.Call(form, "OnSaveClicked", form, EventArgs.Empty);
+    }
+
+    private static string[] Keys(ImportForm3 form)
+    {
+        ToolStripComboBox combo = Reach.Field<ToolStripComboBox>(form, "filterCombo");
+        string[] keys = new string[combo.Items.Count];
+        combo.Items.CopyTo(keys, 0);
+        return keys;
+    }
+
+    [Fact]
+    public void AProfileKeyIsTakenOnceAndTheListIsReadBackBySaving()
+    {
+        using (ImportForm3 form = new ImportForm3(ImportForm3.ReportContext.Default))
+        {
+            Reach.Call(form, "LoadProfiles");
+            Add(form, "north", "North region");
+            Add(form, "south ", "South region");
+            // The key is trimmed before the duplicate check, so this one is refused.
+            Add(form, "south", "Another south");
+            Assert.Equal(new[] { "north", "south" }, Keys(form));
+            Assert.True((bool)Reach.Call(form, "SaveProfiles"));
+        }
+
+        using (ImportForm3 form = new ImportForm3(ImportForm3.ReportContext.Default))
+        {
+            Reach.Call(form, "LoadProfiles");
+            Reach.Call(form, "RebuildPageList");
+            Assert.Equal(new[] { "north", "south" }, Keys(form));
+            Assert.Equal("South region", Reach.Field<ImportForm3.FilterState>(form, "_filterState").Rows[1].Name);
+        }
+    }
+}
+#endif
