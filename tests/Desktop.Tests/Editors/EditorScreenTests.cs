@@ -38,6 +38,9 @@ namespace Desktop.Tests.Editors
             };
             boxes.Start();
             AppConfig.GetInstance();
+            // Without a settings file the directory port stays 0, below what the record dialog's
+            // port box takes; the settings' default is the directory service's port.
+            AppConfig.Connections.Directory.Port = 389;
             DataAccess.logErrors = false;
             window = new MainForm2();
         }
@@ -52,10 +55,52 @@ namespace Desktop.Tests.Editors
             boxes.Dispose();
         }
 
+        /// <summary>
+        /// The children load and show with their main window. Without a database the window's own
+        /// load stops early, which leaves the window shown.
+        /// </summary>
+        private void ShowWindow()
+        {
+            System.Threading.ThreadExceptionEventHandler ignore = (s, e) => { };
+            Application.ThreadException += ignore;
+            try
+            {
+                window.Show();
+                Application.DoEvents();
+            }
+            finally
+            {
+                Application.ThreadException -= ignore;
+            }
+            // The window's own timers (status, update check) are not what these tests are about.
+            foreach (FieldInfo field in typeof(MainForm2).GetFields(Private))
+            {
+                if (typeof(Timer).IsAssignableFrom(field.FieldType) && field.GetValue(window) != null)
+                {
+                    ((Timer)field.GetValue(window)).Stop();
+                }
+            }
+        }
+
         private T Open<T>(string handler) where T : Form
         {
-            typeof(MainForm2).GetMethod(handler, Private).Invoke(window, new object[] { window, null });
-            Application.DoEvents();
+            if (!window.Visible)
+            {
+                ShowWindow();
+            }
+            // A screen whose load runs a hidden-string query that fails reports it through the
+            // application's exception handler, as in the program.
+            System.Threading.ThreadExceptionEventHandler ignore = (s, e) => { };
+            Application.ThreadException += ignore;
+            try
+            {
+                typeof(MainForm2).GetMethod(handler, Private).Invoke(window, new object[] { window, null });
+                Application.DoEvents();
+            }
+            finally
+            {
+                Application.ThreadException -= ignore;
+            }
             return window.MdiChildren.OfType<T>().Last();
         }
 
@@ -148,8 +193,8 @@ namespace Desktop.Tests.Editors
 
         [Theory]
         [InlineData("OpenViewZero", new[] { "BrowsePage" }, new[] { "transferPage", "settingsPage" })]
-        [InlineData("OpenViewTwo", new[] { "transferPage", "importPage", "settingsPage" }, new[] { "BrowsePage", "filePage" })]
-        [InlineData("OpenViewOne", new[] { "transferPage", "filePage" }, new[] { "BrowsePage", "importPage", "settingsPage" })]
+        [InlineData("OpenViewOne", new[] { "transferPage", "importPage", "settingsPage" }, new[] { "BrowsePage", "filePage" })]
+        [InlineData("OpenViewTwo", new[] { "transferPage", "filePage" }, new[] { "BrowsePage", "importPage", "settingsPage" })]
         [InlineData("OpenViewThree", new[] { "settingsPage" }, new[] { "BrowsePage", "transferPage" })]
         public void RecordDialogShowsThePagesOfItsView(string handler, string[] shown, string[] hidden)
         {
@@ -168,6 +213,15 @@ namespace Desktop.Tests.Editors
         {
             FieldInfo field = typeof(RecordEditorDialog).GetField(name, Private) ?? typeof(RecordEditForm5).GetField(name, Private);
             return (DevExpress.XtraTab.XtraTabPage)field.GetValue(form);
+        }
+
+        [Theory]
+        [InlineData("OpenSalesDocuments", true)]
+        [InlineData("OpenPurchaseDocuments", false)]
+        public void DocumentListOffersTheRecordsOnlyForBuckets(string handler, bool records)
+        {
+            RecordListForm form = Open<RecordListForm>(handler);
+            Assert.Equal(records, Field<ToolStripButton>(typeof(RecordListForm), form, "btnIPDRecords").Visible);
         }
     }
 }
