@@ -15,6 +15,8 @@ namespace Desktop.Tests.Editors
     /// shown text holds the searched text, Shift+Enter the previous one, both wrapping; the filter
     /// box keeps only the rows holding it; closing restores the grid.
     /// </summary>
+    // Windows Forms tests share one thread at a time with the other screens' tests.
+    [Collection("Start settings")]
     public class GridSearchPanelTests
     {
         private const BindingFlags Static = BindingFlags.NonPublic | BindingFlags.Static;

@@ -14,6 +14,8 @@ namespace Desktop.Tests.Editors
     /// save / cancel / delete flow its screens plug their handlers into, the registered controls
     /// that refuse a save, and Enter / Escape on the edit page.
     /// </summary>
+    // Windows Forms tests share one thread at a time with the other screens' tests.
+    [Collection("Start settings")]
     public class RecordEditForm5Tests
     {
         /// <summary>A screen as the program's editors build one: a grid of rows, a name and a count box.</summary>
