@@ -35,7 +35,8 @@ public class RecordEditForm5 : ButtonDialog
     protected ToolStripButton EditItemButton;
     protected ToolStripButton DeleteButton;
     protected ToolStripButton RefreshButton;
-    protected ToolStripTextBox SearchBox;
+    protected TextBox SearchBox;
+    private Panel browseHeader;
     protected ToolStripLabel RecordCountLabel;
     protected ToolStripLabel StatusLabel;
     protected ToolStrip EditToolbar;
@@ -84,7 +85,8 @@ public class RecordEditForm5 : ButtonDialog
         this.EditItemButton = new ToolStripButton();
         this.DeleteButton = new ToolStripButton();
         this.RefreshButton = new ToolStripButton();
-        this.SearchBox = new ToolStripTextBox();
+        this.SearchBox = new TextBox();
+        this.browseHeader = new Panel();
         this.RecordCountLabel = new ToolStripLabel();
         this.StatusLabel = new ToolStripLabel();
         this.EditToolbar = new ToolStrip();
@@ -104,14 +106,18 @@ public class RecordEditForm5 : ButtonDialog
         this.RefreshButton.Name = "RefreshButton";
         this.RefreshButton.Text = "Refresh";
         this.RefreshButton.Click += new EventHandler(this.OnRefresh);
+        // The search box sits right of the toolbar, outside it: Mono gives a tool strip text box
+        // no width.
         this.SearchBox.Name = "SearchBox";
+        this.SearchBox.Dock = DockStyle.Right;
+        this.SearchBox.Width = 150;
         this.SearchBox.TextChanged += new EventHandler(this.OnSearchTextChanged);
         this.RecordCountLabel.Name = "RecordCountLabel";
         this.RecordCountLabel.Alignment = ToolStripItemAlignment.Right;
         this.StatusLabel.Name = "StatusLabel";
         this.StatusLabel.Alignment = ToolStripItemAlignment.Right;
         this.BrowseToolbar.Name = "BrowseToolbar";
-        this.BrowseToolbar.Dock = DockStyle.Top;
+        this.BrowseToolbar.Dock = DockStyle.Fill;
         this.BrowseToolbar.GripStyle = ToolStripGripStyle.Hidden;
         this.BrowseToolbar.Items.AddRange(new ToolStripItem[] {
             this.InsertButton,
@@ -119,7 +125,6 @@ public class RecordEditForm5 : ButtonDialog
             this.DeleteButton,
             new ToolStripSeparator(),
             this.RefreshButton,
-            this.SearchBox,
             this.RecordCountLabel,
             this.StatusLabel});
 
@@ -139,7 +144,12 @@ public class RecordEditForm5 : ButtonDialog
 
         this.BrowsePage.Name = "BrowsePage";
         this.BrowsePage.Text = "List";
-        this.BrowsePage.Controls.Add(this.BrowseToolbar);
+        this.browseHeader.Name = "BrowseHeader";
+        this.browseHeader.Dock = DockStyle.Top;
+        this.browseHeader.Height = 25;
+        this.browseHeader.Controls.Add(this.BrowseToolbar);
+        this.browseHeader.Controls.Add(this.SearchBox);
+        this.BrowsePage.Controls.Add(this.browseHeader);
         this.EditPage.Name = "EditPage";
         this.EditPage.Text = "Record";
         this.EditPage.AutoScroll = true;
