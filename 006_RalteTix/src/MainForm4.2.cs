@@ -51,7 +51,7 @@ public sealed partial class MainForm4 : RecordEditForm5
         periodCombo.SelectedValue = userId;
         ComboBoxHelper.LoadLookup(filterCombo1, ReportDataAccess.BuildRangeClause(LanguageInfo.GetCurrentIndex(), userId), StringTable.Get(-1733823851), StringTable.Get(-1733823746), ComboBoxHelper.ComboCategory.None);
         ///---------------------------------------------------
-        filterCombo1.SelectedValue = pageSettings.UserId.ToString();
+        filterCombo1.SelectedValue = pageSettings.RefA.ToString();
         printLabel1.Text = string.Format(StringTable.Get(-1733823795), LocalizedResources.GetString1012(), LanguageInfo.GetEnabledByIndex(1).DisplayName);
         detailLabel3.Text = string.Format(StringTable.Get(-1733823795), LocalizedResources.GetString1012(), LanguageInfo.GetEnabledByIndex(2).DisplayName);
         ///---------------------------------------------------
@@ -62,70 +62,70 @@ public sealed partial class MainForm4 : RecordEditForm5
         // value.
         quantityBox.Value = (pageSettings.Width <= 0) ? 1 : pageSettings.Width;
         ///---------------------------------------------------
-        typeCombo.SelectedValue = (pageSettings.TypeId != -1) ? pageSettings.TypeId.ToString() : StringTable.Get(-1733824310);
+        typeCombo.SelectedValue = (pageSettings.StatusId != -1) ? pageSettings.StatusId.ToString() : StringTable.Get(-1733824310);
         statusCombo.SelectedValue = pageSettings.Tag;
-        activeCheckBox.Checked = (pageSettings.IsActive == StringTable.Get(-1733902992));
+        activeCheckBox.Checked = (pageSettings.FlagA == StringTable.Get(-1733902992));
         ///---------------------------------------------------
-        sortCombo5.SelectedValue = (pageSettings.Sort5Id != -1) ? pageSettings.Sort5Id.ToString() : StringTable.Get(-1733824310);
-        sortCombo4.SelectedValue = (pageSettings.Sort4Id != -1) ? pageSettings.Sort4Id.ToString() : StringTable.Get(-1733824310);
-        sortCombo1.SelectedValue = (pageSettings.Sort1Id != -1) ? pageSettings.Sort1Id.ToString() : StringTable.Get(-1733824310);
-        sortCombo3.SelectedValue = (pageSettings.Sort3Id != -1) ? pageSettings.Sort3Id.ToString() : StringTable.Get(-1733824310);
-        sortCombo2.SelectedValue = (pageSettings.Sort2Id != -1) ? pageSettings.Sort2Id.ToString() : StringTable.Get(-1733824310);
+        sortCombo5.SelectedValue = (pageSettings.RefF != -1) ? pageSettings.RefF.ToString() : StringTable.Get(-1733824310);
+        sortCombo4.SelectedValue = (pageSettings.RefE != -1) ? pageSettings.RefE.ToString() : StringTable.Get(-1733824310);
+        sortCombo1.SelectedValue = (pageSettings.RefB != -1) ? pageSettings.RefB.ToString() : StringTable.Get(-1733824310);
+        sortCombo3.SelectedValue = (pageSettings.RefD != -1) ? pageSettings.RefD.ToString() : StringTable.Get(-1733824310);
+        sortCombo2.SelectedValue = (pageSettings.RefC != -1) ? pageSettings.RefC.ToString() : StringTable.Get(-1733824310);
         footerCombo.SelectedValue = (pageSettings.CategoryId != -1) ? pageSettings.CategoryId.ToString() : StringTable.Get(-1733824310);
         ///---------------------------------------------------
-        logoTextBox2.Text = pageSettings.Logo2;
-        logoTextBox1.Text = pageSettings.Logo1;
+        logoTextBox2.Text = pageSettings.LabelB;
+        logoTextBox1.Text = pageSettings.LabelA;
         ///---------------------------------------------------
         ReloadRows();
         UpdateActionButtons();
         ///---------------------------------------------------
-        valueTextBox11.Text = pageSettings.Value11;
-        valueTextBox8.Text = pageSettings.Value8;
-        valueTextBox7.Text = pageSettings.Value7;
-        valueTextBox6.Text = pageSettings.Value6;
-        valueTextBox5.Text = pageSettings.Value5;
-        valueTextBox4.Text = pageSettings.Value4;
-        valueTextBox3.Text = pageSettings.Value3;
-        valueTextBox2.Text = pageSettings.Value2;
-        valueTextBox9.Text = pageSettings.Value9;
-        headerTextBox1.Text = (pageSettings.Header1 == null) ? null : pageSettings.Header1.ToString();
-        headerTextBox3.Text = (pageSettings.Header3 == null) ? null : pageSettings.Header3.ToString();
-        valueTextBox1.Text = pageSettings.Value1;
+        valueTextBox11.Text = pageSettings.Path;
+        valueTextBox8.Text = pageSettings.Unit;
+        valueTextBox7.Text = pageSettings.Format;
+        valueTextBox6.Text = pageSettings.Caption;
+        valueTextBox5.Text = pageSettings.Location;
+        valueTextBox4.Text = pageSettings.ShortLabel;
+        valueTextBox3.Text = pageSettings.LabelD;
+        valueTextBox2.Text = pageSettings.LabelC;
+        valueTextBox9.Text = pageSettings.ShortCode;
+        headerTextBox1.Text = (pageSettings.ValueA == null) ? null : pageSettings.ValueA.ToString();
+        headerTextBox3.Text = (pageSettings.ValueB == null) ? null : pageSettings.ValueB.ToString();
+        valueTextBox1.Text = pageSettings.Reference;
         ///---------------------------------------------------
-        headerTextBox2.Text = pageSettings.Header2.ToString();
-        headerTextBox4.Text = pageSettings.Header4.ToString();
-        valueTextBox10.Text = pageSettings.Value10;
+        headerTextBox2.Text = pageSettings.OptionA.ToString();
+        headerTextBox4.Text = pageSettings.OptionB.ToString();
+        valueTextBox10.Text = pageSettings.Content;
         ///---------------------------------------------------
-        DateTimePickerHelper.SetValueOrNone(endDatePicker, pageSettings.EndDate);
-        DateTimePickerHelper.SetValueOrNone(startDatePicker, pageSettings.StartDate);
-        DateTimePickerHelper.SetValueOrNone(dateTimePicker3, pageSettings.Date3);
-        DateTimePickerHelper.SetValueOrNone(dateTimePicker2, pageSettings.Date2);
-        DateTimePickerHelper.SetValueOrNone(dateTimePicker1, pageSettings.Date1);
+        DateTimePickerHelper.SetValueOrNone(endDatePicker, pageSettings.Stamp2);
+        DateTimePickerHelper.SetValueOrNone(startDatePicker, pageSettings.Stamp1);
+        DateTimePickerHelper.SetValueOrNone(dateTimePicker3, pageSettings.Stamp5);
+        DateTimePickerHelper.SetValueOrNone(dateTimePicker2, pageSettings.Stamp4);
+        DateTimePickerHelper.SetValueOrNone(dateTimePicker1, pageSettings.Stamp3);
         ///---------------------------------------------------
-        footerTextBox2.Text = pageSettings.Footer2.ToString();
-        footerTextBox1.Text = pageSettings.Footer1.ToString();
+        footerTextBox2.Text = pageSettings.Quantity.ToString();
+        footerTextBox1.Text = pageSettings.OptionC.ToString();
         ///---------------------------------------------------
         ComputeDerivedColumns();
         ///---------------------------------------------------
-        ComboBoxHelper.FillFromQuery(secondCombo1, PageManager.BuildQuery(pageSettings.DeviceType, pageSettings.Id), StringTable.Get(-1733823790));
+        ComboBoxHelper.FillFromQuery(secondCombo1, PageManager.BuildQuery(pageSettings.PageCode, pageSettings.Id), StringTable.Get(-1733823790));
         // An empty device type selects the first entry and clears the stored device name. This
         // keeps the name from surviving without a type.
-        if (pageSettings.DeviceType == string.Empty)
+        if (pageSettings.PageCode == string.Empty)
         {
             secondCombo2.SelectedIndex = 0;
-            pageSettings.DeviceName = string.Empty;
+            pageSettings.PageName = string.Empty;
         }
         else
         {
-            secondCombo2.SelectedValue = pageSettings.DeviceType;
+            secondCombo2.SelectedValue = pageSettings.PageCode;
         }
         // RefreshDependentCombo clears the device-name text and may select a default entry, so the
         // stored name is written back after it, in the next line.
         RefreshDependentCombo(this, null);
-        secondCombo1.Text = pageSettings.DeviceName;
+        secondCombo1.Text = pageSettings.PageName;
         ///---------------------------------------------------
-        footerTextBox3.Text = Clock.ToStamp(pageSettings.CreatedStamp);
-        logoTextBox3.Text = RecordRepository16.GetDisplayName(pageSettings.OwnerId);
+        footerTextBox3.Text = Clock.ToStamp(pageSettings.RefH);
+        logoTextBox3.Text = RecordRepository16.GetDisplayName(pageSettings.RefG);
         ///---------------------------------------------------
 
         noteTextBox1.Enabled = !MultiRowEdit;
@@ -145,7 +145,7 @@ public sealed partial class MainForm4 : RecordEditForm5
         int id = GetSelectedResultId();
         RecordRepository6.RecordData vehicle = RecordRepository6.LoadRecord(id);
         {
-            if (vehicle.UserId == userId)
+            if (vehicle.RefA == userId)
             {
                 // The confirmation appears only when DeletedCount is exactly 1. For other counts,
                 // the cascade delete goes ahead without asking.
@@ -181,11 +181,11 @@ public sealed partial class MainForm4 : RecordEditForm5
         if (GetCurrentMode() == DataAccess.EditMode.Add && pageSettings.Id != -1)
         { return true; }
         //-----------------------------------
-        pageSettings.UserId = ComboBoxHelper.GetSelectedIdOr(filterCombo1, -1);
+        pageSettings.RefA = ComboBoxHelper.GetSelectedIdOr(filterCombo1, -1);
 
         // Saving stops when no user is selected. The message names the chosen period so the user
         // can see which list was empty.
-        if (pageSettings.UserId == -1)
+        if (pageSettings.RefA == -1)
         {
             string message = LocalizedResources.GetString093();
             message = message.Replace(StringTable.Get(-1733912217), periodCombo.Text);
@@ -210,61 +210,61 @@ public sealed partial class MainForm4 : RecordEditForm5
         pageSettings.Notes = noteTextBox2.Text;
         pageSettings.Width = Convert.ToInt32(quantityBox.Value);
         //------------------------------------
-        pageSettings.TypeId = TextFormatter.ParseInt(typeCombo.SelectedValue.ToString(), -1);
+        pageSettings.StatusId = TextFormatter.ParseInt(typeCombo.SelectedValue.ToString(), -1);
         pageSettings.Tag = statusCombo.SelectedValue.ToString();
-        pageSettings.IsActive = BoolConverter.ToText(activeCheckBox.Checked);
+        pageSettings.FlagA = BoolConverter.ToText(activeCheckBox.Checked);
         //------------------------------------
-        pageSettings.Sort5Id = ComboBoxHelper.GetSelectedIdOrDefault(sortCombo5);
-        pageSettings.Sort4Id = ComboBoxHelper.GetSelectedIdOrDefault(sortCombo4);
-        pageSettings.Sort1Id = ComboBoxHelper.GetSelectedIdOrDefault(sortCombo1);
-        pageSettings.Sort3Id = ComboBoxHelper.GetSelectedIdOrDefault(sortCombo3);
-        pageSettings.Sort2Id = ComboBoxHelper.GetSelectedIdOrDefault(sortCombo2);
+        pageSettings.RefF = ComboBoxHelper.GetSelectedIdOrDefault(sortCombo5);
+        pageSettings.RefE = ComboBoxHelper.GetSelectedIdOrDefault(sortCombo4);
+        pageSettings.RefB = ComboBoxHelper.GetSelectedIdOrDefault(sortCombo1);
+        pageSettings.RefD = ComboBoxHelper.GetSelectedIdOrDefault(sortCombo3);
+        pageSettings.RefC = ComboBoxHelper.GetSelectedIdOrDefault(sortCombo2);
         pageSettings.CategoryId = ComboBoxHelper.GetSelectedIdOrDefault(footerCombo);
         //------------------------------------
-        pageSettings.Logo2 = logoTextBox2.Text;
-        pageSettings.Logo1 = logoTextBox1.Text;
+        pageSettings.LabelB = logoTextBox2.Text;
+        pageSettings.LabelA = logoTextBox1.Text;
         //------------------------------------
-        pageSettings.Value11 = valueTextBox11.Text;
-        pageSettings.Value8 = valueTextBox8.Text;
-        pageSettings.Value7 = valueTextBox7.Text;
-        pageSettings.Value6 = valueTextBox6.Text;
-        pageSettings.Value5 = valueTextBox5.Text;
-        pageSettings.Value4 = valueTextBox4.Text;
-        pageSettings.Value3 = valueTextBox3.Text;
-        pageSettings.Value2 = valueTextBox2.Text;
-        pageSettings.Value9 = valueTextBox9.Text;
-        pageSettings.Header1 = DataAccess.ParseNullableDouble(headerTextBox1.Text);
-        pageSettings.Header3 = DataAccess.ParseNullableDouble(headerTextBox3.Text);
-        pageSettings.Value1 = valueTextBox1.Text;
+        pageSettings.Path = valueTextBox11.Text;
+        pageSettings.Unit = valueTextBox8.Text;
+        pageSettings.Format = valueTextBox7.Text;
+        pageSettings.Caption = valueTextBox6.Text;
+        pageSettings.Location = valueTextBox5.Text;
+        pageSettings.ShortLabel = valueTextBox4.Text;
+        pageSettings.LabelD = valueTextBox3.Text;
+        pageSettings.LabelC = valueTextBox2.Text;
+        pageSettings.ShortCode = valueTextBox9.Text;
+        pageSettings.ValueA = DataAccess.ParseNullableDouble(headerTextBox1.Text);
+        pageSettings.ValueB = DataAccess.ParseNullableDouble(headerTextBox3.Text);
+        pageSettings.Reference = valueTextBox1.Text;
         //------------------------------------
-        pageSettings.Header2 = DataAccess.ParseNullableInt(headerTextBox2.Text);
-        pageSettings.Header4 = DataAccess.ParseNullableInt(headerTextBox4.Text);
-        pageSettings.Value10 = valueTextBox10.Text;
+        pageSettings.OptionA = DataAccess.ParseNullableInt(headerTextBox2.Text);
+        pageSettings.OptionB = DataAccess.ParseNullableInt(headerTextBox4.Text);
+        pageSettings.Content = valueTextBox10.Text;
         //------------------------------------
-        pageSettings.EndDate = DateTimePickerHelper.GetNullableValue(endDatePicker);
-        pageSettings.StartDate = DateTimePickerHelper.GetNullableValue(startDatePicker);
-        pageSettings.Date3 = DateTimePickerHelper.GetNullableValue(dateTimePicker3);
-        pageSettings.Date2 = DateTimePickerHelper.GetNullableValue(dateTimePicker2);
-        pageSettings.Date1 = DateTimePickerHelper.GetNullableValue(dateTimePicker1);
+        pageSettings.Stamp2 = DateTimePickerHelper.GetNullableValue(endDatePicker);
+        pageSettings.Stamp1 = DateTimePickerHelper.GetNullableValue(startDatePicker);
+        pageSettings.Stamp5 = DateTimePickerHelper.GetNullableValue(dateTimePicker3);
+        pageSettings.Stamp4 = DateTimePickerHelper.GetNullableValue(dateTimePicker2);
+        pageSettings.Stamp3 = DateTimePickerHelper.GetNullableValue(dateTimePicker1);
         //------------------------------------
-        pageSettings.Footer2 = DataAccess.ParseNullableInt(footerTextBox2.Text);
-        pageSettings.Footer1 = DataAccess.ParseNullableInt(footerTextBox1.Text);
+        pageSettings.Quantity = DataAccess.ParseNullableInt(footerTextBox2.Text);
+        pageSettings.OptionC = DataAccess.ParseNullableInt(footerTextBox1.Text);
         //------------------------------------
         if (secondCombo2.SelectedValue != null && secondCombo2.SelectedValue.ToString() != StringTable.Get(-1733824310))
         {
-            pageSettings.DeviceType = secondCombo2.SelectedValue.ToString();
-            pageSettings.DeviceName = secondCombo1.Text.Trim();
+            pageSettings.PageCode = secondCombo2.SelectedValue.ToString();
+            pageSettings.PageName = secondCombo1.Text.Trim();
         }
         else
         {
-            pageSettings.DeviceType = string.Empty;
-            pageSettings.DeviceName = string.Empty;
+            pageSettings.PageCode = string.Empty;
+            pageSettings.PageName = string.Empty;
         }
         // Any result other than -1 means another record already uses this device type and name.
         // The save is then refused.
-        if (PageManager.CountMatches(pageSettings.DeviceType, pageSettings.DeviceName, pageSettings.Id) != -1)
+        if (PageManager.CountMatches(pageSettings.PageCode, pageSettings.PageName, pageSettings.Id) != -1)
         {
-            PageManager.BuildAlternateMessage(Handle.ToInt32(), pageSettings.DeviceType, pageSettings.DeviceName);
+            PageManager.BuildAlternateMessage(Handle.ToInt32(), pageSettings.PageCode, pageSettings.PageName);
             return false;
         }
         //------------------------------------
@@ -288,7 +288,7 @@ public sealed partial class MainForm4 : RecordEditForm5
             warning = warning.Replace(StringTable.Get(-1733912217), keyedText);
             Logger.ShowMessage(warning);
         }
-        int accountId = pageSettings.UserId;
+        int accountId = pageSettings.RefA;
         if (ReportDataAccess.GetRecordTextById(accountId) != StringTable.Get(-1733902992))
         {
             string pairText = PageStore4.FormatPair(accountId, LanguageInfo.GetCurrentIndex());
@@ -876,12 +876,12 @@ public sealed partial class MainForm4 : RecordEditForm5
                     newFine.Id = -1;
                     newFine.Line1 = (fineType != -1) ? fineType.ToString() : string.Empty;
                     newFine.Line2 = place;
-                    newFine.StateCode = vehicle.Value10;
+                    newFine.StateCode = vehicle.Content;
                     newFine.ZipCode = place;
                     newFine.Remarks = LocalizedResources.GetString0632() + StringTable.Get(-1733903151) + newFine.Line1 + StringTable.Get(-1733924323) + LocalizedResources.GetString0462() + StringTable.Get(-1733903151) + newFine.Line2;
                     ///---
                     newFine.Status = idkey;
-                    newFine.Level11 = vehicle.Sort1Id;
+                    newFine.Level11 = vehicle.RefB;
                     newFine.Level12 = ProfileStore2.LogMessage(reocrdTime);
                     ///---
                     newFine.Level1 = userId;
