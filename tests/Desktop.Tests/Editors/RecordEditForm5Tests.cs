@@ -108,6 +108,7 @@ namespace Desktop.Tests.Editors
             public void Edit() { EditItemButton.PerformClick(); }
             public void Delete() { DeleteButton.PerformClick(); }
             public void SaveEdit() { SaveButton.PerformClick(); }
+            public void Search(string text) { SearchBox.Text = text; }
 
             public bool Press(Keys key)
             {
@@ -231,6 +232,19 @@ namespace Desktop.Tests.Editors
                 Assert.Equal("three", edit.NameBox.Text);
                 Assert.Equal(DataAccess.EditMode.Add, add.GetCurrentMode());
                 Assert.True(add.EditPageShown);
+            }
+        }
+
+        [Fact]
+        public void SearchBox_FocusesTheFirstRowShowingTheText()
+        {
+            using (PartsScreen screen = new PartsScreen(DataAccess.EditMode.Browse, 1))
+            {
+                screen.Open();
+                screen.Search("HRE");
+                Assert.Equal(3, screen.GetFocusedRowId());
+                screen.Search("nothing like it");
+                Assert.Equal(3, screen.GetFocusedRowId());
             }
         }
 
