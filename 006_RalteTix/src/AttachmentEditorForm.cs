@@ -408,8 +408,8 @@ public sealed class AttachmentEditorForm : RecordEditForm5
             }
             OwnerField2TextBox.Text = record.Notes;
             OwnerField3TextBox.Text = record.Width.ToString();
-            OwnerField4TextBox.Text = record.Info;
-            OwnerField5TextBox.Text = record.Details;
+            OwnerField4TextBox.Text = record.Reference;
+            OwnerField5TextBox.Text = record.Comment;
         }
         else if (smModule == StringTable.Get(-1733968085))
         {

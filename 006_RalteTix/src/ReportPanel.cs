@@ -1449,7 +1449,7 @@ public sealed partial class ReportPanel : UserControl
             // Only the first table is shown. A gauge result has two tables, but its data button is
             // hidden.
             GridForm2 msg = new GridForm2(headerLabel.Text, this.lastDataSet.Tables[0]);
-            msg.tpb();
+            msg.FormatStaticValueLookUp();
             ((Form)msg).ShowDialog();
             msg.Dispose();
         }
@@ -1462,7 +1462,7 @@ public sealed partial class ReportPanel : UserControl
         if (result != string.Empty)
         {
             GridForm2 msgBxEx = new GridForm2(headerLabel.Text, result);
-            msgBxEx.tpb();
+            msgBxEx.FormatStaticValueLookUp();
             ((Form)msgBxEx).ShowDialog();
             msgBxEx.Dispose();
         }

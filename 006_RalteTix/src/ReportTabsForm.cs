@@ -66,11 +66,11 @@ public sealed class ReportTabsForm : ButtonDialog
     {
         InitializeComponent();
         // The controls are translated once here, and again by form name on Load.
-        this.ApplyLanguage(this);
+        this.RestoreWindowState(this);
     }
     private void ReportTabsForm_Load(object sender, EventArgs e)
     {
-        this.ApplyLanguage(base.Name);
+        this.Configure(base.Name);
         // The day counter is added to the tool strip at load rather than in the designer, so it
         // does not exist until Load runs; the load methods must not be called before then.
         daysUpDown = ControlFactory.AddNumericUpDown(toolStrip, 150);

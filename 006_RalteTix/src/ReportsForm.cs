@@ -205,7 +205,7 @@ public sealed class ReportsForm : ButtonDialog
 	public ReportsForm()
 	{
 		this.InitializeComponent();
-		base.ApplyLanguage(this);
+		base.RestoreWindowState(this);
 	}
 
 	protected override void Dispose(bool disposing)
@@ -908,7 +908,7 @@ public sealed class ReportsForm : ButtonDialog
 
 	private void ReportsForm_Load(object sender, EventArgs e)
 	{
-		this.ApplyLanguage(base.Name);
+		this.Configure(base.Name);
 		this.reportsTabPage.ShowCloseButton = DevExpress.Utils.DefaultBoolean.False;
 		this.settingsTabPage.ShowCloseButton = DevExpress.Utils.DefaultBoolean.True;
 		this.settingsTabPage.PageVisible = false;

@@ -40,7 +40,7 @@ public sealed class ScreenCaptureForm : ButtonDialog
     public ScreenCaptureForm()
     {
         InitializeComponent();
-        ApplyLanguage(this);
+        RestoreWindowState(this);
     }
 
     protected override void Dispose(bool disposing)
@@ -330,7 +330,7 @@ public sealed class ScreenCaptureForm : ButtonDialog
     private void ScreenCapture2_Load(object sender, EventArgs e)
     {
         InitializeLayout(false);
-        ApplyLanguage(Name);
+        Configure(Name);
 
         TopMost = true;
         // The handlers are called directly to apply the defaults of 40% transparency and a red pen

@@ -18,6 +18,7 @@ namespace DevExpress.XtraEditors
     public class XtraForm : Form
     {
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     public class XtraScrollableControl : ScrollableControl

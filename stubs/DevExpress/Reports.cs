@@ -328,7 +328,10 @@ namespace DevExpress.XtraReports.UI
         protected override void InsertItem(int index, Band item) { item.Parent = owner; base.InsertItem(index, item); }
         public Band this[string name] => this.FirstOrDefault(b => b.Name == name);
         public T GetBandByType<T>() where T : Band => this.OfType<T>().FirstOrDefault();
+        public Band this[BandKind kind] => this.FirstOrDefault(b => b.GetType().Name == kind + "Band");
     }
+
+    public enum BandKind { TopMargin, BottomMargin, ReportHeader, ReportFooter, PageHeader, PageFooter, Detail, GroupHeader, GroupFooter }
 
     /// <summary>A report or a detail report: bands over rows of a data source.</summary>
     public class XtraReportBase : Band
