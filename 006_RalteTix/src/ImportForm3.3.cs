@@ -606,7 +606,7 @@ public sealed partial class ImportForm3 : ButtonDialog
         if (detailSplit.GetGridView().RowCount == 0)
         {
             detailSplit.LoadAllRecords();
-            detailSplit.RestoreLayout();
+            detailSplit.ClearFilter();
         }
     }
     private void OnGridLeave(object sender, System.EventArgs e)
@@ -745,20 +745,20 @@ public sealed partial class ImportForm3 : ButtonDialog
             data.Tag = StringTable.Get(-1733908781);
             data.Width = 1;
             data.Height = 1;
-            data.Header = StringTable.Get(-1733902992);
-            data.Footer = StringTable.Get(-1733902992);
-            data.Style = report.Tag;
-            data.Order = report.Rank;
-            data.Keywords = StringTable.Get(-1733903097);
-            data.Link = StringTable.Get(-1733902992);
+            data.FlagA = StringTable.Get(-1733902992);
+            data.FlagB = StringTable.Get(-1733902992);
+            data.Format = report.Tag;
+            data.OrderIndex = report.Rank;
+            data.FlagC = StringTable.Get(-1733903097);
+            data.FlagD = StringTable.Get(-1733902992);
             data.Notes = StringTable.Get(-1733902992);
-            data.Language = StringTable.Get(-1733903097);
-            data.Remarks = StringTable.Get(-1733902992);
-            data.Extra = StringTable.Get(-1733902992);
+            data.FlagE = StringTable.Get(-1733903097);
+            data.FlagF = StringTable.Get(-1733902992);
+            data.FlagG = StringTable.Get(-1733902992);
             data.ParentId = -1;
-            data.PageId = entry.Id;
-            data.OwnerId = entry.Id;
-            data.Level = 0;
+            data.StatusId = entry.Id;
+            data.GroupId = entry.Id;
+            data.RefA = 0;
             data.ReportId = report.Id;
             data.Id = RecordRepository6.SaveRecord(data);
             ContentRecords.Initialize(out contentRecord);
