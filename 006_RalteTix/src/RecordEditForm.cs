@@ -873,11 +873,11 @@ public sealed class RecordEditForm : RecordEditForm5
             this.txtSummary.Text = data.Description;
         }
 
-        this.txtDetail1.Text = data.Detail1;
-        this.txtDetail2.Text = data.Detail2;
-        this.txtDetail3.Text = data.Detail3;
-        this.txtDetail7.Text = data.Detail7;
-        this.txtDetail4.Text = data.Detail4;
+        this.txtDetail1.Text = data.LabelA;
+        this.txtDetail2.Text = data.LabelB;
+        this.txtDetail3.Text = data.LabelC;
+        this.txtDetail7.Text = data.ShortLabel;
+        this.txtDetail4.Text = data.LabelD;
     }
 
     private bool ValidateBeforeDelete()

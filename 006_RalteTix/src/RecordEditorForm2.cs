@@ -102,8 +102,8 @@ public sealed class RecordEditorForm2 : ButtonDialog
     {
         this.Configure(this.Name, ButtonKind.Ok, ButtonKind.Cancel, ButtonKind.Help);
 
-        txtName.Text = KidObj.Name;
-        txtSCAge.Text = KidObj.Number.ToString();
+        txtName.Text = KidObj.PageName;
+        txtSCAge.Text = KidObj.RefA.ToString();
         txtScchoolG.Text = KidObj.Summary;
         txtScSchool.Text = KidObj.Notes;
         ComboBoxHelper.LoadLookup(cmbCategory, RecordRepository16.GetSelectSuffix(), StringTable.Get(-1733824054), StringTable.Get(-1733910448), ComboBoxHelper.ComboCategory.None);
@@ -192,21 +192,21 @@ public sealed class RecordEditorForm2 : ButtonDialog
             {
                 // A value of -1 means the record has no number. The grid is cleared instead of
                 // running an unfiltered query.
-                if (KidObj.Number == -1)
+                if (KidObj.RefA == -1)
                 {
                     gridControl.DataSource = null;
                     return;
                 }
-                query = RecordRepository14.BuildPagedLookup(KidObj.Title, KidObj.Number, -1);
+                query = RecordRepository14.BuildPagedLookup(KidObj.Title, KidObj.RefA, -1);
             }
             else if (altNumberFilterButton.Checked)
             {
-                if (KidObj.AltNumber == -1)
+                if (KidObj.RefB == -1)
                 {
                     gridControl.DataSource = null;
                     return;
                 }
-                query = RecordRepository14.BuildPagedLookup(KidObj.Title, -1, KidObj.AltNumber);
+                query = RecordRepository14.BuildPagedLookup(KidObj.Title, -1, KidObj.RefB);
             }
             else if (allFilterButton.Checked)
             {
@@ -286,9 +286,9 @@ public sealed class RecordEditorForm2 : ButtonDialog
         }
         data.Group = StringTable.Get(-1733908781);
         data.Pattern = StringTable.Get(-1733902992);
-        data.Index = KidObj.Number;
+        data.Index = KidObj.RefA;
         data.ItemId = GridHelper.GetFocusedCellInt(gridView, itemIdColumn);
-        data.Revision = KidObj.Version;
+        data.Revision = KidObj.Revision;
         data.ChildId = KidObj.Id;
         data.Span = ComboBoxHelper.GetSelectedIdOrDefault(cmbCategory);
 
