@@ -270,4 +270,86 @@ public class ReportProfileTests : IDisposable
         }
     }
 }
+// The admin dashboard's panels (ReportForm's ReportPanels) show what their background fetch hands
+// back: a table panel keeps the first rows up to its row limit, a chart panel plots one point per
+// row, a tile panel shows the first cell.
+[Collection("Start settings")]
+public class DashboardPanelTests : IDisposable
+{
+    private readonly string folder = Path.Combine(Path.GetTempPath(), "report-tests-" + Guid.NewGuid().ToString("N"));
+    private readonly string savedFolder;
+    private readonly Form host = new Form();
+
+    public DashboardPanelTests()
+    {
+        savedFolder = Reach.UseSettingsFolder(folder);
+    }
+
+    public void Dispose()
+    {
+        host.Dispose();
+        AppConfig.Settings.Folders.ConfigDir = savedFolder;
+        Directory.Delete(folder, true);
+    }
+
+    private ReportPanel Open(string kind, int? rowLimit)
+    {
+        ReportPanel panel = new ReportPanel(1, 2, kind);
+        PageRecordRepository.PageRecordData settings = panel.GetGridSettings();
+        settings.Version = rowLimit;
+        panel.SetGridSettings(settings);
+        host.Controls.Add(panel);
+        host.Show();
+        return panel;
+    }
+
+    // The fetch's callback, as DataAccess.StartBackgroundFill calls it with the result.
+    private static void Hand(ReportPanel panel, object target, DataTable result)
+    {
+        Reach.Call(panel, "HandleDataTable", 2, target, "query", result);
+    }
+
+    private static DataTable FiveRows()
+    {
+        DataTable result = new DataTable("result");
+        result.Columns.Add("label", typeof(string));
+        result.Columns.Add("value", typeof(int));
+        for (int i = 0; i < 5; i++)
+        {
+            result.Rows.Add("L" + i, i * 10);
+        }
+        return result;
+    }
+
+    [Fact]
+    public void ATablePanelKeepsTheFirstRowsUpToItsLimit()
+    {
+        ReportPanel panel = Open("SP_TABLE", 3);
+        Hand(panel, panel, FiveRows());
+        GridView view = Reach.Field<GridView>(panel, "gridView");
+        Assert.Equal(3, view.RowCount);
+        Assert.Equal("L2", view.GetRowCellValue(2, view.Columns[0]).ToString());
+    }
+
+    [Fact]
+    public void AChartPanelPlotsEveryRowAsArgumentAndValue()
+    {
+        ReportPanel panel = Open("SP_CHART", null);
+        Hand(panel, panel, FiveRows());
+        DevExpress.XtraCharts.Series series = Reach.Field<DevExpress.XtraCharts.ChartControl>(panel, "chartControl").Series[0];
+        Assert.Equal(5, series.Points.Count);
+        Assert.Equal("L4", series.Points[4].Argument);
+        Assert.Equal(40d, series.Points[4].Values[0]);
+    }
+
+    [Fact]
+    public void ATilePanelShowsTheFirstCellInTheTileItWasFetchedFor()
+    {
+        ReportPanel panel = Open("SP_TILE", null);
+        Label tile = Reach.Field<Label>(panel, "tileValueLabel3");
+        Hand(panel, tile, FiveRows());
+        Assert.Equal("L0", tile.Text);
+        Assert.Equal(string.Empty, Reach.Field<Label>(panel, "tileValueLabel1").Text);
+    }
+}
 #endif
