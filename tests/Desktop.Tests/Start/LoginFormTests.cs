@@ -13,14 +13,13 @@ public class LoginFormTests
 {
     private static void SignIn(string name, string password)
     {
-        AppConfig.Settings.Master.UserName = "boss";
-        AppConfig.Settings.Master.Password = CryptoHelper.EncryptWithDefaults("secret");
-        AppConfig.Connections.AppSettings2.sfh = false;
-        AppConfig.Connections.AppSettings2.sfi = false;
-
         DialogResult result = DialogResult.None;
         StartUi.Run(() =>
         {
+            AppConfig.Settings.Master.UserName = "boss";
+            AppConfig.Settings.Master.Password = CryptoHelper.EncryptWithDefaults("secret");
+            AppConfig.Connections.AppSettings2.sfh = false;
+            AppConfig.Connections.AppSettings2.sfi = false;
             using (LoginForm form = new LoginForm(LoginForm.LoginMode.Standard, AccessChecker.AccessMode.Normal, string.Empty))
             {
                 form.Shown += (s, e) =>

@@ -32,13 +32,14 @@ public class MainWindowTests
     [Fact]
     public void TheMainWindowOpensWithItsRibbonAndClosingItEndsTheRunWithoutARestart()
     {
-        AppConfig.Connections.AppSettings2.Roles = string.Empty;
         List<Exception> errors = new List<Exception>();
         bool shown = false;
         bool closed = false;
         int pages = 0;
         StartUi.Run(() =>
         {
+            // The start path signs in before the main window; without a sign-in no role is set.
+            AppConfig.Connections.AppSettings2.Roles = string.Empty;
             ThreadExceptionEventHandler handler = (s, e) => errors.Add(e.Exception);
             MainForm2 window = new MainForm2();
             window.Shown += (s, e) =>

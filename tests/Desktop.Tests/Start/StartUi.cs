@@ -1,58 +1,140 @@
 // See LoginFormTests.cs: compiled once START_FORMS_IN_BUILD is defined.
 #if START_FORMS_IN_BUILD
 using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
 /// <summary>
-/// Runs a window test as the program runs its windows: on its own STA thread, with a time limit,
-/// and with message boxes answered (closed) as a user would, counting them. Like Launcher.Main, it
-/// loads the settings first.
+/// Runs window tests as the program runs its windows: on one STA thread (the program's UI thread,
+/// which also keeps Launcher.Main's single-instance mutex from one start to the next), with a
+/// time limit, and with message boxes and SettingsForm2 dialogs answered as a user would (closed,
+/// cancelled). Like Launcher.Main, it loads the settings first: the program's shipped settings file
+/// (006_RalteTix/settings), copied to a temporary folder so that saving does not change it.
 /// </summary>
 static class StartUi
 {
-    public static int Run(Action body)
+    private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+    private static readonly ManualResetEvent loaded = new ManualResetEvent(false);
+    private static List<string> seen = new List<string>();
+    private static Exception loadError;
+
+    /// <summary>
+    /// The settings as loaded from the shipped file, before any test changed them.
+    /// </summary>
+    public static AppConfig.ConfigRoot Shipped;
+
+    static StartUi()
     {
-        Exception error = null;
-        int boxes = 0;
-        bool done = false;
-        Thread watcher = new Thread(() =>
+        Thread watcher = new Thread(Answer);
+        watcher.IsBackground = true;
+        watcher.Start();
+        Thread thread = new Thread(() =>
         {
-            while (!done)
+            try
             {
-                Thread.Sleep(300);
-                try
-                {
-                    foreach (Form form in Application.OpenForms)
-                    {
-                        Form box = form;
-                        if (box.GetType().FullName.Contains("MessageBox") && box.Visible)
-                        {
-                            Interlocked.Increment(ref boxes);
-                            box.BeginInvoke((Action)box.Close);
-                        }
-                    }
-                }
-                catch (InvalidOperationException)
-                {
-                }
+                string error;
+                AppConfig.GetInstance(ShippedSettingsCopy()).Load(out error);
+                Shipped = AppConfig.Settings;
+            }
+            catch (Exception ex)
+            {
+                loadError = ex;
+            }
+            loaded.Set();
+            foreach (Action action in work.GetConsumingEnumerable())
+            {
+                action();
             }
         });
-        watcher.IsBackground = true;
-        Thread thread = new Thread(() => { try { AppConfig.GetInstance(); body(); } catch (Exception ex) { error = ex; } });
         thread.SetApartmentState(ApartmentState.STA);
         thread.IsBackground = true;
-        watcher.Start();
         thread.Start();
-        bool ended = thread.Join(60000);
-        done = true;
-        Assert.True(ended, "the window test did not end within 60 s");
+    }
+
+    private static string ShippedSettingsCopy()
+    {
+        string dir = AppDomain.CurrentDomain.BaseDirectory;
+        while (dir != null && !System.IO.File.Exists(System.IO.Path.Combine(dir, "006_RalteTix", "settings", "program.settings")))
+        {
+            dir = System.IO.Path.GetDirectoryName(dir);
+        }
+        Assert.NotNull(dir);
+        string copy = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "start-tests-" + Guid.NewGuid().ToString("N") + ".settings");
+        System.IO.File.Copy(System.IO.Path.Combine(dir, "006_RalteTix", "settings", "program.settings"), copy);
+        return copy;
+    }
+
+    private static void Answer()
+    {
+        while (true)
+        {
+            Thread.Sleep(300);
+            try
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    Form box = form;
+                    List<string> list = seen;
+                    if (box.GetType().FullName.Contains("MessageBox") && box.Visible)
+                    {
+                        lock (list) list.Add("MessageBox");
+                        box.BeginInvoke((Action)box.Close);
+                    }
+                    else if (box.GetType().Name == "SettingsForm2" && box.Visible)
+                    {
+                        lock (list) list.Add("SettingsForm2");
+                        box.BeginInvoke((Action)(() => box.DialogResult = DialogResult.Cancel));
+                    }
+                }
+            }
+            catch (InvalidOperationException)
+            {
+            }
+        }
+    }
+
+    public static void Run(Action body)
+    {
+        Run(body, new List<string>());
+    }
+
+    /// <summary>
+    /// answered lists, in order, the windows answered while body ran.
+    /// </summary>
+    public static void Run(Action body, List<string> answered)
+    {
+        Assert.True(loaded.WaitOne(60000), "the settings did not load within 60 s");
+        if (loadError != null)
+        {
+            throw new Exception(loadError.Message, loadError);
+        }
+        Exception error = null;
+        ManualResetEvent ended = new ManualResetEvent(false);
+        seen = answered;
+        work.Add(() =>
+        {
+            try
+            {
+                // Each test begins from the shipped settings, as a new process would.
+                AppConfig.Settings = Shipped;
+                body();
+            }
+            catch (Exception ex)
+            {
+                error = ex;
+            }
+            ended.Set();
+        });
+        bool finished = ended.WaitOne(60000);
+        seen = new List<string>();
+        Assert.True(finished, "the window test did not end within 60 s");
         if (error != null)
         {
             throw new Exception(error.Message, error);
         }
-        return boxes;
     }
 }
 #endif

@@ -1,0 +1,79 @@
+// See MainWindowTests.cs: compiled once MAINFORM_IN_BUILD is defined.
+#if MAINFORM_IN_BUILD
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using Xunit;
+
+// Launcher.Main as a user starts it, on this machine: the settings as shipped, the StringTable
+// stand-in, Mono. Two steps the code holds stop the way before the main window (which
+// MainWindowTests opens behind them): the settings' language is a hidden string that no culture
+// has (step 4), and the expiry check's scan of the Windows folders (step 11) fails under Mono.
+[Collection("Start settings")]
+public class StartPathTests
+{
+    // The licence dialog opens when the registry value is absent (AppConfig.Save writes it).
+    private static Exception Start(List<string> seen, out bool licenceAsked, params string[] args)
+    {
+        Exception stop = null;
+        bool absent = false;
+        StartUi.Run(() =>
+        {
+            absent = AppConfig.IsRegistered();
+            try
+            {
+                typeof(SplashForm).Assembly.GetType("Launcher").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { args });
+            }
+            catch (TargetInvocationException ex)
+            {
+                stop = ex.InnerException;
+            }
+        }, seen);
+        licenceAsked = absent;
+        return stop;
+    }
+
+    [Fact]
+    public void WithoutALanguageSwitchTheStartStopsAtTheLanguageStep()
+    {
+        List<string> seen = new List<string>();
+        bool licenceAsked;
+        Exception stop = Start(seen, out licenceAsked);
+
+        Assert.IsAssignableFrom<System.Globalization.CultureNotFoundException>(stop);
+        Assert.Equal(AppConfig.Settings.Regional.Language, LanguageInfo.GetCurrentCode());
+        Assert.DoesNotContain("SettingsForm2", seen);
+    }
+
+    [Fact]
+    public void TheLanguageSwitchLeadsPastTheLicenceDialogToTheExpiryCheck()
+    {
+        List<string> seen = new List<string>();
+        bool licenceAsked;
+        Exception stop = Start(seen, out licenceAsked, "/d:en-US");
+
+        // The switch's value is not among the (hidden) language codes: a message says so and
+        // en-US is applied.
+        Assert.Equal("en-US", AppConfig.Settings.Regional.Language);
+        Assert.Equal("en-US", LanguageInfo.GetCurrentCode());
+        Assert.Equal("MessageBox", seen[0]);
+        Assert.Equal(licenceAsked, seen.Contains("SettingsForm2"));
+        Assert.IsAssignableFrom<ArgumentException>(stop);
+        Assert.Contains("CheckTrialExpired", stop.StackTrace);
+        Assert.True(AppConfig.Settings.Validation.IsValid);
+    }
+
+    [Fact]
+    public void SafeAndUnattendedModesAreTakenFromTheirSwitchesAndStopAtTheSameCheck()
+    {
+        List<string> seen = new List<string>();
+        bool licenceAsked;
+        Exception stop = Start(seen, out licenceAsked, "/q", "/e", "/d:en-US");
+
+        Assert.True(AppConfig.Settings.Session.CommandLine.SafeMode);
+        Assert.True(AppConfig.Settings.Session.CommandLine.Unattended);
+        Assert.Equal("en-US", LanguageInfo.GetCurrentCode());
+        Assert.Contains("CheckTrialExpired", stop.StackTrace);
+    }
+}
+#endif
