@@ -352,4 +352,59 @@ public class DashboardPanelTests : IDisposable
         Assert.Equal(string.Empty, Reach.Field<Label>(panel, "tileValueLabel1").Text);
     }
 }
+// The report window's tree: RunReport finds each report by its entry's name and asks for a record
+// only under the default root, so each report that reads the picked record must sit under that
+// root and every other one elsewhere.
+[Collection("Start settings")]
+public class ReportTreeTests : IDisposable
+{
+    private static readonly int[] RecordReports =
+    {
+        -1733993415, -1733993455, -1733993393, -1733992516, -1733992510, -1733992696, -1733992621,
+        -1733992805, -1733992765, -1733992864, -1733994067, -1733994002, -1733994025,
+    };
+
+    private static readonly int[] OtherReports =
+    {
+        -1733990638, -1733990750, -1733990719, -1733990798, -1733991963, -1733992170, -1733992267,
+        -1733992408, -1733992369, -1733991470, -1733991615, -1733991801, -1733991734, -1733991913,
+        -1733991844, -1733993083, -1733993160, -1733993094, -1733993308, -1733993246,
+    };
+
+    private readonly string folder = Path.Combine(Path.GetTempPath(), "report-tests-" + Guid.NewGuid().ToString("N"));
+    private readonly string savedFolder;
+
+    public ReportTreeTests()
+    {
+        savedFolder = Reach.UseSettingsFolder(folder);
+    }
+
+    public void Dispose()
+    {
+        AppConfig.Settings.Folders.ConfigDir = savedFolder;
+        Directory.Delete(folder, true);
+    }
+
+    [Fact]
+    public void ReportsThatReadThePickedRecordAreTheOnesUnderTheDefaultRoot()
+    {
+        using (ReportsForm form = new ReportsForm())
+        {
+            TreeView tree = Reach.Field<TreeView>(form, "reportsTreeView");
+            TreeNode defaultRoot = TreeNodeBinder.FindFirstNode(tree, StringTable.Get(-1733993258));
+            Assert.Equal(3, tree.Nodes.Count);
+            Assert.Same(tree.Nodes[1], defaultRoot);
+            foreach (int id in RecordReports)
+            {
+                Assert.Same(defaultRoot, TreeNodeBinder.GetRootNode(TreeNodeBinder.FindFirstNode(tree, StringTable.Get(id))));
+            }
+            foreach (int id in OtherReports)
+            {
+                Assert.Same(tree.Nodes[0], TreeNodeBinder.GetRootNode(TreeNodeBinder.FindFirstNode(tree, StringTable.Get(id))));
+            }
+            // The third root holds only the custom layouts, added when the window loads.
+            Assert.Equal(0, tree.Nodes[2].Nodes.Count);
+        }
+    }
+}
 #endif
