@@ -1,0 +1,111 @@
+// The report jobs as the main window opens them; compiled with the main window's tests
+// (MAINFORM_IN_BUILD, START_FORMS_IN_BUILD for StartUi) and the report screens (REPORTS_IN_BUILD).
+#if REPORTS_IN_BUILD && MAINFORM_IN_BUILD && START_FORMS_IN_BUILD
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+// Each ribbon handler of MainForm2 that starts a report job opens its window: an MDI child of the
+// main window, or, for the screen capture, a window of its own.
+[Collection("Start settings")]
+public class ReportJobTests
+{
+    /// <summary>
+    /// Runs the main window, calls the handler once it is shown and hands the windows it opened to
+    /// look; errors raised on the UI thread from then on are returned too (the main window's own
+    /// start-up is not the job's).
+    /// </summary>
+    private static List<Exception> OpenThrough(string handler, Action<MainForm2, Form[]> look)
+    {
+        List<Exception> errors = new List<Exception>();
+        StartUi.Run(() =>
+        {
+            AppConfig.Connections.AppSettings2.Roles = string.Empty;
+            bool started = false;
+            ThreadExceptionEventHandler onError = (s, e) => { if (started) errors.Add(e.Exception); };
+            MainForm2 window = new MainForm2();
+            window.Shown += (s, e) =>
+            {
+                started = true;
+                Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+                try
+                {
+                    typeof(MainForm2).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { window, null });
+                    Application.DoEvents();
+                    look(window, Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToArray());
+                }
+                catch (Exception ex)
+                {
+                    errors.Add(ex is TargetInvocationException ? ex.InnerException : ex);
+                }
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToArray())
+                {
+                    form.Close();
+                }
+                started = false;
+                window.BeginInvoke((Action)window.Close);
+            };
+            Application.ThreadException += onError;
+            try
+            {
+                Application.Run(window);
+            }
+            finally
+            {
+                Application.ThreadException -= onError;
+            }
+        });
+        return errors;
+    }
+
+    private static void OpensAsChild<T>(string handler) where T : Form
+    {
+        Form child = null;
+        bool inside = false;
+        List<Exception> errors = OpenThrough(handler, (window, opened) =>
+        {
+            child = window.MdiChildren.OfType<T>().FirstOrDefault();
+            inside = child != null && child.Visible && child.MdiParent == window;
+        });
+        Assert.Empty(errors);
+        Assert.True(inside, typeof(T).Name + " did not open inside the main window");
+    }
+
+    [Fact]
+    public void TheReportTabsItemOpensTheThreeTabReport()
+    {
+        OpensAsChild<ReportTabsForm>("OpenReportTabs");
+    }
+
+    [Fact]
+    public void ThePeriodReportItemOpensReportForm4()
+    {
+        OpensAsChild<ReportForm4>("OpenSettingsForm");
+    }
+
+    [Fact]
+    public void TheEnterpriseReportItemOpensReportForm2()
+    {
+        OpensAsChild<ReportForm2>("OpenProfileForm");
+    }
+
+    [Fact]
+    public void TheScreenCaptureItemOpensAFloatingCaptureWindow()
+    {
+        ScreenCaptureForm capture = null;
+        List<Exception> errors = OpenThrough("OpenHelpWindow", (window, opened) =>
+        {
+            capture = opened.OfType<ScreenCaptureForm>().FirstOrDefault();
+            Assert.NotNull(capture);
+            Assert.Null(capture.MdiParent);
+            Assert.True(capture.TopMost);
+        });
+        Assert.Empty(errors);
+        Assert.NotNull(capture);
+    }
+}
+#endif
