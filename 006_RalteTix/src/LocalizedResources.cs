@@ -34,13 +34,25 @@ internal sealed partial class LocalizedResources {
             /// in must match the embedded resource name in this assembly, or every lookup below
             /// will fail at run time rather than at build time.
             /// </summary>
+            /// <summary>
+            /// The store holds no images: an image that is absent is a blank placeholder.
+            /// </summary>
+            private sealed class BlankImageResourceManager : global::System.Resources.ResourceManager {
+                public BlankImageResourceManager(string baseName, global::System.Reflection.Assembly assembly) : base(baseName, assembly) {
+                }
+
+                public override object GetObject(string name, global::System.Globalization.CultureInfo culture) {
+                    return base.GetObject(name, culture) ?? new System.Drawing.Bitmap(16, 16);
+                }
+            }
+
             internal static global::System.Resources.ResourceManager GetResourceManager() {
                 // ReferenceEquals compares the reference itself, so the check cannot be redirected
                 // by an overloaded equality operator.
                 if (object.ReferenceEquals(resourceMan, null)) {
                     // The store is built into a local first and published with one assignment, so
                     // readers only ever see null or a fully constructed manager.
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager(StringTable.nmb(-1734210217), typeof(LocalizedResources).Assembly);
+                    global::System.Resources.ResourceManager temp = new BlankImageResourceManager(StringTable.nmb(-1734210217), typeof(LocalizedResources).Assembly);
                     // Lookups go through the ResourceManager's own per-culture cache, so keeping
                     // this single instance avoids reloading resource sets on every call.
                     resourceMan = temp;

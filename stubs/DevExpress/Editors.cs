@@ -21,7 +21,7 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
-    public class XtraScrollableControl : ScrollableControl
+    public class XtraScrollableControl : Panel
     {
         public XtraScrollableControl() { AutoScroll = true; }
         public bool FireScrollEventOnMouseWheel { get; set; }
@@ -87,13 +87,12 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A panel with a caption bar drawn above its client area.</summary>
-    public class GroupControl : Panel, ISupportInitialize
+    public class GroupControl : XtraScrollableControl, ISupportInitialize
     {
         private bool showCaption = true;
-        public GroupControl() { BorderStyle = BorderStyle.FixedSingle; UpdatePadding(); SetStyle(ControlStyles.ResizeRedraw, true); }
+        public GroupControl() { AutoScroll = false; BorderStyle = BorderStyle.FixedSingle; UpdatePadding(); SetStyle(ControlStyles.ResizeRedraw, true); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public bool FireScrollEventOnMouseWheel { get; set; }
         public bool ShowCaption { get => showCaption; set { showCaption = value; UpdatePadding(); Invalidate(); } }
         public override string Text { get => base.Text; set { base.Text = value; Invalidate(); } }

@@ -133,7 +133,8 @@ namespace DevExpress.XtraReports.UI
         /// <summary>The control of that name among the children (and their children when deep).</summary>
         public XRControl FindControl(string name, bool deep)
         {
-            foreach (var c in Controls)
+            var children = this is XtraReportBase report ? report.Bands.Cast<XRControl>().Concat(Controls) : Controls;
+            foreach (var c in children)
             {
                 if (c.Name == name) return c;
                 if (deep) { var f = c.FindControl(name, true); if (f != null) return f; }
