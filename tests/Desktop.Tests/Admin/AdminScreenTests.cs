@@ -1,6 +1,3 @@
-// The admin screens reach AppConfig, ButtonDialog and the main window, which are not yet in the
-// build (see 006_RalteTix/build/*.props); define ADMIN_IN_BUILD once they are.
-#if ADMIN_IN_BUILD
 using System;
 using System.Collections.Specialized;
 using System.Data;
@@ -233,4 +230,3 @@ namespace Desktop.Tests.Admin
         }
     }
 }
-#endif

@@ -1,6 +1,3 @@
-// Opens the admin screens through the main window's handlers; compiled once the admin screens
-// and the main window are in the build (ADMIN_IN_BUILD and MAINFORM_IN_BUILD).
-#if ADMIN_IN_BUILD && MAINFORM_IN_BUILD
 using System;
 using System.Linq;
 using System.Reflection;
@@ -131,4 +128,3 @@ namespace Desktop.Tests.Admin
         }
     }
 }
-#endif

@@ -1,7 +1,3 @@
-// FileLogger (CanMan.cs) and Logger reach AppConfig, whose session group holds the main window
-// (MainForm2); they come into the build with that chain (see 006_RalteTix/build/core.props).
-// Define CORE_IN_BUILD once they are.
-#if CORE_IN_BUILD
 using System;
 using System.IO;
 using Xunit;
@@ -61,4 +57,3 @@ public class FileLoggerTests : IDisposable
         Assert.False(File.Exists(path));
     }
 }
-#endif

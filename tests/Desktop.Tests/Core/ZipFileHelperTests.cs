@@ -1,6 +1,3 @@
-// ZipFileHelper is internal; the desktop tests see it through DataAccess.cs's InternalsVisibleTo,
-// which comes into the build with AppConfig's chain. Define CORE_IN_BUILD once it is.
-#if CORE_IN_BUILD
 using System;
 using System.Collections.Specialized;
 using System.IO;
@@ -64,4 +61,3 @@ public class ZipFileHelperTests : IDisposable
         return result;
     }
 }
-#endif

@@ -1,7 +1,3 @@
-// The data layer (DataAccess, ConnectionPool, SqlSetup, the repositories) reaches AppConfig, whose
-// session group holds the main window (MainForm2); none of them is in the build yet (see
-// 006_RalteTix/build/data.props). Define DATA_IN_BUILD once they are.
-#if DATA_IN_BUILD
 using Xunit;
 
 // SqlSetup turns the settings' connection into the connection string for SqlClient.
@@ -90,4 +86,3 @@ public class ConnectionStringTests
         Assert.EndsWith("Pooling=False;", SqlSetup.BuildConnectionString(info));
     }
 }
-#endif

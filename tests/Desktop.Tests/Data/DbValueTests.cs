@@ -1,7 +1,3 @@
-// The data layer (DataAccess, ConnectionPool, SqlSetup, the repositories) reaches AppConfig, whose
-// session group holds the main window (MainForm2); none of them is in the build yet (see
-// 006_RalteTix/build/data.props). Define DATA_IN_BUILD once they are.
-#if DATA_IN_BUILD
 using System;
 using System.Globalization;
 using System.Threading;
@@ -53,4 +49,3 @@ public class DbValueTests
         }
     }
 }
-#endif

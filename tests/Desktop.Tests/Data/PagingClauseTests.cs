@@ -1,7 +1,3 @@
-// The data layer (DataAccess, ConnectionPool, SqlSetup, the repositories) reaches AppConfig, whose
-// session group holds the main window (MainForm2); none of them is in the build yet (see
-// 006_RalteTix/build/data.props). Define DATA_IN_BUILD once they are.
-#if DATA_IN_BUILD
 using Xunit;
 
 // A row limit from the settings is added to every paged query; without one, nothing is added.
@@ -28,4 +24,3 @@ public class PagingClauseTests
         }
     }
 }
-#endif

@@ -1,7 +1,3 @@
-// The data layer (DataAccess, ConnectionPool, SqlSetup, the repositories) reaches AppConfig, whose
-// session group holds the main window (MainForm2); none of them is in the build yet (see
-// 006_RalteTix/build/data.props). Define DATA_IN_BUILD once they are.
-#if DATA_IN_BUILD
 using Xunit;
 
 // Before a record is written, each text is cut to its column's length.
@@ -35,4 +31,3 @@ public class RecordTrimTests
         Assert.Equal(15, account.Totals.FirstText.Length);
     }
 }
-#endif

@@ -1,7 +1,3 @@
-// The data layer (DataAccess, ConnectionPool, SqlSetup, the repositories) reaches AppConfig, whose
-// session group holds the main window (MainForm2); none of them is in the build yet (see
-// 006_RalteTix/build/data.props). Define DATA_IN_BUILD once they are.
-#if DATA_IN_BUILD
 using System.Data;
 using Xunit;
 
@@ -38,4 +34,3 @@ public class StoreGapTests
         Assert.Equal(RecordRepository6.BuildListQuery("A", true, false, 3, 1, 2), RecordRepository6.BuildReportQuery("A", true, false, 3, 1, 2));
     }
 }
-#endif

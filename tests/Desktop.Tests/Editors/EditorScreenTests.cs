@@ -1,6 +1,3 @@
-// Opens the record editor screens through the main window's handlers; compiled once the editors
-// and the main window are in the build (EDITORS_IN_BUILD and MAINFORM_IN_BUILD).
-#if EDITORS_IN_BUILD && MAINFORM_IN_BUILD
 using System;
 using System.Linq;
 using System.Reflection;
@@ -225,4 +222,3 @@ namespace Desktop.Tests.Editors
         }
     }
 }
-#endif

@@ -1,6 +1,3 @@
-// Uses GridHelper, which comes into the build with ButtonDialog and the data layer
-// (006_RalteTix/build/editors.props). Define EDITORS_IN_BUILD once it is.
-#if EDITORS_IN_BUILD
 using System;
 using System.Data;
 using System.Linq;
@@ -80,4 +77,3 @@ namespace Desktop.Tests.Editors
         }
     }
 }
-#endif

@@ -1,6 +1,3 @@
-// These tests use RecordEditForm5, which comes into the build with ButtonDialog and the data layer
-// (006_RalteTix/build/editors.props). Define EDITORS_IN_BUILD once it is.
-#if EDITORS_IN_BUILD
 using System;
 using System.Data;
 using System.Reflection;
@@ -261,4 +258,3 @@ namespace Desktop.Tests.Editors
         }
     }
 }
-#endif

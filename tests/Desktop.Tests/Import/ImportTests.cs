@@ -1,6 +1,3 @@
-// The import screens come into the build with the whole program (006_RalteTix/build/import.props):
-// define IMPORT_IN_BUILD once they are. Windows: run under xvfb-run -a.
-#if IMPORT_IN_BUILD
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -191,4 +188,3 @@ public class MainWindowDropTests : IDisposable
         Assert.True(File.Exists(path));
     }
 }
-#endif

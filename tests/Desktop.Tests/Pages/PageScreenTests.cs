@@ -1,6 +1,3 @@
-// These tests open the page screens from the main window (MainForm2); compiled once the page
-// screens and the main window are in the build (PAGES_IN_BUILD and MAINFORM_IN_BUILD).
-#if PAGES_IN_BUILD && MAINFORM_IN_BUILD
 using System;
 using System.Reflection;
 using System.Threading;
@@ -224,4 +221,3 @@ namespace Desktop.Tests.Pages
         }
     }
 }
-#endif

@@ -1,6 +1,3 @@
-// The report jobs as the main window opens them; compiled with the main window's tests
-// (MAINFORM_IN_BUILD, START_FORMS_IN_BUILD for StartUi) and the report screens (REPORTS_IN_BUILD).
-#if REPORTS_IN_BUILD && MAINFORM_IN_BUILD && START_FORMS_IN_BUILD
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -108,4 +105,3 @@ public class ReportJobTests
         Assert.NotNull(capture);
     }
 }
-#endif

@@ -1,6 +1,3 @@
-// The report screens reach AppConfig, ButtonDialog and the report stand-in's BandKind, which are not
-// all in the build yet (see 006_RalteTix/build/reports.props). Define REPORTS_IN_BUILD once they are.
-#if REPORTS_IN_BUILD
 using System;
 using System.Data;
 using System.Globalization;
@@ -407,4 +404,3 @@ public class ReportTreeTests : IDisposable
         }
     }
 }
-#endif

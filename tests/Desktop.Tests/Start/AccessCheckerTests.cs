@@ -1,7 +1,3 @@
-// AccessChecker and ModuleInstaller reach AppConfig, whose session group holds the main window
-// (MainForm2); they come into the build with it (see 006_RalteTix/build/start.props). Define
-// START_IN_BUILD once they are.
-#if START_IN_BUILD
 using Xunit;
 
 // The checks behind LoginForm: the start path signs in through AccessChecker.Validate and keeps
@@ -50,4 +46,3 @@ public class AccessCheckerTests
         Assert.False(checker.IsOpen2());
     }
 }
-#endif

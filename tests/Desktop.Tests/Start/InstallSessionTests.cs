@@ -1,5 +1,3 @@
-// See AccessCheckerTests.cs: compiled once START_IN_BUILD is defined.
-#if START_IN_BUILD
 using System;
 using System.Collections.Specialized;
 using System.IO;
@@ -110,4 +108,3 @@ public class InstallSessionTests : IDisposable
         return names;
     }
 }
-#endif

@@ -1,7 +1,3 @@
-// LoginForm is a ButtonDialog; ButtonDialog reaches GridHelper, and through it DataGridFilterForm,
-// SettingsForm2, ImportForm3 and SettingsForm, which are not in the build yet. Define
-// START_FORMS_IN_BUILD once they are.
-#if START_FORMS_IN_BUILD
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -54,4 +50,3 @@ public class LoginFormTests
         Assert.False(AppConfig.Connections.AppSettings2.sfh);
     }
 }
-#endif

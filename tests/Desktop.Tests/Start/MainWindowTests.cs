@@ -1,6 +1,3 @@
-// MainForm2 opens the program's screens, most of which are not in the build yet. Define
-// MAINFORM_IN_BUILD once they are (and START_FORMS_IN_BUILD with it).
-#if MAINFORM_IN_BUILD
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -67,4 +64,3 @@ public class MainWindowTests
         Assert.False(MainForm2.IsSessionActive());
     }
 }
-#endif

@@ -1,5 +1,3 @@
-// See MainWindowTests.cs: compiled once MAINFORM_IN_BUILD is defined.
-#if MAINFORM_IN_BUILD
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -76,4 +74,3 @@ public class StartPathTests
         Assert.Contains("CheckTrialExpired", stop.StackTrace);
     }
 }
-#endif

@@ -1,5 +1,3 @@
-// See LoginFormTests.cs: compiled once START_FORMS_IN_BUILD is defined.
-#if START_FORMS_IN_BUILD
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -137,4 +135,3 @@ static class StartUi
         }
     }
 }
-#endif
