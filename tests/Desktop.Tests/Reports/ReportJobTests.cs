@@ -90,6 +90,26 @@ public class ReportJobTests
         OpensAsChild<ReportForm2>("OpenProfileForm");
     }
 
+    private static T Field<T>(object owner, string name)
+    {
+        return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+    }
+
+    [Fact]
+    public void TheColumnFilterItemOpensTheToolbarWithItsNavigationTree()
+    {
+        TreeView tree = null;
+        List<Exception> errors = OpenThrough("OpenColumnFilterToolbar", (window, opened) =>
+        {
+            ColumnFilterToolbar form = window.MdiChildren.OfType<ColumnFilterToolbar>().Single();
+            tree = Field<TreeView>(form, "NavigationTree");
+            Assert.Same(Field<ImageList>(form, "IconList"), tree.ImageList);
+            Assert.Same(tree.Nodes[0], tree.SelectedNode);
+        });
+        Assert.Empty(errors);
+        Assert.NotNull(tree);
+    }
+
     [Fact]
     public void TheScreenCaptureItemOpensAFloatingCaptureWindow()
     {
