@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using DevExpress.XtraTab;
 using Xunit;
 
 // Each ribbon handler of MainForm2 that starts a report job opens its window: an MDI child of the
@@ -93,6 +94,19 @@ public class ReportJobTests
     private static T Field<T>(object owner, string name)
     {
         return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+    }
+
+    [Fact]
+    public void TheGroupedSummaryItemOpensTheSummaryWindowOnItsOwnPage()
+    {
+        List<Exception> errors = OpenThrough("OpenSummaryTwo", (window, opened) =>
+        {
+            ImportForm3 form = window.MdiChildren.OfType<ImportForm3>().Single();
+            XtraTabPage page = Field<XtraTabPage>(form, "mainTabPage2");
+            Assert.True(page.PageVisible);
+            Assert.Same(page, Field<XtraTabControl>(form, "mainTabs").SelectedTabPage);
+        });
+        Assert.Empty(errors);
     }
 
     [Fact]
