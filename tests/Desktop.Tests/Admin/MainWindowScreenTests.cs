@@ -38,25 +38,6 @@ namespace Desktop.Tests.Admin
             boxes.Dispose();
         }
 
-        /// <summary>
-        /// A child loads and shows with its main window. Without a database the window's own load
-        /// stops early, which leaves the window shown.
-        /// </summary>
-        private void ShowWindow()
-        {
-            System.Threading.ThreadExceptionEventHandler ignore = (s, e) => { };
-            Application.ThreadException += ignore;
-            try
-            {
-                window.Show();
-                Application.DoEvents();
-            }
-            finally
-            {
-                Application.ThreadException -= ignore;
-            }
-        }
-
         private void Click(string handler)
         {
             typeof(MainForm2).GetMethod(handler, Private).Invoke(window, new object[] { window, null });
@@ -75,7 +56,7 @@ namespace Desktop.Tests.Admin
         {
             DevExpress.XtraBars.BarEditItem third = (DevExpress.XtraBars.BarEditItem)typeof(MainForm2).GetField("ThirdListEdit", Private).GetValue(window);
             third.EditValue = "127.0.0.1";
-            ShowWindow();
+            StartUi.ShowMainWindow(window);
             Click("OpenSelectionWithList");
             ConnectivityCheckForm form = window.MdiChildren.OfType<ConnectivityCheckForm>().Single();
             ListView results = (ListView)form.Controls.Find("resultsList", true)[0];
@@ -120,7 +101,7 @@ namespace Desktop.Tests.Admin
         public void DatabaseToolsShowTheConfiguredProvider()
         {
             AppConfig.Settings.Database.Connection.Provider = "SqlServer";
-            ShowWindow();
+            StartUi.ShowMainWindow(window);
             Click("OpenToolsForm");
             MainForm form = window.MdiChildren.OfType<MainForm>().Single();
             Label provider = (Label)typeof(MainForm).GetField("providerLabel", Private).GetValue(form);

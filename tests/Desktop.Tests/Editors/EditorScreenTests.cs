@@ -52,38 +52,11 @@ namespace Desktop.Tests.Editors
             boxes.Dispose();
         }
 
-        /// <summary>
-        /// The children load and show with their main window. Without a database the window's own
-        /// load stops early, which leaves the window shown.
-        /// </summary>
-        private void ShowWindow()
-        {
-            System.Threading.ThreadExceptionEventHandler ignore = (s, e) => { };
-            Application.ThreadException += ignore;
-            try
-            {
-                window.Show();
-                Application.DoEvents();
-            }
-            finally
-            {
-                Application.ThreadException -= ignore;
-            }
-            // The window's own timers (status, update check) are not what these tests are about.
-            foreach (FieldInfo field in typeof(MainForm2).GetFields(Private))
-            {
-                if (typeof(Timer).IsAssignableFrom(field.FieldType) && field.GetValue(window) != null)
-                {
-                    ((Timer)field.GetValue(window)).Stop();
-                }
-            }
-        }
-
         private T Open<T>(string handler) where T : Form
         {
             if (!window.Visible)
             {
-                ShowWindow();
+                StartUi.ShowMainWindow(window);
             }
             // A screen whose load runs a hidden-string query that fails reports it through the
             // application's exception handler, as in the program.

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -132,6 +133,33 @@ static class StartUi
         if (error != null)
         {
             throw new Exception(error.Message, error);
+        }
+    }
+
+    /// <summary>
+    /// Shows the main window so that its children load and show with it. Without a database the
+    /// window's own load stops early, which leaves the window shown. Its own timers (status,
+    /// update check) are stopped: they are not what the screen tests are about.
+    /// </summary>
+    public static void ShowMainWindow(MainForm2 window)
+    {
+        System.Threading.ThreadExceptionEventHandler ignore = (s, e) => { };
+        Application.ThreadException += ignore;
+        try
+        {
+            window.Show();
+            Application.DoEvents();
+        }
+        finally
+        {
+            Application.ThreadException -= ignore;
+        }
+        foreach (FieldInfo field in typeof(MainForm2).GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
+        {
+            if (typeof(System.Windows.Forms.Timer).IsAssignableFrom(field.FieldType) && field.GetValue(window) != null)
+            {
+                ((System.Windows.Forms.Timer)field.GetValue(window)).Stop();
+            }
         }
     }
 }
