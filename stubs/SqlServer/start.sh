@@ -18,7 +18,7 @@ flock 9
 listening() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
 
 if ! listening 5432; then
-    pg_ctlcluster 15 main start
+    pg_ctlcluster 15 main start 9>&-
     for _ in $(seq 50); do listening 5432 && break; sleep 0.2; done
 fi
 psql_() { runuser -u postgres -- psql -X -q -v ON_ERROR_STOP=1 "$@"; }
