@@ -1,0 +1,359 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraCharts;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTab;
+using Xunit;
+
+// The dashboard, chart and summary items of MainForm2 (b85, b88, b91, b93, b94, b115, b117) and
+// the dashboard as the start opens it. All of 006's SQL is hidden, so what the windows fetch
+// comes back empty; where a job stops at a hidden string, the test names the place.
+[Collection("Start settings")]
+public class DashboardTests
+{
+    /// <summary>
+    /// Runs the main window; once it is shown, runs before, calls the handler (if any) and hands the
+    /// windows it opened to look. A dialog the handler shows modally is handed to modal and then
+    /// closed. Errors raised on the UI thread from then on are returned.
+    /// </summary>
+    private static List<Exception> OpenThrough(string handler, Action<MainForm2> before, Action<Form> modal, Action<MainForm2, Form[]> look)
+    {
+        List<Exception> errors = new List<Exception>();
+        StartUi.Run(() =>
+        {
+            AppConfig.Connections.AppSettings2.Roles = string.Empty;
+            bool started = false;
+            ThreadExceptionEventHandler onError = (s, e) => { if (started) errors.Add(e.Exception); };
+            MainForm2 window = new MainForm2();
+            window.Shown += (s, e) =>
+            {
+                started = true;
+                Form[] before0 = Application.OpenForms.Cast<Form>().ToArray();
+                System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 100 };
+                watch.Tick += (ts, te) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !f.GetType().FullName.Contains("MessageBox"));
+                    if (dialog == null) return;
+                    watch.Stop();
+                    try { modal(dialog); } catch (Exception ex) { errors.Add(ex); }
+                    dialog.Close();
+                };
+                try
+                {
+                    if (before != null) before(window);
+                    if (modal != null) watch.Start();
+                    if (handler != null) typeof(MainForm2).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { window, null });
+                    Application.DoEvents();
+                    if (look != null) look(window, Application.OpenForms.Cast<Form>().Where(f => !before0.Contains(f)).ToArray());
+                }
+                catch (Exception ex)
+                {
+                    errors.Add(ex is TargetInvocationException ? ex.InnerException : ex);
+                }
+                watch.Dispose();
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !before0.Contains(f)).ToArray())
+                {
+                    form.Close();
+                }
+                started = false;
+                window.BeginInvoke((Action)window.Close);
+            };
+            Application.ThreadException += onError;
+            try
+            {
+                Application.Run(window);
+            }
+            finally
+            {
+                Application.ThreadException -= onError;
+            }
+        });
+        return errors;
+    }
+
+    /// <summary>
+    /// The connections the program opens at start (Launcher.Main step 12), to the SQL Server
+    /// stand-in.
+    /// </summary>
+    public static void Connect()
+    {
+        Assert.True(ConnectionPool.FillPool("Data Source=127.0.0.1,1433;Initial Catalog=raltetix;User ID=sa;Password=sa;Pooling=False;", 11));
+    }
+
+    private static ImportForm3 Summary(MainForm2 window)
+    {
+        return window.MdiChildren.OfType<ImportForm3>().Single();
+    }
+
+    private static bool Shows(ImportForm3 form, string page)
+    {
+        XtraTabPage shown = Reach.Field<XtraTabPage>(form, page);
+        return shown.PageVisible && Reach.Field<XtraTabControl>(form, "mainTabs").SelectedTabPage == shown;
+    }
+
+    [Fact]
+    public void TheDashboardItemOpensTheDashboardInsideTheMainWindow()
+    {
+        ReportForm dashboard = null;
+        List<Exception> errors = OpenThrough("RunCommandOne", null, null, (window, opened) =>
+        {
+            dashboard = window.MdiChildren.OfType<ReportForm>().Single();
+            Assert.True(dashboard.Visible);
+            // Without the administrator role there is no company choice; the hidden query for the
+            // company's panels gives none.
+            Assert.False(Reach.Field<ToolStripComboBox>(dashboard, "cboCompany").Visible);
+            Assert.Empty(Reach.Field<Panel>(dashboard, "pnlContainer").Controls);
+        });
+        Assert.Empty(errors);
+        Assert.NotNull(dashboard);
+    }
+
+    [Fact]
+    public void TheStartOpensTheDashboardWithTheCompanyChoiceForAnAdministratorAndRefreshesIt()
+    {
+        // Launcher.Main stops at the expiry check before this step (StartPathTests); here the
+        // step runs as Main runs it once the main window is shown.
+        ReportForm dashboard = null;
+        List<Exception> errors = OpenThrough(null, window =>
+        {
+            AppConfig.Connections.AppSettings2.Roles = StringTable.Get(-1733847146);
+            Assert.True(RecordRepository16.CanOpenMainForm());
+            dashboard = ReportForm.Open(string.Empty);
+            dashboard.RefreshCharts();
+            Assert.Same(window, dashboard.MdiParent);
+            Assert.True(Reach.Field<ToolStripComboBox>(dashboard, "cboCompany").Visible);
+            Assert.Equal(0, Reach.Field<ToolStripProgressBar>(dashboard, "tsPB1").Maximum);
+        }, null, null);
+        Assert.Empty(errors);
+        Assert.NotNull(dashboard);
+    }
+
+    [Fact]
+    public void TheChartReportItemStopsWhereTheChartPanelPicksItsTypeByHiddenKey()
+    {
+        // ChartHelper.GetAllKeyLabels joins key and label with a hidden separator, which
+        // ComboBoxHelper.SetItemsFromArray does not split ('='): no entry gets the key as its
+        // value, so selecting the hidden default key selects nothing (UC_HistoButee.cs:61) and the
+        // type handler reads a null value (UC_HistoButee.cs:605). ReportForm3 is not created.
+        Form[] shown = null;
+        List<Exception> errors = OpenThrough("OpenReportsForm", null, null, (window, opened) => shown = opened);
+        Exception stop = Assert.Single(errors);
+        Assert.IsType<NullReferenceException>(stop);
+        Assert.Contains("ChartGridPanel.ChartTypeComboBox_SelectedIndexChanged", stop.StackTrace);
+        Assert.Contains("ReportForm3..ctor", stop.StackTrace);
+        Assert.Null(shown);
+    }
+
+    [Fact]
+    public void TheDefaultSummaryItemOpensTheSummaryWindowWithNoPageShown()
+    {
+        List<Exception> errors = OpenThrough("OpenSummaryZero", null, null, (window, opened) =>
+        {
+            XtraTabControl tabs = Reach.Field<XtraTabControl>(Summary(window), "mainTabs");
+            Assert.True(Summary(window).Visible);
+            Assert.DoesNotContain(tabs.TabPages.Cast<XtraTabPage>(), p => p.PageVisible);
+        });
+        Assert.Empty(errors);
+    }
+
+    [Fact]
+    public void TheTotalsSummaryItemShowsTheDatePageAndItsButtonRunsTheDatedRemoval()
+    {
+        List<Exception> errors = OpenThrough("OpenSummaryThree", window => Connect(), null, (window, opened) =>
+        {
+            ImportForm3 form = Summary(window);
+            Assert.True(Shows(form, "lookupPage"));
+            Reach.Field<XtraTabPage>(form, "lookupPage").Controls.OfType<Button>().Single().PerformClick();
+            Assert.Same(Cursors.Default, form.Cursor);
+        });
+        Assert.Empty(errors);
+    }
+
+    [Fact]
+    public void TheDetailedSummaryItemShowsTheSettingsPageAndStopsAtItsHiddenSourceQuery()
+    {
+        // The settings page's source grid is bound to the first table of a hidden query's result
+        // (ImportForm3.2.cs:288); the query fails, the set holds no table.
+        ImportForm3 form = null;
+        List<Exception> errors = OpenThrough("OpenSummaryOne", null, null, (window, opened) =>
+        {
+            form = Summary(window);
+            Assert.True(Shows(form, "generalPage"));
+        });
+        Exception stop = Assert.Single(errors);
+        Assert.IsType<IndexOutOfRangeException>(stop);
+        Assert.Contains("ImportForm3.BindSourceGrid", stop.StackTrace);
+        Assert.NotNull(form);
+    }
+
+    /// <summary>
+    /// Opens the grouped summary, gives its list three rows and focuses its grid, as a user does
+    /// before using the grid items of the edit page.
+    /// </summary>
+    private static GridView FocusSummaryGrid(MainForm2 window)
+    {
+        typeof(MainForm2).GetMethod("OpenSummaryTwo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { window, null });
+        ImportForm3 form = Summary(window);
+        DataTable rows = (DataTable)typeof(ImportForm3).GetProperty("columnTable", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        foreach (int id in new[] { 4, 10, 1 })
+        {
+            DataRow row = rows.NewRow();
+            row[0] = id;
+            rows.Rows.Add(row);
+        }
+        GridControl grid = Reach.Field<GridControl>(form, "mainGrid");
+        form.ActiveControl = grid;
+        Application.DoEvents();
+        return (GridView)grid.FocusedView;
+    }
+
+    [Fact]
+    public void TheFilterItemOpensTheGridDialogOnTheFocusedGridsColumns()
+    {
+        GridView source = null;
+        bool onColumns = false;
+        List<Exception> errors = OpenThrough("ShowGridDialog", window => source = FocusSummaryGrid(window), dialog =>
+        {
+            onColumns = Reach.Field<XtraTabControl>(dialog, "tabControl").SelectedTabPage == Reach.Field<XtraTabPage>(dialog, "columnsPage");
+            Assert.Equal(source.Columns.Count, Reach.Field<GridView>(dialog, "columnsView").RowCount);
+            Reach.Field<ToolStripButton>(dialog, "hideAllColumnsButton").PerformClick();
+        }, null);
+        Assert.Empty(errors);
+        Assert.True(onColumns);
+        Assert.DoesNotContain(source.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>(), c => c.Visible);
+    }
+
+    [Fact]
+    public void TheLengthItemOpensStatisticsOfTheFocusedGrid()
+    {
+        string sum = null;
+        List<Exception> errors = OpenThrough("ShowActiveLength", window => FocusSummaryGrid(window), dialog =>
+        {
+            Assert.Same(Reach.Field<XtraTabPage>(dialog, "statisticsPage"), Reach.Field<XtraTabControl>(dialog, "tabControl").SelectedTabPage);
+            // The first entry of the column list is the grid's first column.
+            Reach.Field<Button>(dialog, "integerStatisticsButton").PerformClick();
+            sum = Reach.Field<Label>(dialog, "sumLabel").Text;
+        }, null);
+        Assert.Empty(errors);
+        Assert.Equal("15", sum);
+    }
+}
+
+// ChartHelper: the top entries of a table as chart points, and the chart types by key.
+[Collection("Start settings")]
+public class ChartHelperTests
+{
+    private static ChartControl Chart()
+    {
+        ChartControl chart = new ChartControl();
+        chart.SeriesSerializable = new[] { new Series() };
+        chart.Titles.Add(new ChartTitle { Text = "old" });
+        chart.Series[0].Points.Add(new SeriesPoint("old", 1d));
+        return chart;
+    }
+
+    private static DataTable Table(int rows)
+    {
+        DataTable table = new DataTable();
+        table.Columns.Add("label", typeof(string));
+        table.Columns.Add("value", typeof(int));
+        for (int i = 0; i < rows; i++)
+        {
+            table.Rows.Add("L" + i, i);
+        }
+        return table;
+    }
+
+    [Fact]
+    public void ATableWithoutRowsLeavesTheChartEmpty()
+    {
+        ChartControl chart = Chart();
+        ChartHelper.PopulateChartPoints(chart, Table(0), "title", 5, string.Empty, string.Empty);
+        Assert.Empty(chart.Titles);
+        Assert.Empty(chart.Series[0].Points);
+    }
+
+    [Fact]
+    public void ATableWithRowsStopsAtTheHiddenSortDirection()
+    {
+        // The rows are ordered by the value column plus a hidden direction (ChartHelper.cs:75);
+        // the table has no column of that name.
+        ChartControl chart = Chart();
+        Exception stop = Assert.ThrowsAny<Exception>(() => ChartHelper.PopulateChartPoints(chart, Table(3), "title", 5, string.Empty, string.Empty));
+        Assert.Contains("value" + StringTable.Get(-1733442975), stop.Message);
+        Assert.Empty(chart.Series[0].Points);
+    }
+
+    [Fact]
+    public void EveryChartKeyHasATypeAndALabelAndOnlyPieAndDoughnutKeysAreKnown()
+    {
+        foreach (string key in ChartHelper.LookupKeys)
+        {
+            ViewType type = ChartHelper.ParseViewType(key);
+            Assert.NotEqual(string.Empty, ChartHelper.GetKeyLabel(key));
+            Assert.Equal(ChartHelper.IsSupportedView(type), ChartHelper.IsKnownKey(key));
+        }
+        Assert.Equal(4, ChartHelper.LookupKeys.Count(ChartHelper.IsKnownKey));
+        Assert.Equal(ChartHelper.LookupKeys.Length, ChartHelper.LookupKeys.Select(ChartHelper.ParseViewType).Distinct().Count());
+        Assert.ThrowsAny<Exception>(() => ChartHelper.ParseViewType("none"));
+    }
+}
+
+// A dashboard meter panel fetches its two stored queries through the data layer: the first gives
+// the needle, the second the scale's maximum, and the stored ranges are percentages of it.
+[Collection("Start settings")]
+public class DashboardMeterTests : IDisposable
+{
+    private readonly string folder = Path.Combine(Path.GetTempPath(), "report-tests-" + Guid.NewGuid().ToString("N"));
+    private readonly string savedFolder;
+
+    public DashboardMeterTests()
+    {
+        DashboardTests.Connect();
+        savedFolder = Reach.UseSettingsFolder(folder);
+    }
+
+    public void Dispose()
+    {
+        AppConfig.Settings.Folders.ConfigDir = savedFolder;
+        Directory.Delete(folder, true);
+    }
+
+    [Fact]
+    public void AMeterShowsTheFirstValueOnAScaleUpToTheSecondWithRangesAsPercentages()
+    {
+        float[] shown = null;
+        StartUi.Run(() =>
+        {
+            using (Form host = new Form())
+            {
+                ReportPanel panel = new ReportPanel(1, 2, "SP_METER");
+                DocumentStore.DocumentData settings;
+                DocumentStore.ResetDocument(out settings);
+                settings.Body = "SELECT 40";
+                settings.Summary = "SELECT 250";
+                settings.Limit = 0;
+                settings.Offset = 40;
+                panel.SetGaugeSettings(settings);
+                host.Controls.Add(panel);
+                host.Show();
+                DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent scale = Reach.Field<DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent>(panel, "arcScale");
+                panel.Refresh();
+                for (int i = 0; i < 200 && scale.MaxValue != 250f; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(25);
+                }
+                shown = new[] { scale.Value, scale.MaxValue, scale.Ranges[0].StartValue, scale.Ranges[0].EndValue };
+            }
+        });
+        Assert.Equal(new[] { 40f, 250f, 0f, 100f }, shown);
+    }
+}
