@@ -46,6 +46,7 @@ namespace Desktop.Tests.Admin
                 child.Close();
                 child.Dispose();
             }
+            StartUi.StopTimers(window);
             window.Dispose();
             boxes.Dispose();
         }

@@ -48,6 +48,7 @@ namespace Desktop.Tests.Editors
             {
                 child.Dispose();
             }
+            StartUi.StopTimers(window);
             window.Dispose();
             boxes.Dispose();
         }

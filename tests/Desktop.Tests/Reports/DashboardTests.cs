@@ -48,10 +48,10 @@ public class DashboardTests
                 try
                 {
                     if (before != null) before(window);
-                    StopTimers(window);
+                    StartUi.StopTimers(window);
                     if (modal != null) watch.Start();
                     if (handler != null) typeof(MainForm2).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { window, null });
-                    StopTimers(window);
+                    StartUi.StopTimers(window);
                     Application.DoEvents();
                     if (look != null) look(window, Application.OpenForms.Cast<Form>().Where(f => !before0.Contains(f)).ToArray());
                 }
@@ -78,22 +78,6 @@ public class DashboardTests
             }
         });
         return errors;
-    }
-
-    /// <summary>
-    /// Stops the main window's timers, as StartUi.ShowMainWindow does: the summary window's load
-    /// arms the main window's poll timer again (ImportForm3.2.cs:205), which ends the run at a
-    /// random time.
-    /// </summary>
-    private static void StopTimers(MainForm2 window)
-    {
-        foreach (FieldInfo field in typeof(MainForm2).GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
-        {
-            if (typeof(System.Windows.Forms.Timer).IsAssignableFrom(field.FieldType) && field.GetValue(window) != null)
-            {
-                ((System.Windows.Forms.Timer)field.GetValue(window)).Stop();
-            }
-        }
     }
 
     /// <summary>

@@ -33,6 +33,7 @@ public class ReportJobTests
                 try
                 {
                     typeof(MainForm2).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { window, null });
+                    StartUi.StopTimers(window);
                     Application.DoEvents();
                     look(window, Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToArray());
                 }

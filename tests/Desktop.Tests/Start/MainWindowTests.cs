@@ -44,6 +44,7 @@ public class MainWindowTests
                 shown = true;
                 DevExpress.XtraBars.Ribbon.RibbonControl ribbon = (DevExpress.XtraBars.Ribbon.RibbonControl)typeof(MainForm2).GetField("mainRibbon", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
                 pages = ribbon.Pages.Count;
+                StartUi.StopTimers(window);
                 window.BeginInvoke((Action)window.Close);
             };
             Application.ThreadException += handler;

@@ -154,6 +154,15 @@ static class StartUi
         {
             Application.ThreadException -= ignore;
         }
+        StopTimers(window);
+    }
+
+    /// <summary>
+    /// Stops the main window's timers. A screen's load may arm its poll timer again (e.g.
+    /// ImportForm3.2.cs:205), which would end the test run at a random time.
+    /// </summary>
+    public static void StopTimers(MainForm2 window)
+    {
         foreach (FieldInfo field in typeof(MainForm2).GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
         {
             if (typeof(System.Windows.Forms.Timer).IsAssignableFrom(field.FieldType) && field.GetValue(window) != null)
