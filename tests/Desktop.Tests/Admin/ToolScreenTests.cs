@@ -1,0 +1,202 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Desktop.Tests.Admin
+{
+    /// <summary>
+    /// The tool screens of the main window: the SQL editor (b9), the about box (b8) and the
+    /// barcode record manager with its label print settings (b44), each opened through its
+    /// MainForm2 handler.
+    /// </summary>
+    [Collection("Start settings")]
+    public class ToolScreenTests : IDisposable
+    {
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+        private const string ConnectionString = "Data Source=127.0.0.1,1433;Initial Catalog=raltetix;User ID=sa;Password=sa;Pooling=False;";
+        private readonly MainForm2 window;
+        private readonly List<string> boxes = new List<string>();
+        private DialogResult answer = DialogResult.OK;
+        private readonly System.Windows.Forms.Timer answering = new System.Windows.Forms.Timer();
+        private readonly ThreadExceptionEventHandler ignore = (s, e) => { };
+        private readonly bool logErrors = DataAccess.logErrors;
+
+        public ToolScreenTests()
+        {
+            Screen.LoadSettings();
+            Assert.True(ConnectionPool.FillPool(ConnectionString, 11));
+            string error;
+            Assert.True(ConnectionPool.TryOpen(out error), error);
+            DataAccess.logErrors = false;
+            // Message boxes are answered as the user would, and their texts kept.
+            answering.Interval = 100;
+            answering.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (box.Modal && box.GetType().FullName.Contains("MessageBox"))
+                    {
+                        boxes.Add((string)box.GetType().GetField("msgbox_text", Private).GetValue(box));
+                        box.DialogResult = answer;
+                    }
+                }
+            };
+            answering.Start();
+            // The screens' loads stop on the way (the SQL editor at its table list, the record
+            // manager at its default barcode type: hidden strings); those errors reach the
+            // application's handler, as they would in the running program.
+            Application.ThreadException += ignore;
+            window = new MainForm2();
+            AppConfig.Settings.sdq.ssn.sna = window;
+            StartUi.ShowMainWindow(window);
+        }
+
+        public void Dispose()
+        {
+            // Disposed, not closed: the SQL editor's closing saves to paths its stopped load never
+            // set, and throws (SqlEditorForm.SaveSqlFile).
+            foreach (Form child in window.MdiChildren)
+            {
+                child.Dispose();
+            }
+            window.Dispose();
+            answering.Dispose();
+            DataAccess.logErrors = logErrors;
+            Application.ThreadException -= ignore;
+        }
+
+        private T Open<T>(string handler) where T : Form
+        {
+            typeof(MainForm2).GetMethod(handler, Private).Invoke(window, new object[] { window, null });
+            Application.DoEvents();
+            return window.MdiChildren.OfType<T>().Single();
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, Private).GetValue(form);
+        }
+
+        private static void Type(SqlEditorForm editor, string text)
+        {
+            Field<RichTextBox>(editor, "sqlRichTextBox").Text = text;
+        }
+
+        private static int Count(string table)
+        {
+            return DataAccess.GetInt("SELECT count(*) FROM " + table);
+        }
+
+        private static void NewTable(string table)
+        {
+            DataAccess.ExecuteNonQuery4("DROP TABLE IF EXISTS " + table);
+            DataAccess.ExecuteNonQuery4("CREATE TABLE " + table + " (n int)");
+        }
+
+        [Fact]
+        public void SqlEditorRunsTheTypedStatementOnceConfirmed()
+        {
+            NewTable("tool_screen_notes");
+            SqlEditorForm editor = Open<SqlEditorForm>("OpenStatusForm");
+            Type(editor, "-- a note" + Environment.NewLine + "INSERT INTO tool_screen_notes VALUES (7)");
+            Field<ToolStripButton>(editor, "executeButton").PerformClick();
+            Assert.Single(boxes);
+            Assert.Equal(1, DataAccess.GetInt("SELECT count(*) FROM tool_screen_notes WHERE n = 7"));
+        }
+
+        [Fact]
+        public void SqlEditorAsksOnceAndACancelRunsNothing()
+        {
+            NewTable("tool_screen_notes");
+            answer = DialogResult.Cancel;
+            SqlEditorForm editor = Open<SqlEditorForm>("OpenStatusForm");
+            Type(editor, "INSERT INTO tool_screen_notes VALUES (1)");
+            ToolStripButton execute = Field<ToolStripButton>(editor, "executeButton");
+            execute.PerformClick();
+            Assert.Equal(0, Count("tool_screen_notes"));
+            execute.PerformClick();
+            Assert.Single(boxes);
+            Assert.Equal(1, Count("tool_screen_notes"));
+        }
+
+        [Fact]
+        public void SqlEditorShowsTheServersErrorWithTheStatement()
+        {
+            DataAccess.ExecuteNonQuery4("DROP TABLE IF EXISTS tool_screen_missing");
+            DataAccess.lastError = string.Empty;
+            SqlEditorForm editor = Open<SqlEditorForm>("OpenStatusForm");
+            Type(editor, "INSERT INTO tool_screen_missing VALUES (1)");
+            Field<ToolStripButton>(editor, "executeButton").PerformClick();
+            Assert.Equal(2, boxes.Count);
+            Assert.NotEmpty(DataAccess.lastError);
+            Assert.Contains(DataAccess.lastError, boxes[1]);
+            Assert.Contains("INSERT INTO tool_screen_missing", boxes[1]);
+        }
+
+        [Fact]
+        public void AboutBoxShowsTheRuntimeAndUsageAndClosesWithItsButton()
+        {
+            AppConfig.Settings.ValidationState.srj = "12";
+            AboutBox shown = null;
+            string runtime = null, launches = null;
+            using (System.Windows.Forms.Timer look = new System.Windows.Forms.Timer())
+            {
+                look.Interval = 200;
+                look.Tick += (s, e) =>
+                {
+                    AboutBox about = Application.OpenForms.OfType<AboutBox>().FirstOrDefault(f => f.Modal);
+                    if (about != null)
+                    {
+                        look.Stop();
+                        shown = about;
+                        runtime = Field<Label>(about, "runtimeVersionLabel").Text;
+                        launches = Field<Label>(about, "launchCountLabel").Text;
+                        ((Button)typeof(ButtonDialog).GetField("okButton", Private).GetValue(about)).PerformClick();
+                    }
+                };
+                look.Start();
+                typeof(MainForm2).GetMethod("ShowSupportDialog", Private).Invoke(window, new object[] { window, null });
+            }
+            Assert.NotNull(shown);
+            Assert.True(shown.IsDisposed);
+            Assert.Equal(Environment.Version.ToString(), runtime);
+            Assert.Equal("12", launches);
+        }
+
+        [Fact]
+        public void RecordManagerLoadsThePrintSettingsAndSavesTheUsersChoiceOnClose()
+        {
+            AppConfig.Settings.Printing.Labels.SizeMode = StringTable.Get(-1733847138);
+            AppConfig.Settings.Printing.Labels.CustomWidth = 20;
+            AppConfig.Settings.Printing.Labels.CustomHeight = 10;
+            RecordManagerForm form = Open<RecordManagerForm>("OpenGridZero");
+            Assert.True(Field<RadioButton>(form, "customRadioButton").Checked);
+            Assert.Equal(20, Field<NumericUpDown>(form, "customWidthUpDown").Value);
+
+            Field<RadioButton>(form, "presetRadioButton").PerformClick();
+            form.Close();
+            Assert.Equal(StringTable.Get(-1733909036), AppConfig.Settings.Printing.Labels.SizeMode);
+            Assert.Equal(20, AppConfig.Settings.Printing.Labels.CustomWidth);
+            Assert.Equal(10, AppConfig.Settings.Printing.Labels.CustomHeight);
+        }
+
+        [Fact]
+        public void RecordManagerOpensAnUnknownModeAsPresetWithStoredSizesKeptInRange()
+        {
+            AppConfig.Settings.Printing.Labels.SizeMode = "other";
+            AppConfig.Settings.Printing.Labels.CustomWidth = 99;
+            AppConfig.Settings.Printing.Labels.CustomHeight = -5;
+            RecordManagerForm form = Open<RecordManagerForm>("OpenGridZero");
+            Assert.True(Field<RadioButton>(form, "presetRadioButton").Checked);
+            Assert.Equal(30, Field<NumericUpDown>(form, "customWidthUpDown").Value);
+            Assert.Equal(0, Field<NumericUpDown>(form, "customHeightUpDown").Value);
+            form.Close();
+            Assert.Equal(StringTable.Get(-1733909036), AppConfig.Settings.Printing.Labels.SizeMode);
+            Assert.Equal(30, AppConfig.Settings.Printing.Labels.CustomWidth);
+        }
+    }
+}
