@@ -73,6 +73,8 @@ namespace Desktop.Tests.Admin
         {
             typeof(MainForm2).GetMethod(handler, Private).Invoke(window, new object[] { window, null });
             Application.DoEvents();
+            // Only the boxes the screen's own jobs raise from here on count.
+            boxes.Clear();
             return window.MdiChildren.OfType<T>().Single();
         }
 
