@@ -13,15 +13,35 @@ namespace Desktop.Tests.Admin
     /// barcode record manager with its label print settings (b44), each opened through its
     /// MainForm2 handler.
     /// </summary>
+    internal class Answering : IMessageFilter
+    {
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+        public readonly List<string> Boxes = new List<string>();
+        public DialogResult Answer = DialogResult.OK;
+        private readonly List<Form> answered = new List<Form>();
+
+        public bool PreFilterMessage(ref Message m)
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (box.Modal && box.GetType().FullName.Contains("MessageBox") && !answered.Contains(box))
+                {
+                    answered.Add(box);
+                    Boxes.Add((string)box.GetType().GetField("msgbox_text", Private).GetValue(box));
+                    box.DialogResult = Answer;
+                }
+            }
+            return false;
+        }
+    }
+
     [Collection("Start settings")]
     public class ToolScreenTests : IDisposable
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         private const string ConnectionString = "Data Source=127.0.0.1,1433;Initial Catalog=raltetix;User ID=sa;Password=sa;Pooling=False;";
         private readonly MainForm2 window;
-        private readonly List<string> boxes = new List<string>();
-        private DialogResult answer = DialogResult.OK;
-        private readonly System.Windows.Forms.Timer answering = new System.Windows.Forms.Timer();
+        private readonly Answering answering = new Answering();
         private readonly ThreadExceptionEventHandler ignore = (s, e) => { };
         private readonly bool logErrors = DataAccess.logErrors;
 
@@ -32,20 +52,9 @@ namespace Desktop.Tests.Admin
             string error;
             Assert.True(ConnectionPool.TryOpen(out error), error);
             DataAccess.logErrors = false;
-            // Message boxes are answered as the user would, and their texts kept.
-            answering.Interval = 100;
-            answering.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (box.Modal && box.GetType().FullName.Contains("MessageBox"))
-                    {
-                        boxes.Add((string)box.GetType().GetField("msgbox_text", Private).GetValue(box));
-                        box.DialogResult = answer;
-                    }
-                }
-            };
-            answering.Start();
+            // Message boxes are answered as the user would, and their texts kept: before any
+            // message of theirs is handled, so that no other answerer (StartUi's) comes first.
+            Application.AddMessageFilter(answering);
             // The screens' loads stop on the way (the SQL editor at its table list, the record
             // manager at its default barcode type: hidden strings); those errors reach the
             // application's handler, as they would in the running program.
@@ -64,7 +73,7 @@ namespace Desktop.Tests.Admin
                 child.Dispose();
             }
             window.Dispose();
-            answering.Dispose();
+            Application.RemoveMessageFilter(answering);
             DataAccess.logErrors = logErrors;
             Application.ThreadException -= ignore;
         }
@@ -74,7 +83,7 @@ namespace Desktop.Tests.Admin
             typeof(MainForm2).GetMethod(handler, Private).Invoke(window, new object[] { window, null });
             Application.DoEvents();
             // Only the boxes the screen's own jobs raise from here on count.
-            boxes.Clear();
+            answering.Boxes.Clear();
             return window.MdiChildren.OfType<T>().Single();
         }
 
@@ -106,7 +115,7 @@ namespace Desktop.Tests.Admin
             SqlEditorForm editor = Open<SqlEditorForm>("OpenStatusForm");
             Type(editor, "-- a note" + Environment.NewLine + "INSERT INTO tool_screen_notes VALUES (7)");
             Field<ToolStripButton>(editor, "executeButton").PerformClick();
-            Assert.Single(boxes);
+            Assert.Single(answering.Boxes);
             Assert.Equal(1, DataAccess.GetInt("SELECT count(*) FROM tool_screen_notes WHERE n = 7"));
         }
 
@@ -114,14 +123,14 @@ namespace Desktop.Tests.Admin
         public void SqlEditorAsksOnceAndACancelRunsNothing()
         {
             NewTable("tool_screen_notes");
-            answer = DialogResult.Cancel;
+            answering.Answer = DialogResult.Cancel;
             SqlEditorForm editor = Open<SqlEditorForm>("OpenStatusForm");
             Type(editor, "INSERT INTO tool_screen_notes VALUES (1)");
             ToolStripButton execute = Field<ToolStripButton>(editor, "executeButton");
             execute.PerformClick();
             Assert.Equal(0, Count("tool_screen_notes"));
             execute.PerformClick();
-            Assert.Single(boxes);
+            Assert.Single(answering.Boxes);
             Assert.Equal(1, Count("tool_screen_notes"));
         }
 
@@ -133,10 +142,10 @@ namespace Desktop.Tests.Admin
             SqlEditorForm editor = Open<SqlEditorForm>("OpenStatusForm");
             Type(editor, "INSERT INTO tool_screen_missing VALUES (1)");
             Field<ToolStripButton>(editor, "executeButton").PerformClick();
-            Assert.Equal(2, boxes.Count);
+            Assert.Equal(2, answering.Boxes.Count);
             Assert.NotEmpty(DataAccess.lastError);
-            Assert.Contains(DataAccess.lastError, boxes[1]);
-            Assert.Contains("INSERT INTO tool_screen_missing", boxes[1]);
+            Assert.Contains(DataAccess.lastError, answering.Boxes[1]);
+            Assert.Contains("INSERT INTO tool_screen_missing", answering.Boxes[1]);
         }
 
         [Fact]
