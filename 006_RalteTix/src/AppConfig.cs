@@ -1674,7 +1674,7 @@ public sealed class AppConfig
         public ref string AccessCode { get { return ref AppConfig.Settings.SessionState.Machine.AccessCode; } }
         public string DocumentsFolder;
         public string DefaultFolder;
-        public string ForPrintApplicationPath;
+        public ref string ForPrintApplicationPath { get { return ref AppConfig.Settings.Folders.AppDir; } }
     }
 
     public struct LicenseData

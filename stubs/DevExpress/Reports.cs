@@ -108,7 +108,10 @@ namespace DevExpress.XtraReports.UI
         public Point Location { get => bounds.Location; set => bounds.Location = value; }
         public Size Size { get => bounds.Size; set => bounds.Size = value; }
         public Rectangle Bounds { get => bounds; set => bounds = value; }
-        public Font Font { get; set; }
+        private Font font;
+        /// <summary>The control's own font, else its container's (a report's default is Times New Roman 9.75).</summary>
+        public Font Font { get => font ?? Parent?.Font ?? DefaultFont; set => font = value; }
+        private static readonly Font DefaultFont = new Font("Times New Roman", 9.75f);
         public Color ForeColor { get; set; } = Color.Empty;
         public Color BackColor { get; set; } = Color.Empty;
         public Color BorderColor { get; set; } = Color.Black;
@@ -152,7 +155,7 @@ namespace DevExpress.XtraReports.UI
             return !e.Cancel;
         }
 
-        internal Font EffectiveFont => Font ?? Parent?.EffectiveFont ?? new Font("Times New Roman", 9.75f);
+        internal Font EffectiveFont => Font;
         internal Color EffectiveForeColor => ForeColor != Color.Empty ? ForeColor : Parent?.EffectiveForeColor ?? Color.Black;
 
         /// <summary>Draws the control at the given origin (band coordinates).</summary>
@@ -384,16 +387,12 @@ namespace DevExpress.XtraReports.UI
         public void Print(string printerName) => CreatePageSource().Print(printerName);
         public DialogResult PrintDialog() => CreatePageSource().PrintWithDialog();
 
-        /// <summary>Opens the report in the (preview) designer window.</summary>
-        public void ShowDesigner()
-        {
-            using (var f = new UserDesigner.XRDesignFormEx())
-            {
-                f.OpenReport(this);
-                f.ShowDialog();
-            }
-        }
-        public void ShowDesignerDialog() => ShowDesigner();
+        /// <summary>The design tool made for this report, whose window the designer calls show.</summary>
+        internal ReportDesignTool DesignTool;
+
+        /// <summary>Opens the report in the (preview) designer window, modeless; the dialog form waits for it.</summary>
+        public void ShowDesigner() => (DesignTool ?? new ReportDesignTool(this)).ShowDesigner();
+        public void ShowDesignerDialog() => (DesignTool ?? new ReportDesignTool(this)).ShowDesignerDialog();
 
         /// <summary>Saves the bands and controls (type, name, bounds, text, bindings) as XML.</summary>
         public void SaveLayout(string fileName) { using (var s = File.Create(fileName)) SaveLayout(s); }
@@ -693,7 +692,7 @@ namespace DevExpress.XtraReports.UI
     public class ReportDesignTool : IDisposable
     {
         private UserDesigner.XRDesignFormEx form;
-        public ReportDesignTool(XtraReport report) { Report = report; }
+        public ReportDesignTool(XtraReport report) { Report = report; if (report != null) report.DesignTool = this; }
         public XtraReport Report { get; }
         public Form DesignForm
         {
