@@ -61,6 +61,7 @@ namespace Desktop.Tests.Admin
         private void Click(string handler)
         {
             typeof(MainForm2).GetMethod(handler, Private).Invoke(window, new object[] { window, null });
+            StartUi.StopTimers(window);
             Application.DoEvents();
         }
 

@@ -56,6 +56,7 @@ namespace Desktop.Tests.Admin
         {
             StartUi.ShowMainWindow(window);
             typeof(MainForm2).GetMethod("OnBarButton56Click", Private).Invoke(window, new object[] { window, null });
+            StartUi.StopTimers(window);
             Application.DoEvents();
             SettingsForm form = window.MdiChildren.OfType<SettingsForm>().Single();
             Assert.True(form.Visible);

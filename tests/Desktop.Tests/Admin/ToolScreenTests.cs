@@ -55,6 +55,7 @@ namespace Desktop.Tests.Admin
             // Message boxes are answered as the user would, and their texts kept: before any
             // message of theirs is handled, so that no other answerer (StartUi's) comes first.
             Application.AddMessageFilter(answering);
+            StartUi.Answering = false;
             // The screens' loads stop on the way (the SQL editor at its table list, the record
             // manager at its default barcode type: hidden strings); those errors reach the
             // application's handler, as they would in the running program.
@@ -72,8 +73,10 @@ namespace Desktop.Tests.Admin
             {
                 child.Dispose();
             }
+            StartUi.StopTimers(window);
             window.Dispose();
             Application.RemoveMessageFilter(answering);
+            StartUi.Answering = true;
             DataAccess.logErrors = logErrors;
             Application.ThreadException -= ignore;
         }
@@ -81,6 +84,7 @@ namespace Desktop.Tests.Admin
         private T Open<T>(string handler) where T : Form
         {
             typeof(MainForm2).GetMethod(handler, Private).Invoke(window, new object[] { window, null });
+            StartUi.StopTimers(window);
             Application.DoEvents();
             // Only the boxes the screen's own jobs raise from here on count.
             answering.Boxes.Clear();
@@ -171,6 +175,7 @@ namespace Desktop.Tests.Admin
                 };
                 look.Start();
                 typeof(MainForm2).GetMethod("ShowSupportDialog", Private).Invoke(window, new object[] { window, null });
+                StartUi.StopTimers(window);
             }
             Assert.NotNull(shown);
             Assert.True(shown.IsDisposed);

@@ -66,6 +66,7 @@ namespace Desktop.Tests.Editors
             try
             {
                 typeof(MainForm2).GetMethod(handler, Private).Invoke(window, new object[] { window, null });
+                StartUi.StopTimers(window);
                 Application.DoEvents();
             }
             finally

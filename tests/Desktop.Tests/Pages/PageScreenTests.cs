@@ -61,6 +61,7 @@ namespace Desktop.Tests.Pages
         public void Dispose()
         {
             running = false;
+            StartUi.StopTimers(Main);
             Main.Dispose();
         }
     }
@@ -84,6 +85,7 @@ namespace Desktop.Tests.Pages
             int before = main.MdiChildren.Length;
             typeof(MainForm2).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
                 .Invoke(main, new object[] { null, null });
+            StartUi.StopTimers(main);
             Application.DoEvents();
             Form[] children = main.MdiChildren;
             Assert.True(children.Length > before, handler + " opened no window");

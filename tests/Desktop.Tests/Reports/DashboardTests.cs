@@ -202,6 +202,7 @@ public class DashboardTests
     private static GridView FocusSummaryGrid(MainForm2 window)
     {
         typeof(MainForm2).GetMethod("OpenSummaryTwo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { window, null });
+        StartUi.StopTimers(window);
         ImportForm3 form = Summary(window);
         DataTable rows = (DataTable)typeof(ImportForm3).GetProperty("columnTable", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         foreach (int id in new[] { 4, 10, 1 })

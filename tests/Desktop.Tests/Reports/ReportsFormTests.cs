@@ -51,10 +51,12 @@ public class ReportsFormTests : IDisposable
                 try
                 {
                     typeof(MainForm2).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { window, null });
+                    StartUi.StopTimers(window);
                     Application.DoEvents();
                     T form = window.MdiChildren.OfType<T>().Single();
                     acting = true;
                     act(form);
+                    StartUi.StopTimers(window);
                     Application.DoEvents();
                 }
                 catch (Exception ex)

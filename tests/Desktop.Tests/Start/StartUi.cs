@@ -25,6 +25,11 @@ static class StartUi
     /// </summary>
     public static AppConfig.ConfigRoot Shipped;
 
+    /// <summary>
+    /// Off while a test answers the boxes itself and counts them.
+    /// </summary>
+    public static volatile bool Answering = true;
+
     static StartUi()
     {
         Thread watcher = new Thread(Answer);
@@ -71,6 +76,7 @@ static class StartUi
         while (true)
         {
             Thread.Sleep(300);
+            if (!Answering) continue;
             try
             {
                 foreach (Form form in Application.OpenForms)
@@ -158,8 +164,9 @@ static class StartUi
     }
 
     /// <summary>
-    /// Stops the main window's timers. A screen's load may arm its poll timer again (e.g.
-    /// ImportForm3.2.cs:205), which would end the test run at a random time.
+    /// Stops the main window's timers. Screens arm its poll timer again through the session's main
+    /// window (e.g. ImportForm3.2.cs:205), even after the window is gone, and its tick closes every
+    /// window at a random time: the window gets a poll timer with no tick handler instead.
     /// </summary>
     public static void StopTimers(MainForm2 window)
     {
@@ -170,5 +177,6 @@ static class StartUi
                 ((System.Windows.Forms.Timer)field.GetValue(window)).Stop();
             }
         }
+        typeof(MainForm2).GetField("pollTimer", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(window, new System.Windows.Forms.Timer());
     }
 }
