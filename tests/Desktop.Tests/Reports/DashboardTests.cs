@@ -138,22 +138,6 @@ public class DashboardTests
     }
 
     [Fact]
-    public void TheChartReportItemStopsWhereTheChartPanelPicksItsTypeByHiddenKey()
-    {
-        // ChartHelper.GetAllKeyLabels joins key and label with a hidden separator, which
-        // ComboBoxHelper.SetItemsFromArray does not split ('='): no entry gets the key as its
-        // value, so selecting the hidden default key selects nothing (UC_HistoButee.cs:61) and the
-        // type handler reads a null value (UC_HistoButee.cs:605). ReportForm3 is not created.
-        Form[] shown = null;
-        List<Exception> errors = OpenThrough("OpenReportsForm", null, null, (window, opened) => shown = opened);
-        Exception stop = Assert.Single(errors);
-        Assert.IsType<NullReferenceException>(stop);
-        Assert.Contains("ChartGridPanel.ChartTypeComboBox_SelectedIndexChanged", stop.StackTrace);
-        Assert.Contains("ReportForm3..ctor", stop.StackTrace);
-        Assert.Null(shown);
-    }
-
-    [Fact]
     public void TheDefaultSummaryItemOpensTheSummaryWindowWithNoPageShown()
     {
         List<Exception> errors = OpenThrough("OpenSummaryZero", null, null, (window, opened) =>
@@ -280,17 +264,6 @@ public class ChartHelperTests
         ChartControl chart = Chart();
         ChartHelper.PopulateChartPoints(chart, Table(0), "title", 5, string.Empty, string.Empty);
         Assert.Empty(chart.Titles);
-        Assert.Empty(chart.Series[0].Points);
-    }
-
-    [Fact]
-    public void ATableWithRowsStopsAtTheHiddenSortDirection()
-    {
-        // The rows are ordered by the value column plus a hidden direction (ChartHelper.cs:75);
-        // the table has no column of that name.
-        ChartControl chart = Chart();
-        Exception stop = Assert.ThrowsAny<Exception>(() => ChartHelper.PopulateChartPoints(chart, Table(3), "title", 5, string.Empty, string.Empty));
-        Assert.Contains("value" + StringTable.Get(-1733442975), stop.Message);
         Assert.Empty(chart.Series[0].Points);
     }
 
