@@ -19,68 +19,6 @@ using Xunit;
 public class DashboardTests
 {
     /// <summary>
-    /// Runs the main window; once it is shown, runs before, calls the handler (if any) and hands the
-    /// windows it opened to look. A dialog the handler shows modally is handed to modal and then
-    /// closed. Errors raised on the UI thread from then on are returned.
-    /// </summary>
-    private static List<Exception> OpenThrough(string handler, Action<MainForm2> before, Action<Form> modal, Action<MainForm2, Form[]> look)
-    {
-        List<Exception> errors = new List<Exception>();
-        StartUi.Run(() =>
-        {
-            AppConfig.Connections.AppSettings2.Roles = string.Empty;
-            bool started = false;
-            ThreadExceptionEventHandler onError = (s, e) => { if (started) errors.Add(e.Exception); };
-            MainForm2 window = new MainForm2();
-            window.Shown += (s, e) =>
-            {
-                started = true;
-                Form[] before0 = Application.OpenForms.Cast<Form>().ToArray();
-                System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 100 };
-                watch.Tick += (ts, te) =>
-                {
-                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !f.GetType().FullName.Contains("MessageBox"));
-                    if (dialog == null) return;
-                    watch.Stop();
-                    try { modal(dialog); } catch (Exception ex) { errors.Add(ex); }
-                    dialog.Close();
-                };
-                try
-                {
-                    if (before != null) before(window);
-                    StartUi.StopTimers(window);
-                    if (modal != null) watch.Start();
-                    if (handler != null) typeof(MainForm2).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { window, null });
-                    StartUi.StopTimers(window);
-                    Application.DoEvents();
-                    if (look != null) look(window, Application.OpenForms.Cast<Form>().Where(f => !before0.Contains(f)).ToArray());
-                }
-                catch (Exception ex)
-                {
-                    errors.Add(ex is TargetInvocationException ? ex.InnerException : ex);
-                }
-                watch.Dispose();
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !before0.Contains(f)).ToArray())
-                {
-                    form.Close();
-                }
-                started = false;
-                window.BeginInvoke((Action)window.Close);
-            };
-            Application.ThreadException += onError;
-            try
-            {
-                Application.Run(window);
-            }
-            finally
-            {
-                Application.ThreadException -= onError;
-            }
-        });
-        return errors;
-    }
-
-    /// <summary>
     /// The connections the program opens at start (Launcher.Main step 12), to the SQL Server
     /// stand-in.
     /// </summary>
@@ -104,7 +42,7 @@ public class DashboardTests
     public void TheDashboardItemOpensTheDashboardInsideTheMainWindow()
     {
         ReportForm dashboard = null;
-        List<Exception> errors = OpenThrough("RunCommandOne", null, null, (window, opened) =>
+        List<Exception> errors = StartUi.OpenThrough("RunCommandOne", null, null, (window, opened) =>
         {
             dashboard = window.MdiChildren.OfType<ReportForm>().Single();
             Assert.True(dashboard.Visible);
@@ -123,7 +61,7 @@ public class DashboardTests
         // Launcher.Main stops at the expiry check before this step (StartPathTests); here the
         // step runs as Main runs it once the main window is shown.
         ReportForm dashboard = null;
-        List<Exception> errors = OpenThrough(null, window =>
+        List<Exception> errors = StartUi.OpenThrough(null, window =>
         {
             AppConfig.Connections.AppSettings2.Roles = StringTable.Get(-1733847146);
             Assert.True(RecordRepository16.CanOpenMainForm());
@@ -140,7 +78,7 @@ public class DashboardTests
     [Fact]
     public void TheDefaultSummaryItemOpensTheSummaryWindowWithNoPageShown()
     {
-        List<Exception> errors = OpenThrough("OpenSummaryZero", null, null, (window, opened) =>
+        List<Exception> errors = StartUi.OpenThrough("OpenSummaryZero", null, null, (window, opened) =>
         {
             XtraTabControl tabs = Reach.Field<XtraTabControl>(Summary(window), "mainTabs");
             Assert.True(Summary(window).Visible);
@@ -152,7 +90,7 @@ public class DashboardTests
     [Fact]
     public void TheTotalsSummaryItemShowsTheDatePageAndItsButtonRunsTheDatedRemoval()
     {
-        List<Exception> errors = OpenThrough("OpenSummaryThree", window => Connect(), null, (window, opened) =>
+        List<Exception> errors = StartUi.OpenThrough("OpenSummaryThree", window => Connect(), null, (window, opened) =>
         {
             ImportForm3 form = Summary(window);
             Assert.True(Shows(form, "lookupPage"));
@@ -168,7 +106,7 @@ public class DashboardTests
         // The settings page's source grid is bound to the first table of a hidden query's result
         // (ImportForm3.2.cs:288); the query fails, the set holds no table.
         ImportForm3 form = null;
-        List<Exception> errors = OpenThrough("OpenSummaryOne", null, null, (window, opened) =>
+        List<Exception> errors = StartUi.OpenThrough("OpenSummaryOne", null, null, (window, opened) =>
         {
             form = Summary(window);
             Assert.True(Shows(form, "generalPage"));
@@ -206,7 +144,7 @@ public class DashboardTests
     {
         GridView source = null;
         bool onColumns = false;
-        List<Exception> errors = OpenThrough("ShowGridDialog", window => source = FocusSummaryGrid(window), dialog =>
+        List<Exception> errors = StartUi.OpenThrough("ShowGridDialog", window => source = FocusSummaryGrid(window), dialog =>
         {
             onColumns = Reach.Field<XtraTabControl>(dialog, "tabControl").SelectedTabPage == Reach.Field<XtraTabPage>(dialog, "columnsPage");
             Assert.Equal(source.Columns.Count, Reach.Field<GridView>(dialog, "columnsView").RowCount);
@@ -221,7 +159,7 @@ public class DashboardTests
     public void TheLengthItemOpensStatisticsOfTheFocusedGrid()
     {
         string sum = null;
-        List<Exception> errors = OpenThrough("ShowActiveLength", window => FocusSummaryGrid(window), dialog =>
+        List<Exception> errors = StartUi.OpenThrough("ShowActiveLength", window => FocusSummaryGrid(window), dialog =>
         {
             Assert.Same(Reach.Field<XtraTabPage>(dialog, "statisticsPage"), Reach.Field<XtraTabControl>(dialog, "tabControl").SelectedTabPage);
             // The first entry of the column list is the grid's first column.

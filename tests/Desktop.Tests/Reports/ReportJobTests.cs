@@ -12,53 +12,9 @@ using Xunit;
 [Collection("Start settings")]
 public class ReportJobTests
 {
-    /// <summary>
-    /// Runs the main window, calls the handler once it is shown and hands the windows it opened to
-    /// look; errors raised on the UI thread from then on are returned too (the main window's own
-    /// start-up is not the job's).
-    /// </summary>
     private static List<Exception> OpenThrough(string handler, Action<MainForm2, Form[]> look)
     {
-        List<Exception> errors = new List<Exception>();
-        StartUi.Run(() =>
-        {
-            AppConfig.Connections.AppSettings2.Roles = string.Empty;
-            bool started = false;
-            ThreadExceptionEventHandler onError = (s, e) => { if (started) errors.Add(e.Exception); };
-            MainForm2 window = new MainForm2();
-            window.Shown += (s, e) =>
-            {
-                started = true;
-                Form[] before = Application.OpenForms.Cast<Form>().ToArray();
-                try
-                {
-                    typeof(MainForm2).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { window, null });
-                    StartUi.StopTimers(window);
-                    Application.DoEvents();
-                    look(window, Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToArray());
-                }
-                catch (Exception ex)
-                {
-                    errors.Add(ex is TargetInvocationException ? ex.InnerException : ex);
-                }
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToArray())
-                {
-                    form.Close();
-                }
-                started = false;
-                window.BeginInvoke((Action)window.Close);
-            };
-            Application.ThreadException += onError;
-            try
-            {
-                Application.Run(window);
-            }
-            finally
-            {
-                Application.ThreadException -= onError;
-            }
-        });
-        return errors;
+        return StartUi.OpenThrough(handler, null, null, look);
     }
 
     private static void OpensAsChild<T>(string handler) where T : Form

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -178,5 +179,67 @@ static class StartUi
             }
         }
         typeof(MainForm2).GetField("pollTimer", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(window, new System.Windows.Forms.Timer());
+    }
+
+    /// <summary>
+    /// Runs the main window; once it is shown, runs before, calls the handler (if any) and hands the
+    /// windows it opened to look. A dialog the handler shows modally is handed to modal and then
+    /// closed. Errors raised on the UI thread from then on are returned.
+    /// </summary>
+    public static List<Exception> OpenThrough(string handler, Action<MainForm2> before, Action<Form> modal, Action<MainForm2, Form[]> look)
+    {
+        List<Exception> errors = new List<Exception>();
+        Run(() =>
+        {
+            AppConfig.Connections.AppSettings2.Roles = string.Empty;
+            bool started = false;
+            ThreadExceptionEventHandler onError = (s, e) => { if (started) errors.Add(e.Exception); };
+            MainForm2 window = new MainForm2();
+            window.Shown += (s, e) =>
+            {
+                started = true;
+                Form[] before0 = Application.OpenForms.Cast<Form>().ToArray();
+                System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 100 };
+                watch.Tick += (ts, te) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !f.GetType().FullName.Contains("MessageBox"));
+                    if (dialog == null) return;
+                    watch.Stop();
+                    try { modal(dialog); } catch (Exception ex) { errors.Add(ex); }
+                    dialog.Close();
+                };
+                try
+                {
+                    if (before != null) before(window);
+                    StopTimers(window);
+                    if (modal != null) watch.Start();
+                    if (handler != null) typeof(MainForm2).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { window, null });
+                    StopTimers(window);
+                    Application.DoEvents();
+                    if (look != null) look(window, Application.OpenForms.Cast<Form>().Where(f => !before0.Contains(f)).ToArray());
+                }
+                catch (Exception ex)
+                {
+                    errors.Add(ex is TargetInvocationException ? ex.InnerException : ex);
+                }
+                watch.Dispose();
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !before0.Contains(f)).ToArray())
+                {
+                    form.Close();
+                }
+                started = false;
+                window.BeginInvoke((Action)window.Close);
+            };
+            Application.ThreadException += onError;
+            try
+            {
+                Application.Run(window);
+            }
+            finally
+            {
+                Application.ThreadException -= onError;
+            }
+        });
+        return errors;
     }
 }
