@@ -40,13 +40,7 @@ namespace Desktop.Tests.Admin
         public void Dispose()
         {
             Application.ThreadException -= ignore;
-            foreach (Form child in window.MdiChildren)
-            {
-                child.Close();
-                child.Dispose();
-            }
-            StartUi.StopTimers(window);
-            window.Dispose();
+            StartUi.CloseMainWindow(window);
             boxes.Dispose();
             AppConfig.logger = previousLog;
             Environment.SetEnvironmentVariable("TMP", previousTemp);

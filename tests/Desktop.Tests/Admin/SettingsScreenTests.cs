@@ -41,13 +41,7 @@ namespace Desktop.Tests.Admin
 
         public void Dispose()
         {
-            foreach (Form child in window.MdiChildren)
-            {
-                child.Close();
-                child.Dispose();
-            }
-            StartUi.StopTimers(window);
-            window.Dispose();
+            StartUi.CloseMainWindow(window);
             boxes.Dispose();
         }
 

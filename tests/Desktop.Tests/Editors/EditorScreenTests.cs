@@ -16,24 +16,10 @@ namespace Desktop.Tests.Editors
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         private readonly MainForm2 window;
-        private readonly Timer boxes = new Timer();
+        private readonly IDisposable boxes = Desktop.Tests.Admin.Screen.AnswerBoxes();
 
         public EditorScreenTests()
         {
-            // Message boxes the screens show meanwhile (a missing settings file or database) are
-            // answered by closing them.
-            boxes.Interval = 200;
-            boxes.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (open.Modal && open.GetType().FullName.Contains("MessageBox"))
-                    {
-                        open.Close();
-                    }
-                }
-            };
-            boxes.Start();
             AppConfig.GetInstance();
             // Without a settings file the directory port stays 0, below what the record dialog's
             // port box takes; the settings' default is the directory service's port.

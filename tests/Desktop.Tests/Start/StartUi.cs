@@ -165,6 +165,20 @@ static class StartUi
     }
 
     /// <summary>
+    /// Closes and disposes the main window's children, then the window, its timers stopped first.
+    /// </summary>
+    public static void CloseMainWindow(MainForm2 window)
+    {
+        foreach (Form child in window.MdiChildren)
+        {
+            child.Close();
+            child.Dispose();
+        }
+        StopTimers(window);
+        window.Dispose();
+    }
+
+    /// <summary>
     /// Stops the main window's timers. Screens arm its poll timer again through the session's main
     /// window (e.g. ImportForm3.2.cs:205), even after the window is gone, and its tick closes every
     /// window at a random time: the window gets a poll timer with no tick handler instead.
