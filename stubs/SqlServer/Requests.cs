@@ -132,7 +132,7 @@ class RequestReader
                 Position += 5;
                 p.Type = NpgsqlDbType.Unknown;
                 var bytes = max == 0xFFFF ? Plp() : Short();
-                if (bytes != null) p.Value = type == 0xE7 || type == 0xEF ? Encoding.Unicode.GetString(bytes) : Encoding.GetEncoding(1252).GetString(bytes);
+                if (bytes != null) p.Value = type == 0xE7 || type == 0xEF ? Encoding.Unicode.GetString(bytes) : TokenWriter.CodePage.GetString(bytes);
                 break;
             }
             case 0xA5: case 0xAD: // VARBINARY, BINARY
@@ -149,7 +149,7 @@ class RequestReader
                 int n = I32();
                 var bytes = n == -1 ? null : Bytes(n);
                 p.Type = type == 0x22 ? NpgsqlDbType.Bytea : NpgsqlDbType.Unknown;
-                if (bytes != null) p.Value = type == 0x22 ? (object)bytes : type == 0x63 ? Encoding.Unicode.GetString(bytes) : Encoding.GetEncoding(1252).GetString(bytes);
+                if (bytes != null) p.Value = type == 0x22 ? (object)bytes : type == 0x63 ? Encoding.Unicode.GetString(bytes) : TokenWriter.CodePage.GetString(bytes);
                 break;
             }
             default:

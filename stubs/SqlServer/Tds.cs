@@ -70,7 +70,10 @@ static class Tds
 // Builds the tokens of a reply.
 class TokenWriter
 {
-    public static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
+    // The server's collation (Czech_CI_AS: LCID 0x0405, code page 1250, which holds the programs' Czech and Polish
+    // letters). Mono's SqlClient encodes varchar and text parameters by the collation the login announces.
+    public static readonly byte[] Collation = { 0x05, 0x04, 0xD0, 0x00, 0x00 };
+    public static readonly Encoding CodePage = Encoding.GetEncoding(1250);
     readonly MemoryStream buffer = new MemoryStream();
     readonly BinaryWriter w;
 
