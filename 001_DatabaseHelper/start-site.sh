@@ -45,6 +45,13 @@ for f in "$site"/*.aspx; do
   rewrites+="    rewrite \"(?i)^/${n//./\\.}\$\" /$n break;"$'\n'
 done
 
+# Sign-in mode W: nginx asks for a user name and password from the host's user file and hands the name it accepted to
+# the site as AUTH_USER, which the site's module (stubs/WindowsSignIn) makes the request's user.
+signin=""
+if [ "$AUTHENTICATION_TYPE" = W ]; then
+  signin="      auth_basic \"Helpdesk\"; auth_basic_user_file $root/stubs/WindowsSignIn/users; fastcgi_param AUTH_USER \$remote_user;"
+fi
+
 cat >"$run/nginx.conf" <<CONF
 daemon on;
 pid $run/nginx.pid;
@@ -68,6 +75,7 @@ $rewrites
       fastcgi_param PATH_INFO "";
       fastcgi_index MainPage.aspx;
       fastcgi_pass 127.0.0.1:$FASTCGI_PORT;
+$signin
     }
   }
 }
@@ -84,8 +92,10 @@ setsid fastcgi-mono-server4 /applications=/:"$site"/ /socket=tcp:127.0.0.1:$FAST
 echo $! >"$run/fastcgi.pid"
 nginx -p "$run" -c "$run/nginx.conf" -e "$run/nginx-error.log"
 
+# In mode W nginx asks for the user first (401): there the site is up once fastcgi-mono-server4 listens.
 for i in $(seq 1 60); do
-  if [ "$(curl -s -o /dev/null -w "%{http_code}" -m 60 "http://127.0.0.1:$HTTP_PORT/test_aspx.aspx")" = 200 ]; then
+  code=$(curl -s -o /dev/null -w "%{http_code}" -m 60 "http://127.0.0.1:$HTTP_PORT/test_aspx.aspx")
+  if [ "$code" = 200 ] || { [ "$code" = 401 ] && (exec 3<>"/dev/tcp/127.0.0.1/$FASTCGI_PORT") 2>/dev/null; }; then
     echo "helpdesk site: http://127.0.0.1:$HTTP_PORT/MainPage.aspx"; exit 0
   fi
   sleep 1
