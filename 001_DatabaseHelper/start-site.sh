@@ -1,6 +1,8 @@
 #!/usr/bin/env bash
 # Serves the helpdesk site on 127.0.0.1: the SQL Server stand-in (stubs/SqlServer) with the schema loaded,
-# fastcgi-mono-server4 with the site folder, nginx in front. Settings: web/site.env. "start-site.sh stop" stops it.
+# fastcgi-mono-server4 with the site folder, nginx in front; in sign-in mode W nginx asks for the host's user
+# (stubs/WindowsSignIn), in mode A the directory stand-in runs (stubs/Directory). Settings: web/site.env.
+# "start-site.sh stop" stops it.
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
 root=$(dirname "$here")
@@ -13,6 +15,7 @@ stop() {
   if [ -f "$run/nginx.pid" ]; then kill "$(cat "$run/nginx.pid")" 2>/dev/null || true; rm -f "$run/nginx.pid"; fi
   if [ -f "$run/fastcgi.pid" ]; then kill "$(cat "$run/fastcgi.pid")" 2>/dev/null || true; rm -f "$run/fastcgi.pid"; fi
   if [ -f "$run/smtp.pid" ]; then kill "$(cat "$run/smtp.pid")" 2>/dev/null || true; rm -f "$run/smtp.pid"; fi
+  if [ -f "$run/directory.pid" ]; then kill "$(cat "$run/directory.pid")" 2>/dev/null || true; rm -f "$run/directory.pid"; fi
 }
 stop
 [ "${1:-}" = "stop" ] && exit 0
@@ -24,6 +27,32 @@ stop
 if [ -x "$root/stubs/SqlServer/start.sh" ]; then
   "$root/stubs/SqlServer/start.sh" "$HELPDESK_DATABASE"
   runuser -u postgres -- psql -q -v ON_ERROR_STOP=1 -d "$HELPDESK_DATABASE" -f - <"$here/schema.sql" >"$run/schema.log"
+fi
+
+# Sign-in mode A: the application parameters ADServerName and ADBaseDN name the directory stand-in and its file's
+# suffix. A missing parameter row gets its key from TSequence, as DatabaseHelper.GetSequenceValue hands keys out.
+if [ "$AUTHENTICATION_TYPE" = A ]; then
+  runuser -u postgres -- psql -q -v ON_ERROR_STOP=1 -d "$HELPDESK_DATABASE" -v ADServerName="127.0.0.1:$LDAP_PORT" \
+    -v ADBaseDN="DC=helpdesk,DC=local" -f - >>"$run/schema.log" <<'SQL'
+INSERT INTO TSequence (TSequence_PK, TDomain_PK, TableName, SequenceValue, LockStatus)
+  SELECT MAX(TSequence_PK) + 1, 1, 'TApplicationParam', 0, 'N' FROM TSequence
+  HAVING NOT EXISTS (SELECT FROM TSequence WHERE TableName = 'TApplicationParam');
+UPDATE TSequence SET SequenceValue = SequenceValue + 1 WHERE TableName = 'TApplicationParam'
+  AND NOT EXISTS (SELECT FROM TApplicationParam WHERE ModuleName = 'HelpDesk' AND ParameterName = 'ADServerName');
+INSERT INTO TApplicationParam (TApplicationParam_PK, TDomain_PK, TLocalisation_PK, ModuleName, ParameterName, Status)
+  SELECT SequenceValue, 1, 1, 'HelpDesk', 'ADServerName', 'Y' FROM TSequence WHERE TableName = 'TApplicationParam'
+  AND NOT EXISTS (SELECT FROM TApplicationParam WHERE ModuleName = 'HelpDesk' AND ParameterName = 'ADServerName');
+UPDATE TApplicationParam SET ParameterValue = :'ADServerName' WHERE ModuleName = 'HelpDesk' AND ParameterName = 'ADServerName';
+UPDATE TSequence SET SequenceValue = SequenceValue + 1 WHERE TableName = 'TApplicationParam'
+  AND NOT EXISTS (SELECT FROM TApplicationParam WHERE ModuleName = 'HelpDesk' AND ParameterName = 'ADBaseDN');
+INSERT INTO TApplicationParam (TApplicationParam_PK, TDomain_PK, TLocalisation_PK, ModuleName, ParameterName, Status)
+  SELECT SequenceValue, 1, 1, 'HelpDesk', 'ADBaseDN', 'Y' FROM TSequence WHERE TableName = 'TApplicationParam'
+  AND NOT EXISTS (SELECT FROM TApplicationParam WHERE ModuleName = 'HelpDesk' AND ParameterName = 'ADBaseDN');
+UPDATE TApplicationParam SET ParameterValue = :'ADBaseDN' WHERE ModuleName = 'HelpDesk' AND ParameterName = 'ADBaseDN';
+SQL
+  setsid /usr/bin/python3 -u "$root/stubs/Directory/directory.py" "$LDAP_PORT" "$root/stubs/Directory/directory.ldif" \
+    >"$run/directory.log" 2>&1 </dev/null &
+  echo $! >"$run/directory.pid"
 fi
 
 # Attachments are kept in the site folder's UPLOAD directory (FilesUploader).
