@@ -7,7 +7,7 @@ set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
 root=$(dirname "$here")
 source "$here/web/site.env"
-run="$here/run"
+run="$RUN_DIR"
 site="$here/site"
 mkdir -p "$run"
 
@@ -22,6 +22,8 @@ stop
 
 # The site folder is assembled by the build.
 [ -f "$site/bin/Helpdesk.dll" ] || dotnet build "$here/Helpdesk.csproj" >"$run/build.log"
+# A second site beside the first (another run folder) serves its own copy of it, with its own local.config.
+if [ "$run" != "$here/run" ]; then mkdir -p "$run/site"; cp -r "$site/." "$run/site/"; site="$run/site"; fi
 
 # The database: the SQL Server stand-in creates the database (helpdesk) on PostgreSQL; the schema goes in beside it.
 if [ -x "$root/stubs/SqlServer/start.sh" ]; then
