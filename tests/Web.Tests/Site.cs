@@ -97,6 +97,8 @@ public class Browser
 {
     public readonly CookieContainer Cookies = new CookieContainer();
     public string Address;
+    public string Url = Site.Url;        // the site it talks to
+    public ICredentials Credentials;     // what it answers when the host asks for a user name and password
 
     public string Get(string page) => Send(page, null);
 
@@ -111,8 +113,9 @@ public class Browser
 
     string Send(string page, string body)
     {
-        var request = (HttpWebRequest)WebRequest.Create(Site.Url + page);
+        var request = (HttpWebRequest)WebRequest.Create(Url + page);
         request.CookieContainer = Cookies;
+        request.Credentials = Credentials;
         request.Timeout = 120000;
         if (body != null)
         {
