@@ -1,11 +1,13 @@
 #!/usr/bin/env bash
 # Serves the helpdesk site on 127.0.0.1: the SQL Server stand-in (stubs/SqlServer) with the schema loaded,
-# fastcgi-mono-server4 with the site folder, nginx in front. Settings: web/site.env. "start-site.sh stop" stops it.
+# fastcgi-mono-server4 with the site folder, nginx in front; in sign-in mode W nginx asks for the host's user
+# (stubs/WindowsSignIn), in mode A the directory stand-in runs (stubs/Directory). Settings: web/site.env.
+# "start-site.sh stop" stops it.
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
 root=$(dirname "$here")
 source "$here/web/site.env"
-run="$here/run"
+run="$RUN_DIR"
 site="$here/site"
 mkdir -p "$run"
 
@@ -13,17 +15,46 @@ stop() {
   if [ -f "$run/nginx.pid" ]; then kill "$(cat "$run/nginx.pid")" 2>/dev/null || true; rm -f "$run/nginx.pid"; fi
   if [ -f "$run/fastcgi.pid" ]; then kill "$(cat "$run/fastcgi.pid")" 2>/dev/null || true; rm -f "$run/fastcgi.pid"; fi
   if [ -f "$run/smtp.pid" ]; then kill "$(cat "$run/smtp.pid")" 2>/dev/null || true; rm -f "$run/smtp.pid"; fi
+  if [ -f "$run/directory.pid" ]; then kill "$(cat "$run/directory.pid")" 2>/dev/null || true; rm -f "$run/directory.pid"; fi
 }
 stop
 [ "${1:-}" = "stop" ] && exit 0
 
 # The site folder is assembled by the build.
 [ -f "$site/bin/Helpdesk.dll" ] || dotnet build "$here/Helpdesk.csproj" >"$run/build.log"
+# A second site beside the first (another run folder) serves its own copy of it, with its own local.config.
+if [ "$run" != "$here/run" ]; then mkdir -p "$run/site"; cp -r "$site/." "$run/site/"; site="$run/site"; fi
 
 # The database: the SQL Server stand-in creates the database (helpdesk) on PostgreSQL; the schema goes in beside it.
 if [ -x "$root/stubs/SqlServer/start.sh" ]; then
   "$root/stubs/SqlServer/start.sh" "$HELPDESK_DATABASE"
   runuser -u postgres -- psql -q -v ON_ERROR_STOP=1 -d "$HELPDESK_DATABASE" -f - <"$here/schema.sql" >"$run/schema.log"
+fi
+
+# Sign-in mode A: the application parameters ADServerName and ADBaseDN name the directory stand-in and its file's
+# suffix. A missing parameter row gets its key from TSequence, as DatabaseHelper.GetSequenceValue hands keys out.
+if [ "$AUTHENTICATION_TYPE" = A ]; then
+  runuser -u postgres -- psql -q -v ON_ERROR_STOP=1 -d "$HELPDESK_DATABASE" -v ADServerName="127.0.0.1:$LDAP_PORT" \
+    -v ADBaseDN="DC=helpdesk,DC=local" -f - >>"$run/schema.log" <<'SQL'
+INSERT INTO TSequence (TSequence_PK, TDomain_PK, TableName, SequenceValue, LockStatus)
+  SELECT MAX(TSequence_PK) + 1, 1, 'TApplicationParam', 0, 'N' FROM TSequence
+  HAVING NOT EXISTS (SELECT FROM TSequence WHERE TableName = 'TApplicationParam');
+UPDATE TSequence SET SequenceValue = SequenceValue + 1 WHERE TableName = 'TApplicationParam'
+  AND NOT EXISTS (SELECT FROM TApplicationParam WHERE ModuleName = 'HelpDesk' AND ParameterName = 'ADServerName');
+INSERT INTO TApplicationParam (TApplicationParam_PK, TDomain_PK, TLocalisation_PK, ModuleName, ParameterName, Status)
+  SELECT SequenceValue, 1, 1, 'HelpDesk', 'ADServerName', 'Y' FROM TSequence WHERE TableName = 'TApplicationParam'
+  AND NOT EXISTS (SELECT FROM TApplicationParam WHERE ModuleName = 'HelpDesk' AND ParameterName = 'ADServerName');
+UPDATE TApplicationParam SET ParameterValue = :'ADServerName' WHERE ModuleName = 'HelpDesk' AND ParameterName = 'ADServerName';
+UPDATE TSequence SET SequenceValue = SequenceValue + 1 WHERE TableName = 'TApplicationParam'
+  AND NOT EXISTS (SELECT FROM TApplicationParam WHERE ModuleName = 'HelpDesk' AND ParameterName = 'ADBaseDN');
+INSERT INTO TApplicationParam (TApplicationParam_PK, TDomain_PK, TLocalisation_PK, ModuleName, ParameterName, Status)
+  SELECT SequenceValue, 1, 1, 'HelpDesk', 'ADBaseDN', 'Y' FROM TSequence WHERE TableName = 'TApplicationParam'
+  AND NOT EXISTS (SELECT FROM TApplicationParam WHERE ModuleName = 'HelpDesk' AND ParameterName = 'ADBaseDN');
+UPDATE TApplicationParam SET ParameterValue = :'ADBaseDN' WHERE ModuleName = 'HelpDesk' AND ParameterName = 'ADBaseDN';
+SQL
+  setsid /usr/bin/python3 -u "$root/stubs/Directory/directory.py" "$LDAP_PORT" "$root/stubs/Directory/directory.ldif" \
+    >"$run/directory.log" 2>&1 </dev/null &
+  echo $! >"$run/directory.pid"
 fi
 
 # Attachments are kept in the site folder's UPLOAD directory (FilesUploader).
@@ -44,6 +75,13 @@ for f in "$site"/*.aspx; do
   n=$(basename "$f")
   rewrites+="    rewrite \"(?i)^/${n//./\\.}\$\" /$n break;"$'\n'
 done
+
+# Sign-in mode W: nginx asks for a user name and password from the host's user file and hands the name it accepted to
+# the site as AUTH_USER, which the site's module (stubs/WindowsSignIn) makes the request's user.
+signin=""
+if [ "$AUTHENTICATION_TYPE" = W ]; then
+  signin="      auth_basic \"Helpdesk\"; auth_basic_user_file $root/stubs/WindowsSignIn/users; fastcgi_param AUTH_USER \$remote_user;"
+fi
 
 cat >"$run/nginx.conf" <<CONF
 daemon on;
@@ -68,6 +106,7 @@ $rewrites
       fastcgi_param PATH_INFO "";
       fastcgi_index MainPage.aspx;
       fastcgi_pass 127.0.0.1:$FASTCGI_PORT;
+$signin
     }
   }
 }
@@ -84,8 +123,10 @@ setsid fastcgi-mono-server4 /applications=/:"$site"/ /socket=tcp:127.0.0.1:$FAST
 echo $! >"$run/fastcgi.pid"
 nginx -p "$run" -c "$run/nginx.conf" -e "$run/nginx-error.log"
 
+# In mode W nginx asks for the user first (401): there the site is up once fastcgi-mono-server4 listens.
 for i in $(seq 1 60); do
-  if [ "$(curl -s -o /dev/null -w "%{http_code}" -m 60 "http://127.0.0.1:$HTTP_PORT/test_aspx.aspx")" = 200 ]; then
+  code=$(curl -s -o /dev/null -w "%{http_code}" -m 60 "http://127.0.0.1:$HTTP_PORT/test_aspx.aspx")
+  if [ "$code" = 200 ] || { [ "$code" = 401 ] && (exec 3<>"/dev/tcp/127.0.0.1/$FASTCGI_PORT") 2>/dev/null; }; then
     echo "helpdesk site: http://127.0.0.1:$HTTP_PORT/MainPage.aspx"; exit 0
   fi
   sleep 1
