@@ -34,9 +34,6 @@ namespace ASP {
         private static object @__fileDependencies;
         
         private void Page_Load(object sender, System.EventArgs e) {
-            if ((ASPHelper.CheckValidSession(Session) == false)) {
-                Response.Redirect("logon.aspx");
-            }
             if ((this.Page.IsPostBack == false)) {
                 ASPHelper.InvalidateSession(Session);
             }
