@@ -84,7 +84,7 @@ public partial class KBSearchEnginePage : System.Web.UI.Page
     /// </summary>
     protected void GridView_KBResults_PageIndexChanging(object sender, GridViewPageEventArgs e)
     {
-        BindGrid();
+        BindGrid(false);
     }
 
     /// <summary>
@@ -92,13 +92,13 @@ public partial class KBSearchEnginePage : System.Web.UI.Page
     /// </summary>
     protected void GridView_KBResults_Sorting(object sender, GridViewSortEventArgs e)
     {
-        BindGrid();
+        BindGrid(false);
     }
 
     /// <summary>
     /// Vyhledání && vazba dat
     /// </summary>
-    private void BindGrid()
+    private void BindGrid(bool dataBind = true)
     {
         KBSearchEngine.S_KBSearchParam actualSearchParam;
         KBSearchEngine.InitializeKBSearchParamStruct(out actualSearchParam);
@@ -166,7 +166,8 @@ public partial class KBSearchEnginePage : System.Web.UI.Page
         }
 
         GridView_KBResults.DataSourceID = SqlDataSource_KBResults.ID;
-        GridView_KBResults.DataBind();
+        // Paging and sorting only set the query: the grid then binds once, with the new page or sort (Mono's HyperLinkField keeps a first bind's columns).
+        if (dataBind) GridView_KBResults.DataBind();
 
         Label_NumOfFoundRecords.Text = "";
 

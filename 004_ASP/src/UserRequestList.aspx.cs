@@ -58,14 +58,14 @@ public partial class userrequestlist : System.Web.UI.Page
 
     protected void GridView_UserRequest_PageIndexChanging(object sender, GridViewPageEventArgs e)
     {
-        BindGrid();
+        BindGrid(false);
     }
     protected void GridView_UserRequest_Sorting(object sender, GridViewSortEventArgs e)
     {
-        BindGrid();
+        BindGrid(false);
     }
 
-    private void BindGrid()
+    private void BindGrid(bool dataBind = true)
     {
         long TPerson_PK = ((PersonInformation)Session["UserInfo"]).GetTPerson_PK();
         string filter = ASPHelper.GetRequestStringValue(Request, "filter");
@@ -79,7 +79,8 @@ public partial class userrequestlist : System.Web.UI.Page
             SqlDataSource_UserRequest.FilterExpression = filter;
         }
         GridView_UserRequest.DataSourceID = SqlDataSource_UserRequest.ID;
-        GridView_UserRequest.DataBind();
+        // Paging and sorting only set the query: the grid then binds once, with the new page or sort (Mono's HyperLinkField keeps a first bind's columns).
+        if (dataBind) GridView_UserRequest.DataBind();
     }
 
     protected void GridView_UserRequest_SelectedIndexChanged(object sender, System.EventArgs e)

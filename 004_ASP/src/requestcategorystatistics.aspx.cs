@@ -31,7 +31,7 @@ public class requestcategorystatistics : System.Web.UI.Page
         }
     }
 
-    private void BindGrid()
+    private void BindGrid(bool dataBind = true)
     {
         long TPerson_PK = ((PersonInformation)Session["UserInfo"]).GetTPerson_PK();
 
@@ -41,7 +41,8 @@ public class requestcategorystatistics : System.Web.UI.Page
         // must call BindGrid before the grid can page or sort.
         SqlDataSource_RequestCategoryStatistics.SelectCommand = HDUserRequest.GetSQL_RequestCountByCategory (TPerson_PK);
         GridView_UserRequestCategoryStatistics.DataSourceID = SqlDataSource_RequestCategoryStatistics.ID;
-        GridView_UserRequestCategoryStatistics.DataBind();
+        // Paging and sorting only set the query: the grid then binds once, with the new page or sort (Mono's HyperLinkField keeps a first bind's columns).
+        if (dataBind) GridView_UserRequestCategoryStatistics.DataBind();
     }
     
     /// <summary>
@@ -50,7 +51,7 @@ public class requestcategorystatistics : System.Web.UI.Page
     /// </summary>
     protected void GridView_UserRequestCategoryStatistics_PageIndexChanging(object sender, GridViewPageEventArgs e)
     {
-        this.BindGrid();
+        this.BindGrid(false);
     }
 
     protected void GridView_UserRequestCategoryStatistics_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -60,7 +61,7 @@ public class requestcategorystatistics : System.Web.UI.Page
 
     protected void GridView_UserRequestCategoryStatistics_Sorting(object sender, GridViewSortEventArgs e)
     {
-        this.BindGrid();
+        this.BindGrid(false);
     }
 
     protected void ImageButton_PageBack_Click(object sender, ImageClickEventArgs e)

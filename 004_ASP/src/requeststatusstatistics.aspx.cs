@@ -24,19 +24,20 @@ public class requeststatusstatistics : System.Web.UI.Page
         }
     }
 
-    private void BindGrid()
+    private void BindGrid(bool dataBind = true)
     {
         long TPerson_PK = ((PersonInformation)Session["UserInfo"]).GetTPerson_PK();
 
         SqlDataSource_RequestStatusStatistics.ConnectionString = DatabaseHelper.GetDBConnectionString();
         SqlDataSource_RequestStatusStatistics.SelectCommand = HDUserRequest.GetSQL_RequestCountByStatus(TPerson_PK);
         GridView_UserRequestStatusStatistics.DataSourceID = SqlDataSource_RequestStatusStatistics.ID;
-        GridView_UserRequestStatusStatistics.DataBind();
+        // Paging and sorting only set the query: the grid then binds once, with the new page or sort (Mono's HyperLinkField keeps a first bind's columns).
+        if (dataBind) GridView_UserRequestStatusStatistics.DataBind();
     }
 
     protected void GridView_UserRequestStatusStatistics_PageIndexChanging(object sender, GridViewPageEventArgs e)
     {
-        this.BindGrid();
+        this.BindGrid(false);
     }
 
     protected void GridView_UserRequestStatusStatistics_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -46,7 +47,7 @@ public class requeststatusstatistics : System.Web.UI.Page
 
     protected void GridView_UserRequestStatusStatistics_Sorting(object sender, GridViewSortEventArgs e)
     {
-        this.BindGrid();
+        this.BindGrid(false);
     }
 
     protected void ImageButton_PageBack_Click(object sender, ImageClickEventArgs e)

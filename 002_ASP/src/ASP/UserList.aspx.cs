@@ -33,12 +33,13 @@ namespace ASP
             }
         }
 
-        private void BindGrid()
+        private void BindGrid(bool dataBind = true)
         {
             // The select command is set only here, so sorting and paging call this method again
             // before the grid queries the data source.
             SqlDataSource_UserList.SelectCommand = PersonInformation.GetSQL_TPerson_TComputer();
-            GridView_UserList.DataBind();
+            // Paging and sorting only set the query: the grid then binds once, with the new page or sort (Mono's HyperLinkField keeps a first bind's columns).
+            if (dataBind) GridView_UserList.DataBind();
 
 
         }
@@ -56,12 +57,12 @@ namespace ASP
 
         protected void GridView_UserList_Sorting(object sender, GridViewSortEventArgs e)
         {
-            this.BindGrid();
+            this.BindGrid(false);
         }
 
         protected void GridView_UserList_PageIndexChanging(object sender, GridViewPageEventArgs e)
         {
-            this.BindGrid();
+            this.BindGrid(false);
         }
 
         protected void ImageButton_PageBack_Click(object sender, ImageClickEventArgs e)

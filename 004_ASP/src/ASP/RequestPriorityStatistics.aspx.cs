@@ -34,7 +34,7 @@ namespace ASP {
             }
         }
 
-        private void BindGrid()
+        private void BindGrid(bool dataBind = true)
         {
             // The statistics are scoped to the signed-in person, so the query text changes with
             // each user. That is why it is built here per request rather than declared on the data
@@ -49,17 +49,18 @@ namespace ASP {
             // the select itself, which includes applying the current page index and sort
             // expression.
             GridView_UserRequestPriorityStatistics.DataSourceID = SqlDataSource_RequestPriorityStatistics.ID;
-            GridView_UserRequestPriorityStatistics.DataBind();
+            // Paging and sorting only set the query: the grid then binds once, with the new page or sort (Mono's HyperLinkField keeps a first bind's columns).
+            if (dataBind) GridView_UserRequestPriorityStatistics.DataBind();
         }
 
         /// <summary>
-        /// Paging, selecting and sorting all rebind through BindGrid. The data source gets its
-        /// connection string and command again on each postback, and the grid then applies the new
-        /// page or sort during that bind.
+        /// Paging, selecting and sorting all go through BindGrid. The data source gets its
+        /// connection string and command again on each postback; paging and sorting leave the bind
+        /// to the grid, which applies the new page or sort.
         /// </summary>
         protected void GridView_UserRequestPriorityStatistics_PageIndexChanging(object sender, System.Web.UI.WebControls.GridViewPageEventArgs e)
         {
-            BindGrid();
+            BindGrid(false);
         }
 
         protected void GridView_UserRequestPriorityStatistics_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -69,7 +70,7 @@ namespace ASP {
 
         protected void GridView_UserRequestPriorityStatistics_Sorting(object sender, System.Web.UI.WebControls.GridViewSortEventArgs e)
         {
-            BindGrid();
+            BindGrid(false);
         }
 
         /// <summary>
