@@ -370,12 +370,13 @@ namespace ASP {
             else {
                 if ((e.CommandName == "Delete")) {
                     HDAttachment.DeleteAttachmentFile(tHDAttachment_PK);
-                    this.BindAttachmentsGrid();
                 }
             }
         }
         
+        // The grid's own Delete reads the row after RowCommand, so the grid is bound again only here.
         protected void GridView_Attachments_RowDeleting(object sender, System.Web.UI.WebControls.GridViewDeleteEventArgs e) {
+            this.BindAttachmentsGrid();
         }
         
         private void Button_AddRequestNote_Click(object sender, System.EventArgs e) {
