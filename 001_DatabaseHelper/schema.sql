@@ -148,6 +148,7 @@ CREATE TABLE IF NOT EXISTS THDAttachment (
   FileName VARCHAR,
   FileSize NUMERIC(18,0),
   AttachmentName VARCHAR,
+  Attachment VARCHAR,
   Status VARCHAR,
   Description VARCHAR,
   Remarks VARCHAR,
@@ -157,6 +158,8 @@ CREATE TABLE IF NOT EXISTS THDAttachment (
   UpdatedBy VARCHAR,
   DigestCheck NUMERIC(18,0)
 );
+-- A database made before Attachment (which the request clone copies) was in the table gets it here.
+ALTER TABLE THDAttachment ADD COLUMN IF NOT EXISTS Attachment VARCHAR;
 
 CREATE TABLE IF NOT EXISTS THDRequestCategory (
   THDRequestCategory_PK NUMERIC(18,0) PRIMARY KEY,
@@ -596,6 +599,7 @@ COMMENT ON COLUMN THDAttachment.FilePath IS 'FilePath';
 COMMENT ON COLUMN THDAttachment.FileName IS 'FileName';
 COMMENT ON COLUMN THDAttachment.FileSize IS 'FileSize';
 COMMENT ON COLUMN THDAttachment.AttachmentName IS 'AttachmentName';
+COMMENT ON COLUMN THDAttachment.Attachment IS 'Attachment';
 COMMENT ON COLUMN THDAttachment.Status IS 'Status';
 COMMENT ON COLUMN THDAttachment.Description IS 'Description';
 COMMENT ON COLUMN THDAttachment.Remarks IS 'Remarks';
