@@ -1824,7 +1824,7 @@ public class HDUserRequest
             int THDRequestNote_PK_Parent = -1;
             int THDRequestNote_PK_Child = -1;
 
-            while (sqlDR.Read())
+            while (duplicateRequestNote && sqlDR.Read())
             {
                 THDRequestNote_PK_Parent = DatabaseHelper.GetInt32(sqlDR, "THDRequestNote_PK");
                 // Each note clone takes a fresh sequence key and keeps the original CreateDate and
@@ -1870,7 +1870,7 @@ public class HDUserRequest
 			int THDAttachment_PK_Parent = -1;
 			int THDAttachment_PK_Child = -1;
 
-			while (sqlDR.Read())
+			while (duplicateAttachments && sqlDR.Read())
 			{
 				THDAttachment_PK_Parent = DatabaseHelper.GetInt32(sqlDR, "THDAttachment_PK");
 				THDAttachment_PK_Child = DatabaseHelper.GetSequenceValue("THDAttachment");
