@@ -88,7 +88,11 @@ namespace ASP {
             BindComputersGrid();
         }
 
+        /// <summary>
+        /// Selecting a row binds the grid again, so its data source needs the connection string and command here too.
+        /// </summary>
         protected void GridView_UnassignedComputers_SelectedIndexChanged(object sender, EventArgs e) {
+            BindComputersGrid();
         }
 
         /// <summary>
