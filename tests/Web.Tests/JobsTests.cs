@@ -7,7 +7,7 @@ using System.Threading;
 using Xunit;
 
 // Pages doing their jobs on the served site, as a user and the administrator would use them.
-public class JobsTests
+public partial class JobsTests
 {
     static readonly object prepared = new object();
     static bool ready;
@@ -33,10 +33,10 @@ public class JobsTests
         }
     }
 
-    // A user files a request; returns its number.
-    static int NewRequest(Browser user, string subject)
+    // A user files a request (type U) or a solution for the knowledge base (type S); returns its number.
+    static int NewRequest(Browser user, string subject, string type = "U")
     {
-        string answer = user.Submit("UserNewRequest.aspx?RequestType=U", new Dictionary<string, string>
+        string answer = user.Submit("UserNewRequest.aspx?RequestType=" + type, new Dictionary<string, string>
         {
             ["DropDownList_RequestCategory"] = "1", ["DropDownList_RequestPriority"] = "3", ["TextBox_RequestSubject"] = subject,
             ["TextBox_RequestText"] = "The printer does not print.", ["TextBox_EmailAddress"] = "user@localhost", ["Button_SaveRequest"] = "x",

@@ -109,7 +109,7 @@ public class Browser
         return Send(page, string.Join("&", form.Select(f => Uri.EscapeDataString(f.Key) + "=" + Uri.EscapeDataString(f.Value))));
     }
 
-    string Send(string page, string body)
+    string Send(string page, string body, string contentType = "application/x-www-form-urlencoded")
     {
         var request = (HttpWebRequest)WebRequest.Create(Site.Url + page);
         request.CookieContainer = Cookies;
@@ -117,7 +117,7 @@ public class Browser
         if (body != null)
         {
             request.Method = "POST";
-            request.ContentType = "application/x-www-form-urlencoded";
+            request.ContentType = contentType;
             byte[] bytes = Encoding.UTF8.GetBytes(body);
             using (var s = request.GetRequestStream()) s.Write(bytes, 0, bytes.Length);
         }
@@ -164,6 +164,20 @@ public class Browser
         var form = Form(Get(page));
         foreach (var f in fields) form[f.Key] = f.Value;
         return Send(page, string.Join("&", form.Select(f => Uri.EscapeDataString(f.Key) + "=" + Uri.EscapeDataString(f.Value))));
+    }
+
+    // Sends the page's form back as multipart/form-data, as a browser does with a file chosen in the given file field.
+    public string Upload(string page, string html, Dictionary<string, string> fields, string fileField, string fileName, string content)
+    {
+        string boundary = "----" + Guid.NewGuid().ToString("N");
+        var form = Form(html);
+        foreach (var f in fields) form[f.Key] = f.Value;
+        var body = new StringBuilder();
+        foreach (var f in form)
+            body.Append("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + f.Key + "\"\r\n\r\n" + f.Value + "\r\n");
+        body.Append("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + fileField + "\"; filename=\"" + fileName
+            + "\"\r\nContent-Type: text/plain\r\n\r\n" + content + "\r\n--" + boundary + "--\r\n");
+        return Send(page, body.ToString(), "multipart/form-data; boundary=" + boundary);
     }
 
     // Signs in on Logon.aspx in mode P: picks the person, gives the password.
