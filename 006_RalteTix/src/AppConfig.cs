@@ -1814,7 +1814,6 @@ public sealed class AppConfig
         public ActionSettings Actions;
         public GeneralSettings General;
         public FlagPair Flags;
-        public LanguageSettings Language;
         public SyncNotifications Sync;
         public HistorySettings History;
         public ItemSettings Item;
@@ -3092,11 +3091,6 @@ public sealed class AppConfig
     {
         public bool FlagOne;
         public bool FlagTwo;
-    }
-
-    public struct LanguageSettings
-    {
-        public string Code;
     }
 
     public struct SyncNotifications

@@ -492,7 +492,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
 		this.flagTwoCheck.Checked = AppConfig.Settings.Flags.FlagTwo;
 		this.flagOneCheck.Checked = AppConfig.Settings.Flags.FlagOne;
 		LanguageInfo.FillComboBox(this.choiceCombo);
-		this.choiceCombo.SelectedValue = AppConfig.Settings.Language.Code;
+		this.choiceCombo.SelectedValue = AppConfig.Settings.Regional.Language;
 		this.sizeOptionCheck.Checked = AppConfig.Settings.Actions.SizeOption;
 		this.pluginCheck.Checked = AppConfig.Settings.Actions.PluginEnabled;
 		// These values are assigned without clamping, so a stored value outside the spinner's
@@ -746,7 +746,7 @@ public sealed partial class SettingsForm2 : ButtonDialog
 		// A null language selection keeps the previously stored code.
 		if (this.choiceCombo.SelectedValue != null)
 		{
-			AppConfig.Settings.Language.Code = this.choiceCombo.SelectedValue.ToString();
+			AppConfig.Settings.Regional.Language = this.choiceCombo.SelectedValue.ToString();
 		}
 		AppConfig.Settings.Actions.SizeOption = this.sizeOptionCheck.Checked;
 		AppConfig.Settings.Actions.PluginEnabled = this.pluginCheck.Checked;
