@@ -184,7 +184,7 @@ public sealed class ScreenCaptureForm : ButtonDialog
         this.tlbBtnSaveAs.Image = ((System.Drawing.Image)(LocalizedResources.GetBitmap492()));
         resources.ApplyResources(this.tlbBtnSaveAs, "tlbBtnSaveAs");
         this.tlbBtnSaveAs.Name = "tlbBtnSaveAs";
-        this.tlbBtnSaveAs.Click += new EventHandler(tlbBtnCopy_Click);
+        this.tlbBtnSaveAs.Click += new EventHandler(tlbBtnSaveAs_Click);
         // 
         // tlbBtnCopy
         // 
@@ -192,7 +192,7 @@ public sealed class ScreenCaptureForm : ButtonDialog
         this.tlbBtnCopy.Image = ((System.Drawing.Image)(LocalizedResources.LoadImage213()));
         resources.ApplyResources(this.tlbBtnCopy, "tlbBtnCopy");
         this.tlbBtnCopy.Name = "tlbBtnCopy";
-        this.tlbBtnCopy.Click += new EventHandler(tlbBtnSaveAs_Click);
+        this.tlbBtnCopy.Click += new EventHandler(tlbBtnCopy_Click);
         // 
         // toolStripSeparator13
         // 
