@@ -372,7 +372,7 @@ namespace DevExpress.XtraEditors.Repository
 namespace DevExpress.XtraEditors.Container
 {
     /// <summary>A control that hosts in-place editors.</summary>
-    public class EditorContainer : Control
+    public class EditorContainer : UserControl
     {
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
     }

@@ -75,7 +75,7 @@ namespace DevExpress.XtraGrid
     }
 
     /// <summary>A grid: a DataGridView showing the data source through the main view.</summary>
-    public class GridControl : UserControl, ISupportInitialize
+    public class GridControl : DevExpress.XtraEditors.Container.EditorContainer, ISupportInitialize
     {
         public const int InvalidRowHandle = int.MinValue;
         public const int NewItemRowHandle = int.MinValue + 1;
@@ -107,7 +107,6 @@ namespace DevExpress.XtraGrid
         public DataGridView Grid { get; }
         public ViewRepositoryCollection ViewCollection { get; }
         public ViewRepositoryCollection Views => ViewCollection;
-        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public bool UseEmbeddedNavigator { get; set; }
 
