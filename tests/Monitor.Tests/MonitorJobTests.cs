@@ -254,4 +254,37 @@ public class MonitorJobTests
         Assert.True(ConfigStore.config.Display.AutoRunChecked);
         Assert.Equal(port, ConfigStore.config.Server.Port);
     });
+
+    /// <summary>The first control that is empty, leaves its container or covers a sibling; null when none.</summary>
+    static string Misplaced(Control parent)
+    {
+        Control[] shown = parent.Controls.Cast<Control>().Where(c => c.Visible).ToArray();
+        foreach (Control c in shown)
+        {
+            if (c.Width == 0 || c.Height == 0 || !parent.ClientRectangle.Contains(c.Bounds)) return c.Name + " at " + c.Bounds;
+            Control covered = shown.FirstOrDefault(other => other != c && other.Bounds.IntersectsWith(c.Bounds));
+            if (covered != null) return c.Name + " covers " + covered.Name;
+            string inner = (c is Panel || c is GroupBox) ? Misplaced(c) : null;
+            if (inner != null) return inner;
+        }
+        return null;
+    }
+
+    [Fact]
+    public void EveryControlOfTheWindowAndTheSettingsDialogShowsApart() => Ui.Run(() =>
+    {
+        MonitorForm form = Open(out int port, out string folder);
+        Assert.Null(Misplaced(form));
+        string dialogMisplaced = "not shown";
+        Ui.Answer(dialog =>
+        {
+            if (!(dialog is SettingsForm)) return false;
+            dialogMisplaced = Misplaced(dialog);
+            Ui.Get<Button>(dialog, "m_CancelButton").PerformClick();
+            return true;
+        });
+        Ui.Call(form, "DoSettings");
+        Assert.Null(dialogMisplaced);
+        Close(form);
+    });
 }

@@ -17,8 +17,11 @@ public class ProgramTests
     static string Install(int port, string saveFolder)
     {
         string dir = Ui.NewFolder();
-        string exe = typeof(MonitorForm).Assembly.Location;
-        File.Copy(exe, Path.Combine(dir, Path.GetFileName(exe)));
+        string bin = Path.GetDirectoryName(typeof(MonitorForm).Assembly.Location);
+        foreach (string file in Directory.GetFiles(bin, "Monitor.exe*").Concat(Directory.GetFiles(bin, "System.*.dll")))
+        {
+            File.Copy(file, Path.Combine(dir, Path.GetFileName(file)));
+        }
         File.WriteAllText(Path.Combine(dir, "Monitor.settings.xml"),
             "<ConfigData><Server><Port>" + port + "</Port><SaveFolder>" + saveFolder + "</SaveFolder></Server></ConfigData>");
         return dir;
