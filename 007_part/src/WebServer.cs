@@ -17,6 +17,7 @@ public sealed class WebServer
 {
     private static bool debugMode;
     private readonly object sync = new object();
+    private readonly object reporting = new object();
     private int port;
     private string rootPath;
     private MonitorForm.StatusHandler statusCallback;
@@ -62,7 +63,8 @@ public sealed class WebServer
         Interlocked.Exchange(ref requests, 0);
         Interlocked.Exchange(ref bytesIn, 0);
         Interlocked.Exchange(ref bytesOut, 0);
-        Report(string.Empty, string.Empty, MessageLevel.Connected);
+        // Off the window's thread: a report may hold the reporting lock while it waits for that thread.
+        ThreadPool.QueueUserWorkItem(delegate { Report(string.Empty, string.Empty, MessageLevel.Connected); });
     }
 
     /// <summary>
@@ -164,7 +166,7 @@ public sealed class WebServer
                     stream.Write(answer, 0, answer.Length);
                     Interlocked.Add(ref bytesOut, answer.Length);
                     Interlocked.Increment(ref requests);
-                    Report(host, line, MessageLevel.Connected);
+                    Report(string.Empty, line, MessageLevel.Connected);
                 }
             }
         }
@@ -221,21 +223,25 @@ public sealed class WebServer
         {
             return;
         }
-        ClientOptions status = new ClientOptions();
-        status.SetPort(port);
-        status.SetTimeout(clients);
-        status.SetRetries(requests);
-        status.SetMaxSize(Interlocked.Read(ref bytesIn));
-        status.SetMinSize(Interlocked.Read(ref bytesOut));
-        status.SetHost(host);
-        status.SetLabel(label);
-        status.SetHandler(level);
-        try
+        // One report at a time, each built and handed over in turn, so the window ends with the latest counts.
+        lock (reporting)
         {
-            callback(status);
-        }
-        catch
-        {
+            ClientOptions status = new ClientOptions();
+            status.SetPort(port);
+            status.SetTimeout(clients);
+            status.SetRetries(requests);
+            status.SetMaxSize(Interlocked.Read(ref bytesIn));
+            status.SetMinSize(Interlocked.Read(ref bytesOut));
+            status.SetHost(host);
+            status.SetLabel(label);
+            status.SetHandler(level);
+            try
+            {
+                callback(status);
+            }
+            catch
+            {
+            }
         }
     }
 }

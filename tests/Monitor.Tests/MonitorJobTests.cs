@@ -97,7 +97,7 @@ public class MonitorJobTests
         Assert.True(Ui.WaitFor(() => answered.Text == "1"));
         Assert.True(Ui.WaitFor(() => Ui.Items(form, "listDebug").Count == 0));
         Ui.Call(form, "DoResetCounters");
-        Assert.Equal("0", answered.Text);
+        Assert.True(Ui.WaitFor(() => answered.Text == "0"));
         Close(form);
     });
 
@@ -285,6 +285,31 @@ public class MonitorJobTests
         });
         Ui.Call(form, "DoSettings");
         Assert.Null(dialogMisplaced);
+        Close(form);
+    });
+
+    [Fact]
+    public void EachConnectedClientShowsOnceAndTheCountsFollowTheClients() => Ui.Run(() =>
+    {
+        MonitorForm form = Open(out int port, out string folder);
+        Ui.Call(form, "DoToggle");
+        byte[] packet = Protocol.GetStructure(ProtocolTests.Request("x"));
+        TcpClient[] clients = Ui.Pumped(() => Enumerable.Range(0, 4).AsParallel().Select(i =>
+        {
+            TcpClient client = new TcpClient("127.0.0.1", port);
+            client.ReceiveTimeout = 10000;
+            for (int n = 0; n < 2; n++)
+            {
+                client.GetStream().Write(packet, 0, packet.Length);
+                new BinaryReader(client.GetStream()).ReadBytes(100);
+            }
+            return client;
+        }).ToArray());
+        Assert.True(Ui.WaitFor(() => Ui.Get<Label>(form, "labelRetriesValue").Text == "8" && Ui.Get<Label>(form, "labelTimeoutValue").Text == "4"),
+            "answered " + Ui.Get<Label>(form, "labelRetriesValue").Text + ", connected " + Ui.Get<Label>(form, "labelTimeoutValue").Text);
+        Assert.Equal(Enumerable.Repeat("127.0.0.1", 4), Ui.Items(form, "listDebug"));
+        foreach (TcpClient client in clients) client.Close();
+        Assert.True(Ui.WaitFor(() => Ui.Get<Label>(form, "labelTimeoutValue").Text == "0"));
         Close(form);
     });
 }

@@ -10,7 +10,7 @@ using Xunit;
 /// </summary>
 public class ProtocolTests
 {
-    static Protocol.RequestPacketStructType Request(string parameter)
+    internal static Protocol.RequestPacketStructType Request(string parameter)
     {
         Protocol.RequestPacketStructType r;
         r.ControlStructure = Protocol.SetStringField("c", 100);
