@@ -111,6 +111,7 @@ sealed public class MonitorForm : Form
 
     private void InitializeComponent()
     {
+        this.components = new System.ComponentModel.Container();
         ComponentResourceManager resources = new ComponentResourceManager(typeof(MonitorForm));
         this.panelTopmost = new System.Windows.Forms.Panel();
         this.buttonBrowse = new System.Windows.Forms.Button();
@@ -563,6 +564,7 @@ sealed public class MonitorForm : Form
         // iconNotify
         //
         resources.ApplyResources(this.iconNotify, StringPool.GetString(-1549471795));
+        this.components.Add(this.iconNotify);
         this.iconNotify.DoubleClick += new System.EventHandler(this.DoShowForm);
 
         //

@@ -241,6 +241,8 @@ public class MonitorJobTests
     public void CloseAsksAndSavesTheWindowSettings() => Ui.Run(() =>
     {
         MonitorForm form = Open(out int port, out string folder);
+        bool trayIconGone = false;
+        Ui.Get<NotifyIcon>(form, "iconNotify").Disposed += delegate { trayIconGone = true; };
         Ui.Call(form, "DoToggle");
         Ui.Answer(dialog => Ui.Click(dialog, "No"));
         Ui.Call(form, "DoClose");
@@ -250,6 +252,7 @@ public class MonitorJobTests
         Ui.Answer(dialog => Ui.Click(dialog, "Yes"));
         Ui.Call(form, "DoClose");
         Assert.True(form.IsDisposed);
+        Assert.True(trayIconGone, "the tray icon outlives the window");
         Assert.False(Accepts(port));
         Assert.True(ConfigStore.config.Display.AutoRunChecked);
         Assert.Equal(port, ConfigStore.config.Server.Port);
