@@ -78,6 +78,7 @@ internal sealed class ServiceHost : System.ServiceProcess.ServiceBase
         }
         System.Windows.Forms.Application.EnableVisualStyles();
         System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
+        Application.ThreadException += OnThreadException;
         store = ConfigStore.GetInstance();
         ConfigStore.Log.Write(StringPool.GetString(-1549469256));
         ConfigStore.config.Startup.General.IsEnabled = false;
@@ -185,6 +186,21 @@ internal sealed class ServiceHost : System.ServiceProcess.ServiceBase
         ConfigStore.Log.Write(StringPool.GetString(-1549469606));
         store.Save();
         ConfigStore.Log.Write(StringPool.GetString(-1549469569));
+    }
+
+    /// <summary>
+    /// An exception a window's event leaves uncaught shows the exception dialog, as Windows does by
+    /// default; only Quit ends the program.
+    /// </summary>
+    private static void OnThreadException(object sender, ThreadExceptionEventArgs e)
+    {
+        using (ThreadExceptionDialog dialog = new ThreadExceptionDialog(e.Exception))
+        {
+            if (dialog.ShowDialog() == DialogResult.Abort)
+            {
+                Application.Exit();
+            }
+        }
     }
 
     protected void OnInitialize()

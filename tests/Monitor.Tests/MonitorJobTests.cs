@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -313,6 +314,29 @@ public class MonitorJobTests
         Assert.Equal(Enumerable.Repeat("127.0.0.1", 4), Ui.Items(form, "listDebug"));
         foreach (TcpClient client in clients) client.Close();
         Assert.True(Ui.WaitFor(() => Ui.Get<Label>(form, "labelTimeoutValue").Text == "0"));
+        Close(form);
+    });
+
+    [Fact]
+    public void AnUncaughtErrorShowsTheExceptionDialogAndTheWindowGoesOn() => Ui.Run(() =>
+    {
+        MonitorForm form = Open(out int port, out string folder);
+        ThreadExceptionEventHandler shown = Ui.ProgramErrorHandler();
+        Application.ThreadException += shown;
+        try
+        {
+            bool answered = false;
+            Ui.Answer(dialog => answered = dialog is ThreadExceptionDialog && Ui.Click(dialog, "&Ignore"));
+            Ui.ClickItem(Ui.Get<ToolStripButton>(form, "buttonSave"));
+            Assert.True(Ui.WaitFor(() => answered), "no exception dialog");
+            Ui.Call(form, "DoSelfTest");
+            Assert.False(form.IsDisposed);
+            Assert.Equal(SelfTestPassed, Ui.Items(form, "listLog").Last());
+        }
+        finally
+        {
+            Application.ThreadException -= shown;
+        }
         Close(form);
     });
 }

@@ -130,6 +130,30 @@ static class Ui
         timer.Start();
     }
 
+    /// <summary>The program's own handler of uncaught window errors, as ServiceHost.Main registers it.</summary>
+    public static ThreadExceptionEventHandler ProgramErrorHandler()
+    {
+        MethodInfo handler = typeof(MonitorForm).Assembly.GetType("ServiceHost").GetMethod("OnThreadException", Any);
+        return (ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(ThreadExceptionEventHandler), handler);
+    }
+
+    /// <summary>
+    /// Clicks a toolbar item as the mouse would: the mouse messages are posted to Mono's Windows Forms
+    /// queue (XplatUI.PostMessage), so the click runs in the message loop and what its handler leaves
+    /// uncaught reaches Application.ThreadException.
+    /// </summary>
+    public static void ClickItem(ToolStripItem item)
+    {
+        Type xplat = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
+        Type msg = typeof(Form).Assembly.GetType("System.Windows.Forms.Msg");
+        MethodInfo post = xplat.GetMethod("PostMessage", Any, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
+        IntPtr at = (IntPtr)(((item.Bounds.Y + item.Height / 2) << 16) | (item.Bounds.X + item.Width / 2));
+        foreach (int message in new[] { 0x200, 0x201, 0x202 })
+        {
+            post.Invoke(null, new object[] { item.Owner.Handle, Enum.ToObject(msg, message), (IntPtr)(message == 0x201 ? 1 : 0), at });
+        }
+    }
+
     public static T Find<T>(Control parent, Func<T, bool> match) where T : Control
     {
         foreach (Control child in parent.Controls)
