@@ -176,6 +176,11 @@ internal sealed class ServiceHost : System.ServiceProcess.ServiceBase
         ConfigStore.Log.Write(StringPool.GetString(-1549469522) );
         MonitorForm monitorForm = new MonitorForm(port, ConfigStore.config.Server.Address);
         monitorForm.Show();
+        // Show and Run show the window that Load hid for the minimized start: it is hidden once the loop runs.
+        if (ConfigStore.config.Display.MinimizedChecked)
+        {
+            monitorForm.BeginInvoke(new MethodInvoker(monitorForm.Hide));
+        }
         string serverAddress="";
 
         if( monitorForm.TryGetServerAddress(out serverAddress)==false)

@@ -88,4 +88,37 @@ public class ProgramTests
             }
         }
     }
+
+    [Fact]
+    public void MinimizedStartKeepsTheWindowInTheTray() => Ui.Run(() =>
+    {
+        File.WriteAllText(ConfigStore.FilePath, "<ConfigData><Server><Port>" + Ui.FreePort() + "</Port><SaveFolder>" + Ui.NewFolder() +
+            "</SaveFolder></Server><Display><MinimizedChecked>true</MinimizedChecked></Display></ConfigData>");
+        typeof(ConfigStore).GetField("instance", Ui.Any).SetValue(null, null);
+        bool? shown = null;
+        EventHandler look = null;
+        look = delegate
+        {
+            // Once Main's message loop runs (Mono's timers may land on another thread's queue; Idle is raised by the running loop).
+            MonitorForm form = System.Windows.Forms.Application.OpenForms.OfType<MonitorForm>().FirstOrDefault();
+            if (form == null || !System.Windows.Forms.Application.MessageLoop) return;
+            System.Windows.Forms.Application.Idle -= look;
+            shown = form.Visible;
+            ConfigStore.config.General.Prompts.ExitConfirmed = true;
+            // Closed as a message, as a click would close it.
+            form.BeginInvoke((System.Windows.Forms.MethodInvoker)form.Close);
+        };
+        System.Windows.Forms.Application.Idle += look;
+        try
+        {
+            typeof(MonitorForm).Assembly.GetType("ServiceHost").GetMethod("Main", Ui.Any).Invoke(null, new object[] { new[] { LockArg } });
+        }
+        finally
+        {
+            System.Windows.Forms.Application.Idle -= look;
+            System.Windows.Forms.Application.ThreadException -= Ui.ProgramErrorHandler();
+        }
+        Assert.False(shown ?? true, shown == null ? "no window" : "the window shows");
+        Assert.True(ConfigStore.config.Display.MinimizedChecked);
+    });
 }
