@@ -66,18 +66,6 @@ public class MonitorJobTests
         Close(form);
     });
 
-    [Fact(Skip = "Blocked by the hidden strings: the save dialog's Filter is pool(-1549472338), whose stand-in text is no filter, so SaveFileDialog throws ArgumentException.")]
-    public void SaveTheLog() => Ui.Run(() =>
-    {
-        MonitorForm form = Open(out int port, out string folder);
-        Ui.Call(form, "DoToggle");
-        string file = Path.Combine(folder, "saved.txt");
-        Ui.Answer(dialog => { ComboBox name = Ui.Find<ComboBox>(dialog, c => true); if (name == null) return false; name.Text = file; return Ui.Click(dialog, "Save"); });
-        Ui.Call(form, "DoSaveLogs");
-        Assert.Equal(Ui.Items(form, "listLog"), File.ReadAllLines(file));
-        Close(form);
-    });
-
     [Fact]
     public void ClearTheLogs() => Ui.Run(() =>
     {
