@@ -78,6 +78,7 @@ internal sealed class ServiceHost : System.ServiceProcess.ServiceBase
         }
         System.Windows.Forms.Application.EnableVisualStyles();
         System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
+        Application.ThreadException += OnThreadException;
         store = ConfigStore.GetInstance();
         ConfigStore.Log.Write(StringPool.GetString(-1549469256));
         ConfigStore.config.Startup.General.IsEnabled = false;
@@ -175,6 +176,11 @@ internal sealed class ServiceHost : System.ServiceProcess.ServiceBase
         ConfigStore.Log.Write(StringPool.GetString(-1549469522) );
         MonitorForm monitorForm = new MonitorForm(port, ConfigStore.config.Server.Address);
         monitorForm.Show();
+        // Show and Run show the window that Load hid for the minimized start: it is hidden once the loop runs.
+        if (ConfigStore.config.Display.MinimizedChecked)
+        {
+            monitorForm.BeginInvoke(new MethodInvoker(monitorForm.Hide));
+        }
         string serverAddress="";
 
         if( monitorForm.TryGetServerAddress(out serverAddress)==false)
@@ -185,6 +191,21 @@ internal sealed class ServiceHost : System.ServiceProcess.ServiceBase
         ConfigStore.Log.Write(StringPool.GetString(-1549469606));
         store.Save();
         ConfigStore.Log.Write(StringPool.GetString(-1549469569));
+    }
+
+    /// <summary>
+    /// An exception a window's event leaves uncaught shows the exception dialog, as Windows does by
+    /// default; only Quit ends the program.
+    /// </summary>
+    private static void OnThreadException(object sender, ThreadExceptionEventArgs e)
+    {
+        using (ThreadExceptionDialog dialog = new ThreadExceptionDialog(e.Exception))
+        {
+            if (dialog.ShowDialog() == DialogResult.Abort)
+            {
+                Application.Exit();
+            }
+        }
     }
 
     protected void OnInitialize()
