@@ -571,13 +571,7 @@ internal static class Launcher
         }
         else
         {
-            // Without a login prompt, the session runs as the administrator account with no group.
-            AppConfig.Settings.Account.IsAdministrator = true;
-            AppConfig.Settings.Account.ConnectionString = -1;
-            AppConfig.Settings.Account.LoggedIn = true;
-            AppConfig.Settings.Account.UserName = "ADMIN";
-            AppConfig.Settings.Account.GroupName = string.Empty;
-            AppConfig.Settings.Account.UserCode = "Administrator";
+            SignInWithoutPrompt();
         }
 
         // An empty user name stops startup even when LoggedIn is true.
@@ -666,6 +660,19 @@ internal static class Launcher
 
         AppConfig.GetInstance().Save();
         AppConfig.logger.Debug("================  Show_Screen_End  ================");
+    }
+
+    // Without a login prompt, the session runs as the administrator account with no group and no
+    // role.
+    static void SignInWithoutPrompt()
+    {
+        AppConfig.Settings.Account.IsAdministrator = true;
+        AppConfig.Settings.Account.ConnectionString = -1;
+        AppConfig.Settings.Account.LoggedIn = true;
+        AppConfig.Settings.Account.UserName = "ADMIN";
+        AppConfig.Settings.Account.GroupName = string.Empty;
+        AppConfig.Settings.Account.UserCode = "Administrator";
+        AppConfig.Settings.Account.Roles = string.Empty;
     }
 
     static bool ExpirationCheck(DateTime dateTime)
