@@ -15,6 +15,7 @@ internal static class Launcher
         string _Arg;
         string _Mutex;
 
+        Application.ThreadException += OnThreadException;
         AppConfig.GetInstance();
         AppConfig.logger.Trace("RalteTix");
         AppConfig.Settings.Session.CommandLine.Invisible = false;
@@ -673,6 +674,17 @@ internal static class Launcher
         AppConfig.Settings.Account.GroupName = string.Empty;
         AppConfig.Settings.Account.UserCode = "Administrator";
         AppConfig.Settings.Account.Roles = string.Empty;
+    }
+
+    // An exception that a window's event does not catch is shown, as Windows does by default
+    // (Mono prints it and ends the program); the program ends only when the user quits.
+    static void OnThreadException(object sender, ThreadExceptionEventArgs e)
+    {
+        using (ThreadExceptionDialog _Dialog = new ThreadExceptionDialog(e.Exception))
+        {
+            if (_Dialog.ShowDialog() == DialogResult.Abort)
+                Application.Exit();
+        }
     }
 
     static bool ExpirationCheck(DateTime dateTime)
