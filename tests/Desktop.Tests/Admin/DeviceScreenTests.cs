@@ -22,7 +22,6 @@ namespace Desktop.Tests.Admin
         private readonly string previousTemp = Environment.GetEnvironmentVariable("TMP");
         private readonly MainForm2 window;
         private readonly IDisposable boxes;
-        private readonly System.Threading.ThreadExceptionEventHandler ignore = (s, e) => { };
 
         public DeviceScreenTests()
         {
@@ -33,13 +32,10 @@ namespace Desktop.Tests.Admin
             StartUi.ShowMainWindow(window);
             Directory.CreateDirectory(folder);
             AppConfig.logger = FileLogger.CreateWith(Path.Combine(folder, "program.log"), FileLogger.LogLevel.Information, false);
-            // A screen whose load stops (a hidden query fails) goes on showing, as in the program.
-            Application.ThreadException += ignore;
         }
 
         public void Dispose()
         {
-            Application.ThreadException -= ignore;
             StartUi.CloseMainWindow(window);
             boxes.Dispose();
             AppConfig.logger = previousLog;
@@ -79,7 +75,7 @@ namespace Desktop.Tests.Admin
                 answer.Tick += (s, e) =>
                 {
                     NodePickerForm picker = Application.OpenForms.OfType<NodePickerForm>().FirstOrDefault();
-                    if (picker != null && picker.Modal && picker.Visible && !shown)
+                    if (picker != null && picker.Modal && picker.Visible && !shown && !StartUi.ShowingException)
                     {
                         shown = true;
                         act(picker);

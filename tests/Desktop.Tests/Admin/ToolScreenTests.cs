@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -42,7 +41,6 @@ namespace Desktop.Tests.Admin
         private const string ConnectionString = "Data Source=127.0.0.1,1433;Initial Catalog=raltetix;User ID=sa;Password=sa;Pooling=False;";
         private readonly MainForm2 window;
         private readonly Answering answering = new Answering();
-        private readonly ThreadExceptionEventHandler ignore = (s, e) => { };
         private readonly bool logErrors = DataAccess.logErrors;
 
         public ToolScreenTests()
@@ -58,8 +56,7 @@ namespace Desktop.Tests.Admin
             StartUi.Answering = false;
             // The screens' loads stop on the way (the SQL editor at its table list, the record
             // manager at its default barcode type: hidden strings); those errors reach the
-            // application's handler, as they would in the running program.
-            Application.ThreadException += ignore;
+            // program's handler, whose exception dialog StartUi answers Continue.
             window = new MainForm2();
             AppConfig.Settings.sdq.ssn.sna = window;
             StartUi.ShowMainWindow(window);
@@ -78,7 +75,6 @@ namespace Desktop.Tests.Admin
             Application.RemoveMessageFilter(answering);
             StartUi.Answering = true;
             DataAccess.logErrors = logErrors;
-            Application.ThreadException -= ignore;
         }
 
         private T Open<T>(string handler) where T : Form
@@ -164,7 +160,7 @@ namespace Desktop.Tests.Admin
                 look.Tick += (s, e) =>
                 {
                     AboutBox about = Application.OpenForms.OfType<AboutBox>().FirstOrDefault(f => f.Modal);
-                    if (about != null)
+                    if (about != null && !StartUi.ShowingException)
                     {
                         look.Stop();
                         shown = about;

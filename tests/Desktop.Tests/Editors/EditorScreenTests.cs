@@ -46,19 +46,10 @@ namespace Desktop.Tests.Editors
                 StartUi.ShowMainWindow(window);
             }
             // A screen whose load runs a hidden-string query that fails reports it through the
-            // application's exception handler, as in the program.
-            System.Threading.ThreadExceptionEventHandler ignore = (s, e) => { };
-            Application.ThreadException += ignore;
-            try
-            {
-                typeof(MainForm2).GetMethod(handler, Private).Invoke(window, new object[] { window, null });
-                StartUi.StopTimers(window);
-                Application.DoEvents();
-            }
-            finally
-            {
-                Application.ThreadException -= ignore;
-            }
+            // program's exception dialog (answered Continue by StartUi), as in the program.
+            typeof(MainForm2).GetMethod(handler, Private).Invoke(window, new object[] { window, null });
+            StartUi.StopTimers(window);
+            Application.DoEvents();
             return window.MdiChildren.OfType<T>().Last();
         }
 

@@ -8,9 +8,10 @@ using Xunit;
 namespace Desktop.Tests.Pages
 {
     /// <summary>
-    /// The main window as the start path leaves it: the settings read, a user with no roles signed
-    /// in, the window shown and known to the session. The data queries of the screens fail on the
-    /// empty database; the message boxes they raise are closed as they come.
+    /// The main window as the start path leaves it: the settings read, the session signed in as
+    /// the start does without a login prompt, the window shown and known to the session. The data
+    /// queries of the screens fail on the empty database; the message boxes they raise are closed
+    /// as they come.
     /// </summary>
     public sealed class MainWindowFixture : IDisposable
     {
@@ -23,15 +24,12 @@ namespace Desktop.Tests.Pages
             closer = new Thread(CloseMessageBoxes);
             closer.IsBackground = true;
             closer.Start();
-            Application.ThreadException += delegate { };
             AppConfig.GetInstance();
             // With no settings file yet, the directory port is the one its settings section
             // defaults to.
             AppConfig.Connections.Directory.Port = 389;
-            AppConfig.Connections.AppSettings2.Roles = string.Empty;
             Main = new MainForm2();
-            Main.Show();
-            Application.DoEvents();
+            StartUi.ShowMainWindow(Main);
             AppConfig.Connections.SessionState.ssn.sna = Main;
         }
 
@@ -42,6 +40,7 @@ namespace Desktop.Tests.Pages
                 Thread.Sleep(500);
                 try
                 {
+                    if (StartUi.ShowingException) continue;
                     foreach (Form form in Application.OpenForms)
                     {
                         if (form.Modal && form.IsHandleCreated)

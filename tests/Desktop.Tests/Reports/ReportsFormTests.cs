@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UserDesigner;
 using DevExpress.XtraTab;
@@ -28,7 +27,8 @@ public class ReportsFormTests : IDisposable
 
     /// <summary>
     /// Opens the window through the handler, then acts on it; errors raised by the act (thrown, or
-    /// on the UI thread) are returned. Windows it opened are closed afterwards.
+    /// shown by the program's exception dialog) are returned. Windows it opened are closed
+    /// afterwards.
     /// </summary>
     private List<Exception> Open<T>(string handler, Action<T> act) where T : Form
     {
@@ -41,9 +41,7 @@ public class ReportsFormTests : IDisposable
             Directory.CreateDirectory(AppConfig.Settings.Folders.ReportsDir);
             AppConfig.Settings.Folders.AppDir = folder + Path.DirectorySeparatorChar;
             AppConfig.Connections.sea.smf = new AppConfig.ProxyCredentials { Server = "127.0.0.1", Database = string.Empty, Provider = "raltetix", Driver = string.Empty, User = string.Empty, Password = string.Empty };
-            AppConfig.Connections.AppSettings2.Roles = string.Empty;
-            bool acting = false;
-            ThreadExceptionEventHandler onError = (s, e) => { if (acting) errors.Add(e.Exception); };
+            StartUi.SignInWithoutPrompt();
             MainForm2 window = new MainForm2();
             window.Shown += (s, e) =>
             {
@@ -54,31 +52,24 @@ public class ReportsFormTests : IDisposable
                     StartUi.StopTimers(window);
                     Application.DoEvents();
                     T form = window.MdiChildren.OfType<T>().Single();
-                    acting = true;
-                    act(form);
-                    StartUi.StopTimers(window);
-                    Application.DoEvents();
+                    errors.AddRange(StartUi.Shown(() =>
+                    {
+                        act(form);
+                        StartUi.StopTimers(window);
+                        Application.DoEvents();
+                    }));
                 }
                 catch (Exception ex)
                 {
                     errors.Add(ex is TargetInvocationException ? ex.InnerException : ex);
                 }
-                acting = false;
                 foreach (Form opened in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToArray())
                 {
                     opened.Close();
                 }
                 window.BeginInvoke((Action)window.Close);
             };
-            Application.ThreadException += onError;
-            try
-            {
-                Application.Run(window);
-            }
-            finally
-            {
-                Application.ThreadException -= onError;
-            }
+            Application.Run(window);
         });
         return errors;
     }
@@ -172,7 +163,7 @@ public class ReportsFormTests : IDisposable
             timer.Tick += (s, e) =>
             {
                 Form preview = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "PreviewForm" && f.Visible);
-                if (preview != null)
+                if (preview != null && !StartUi.ShowingException)
                 {
                     timer.Stop();
                     shown = preview.GetType().Name;

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 // Launcher.Main as a user starts it, on this machine: the settings as shipped, the StringTable
@@ -10,6 +13,16 @@ using Xunit;
 [Collection("Start settings")]
 public class StartPathTests
 {
+    // How often the last start registered the program's exception handler (which it then takes
+    // back: StartUi registers it once for every window test).
+    private static int registered;
+
+    private static int Registered()
+    {
+        Delegate list = (Delegate)typeof(Application).GetField("ThreadException", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        return list == null ? 0 : list.GetInvocationList().Count(d => d.Method == StartUi.ProgramHandler);
+    }
+
     // The licence dialog opens when the registry value is absent (AppConfig.Save writes it).
     private static Exception Start(List<string> seen, out bool licenceAsked, params string[] args)
     {
@@ -18,6 +31,7 @@ public class StartPathTests
         StartUi.Run(() =>
         {
             absent = AppConfig.IsRegistered();
+            int before = Registered();
             try
             {
                 typeof(SplashForm).Assembly.GetType("Launcher").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { args });
@@ -25,6 +39,11 @@ public class StartPathTests
             catch (TargetInvocationException ex)
             {
                 stop = ex.InnerException;
+            }
+            registered = Registered() - before;
+            for (int i = 0; i < registered; i++)
+            {
+                Application.ThreadException -= (ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(ThreadExceptionEventHandler), StartUi.ProgramHandler);
             }
         }, seen);
         licenceAsked = absent;
@@ -41,6 +60,8 @@ public class StartPathTests
         Assert.IsAssignableFrom<System.Globalization.CultureNotFoundException>(stop);
         Assert.Equal(AppConfig.Settings.Regional.Language, LanguageInfo.GetCurrentCode());
         Assert.DoesNotContain("SettingsForm2", seen);
+        // Its first step: the program's handler of the exceptions a window's event leaves.
+        Assert.Equal(1, registered);
     }
 
     [Fact]

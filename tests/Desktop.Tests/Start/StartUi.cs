@@ -11,14 +11,17 @@ using Xunit;
 /// Runs window tests as the program runs its windows: on one STA thread (the program's UI thread,
 /// which also keeps Launcher.Main's single-instance mutex from one start to the next), with a
 /// time limit, and with message boxes and SettingsForm2 dialogs answered as a user would (closed,
-/// cancelled). Like Launcher.Main, it loads the settings first: the program's shipped settings file
-/// (006_RalteTix/settings), copied to a temporary folder so that saving does not change it.
+/// cancelled). Like Launcher.Main, it first registers the program's handler of the exceptions a
+/// window's event does not catch (Launcher.OnThreadException), whose exception dialog it answers
+/// Continue, and loads the settings: the program's shipped settings file (006_RalteTix/settings),
+/// copied to a temporary folder so that saving does not change it.
 /// </summary>
 static class StartUi
 {
     private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
     private static readonly ManualResetEvent loaded = new ManualResetEvent(false);
     private static List<string> seen = new List<string>();
+    private static readonly List<Exception> shown = new List<Exception>();
     private static Exception loadError;
 
     /// <summary>
@@ -27,12 +30,14 @@ static class StartUi
     public static AppConfig.ConfigRoot Shipped;
 
     /// <summary>
-    /// Off while a test answers the boxes itself and counts them.
+    /// Off while a test answers the message boxes itself and counts them.
     /// </summary>
     public static volatile bool Answering = true;
 
     static StartUi()
     {
+        // Mono keeps one handler list for every thread, so this serves the windows of every test.
+        Application.ThreadException += (ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(ThreadExceptionEventHandler), ProgramHandler);
         Thread watcher = new Thread(Answer);
         watcher.IsBackground = true;
         watcher.Start();
@@ -72,24 +77,87 @@ static class StartUi
         return copy;
     }
 
+    /// <summary>
+    /// Launcher.OnThreadException.
+    /// </summary>
+    public static readonly MethodInfo ProgramHandler = typeof(SplashForm).Assembly.GetType("Launcher").GetMethod("OnThreadException", BindingFlags.NonPublic | BindingFlags.Static);
+
+    /// <summary>
+    /// The session as Launcher.Main leaves it where no login prompt is asked for (as the shipped
+    /// settings ask): Launcher.SignInWithoutPrompt.
+    /// </summary>
+    public static void SignInWithoutPrompt()
+    {
+        typeof(SplashForm).Assembly.GetType("Launcher").GetMethod("SignInWithoutPrompt", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+    }
+
+    /// <summary>
+    /// Whether the program's exception dialog is showing. A test's own answerer waits while it is:
+    /// under Mono another exception on the same thread then (e.g. from a click of that answerer)
+    /// leaves the first dialog's modal loop running with no window left to answer.
+    /// </summary>
+    public static bool ShowingException
+    {
+        get { return Application.OpenForms.OfType<ThreadExceptionDialog>().Any(); }
+    }
+
+    /// <summary>
+    /// The exceptions the program's exception dialog showed while act ran (each answered Continue).
+    /// </summary>
+    public static List<Exception> Shown(Action act)
+    {
+        int before;
+        lock (shown) before = shown.Count;
+        act();
+        lock (shown) return shown.Skip(before).ToList();
+    }
+
+    /// <summary>
+    /// Answers the windows named above; as a last resort, closes any modal window still open after
+    /// 20 s (noted as "Timeout"), so that no modal wait of a test outlasts that.
+    /// </summary>
     private static void Answer()
     {
+        HashSet<Form> continued = new HashSet<Form>();
+        Dictionary<Form, DateTime> modal = new Dictionary<Form, DateTime>();
         while (true)
         {
             Thread.Sleep(300);
-            if (!Answering) continue;
             try
             {
                 foreach (Form form in Application.OpenForms)
                 {
                     Form box = form;
                     List<string> list = seen;
-                    if (box.GetType().FullName.Contains("MessageBox") && box.Visible)
+                    if (!box.Modal || !box.Visible)
+                    {
+                        modal.Remove(box);
+                    }
+                    else if (!modal.ContainsKey(box))
+                    {
+                        modal[box] = DateTime.Now;
+                    }
+                    if (modal.ContainsKey(box) && DateTime.Now - modal[box] > TimeSpan.FromSeconds(20))
+                    {
+                        lock (list) list.Add("Timeout " + box.GetType().Name);
+                        box.BeginInvoke((Action)box.Close);
+                    }
+                    else if (box is ThreadExceptionDialog && box.Visible)
+                    {
+                        // Answered whether or not the test answers the message boxes itself.
+                        if (continued.Add(box))
+                        {
+                            lock (shown) shown.Add((Exception)typeof(ThreadExceptionDialog).GetField("e", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                            lock (list) list.Add("ThreadExceptionDialog");
+                        }
+                        box.BeginInvoke((Action)(() => box.DialogResult = DialogResult.Ignore));
+                    }
+                    else if (Answering && box.GetType().FullName.Contains("MessageBox") && box.Visible)
                     {
                         lock (list) list.Add("MessageBox");
                         box.BeginInvoke((Action)box.Close);
                     }
-                    else if (box.GetType().Name == "SettingsForm2" && box.Visible)
+                    else if (Answering && box.GetType().Name == "SettingsForm2" && box.Visible)
                     {
                         lock (list) list.Add("SettingsForm2");
                         box.BeginInvoke((Action)(() => box.DialogResult = DialogResult.Cancel));
@@ -144,23 +212,15 @@ static class StartUi
     }
 
     /// <summary>
-    /// Shows the main window so that its children load and show with it. Without a database the
-    /// window's own load stops early, which leaves the window shown. Its own timers (status,
-    /// update check) are stopped: they are not what the screen tests are about.
+    /// Shows the main window as the start does, after its sign-in without a login prompt, so that
+    /// its children load and show with it. Its own timers (status, update check) are stopped: they
+    /// are not what the screen tests are about.
     /// </summary>
     public static void ShowMainWindow(MainForm2 window)
     {
-        System.Threading.ThreadExceptionEventHandler ignore = (s, e) => { };
-        Application.ThreadException += ignore;
-        try
-        {
-            window.Show();
-            Application.DoEvents();
-        }
-        finally
-        {
-            Application.ThreadException -= ignore;
-        }
+        SignInWithoutPrompt();
+        window.Show();
+        Application.DoEvents();
         StopTimers(window);
     }
 
@@ -196,28 +256,26 @@ static class StartUi
     }
 
     /// <summary>
-    /// Runs the main window; once it is shown, runs before, calls the handler (if any) and hands the
-    /// windows it opened to look. A dialog the handler shows modally is handed to modal and then
-    /// closed. Errors raised on the UI thread from then on are returned.
+    /// Runs the main window as the start does (after its sign-in without a login prompt); once it
+    /// is shown, runs before, calls the handler (if any) and hands the windows it opened to look. A
+    /// dialog the handler shows modally is handed to modal and then closed. Errors raised from then
+    /// on (thrown, or shown by the program's exception dialog) are returned.
     /// </summary>
     public static List<Exception> OpenThrough(string handler, Action<MainForm2> before, Action<Form> modal, Action<MainForm2, Form[]> look)
     {
         List<Exception> errors = new List<Exception>();
         Run(() =>
         {
-            AppConfig.Connections.AppSettings2.Roles = string.Empty;
-            bool started = false;
-            ThreadExceptionEventHandler onError = (s, e) => { if (started) errors.Add(e.Exception); };
+            SignInWithoutPrompt();
             MainForm2 window = new MainForm2();
-            window.Shown += (s, e) =>
+            window.Shown += (s, e) => errors.AddRange(Shown(() =>
             {
-                started = true;
                 Form[] before0 = Application.OpenForms.Cast<Form>().ToArray();
                 System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 100 };
                 watch.Tick += (ts, te) =>
                 {
-                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !f.GetType().FullName.Contains("MessageBox"));
-                    if (dialog == null) return;
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !f.GetType().FullName.Contains("MessageBox") && !(f is ThreadExceptionDialog));
+                    if (dialog == null || ShowingException) return;
                     watch.Stop();
                     try { modal(dialog); } catch (Exception ex) { errors.Add(ex); }
                     dialog.Close();
@@ -241,18 +299,9 @@ static class StartUi
                 {
                     form.Close();
                 }
-                started = false;
-                window.BeginInvoke((Action)window.Close);
-            };
-            Application.ThreadException += onError;
-            try
-            {
-                Application.Run(window);
-            }
-            finally
-            {
-                Application.ThreadException -= onError;
-            }
+            }));
+            window.Shown += (s, e) => window.BeginInvoke((Action)window.Close);
+            Application.Run(window);
         });
         return errors;
     }
