@@ -5,10 +5,10 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
-// The end of the start path: Launcher.Main signs in (without a login prompt, as the shipped
-// settings ask), shows the main window and runs it in a loop, building a new one only while the
-// closed window asked for a restart (a language switch does). No exception handler but the
-// program's own (StartUi registers Launcher.OnThreadException, as Main does).
+// The end of the start path: Launcher.Main signs in (without a login prompt: nothing sets
+// Features.RequireLogin), shows the main window and runs it in a loop, building a new one only
+// while the closed window asked for a restart (a language switch does). No exception handler but
+// the program's own (StartUi registers Launcher.OnThreadException, as Main does).
 [Collection("Start settings")]
 public class MainWindowTests
 {

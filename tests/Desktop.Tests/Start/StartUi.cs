@@ -83,8 +83,8 @@ static class StartUi
     public static readonly MethodInfo ProgramHandler = typeof(SplashForm).Assembly.GetType("Launcher").GetMethod("OnThreadException", BindingFlags.NonPublic | BindingFlags.Static);
 
     /// <summary>
-    /// The session as Launcher.Main leaves it where no login prompt is asked for (as the shipped
-    /// settings ask): Launcher.SignInWithoutPrompt.
+    /// The session as Launcher.Main leaves it where no login prompt is asked for (nothing sets
+    /// Features.RequireLogin): Launcher.SignInWithoutPrompt.
     /// </summary>
     public static void SignInWithoutPrompt()
     {
