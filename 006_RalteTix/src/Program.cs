@@ -15,6 +15,7 @@ internal static class Launcher
         string _Arg;
         string _Mutex;
 
+        Application.ThreadException += OnThreadException;
         AppConfig.GetInstance();
         AppConfig.logger.Trace("RalteTix");
         AppConfig.Settings.Session.CommandLine.Invisible = false;
@@ -571,13 +572,7 @@ internal static class Launcher
         }
         else
         {
-            // Without a login prompt, the session runs as the administrator account with no group.
-            AppConfig.Settings.Account.IsAdministrator = true;
-            AppConfig.Settings.Account.ConnectionString = -1;
-            AppConfig.Settings.Account.LoggedIn = true;
-            AppConfig.Settings.Account.UserName = "ADMIN";
-            AppConfig.Settings.Account.GroupName = string.Empty;
-            AppConfig.Settings.Account.UserCode = "Administrator";
+            SignInWithoutPrompt();
         }
 
         // An empty user name stops startup even when LoggedIn is true.
@@ -666,6 +661,30 @@ internal static class Launcher
 
         AppConfig.GetInstance().Save();
         AppConfig.logger.Debug("================  Show_Screen_End  ================");
+    }
+
+    // Without a login prompt, the session runs as the administrator account with no group and no
+    // role.
+    static void SignInWithoutPrompt()
+    {
+        AppConfig.Settings.Account.IsAdministrator = true;
+        AppConfig.Settings.Account.ConnectionString = -1;
+        AppConfig.Settings.Account.LoggedIn = true;
+        AppConfig.Settings.Account.UserName = "ADMIN";
+        AppConfig.Settings.Account.GroupName = string.Empty;
+        AppConfig.Settings.Account.UserCode = "Administrator";
+        AppConfig.Settings.Account.Roles = string.Empty;
+    }
+
+    // An exception that a window's event does not catch is shown, as Windows does by default
+    // (Mono prints it and ends the program); the program ends only when the user quits.
+    static void OnThreadException(object sender, ThreadExceptionEventArgs e)
+    {
+        using (ThreadExceptionDialog _Dialog = new ThreadExceptionDialog(e.Exception))
+        {
+            if (_Dialog.ShowDialog() == DialogResult.Abort)
+                Application.Exit();
+        }
     }
 
     static bool ExpirationCheck(DateTime dateTime)
