@@ -34,24 +34,20 @@ fi
 # Sign-in mode A: the application parameters ADServerName and ADBaseDN name the directory stand-in and its file's
 # suffix. A missing parameter row gets its key from TSequence, as DatabaseHelper.GetSequenceValue hands keys out.
 if [ "$AUTHENTICATION_TYPE" = A ]; then
-  runuser -u postgres -- psql -q -v ON_ERROR_STOP=1 -d "$HELPDESK_DATABASE" -v ADServerName="127.0.0.1:$LDAP_PORT" \
-    -v ADBaseDN="DC=helpdesk,DC=local" -f - >>"$run/schema.log" <<'SQL'
+  for param in "ADServerName=127.0.0.1:$LDAP_PORT" "ADBaseDN=DC=helpdesk,DC=local"; do
+    runuser -u postgres -- psql -q -v ON_ERROR_STOP=1 -d "$HELPDESK_DATABASE" -v name="${param%%=*}" \
+      -v value="${param#*=}" -f - >>"$run/schema.log" <<'SQL'
 INSERT INTO TSequence (TSequence_PK, TDomain_PK, TableName, SequenceValue, LockStatus)
   SELECT MAX(TSequence_PK) + 1, 1, 'TApplicationParam', 0, 'N' FROM TSequence
   HAVING NOT EXISTS (SELECT FROM TSequence WHERE TableName = 'TApplicationParam');
 UPDATE TSequence SET SequenceValue = SequenceValue + 1 WHERE TableName = 'TApplicationParam'
-  AND NOT EXISTS (SELECT FROM TApplicationParam WHERE ModuleName = 'HelpDesk' AND ParameterName = 'ADServerName');
+  AND NOT EXISTS (SELECT FROM TApplicationParam WHERE ModuleName = 'HelpDesk' AND ParameterName = :'name');
 INSERT INTO TApplicationParam (TApplicationParam_PK, TDomain_PK, TLocalisation_PK, ModuleName, ParameterName, Status)
-  SELECT SequenceValue, 1, 1, 'HelpDesk', 'ADServerName', 'Y' FROM TSequence WHERE TableName = 'TApplicationParam'
-  AND NOT EXISTS (SELECT FROM TApplicationParam WHERE ModuleName = 'HelpDesk' AND ParameterName = 'ADServerName');
-UPDATE TApplicationParam SET ParameterValue = :'ADServerName' WHERE ModuleName = 'HelpDesk' AND ParameterName = 'ADServerName';
-UPDATE TSequence SET SequenceValue = SequenceValue + 1 WHERE TableName = 'TApplicationParam'
-  AND NOT EXISTS (SELECT FROM TApplicationParam WHERE ModuleName = 'HelpDesk' AND ParameterName = 'ADBaseDN');
-INSERT INTO TApplicationParam (TApplicationParam_PK, TDomain_PK, TLocalisation_PK, ModuleName, ParameterName, Status)
-  SELECT SequenceValue, 1, 1, 'HelpDesk', 'ADBaseDN', 'Y' FROM TSequence WHERE TableName = 'TApplicationParam'
-  AND NOT EXISTS (SELECT FROM TApplicationParam WHERE ModuleName = 'HelpDesk' AND ParameterName = 'ADBaseDN');
-UPDATE TApplicationParam SET ParameterValue = :'ADBaseDN' WHERE ModuleName = 'HelpDesk' AND ParameterName = 'ADBaseDN';
+  SELECT SequenceValue, 1, 1, 'HelpDesk', :'name', 'Y' FROM TSequence WHERE TableName = 'TApplicationParam'
+  AND NOT EXISTS (SELECT FROM TApplicationParam WHERE ModuleName = 'HelpDesk' AND ParameterName = :'name');
+UPDATE TApplicationParam SET ParameterValue = :'value' WHERE ModuleName = 'HelpDesk' AND ParameterName = :'name';
 SQL
+  done
   setsid /usr/bin/python3 -u "$root/stubs/Directory/directory.py" "$LDAP_PORT" "$root/stubs/Directory/directory.ldif" \
     >"$run/directory.log" 2>&1 </dev/null &
   echo $! >"$run/directory.pid"
