@@ -501,6 +501,12 @@ public sealed class AppConfig
             Settings.ValidationState.Flags = Read(section + StringTable.nmb(-1734302523), 0);
             Settings.ValidationState.MachineName = Read(section + StringTable.nmb(-1734302686), string.Empty);
             Settings.ValidationState.LastCheck = ReadInt64(section + StringTable.nmb(-1734302669), Clock.gxd());
+            // SettingsForm2 is the only reader and writer of the plain-named keys in this and the
+            // items and Tcp sections.
+            Settings.ValidationState.Name = ReadText(section + "/Name");
+            Settings.ValidationState.NameLength = Read(section + "/NameLength", 0);
+            Settings.ValidationState.Height = Read(section + "/Height", 0);
+            Settings.ValidationState.Width = Read(section + "/Width", 0);
 
             // Create path segment: Web
             section = StringTable.nmb(-1734302707);
@@ -735,6 +741,14 @@ public sealed class AppConfig
             section = StringTable.nmb(-1734303894);
             Settings.Items.First = Read(section + StringTable.nmb(-1734303875), true);
             Settings.Items.Second = Read(section + StringTable.nmb(-1734303936), true);
+            Settings.Items.CheckOne = Read(section + "/CheckOne", false);
+            Settings.Items.CheckTwo = Read(section + "/CheckTwo", false);
+            Settings.Items.CheckThree = Read(section + "/CheckThree", false);
+            Settings.Items.CheckFour = Read(section + "/CheckFour", false);
+            Settings.Items.CheckFive = Read(section + "/CheckFive", false);
+            Settings.Items.CheckSize = Read(section + "/CheckSize", false);
+            Settings.Items.CheckDetail = Read(section + "/CheckDetail", false);
+            Settings.Items.CheckColor = Read(section + "/CheckColor", false);
 
             // ------
             // imap
@@ -953,6 +967,9 @@ public sealed class AppConfig
             Settings.Tcp.Certificate = ReadText(section + StringTable.nmb(-1734308085));
             Settings.Tcp.Key = ReadText(section + StringTable.nmb(-1734307990));
             Settings.Tcp.Proxy = ReadText(section + StringTable.nmb(-1734308018));
+            // 1 is the report count spinner's own default; its range is 1..100.
+            Settings.Tcp.ReportCount = Read(section + "/ReportCount", 1);
+            Settings.Tcp.ReportPath = ReadText(section + "/ReportPath");
 
             // ------- Web
             section = StringTable.nmb(-1734308191);
@@ -998,6 +1015,46 @@ public sealed class AppConfig
             Settings.DirectoryService.Port = Read(section + StringTable.nmb(-1734309858), 80);
             Settings.DirectoryService.BaseDn = Read(section + StringTable.nmb(-1734309790), StringTable.nmb(-1734309812));
             Settings.DirectoryService.Mode = Read(section + StringTable.nmb(-1734303523), 0);
+
+            // ------- SettingsForm2's own pages (their keys have no hidden name)
+            section = "/" + StringTable.nmb(-1734300851) + "/Document";
+            Settings.Document.OptionOne = ReadText(section + "/OptionOne");
+            Settings.Document.OptionTwo = ReadText(section + "/OptionTwo");
+            Settings.Document.OptionThree = ReadText(section + "/OptionThree");
+            Settings.Document.OptionFour = ReadText(section + "/OptionFour");
+            Settings.Document.OptionFive = ReadText(section + "/OptionFive");
+            Settings.Document.OptionSix = ReadText(section + "/OptionSix");
+            Settings.Document.OptionSeven = ReadText(section + "/OptionSeven");
+            Settings.Document.OptionEight = ReadText(section + "/OptionEight");
+
+            section = "/" + StringTable.nmb(-1734300851) + "/Actions";
+            Settings.Actions.Action = ReadText(section + "/Action");
+            Settings.Actions.ActionValue = ReadText(section + "/ActionValue");
+            Settings.Actions.ActionEnabled = Read(section + "/ActionEnabled", false);
+            Settings.Actions.SizeOption = Read(section + "/SizeOption", false);
+            Settings.Actions.PluginEnabled = Read(section + "/PluginEnabled", false);
+
+            section = "/" + StringTable.nmb(-1734300851) + "/Flags";
+            Settings.Flags.FlagOne = Read(section + "/FlagOne", false);
+            Settings.Flags.FlagTwo = Read(section + "/FlagTwo", false);
+
+            section = "/" + StringTable.nmb(-1734300851) + "/Sync";
+            Settings.Sync.Sound = Read(section + "/Sound", false);
+            Settings.Sync.Email = Read(section + "/Email", false);
+            Settings.Sync.Popup = Read(section + "/Popup", false);
+            Settings.Sync.Status = ReadText(section + "/Status");
+
+            section = "/" + StringTable.nmb(-1734300851) + "/Preview";
+            Settings.Preview.Options.Mode = ReadText(section + "/Mode");
+            Settings.Preview.Options.Caption = ReadText(section + "/Caption");
+            Settings.Preview.Options.Extra = Read(section + "/Extra", false);
+            Settings.Preview.Options.FormatOne = ReadText(section + "/FormatOne");
+            Settings.Preview.Options.FormatTwo = ReadText(section + "/FormatTwo");
+            Settings.Preview.Options.FormatThree = ReadText(section + "/FormatThree");
+            Settings.Preview.Options.OptionOne = Read(section + "/OptionOne", false);
+            Settings.Preview.Options.OptionTwo = Read(section + "/OptionTwo", false);
+            Settings.Preview.Options.OptionThree = Read(section + "/OptionThree", false);
+            Settings.Preview.Options.OptionFour = Read(section + "/OptionFour", false);
 
             // ----- Vsb2
             section = StringTable.nmb(-1734309819);
@@ -1057,6 +1114,10 @@ public sealed class AppConfig
             WriteLong(section + StringTable.nmb(-1734302523), (long)Settings.ValidationState.Flags);
             WriteText(section + StringTable.nmb(-1734302686), Settings.ValidationState.MachineName);
             WriteLong(section + StringTable.nmb(-1734302669), Settings.ValidationState.LastCheck);
+            WriteText(section + "/Name", Settings.ValidationState.Name);
+            WriteLong(section + "/NameLength", (long)Settings.ValidationState.NameLength);
+            WriteLong(section + "/Height", (long)Settings.ValidationState.Height);
+            WriteLong(section + "/Width", (long)Settings.ValidationState.Width);
 
             section = StringTable.nmb(-1734301741);
             WriteText(section + StringTable.nmb(-1733931861), Settings.Update.Credentials.Server);
@@ -1219,6 +1280,14 @@ public sealed class AppConfig
             section = StringTable.nmb(-1734303894);
             WriteBool(section + StringTable.nmb(-1734303875), Settings.Items.First);
             WriteBool(section + StringTable.nmb(-1734303936), Settings.Items.Second);
+            WriteBool(section + "/CheckOne", Settings.Items.CheckOne);
+            WriteBool(section + "/CheckTwo", Settings.Items.CheckTwo);
+            WriteBool(section + "/CheckThree", Settings.Items.CheckThree);
+            WriteBool(section + "/CheckFour", Settings.Items.CheckFour);
+            WriteBool(section + "/CheckFive", Settings.Items.CheckFive);
+            WriteBool(section + "/CheckSize", Settings.Items.CheckSize);
+            WriteBool(section + "/CheckDetail", Settings.Items.CheckDetail);
+            WriteBool(section + "/CheckColor", Settings.Items.CheckColor);
 
             section = StringTable.nmb(-1734303916);
             WriteLong(section + StringTable.nmb(-1734304077), (long)Settings.Scan.Mode);
@@ -1333,6 +1402,8 @@ public sealed class AppConfig
             WriteText(section + StringTable.nmb(-1734308085), Settings.Tcp.Certificate);
             WriteText(section + StringTable.nmb(-1734307990), Settings.Tcp.Key);
             WriteText(section + StringTable.nmb(-1734308018), Settings.Tcp.Proxy);
+            WriteLong(section + "/ReportCount", (long)Settings.Tcp.ReportCount);
+            WriteText(section + "/ReportPath", Settings.Tcp.ReportPath);
 
             section = StringTable.nmb(-1734306507);
             WriteText(section + StringTable.nmb(-1734306543), Settings.Processing.Source);
@@ -1435,6 +1506,41 @@ public sealed class AppConfig
             WriteLong(section + StringTable.nmb(-1734309858), (long)Settings.DirectoryService.Port);
             WriteText(section + StringTable.nmb(-1734309790), Settings.DirectoryService.BaseDn);
             WriteLong(section + StringTable.nmb(-1734303523), (long)Settings.DirectoryService.Mode);
+
+            section = "/" + StringTable.nmb(-1734300851) + "/Document";
+            WriteText(section + "/OptionOne", Settings.Document.OptionOne);
+            WriteText(section + "/OptionTwo", Settings.Document.OptionTwo);
+            WriteText(section + "/OptionThree", Settings.Document.OptionThree);
+            WriteText(section + "/OptionFour", Settings.Document.OptionFour);
+            WriteText(section + "/OptionFive", Settings.Document.OptionFive);
+            WriteText(section + "/OptionSix", Settings.Document.OptionSix);
+            WriteText(section + "/OptionSeven", Settings.Document.OptionSeven);
+            WriteText(section + "/OptionEight", Settings.Document.OptionEight);
+            section = "/" + StringTable.nmb(-1734300851) + "/Actions";
+            WriteText(section + "/Action", Settings.Actions.Action);
+            WriteText(section + "/ActionValue", Settings.Actions.ActionValue);
+            WriteBool(section + "/ActionEnabled", Settings.Actions.ActionEnabled);
+            WriteBool(section + "/SizeOption", Settings.Actions.SizeOption);
+            WriteBool(section + "/PluginEnabled", Settings.Actions.PluginEnabled);
+            section = "/" + StringTable.nmb(-1734300851) + "/Flags";
+            WriteBool(section + "/FlagOne", Settings.Flags.FlagOne);
+            WriteBool(section + "/FlagTwo", Settings.Flags.FlagTwo);
+            section = "/" + StringTable.nmb(-1734300851) + "/Sync";
+            WriteBool(section + "/Sound", Settings.Sync.Sound);
+            WriteBool(section + "/Email", Settings.Sync.Email);
+            WriteBool(section + "/Popup", Settings.Sync.Popup);
+            WriteText(section + "/Status", Settings.Sync.Status);
+            section = "/" + StringTable.nmb(-1734300851) + "/Preview";
+            WriteText(section + "/Mode", Settings.Preview.Options.Mode);
+            WriteText(section + "/Caption", Settings.Preview.Options.Caption);
+            WriteBool(section + "/Extra", Settings.Preview.Options.Extra);
+            WriteText(section + "/FormatOne", Settings.Preview.Options.FormatOne);
+            WriteText(section + "/FormatTwo", Settings.Preview.Options.FormatTwo);
+            WriteText(section + "/FormatThree", Settings.Preview.Options.FormatThree);
+            WriteBool(section + "/OptionOne", Settings.Preview.Options.OptionOne);
+            WriteBool(section + "/OptionTwo", Settings.Preview.Options.OptionTwo);
+            WriteBool(section + "/OptionThree", Settings.Preview.Options.OptionThree);
+            WriteBool(section + "/OptionFour", Settings.Preview.Options.OptionFour);
 
             try
             {
@@ -1767,6 +1873,7 @@ public sealed class AppConfig
         [UnscopedRef] public ref LoggingSettings sdt { get { return ref Logging; } }
         [UnscopedRef] public ref LoggingSettings Regional { get { return ref Logging; } }
         [UnscopedRef] public ref FolderSettings sdu { get { return ref Folders; } }
+        [UnscopedRef] public ref RetrySettings History { get { return ref Retry; } }
         [UnscopedRef] public ref UpdatePaths sdx { get { return ref ValidationState; } }
         [UnscopedRef] public ref UpdatePaths Validation { get { return ref ValidationState; } }
         [UnscopedRef] public ref ProductSettings sdy { get { return ref Product; } }
@@ -1802,11 +1909,14 @@ public sealed class AppConfig
         [UnscopedRef] public ref FeatureFlags sev { get { return ref Diagnostics; } }
         [UnscopedRef] public ref ClientSettings sew { get { return ref Client; } }
         [UnscopedRef] public ref ClientSettings Network { get { return ref Client; } }
+        [UnscopedRef] public ref ContactInfo Item { get { return ref DirectoryService; } }
         [UnscopedRef] public ref DirectoryPaths sey { get { return ref Paths; } }
         [UnscopedRef] public ref ProductInfo ProductInfo { get { return ref SessionState.Product; } }
         [UnscopedRef] public ref LicenseData License { get { return ref SessionState.License; } }
 
-        // Groups that only the screens use; Load and Save do not touch them.
+        // Groups that only the screens use. Load and Save keep the ones SettingsForm2 edits
+        // (Preview, Document, Actions, Flags, Sync) under plain key names; the others they do
+        // not touch.
         public FeatureSwitches Features;
         public PreviewSettings Preview;
         public DocumentSettings Document;
@@ -1815,8 +1925,6 @@ public sealed class AppConfig
         public GeneralSettings General;
         public FlagPair Flags;
         public SyncNotifications Sync;
-        public HistorySettings History;
-        public ItemSettings Item;
         public ApplicationSettings Application;
         public PreferenceSettings Preferences;
         public PrintSettings PrintOptions;
@@ -2193,6 +2301,10 @@ public sealed class AppConfig
         public int Port;
         public string BaseDn;
         public int Mode;
+
+        [UnscopedRef] public ref string Name { get { return ref Host; } }
+        [UnscopedRef] public ref int Code { get { return ref Port; } }
+        [UnscopedRef] public ref string Description { get { return ref BaseDn; } }
     }
 
     public struct RetrySettings
@@ -2200,6 +2312,9 @@ public sealed class AppConfig
         public int Count;
         public bool Enabled;
         public int Delay;
+
+        [UnscopedRef] public ref int Limit { get { return ref Count; } }
+        [UnscopedRef] public ref int Age { get { return ref Delay; } }
     }
 
     public struct LimitSettings
@@ -2269,11 +2384,13 @@ public sealed class AppConfig
         [UnscopedRef] public ref string BasePath { get { return ref MemberAttribute; } }
         [UnscopedRef] public ref string Delay { get { return ref DepartmentAttribute; } }
         [UnscopedRef] public ref string AuthMode { get { return ref Domain; } }
-        public string Provider;
-        public LocalStore Local;
-        public ServerEndpoint Primary;
-        public ServerEndpoint Secondary;
-        public ServerEndpoint Remote;
+        // The database connection that SettingsForm2 edits is the User group that Load reads under
+        // the same keys: the provider, the local path and the three servers.
+        public ref string Provider { get { return ref AppConfig.Settings.User.Language; } }
+        public ref RecordLayouts.ContactRecord Local { get { return ref AppConfig.Settings.User.Contact; } }
+        public ref RecordLayouts.AddressRecord Primary { get { return ref AppConfig.Settings.User.Address; } }
+        public ref RecordLayouts.SiteRecord Secondary { get { return ref AppConfig.Settings.User.Site; } }
+        public ref RecordLayouts.ProfileRecord Remote { get { return ref AppConfig.Settings.User.Profile; } }
     }
 
     public struct ReportSettings
@@ -2332,9 +2449,9 @@ public sealed class AppConfig
         public ref ProxyCredentials Current { get { return ref AppConfig.Settings.Update.Credentials; } }
         public ref ProxyCredentials State { get { return ref AppConfig.Settings.Update.Credentials; } }
         public ref ProxyCredentials Connection { get { return ref AppConfig.Settings.Update.Credentials; } }
-        public ref ServerEndpoint Primary { get { return ref AppConfig.Settings.Connection.Primary; } }
-        public ref ServerEndpoint Secondary { get { return ref AppConfig.Settings.Connection.Secondary; } }
-        public ref string ProviderName { get { return ref AppConfig.Settings.Connection.Provider; } }
+        public ref RecordLayouts.AddressRecord Primary { get { return ref AppConfig.Settings.User.Address; } }
+        public ref RecordLayouts.SiteRecord Secondary { get { return ref AppConfig.Settings.User.Site; } }
+        public ref string ProviderName { get { return ref AppConfig.Settings.User.Language; } }
         public long CreatedDate;
         public long LastBackupDate;
         public long SetupDate;
@@ -3005,28 +3122,6 @@ public sealed class AppConfig
         public bool RememberSize;
     }
 
-    public struct LocalStore
-    {
-        public string Path;
-    }
-
-    public struct ServerEndpoint
-    {
-        public string Host;
-        public int? Port;
-        public string User;
-        public string Password;
-        public bool UseSecure;
-        public string Database;
-        public string Schema;
-        public string Service;
-        public string Domain;
-        public string Instance;
-        [UnscopedRef] public ref string Server { get { return ref Host; } }
-        [UnscopedRef] public ref string UserName { get { return ref User; } }
-        [UnscopedRef] public ref bool IntegratedSecurity { get { return ref UseSecure; } }
-    }
-
     public struct PreviewSettings
     {
         public PreviewOptions Options;
@@ -3100,21 +3195,6 @@ public sealed class AppConfig
         public bool Popup;
         public string Status;
         public bool Connected;
-    }
-
-    public struct HistorySettings
-    {
-        public int Limit;
-        public bool Enabled;
-        public int Age;
-    }
-
-    public struct ItemSettings
-    {
-        public string Name;
-        public int Code;
-        public string Description;
-        public int Mode;
     }
 
     public struct ApplicationSettings

@@ -521,6 +521,15 @@ public sealed class RecordLayouts
         [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string cna { get { return ref SiteRegion; } }
         [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string cnb { get { return ref SiteNote; } }
         [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref bool cnc { get { return ref SiteActive; } }
+        // The names SettingsForm2 and ImportForm3 use for the secondary database server.
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string Host { get { return ref SiteName; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string Server { get { return ref SiteName; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int? Port { get { return ref SiteNumber; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string User { get { return ref SiteRegion; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string UserName { get { return ref SiteRegion; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string Password { get { return ref SiteNote; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref bool UseSecure { get { return ref SiteActive; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref bool IntegratedSecurity { get { return ref SiteActive; } }
     }
 
     public struct StationRecord
@@ -538,6 +547,8 @@ public sealed class RecordLayouts
 
         // The short names callers use, in the fields' order.
         [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string cnv { get { return ref ContactEmail; } }
+        // SettingsForm2's local database path.
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string Path { get { return ref ContactEmail; } }
     }
 
     public struct AddressRecord
@@ -554,6 +565,13 @@ public sealed class RecordLayouts
         [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int? cnx { get { return ref AddressNumber; } }
         [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string cnz { get { return ref AddressZip; } }
         [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string coa { get { return ref AddressCountry; } }
+        // The names SettingsForm2 and ImportForm3 use for the primary database server.
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string Host { get { return ref AddressLine; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string Server { get { return ref AddressLine; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int? Port { get { return ref AddressNumber; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string User { get { return ref AddressZip; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string UserName { get { return ref AddressZip; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string Password { get { return ref AddressCountry; } }
     }
 
     public struct ProfileRecord
@@ -580,5 +598,15 @@ public sealed class RecordLayouts
         [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string coj { get { return ref ProfileNote; } }
         [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string cok { get { return ref ProfileTag; } }
         [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string col { get { return ref ProfileFilter; } }
+        // The names SettingsForm2 uses for the remote database server, in the same order.
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string Host { get { return ref ProfileName; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref int? Port { get { return ref ProfileNumber; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string User { get { return ref ProfileKind; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string Password { get { return ref ProfileTitle; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string Database { get { return ref ProfileTag; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string Schema { get { return ref ProfileFilter; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string Service { get { return ref ProfileNote; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string Domain { get { return ref ProfileOwner; } }
+        [System.Diagnostics.CodeAnalysis.UnscopedRef] public ref string Instance { get { return ref ProfileStatus; } }
     }
 }
