@@ -171,7 +171,7 @@ public class ASPHelper
   public static void ShowDialogBox(HttpResponse httpResponse, string messageString)
   {
     httpResponse.Write("<script> language='jscript'>");
-    httpResponse.Write(string.Format("alert('{0}');", messageString));
+    httpResponse.Write(string.Format("alert('{0}');", (messageString ?? "").Replace("\\", "\\\\").Replace("'", "\\'").Replace("\r", "\\r").Replace("\n", "\\n").Replace("</", "<\\/")));
     httpResponse.Write("</script>");
     httpResponse.Flush();
   } // ShowDialogBox
@@ -183,7 +183,7 @@ public class ASPHelper
   /// </summary>
   public static void BackButtonHandler(HttpRequest httpRequest, HttpResponse httpResponse)
   {
-    string javaScriptString = "<a href=\"javascript:history.go(-1)\"></a>";
+    string javaScriptString = "<script> history.go(-1); </script>";
     httpResponse.Write(javaScriptString);
     httpResponse.Flush();
   } // BackButtonHandler
