@@ -130,12 +130,14 @@ static class DB_MSSQL
         // current one while it is being created or dropped.
         oldMsSqlDatabaseConnection.InitialCatalogName = "master";
 
+        oldMsSqlDatabaseConnection.AuthentificationType = AUTH_TYPE_WINDOWS_INTEGRATED;
+
         // This overwrites the shared connection parameters, so later calls to the parameterless
-        // GetMSSQLConnectionString target master on this server with no credentials set.
+        // GetMSSQLConnectionString target master on this server with integrated security.
         SetDbConnectionParameters(oldMsSqlDatabaseConnection);
 
-        // No authentication type is set, so the connection string carries neither
-        // trusted_connection nor uid/pwd.
+        // Windows integrated authentication is set, so the connection string carries
+        // trusted_connection.
         DbConnection dbConnection = new SqlConnection(GetMSSQLConnectionString());
 
         // Doubling "]" keeps the name inside the bracket-quoted identifier; a null name becomes
@@ -247,12 +249,8 @@ static class DB_MSSQL
     }
     public static bool IsMSSQLServerServiceInstalled(string machineName, string instanceName)
     {
-        // Only an empty instance name is mapped to a service name; a non-empty name is used as the
-        // service name exactly as given.
-        if (instanceName == "")
-        {
-            instanceName = GetSQLServerServiceName(instanceName);
-        }
+        // The instance name is mapped to the service name of that instance.
+        instanceName = GetSQLServerServiceName(instanceName);
 
         ServiceController[] services;
 
@@ -278,10 +276,7 @@ static class DB_MSSQL
     }
     public static bool CheckMSSQLIsRunning(string machineName, string instanceName)
     {
-        if (instanceName == "")
-        {
-            instanceName = GetSQLServerServiceName(instanceName);
-        }
+        instanceName = GetSQLServerServiceName(instanceName);
 
         ServiceController sc;
 
@@ -322,8 +317,8 @@ static class DB_MSSQL
             sc.Start();
         }
 
-        // Status is a cached value, so this usually reflects the state from before Start was
-        // called.
+        // Status is refreshed, so this reflects the state after Start was called.
+        sc.Refresh();
         return ((sc.Status == ServiceControllerStatus.Running) || (sc.Status == ServiceControllerStatus.StartPending));
     }
     public static bool StopMSSQLServer(string machineName, string instanceName)
@@ -348,6 +343,8 @@ static class DB_MSSQL
         {
             sc.Stop();
         }
+
+        sc.Refresh();
 
         return ((sc.Status == ServiceControllerStatus.Stopped) || (sc.Status == ServiceControllerStatus.StopPending));
     }
