@@ -210,7 +210,7 @@ public sealed class DK_String
 		if (i != order)
 		{
 			if (copyInputIfNoSeparatorFound)
-				return inputString.Substring(0, inputString.Length - 1);
+				return inputString.Substring(0, inputString.Length - separator.Length);
 			else
 				return "";
 		}
@@ -268,7 +268,7 @@ public sealed class DK_String
 		// Always true after a match, since IndexOf returns an index below the length; with order 2
 		// on "111|222|333444555666|x" the result is "333444555666|x".
 		if (index < inputString.Length)
-			return inputString.Substring(index + 1, inputString.Length - 1 - index);
+			return inputString.Substring(index + separator.Length);
 		else
 			return "";
 	}
@@ -332,9 +332,8 @@ public sealed class DK_String
     public static string GetStringBetweenSeparators(string inputString, string beginSeparator, string endSeparator, bool copyInputIfNoSeparator)
 	{
 		int beginSeparatorPos = inputString.IndexOf(beginSeparator);
-		// When the begin separator is missing, the search for the end separator starts at its
-		// length minus one instead of position 0; that position can exceed the input length.
-		int endSeparatorPos = inputString.IndexOf(endSeparator, beginSeparatorPos + beginSeparator.Length);
+		// When the begin separator is missing, the end separator is not searched for.
+		int endSeparatorPos = (beginSeparatorPos < 0) ? -1 : inputString.IndexOf(endSeparator, beginSeparatorPos + beginSeparator.Length);
 
 		if ((beginSeparatorPos < 0) || (endSeparatorPos < 0))
 		{
@@ -526,7 +525,7 @@ public sealed class DK_String
 			
 		string ret = strRet.ToString();
 		if (ret.Length > 0)
-			ret = DeleteLastChar(ret.Trim());
+			ret = ret.Substring(0, ret.Length - separator.Length).Trim();
 		return ret;
 	}
 
