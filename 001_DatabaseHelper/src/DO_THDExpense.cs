@@ -200,12 +200,12 @@ public class DO_THDExpense : DatabaseGeneric
 		dbCommand.Parameters.Add( CreateDbParameter("TDomain_PK", DbType.Int32, 15));
 		dbCommand.Parameters.Add( CreateDbParameter("Source", DbType.String, 1));
 		dbCommand.Parameters.Add( CreateDbParameter("OperationBegin", DbType.Int32, 15));
-		dbCommand.Parameters.Add( CreateDbParameter("TotalHours", DbType.Int32, 15));
-		dbCommand.Parameters.Add( CreateDbParameter("PersonalCosts", DbType.Int32, 15));
-		dbCommand.Parameters.Add( CreateDbParameter("MaterialCosts", DbType.Int32, 15));
-		dbCommand.Parameters.Add( CreateDbParameter("OperationalCosts", DbType.Int32, 15));
-		dbCommand.Parameters.Add( CreateDbParameter("OthersCosts", DbType.Int32, 15));
-		dbCommand.Parameters.Add( CreateDbParameter("TotalCosts", DbType.Int32, 15));
+		dbCommand.Parameters.Add( CreateDbParameter("TotalHours", DbType.Double, 15));
+		dbCommand.Parameters.Add( CreateDbParameter("PersonalCosts", DbType.Double, 15));
+		dbCommand.Parameters.Add( CreateDbParameter("MaterialCosts", DbType.Double, 15));
+		dbCommand.Parameters.Add( CreateDbParameter("OperationalCosts", DbType.Double, 15));
+		dbCommand.Parameters.Add( CreateDbParameter("OthersCosts", DbType.Double, 15));
+		dbCommand.Parameters.Add( CreateDbParameter("TotalCosts", DbType.Double, 15));
 		dbCommand.Parameters.Add( CreateDbParameter("Status", DbType.String, 1));
 		dbCommand.Parameters.Add( CreateDbParameter("Description", DbType.String, 200));
 		dbCommand.Parameters.Add( CreateDbParameter("Remarks", DbType.String, 200));
@@ -257,6 +257,7 @@ public class DO_THDExpense : DatabaseGeneric
 	public static bool UpdateRecord(RDOTHDExpense rdoTHDExpense, DbConnection dbConnection, DbTransaction dbTransaction)
 	{
 		rdoTHDExpense = AdjustFields(rdoTHDExpense);
+		rdoTHDExpense.TotalCosts = GetTotalCosts(rdoTHDExpense);
 
 		string sSQL = @"UPDATE THDExpense SET 
 	Source = '{0}', 
@@ -301,12 +302,12 @@ public class DO_THDExpense : DatabaseGeneric
 		dbCommand.Parameters.Add( CreateDbParameter("TDomain_PK", DbType.Int32, 15));
 		dbCommand.Parameters.Add( CreateDbParameter("Source", DbType.String, 1));
 		dbCommand.Parameters.Add( CreateDbParameter("OperationBegin", DbType.Int32, 15));
-		dbCommand.Parameters.Add( CreateDbParameter("TotalHours", DbType.Int32, 15));
-		dbCommand.Parameters.Add( CreateDbParameter("PersonalCosts", DbType.Int32, 15));
-		dbCommand.Parameters.Add( CreateDbParameter("MaterialCosts", DbType.Int32, 15));
-		dbCommand.Parameters.Add( CreateDbParameter("OperationalCosts", DbType.Int32, 15));
-		dbCommand.Parameters.Add( CreateDbParameter("OthersCosts", DbType.Int32, 15));
-		dbCommand.Parameters.Add( CreateDbParameter("TotalCosts", DbType.Int32, 15));
+		dbCommand.Parameters.Add( CreateDbParameter("TotalHours", DbType.Double, 15));
+		dbCommand.Parameters.Add( CreateDbParameter("PersonalCosts", DbType.Double, 15));
+		dbCommand.Parameters.Add( CreateDbParameter("MaterialCosts", DbType.Double, 15));
+		dbCommand.Parameters.Add( CreateDbParameter("OperationalCosts", DbType.Double, 15));
+		dbCommand.Parameters.Add( CreateDbParameter("OthersCosts", DbType.Double, 15));
+		dbCommand.Parameters.Add( CreateDbParameter("TotalCosts", DbType.Double, 15));
 		dbCommand.Parameters.Add( CreateDbParameter("Status", DbType.String, 1));
 		dbCommand.Parameters.Add( CreateDbParameter("Description", DbType.String, 200));
 		dbCommand.Parameters.Add( CreateDbParameter("Remarks", DbType.String, 200));

@@ -201,6 +201,10 @@ public class DatabaseGeneric
             {
                 return new SqlParameter("@" + parameterName, SqlDbType.Int, parameterSize);
             }
+            else if (parameterType == DbType.Double)
+            {
+                return new SqlParameter("@" + parameterName, SqlDbType.Float, parameterSize);
+            }
             else if (parameterType == DbType.String)
             {
                 return new SqlParameter("@" + parameterName, SqlDbType.VarChar, parameterSize);
@@ -215,6 +219,10 @@ public class DatabaseGeneric
             else if (parameterType == DbType.Int64)
             {
                 return new OracleParameter("@" + parameterName, OracleType.Number, parameterSize);
+            }
+            else if (parameterType == DbType.Double)
+            {
+                return new OracleParameter("@" + parameterName, OracleType.Double, parameterSize);
             }
             else if (parameterType == DbType.String)
             {
