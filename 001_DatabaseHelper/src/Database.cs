@@ -122,9 +122,9 @@ public class VisualControlsHelper
     public static void SetEnterAction(TextBox textBox, Button buttonName)
     {
         // On Enter, this clicks the given button client-side and returns false to cancel the key's
-        // default handling. Other keys return true. The element lookup uses UniqueID, so it works
-        // only where that matches the rendered id.
-        textBox.Attributes.Add("onkeydown", "if(event.which || event.keyCode){if ((event.which == 13) || (event.keyCode == 13)) {document.getElementById('" + buttonName.UniqueID + "')." + "click();return false;}} else {return true}; ");
+        // default handling. Other keys return true. The element lookup uses ClientID, which is the
+        // rendered id.
+        textBox.Attributes.Add("onkeydown", "if(event.which || event.keyCode){if ((event.which == 13) || (event.keyCode == 13)) {document.getElementById('" + buttonName.ClientID + "')." + "click();return false;}} else {return true}; ");
     }//end of SetEnterAction
 
     /// COMMENT:
