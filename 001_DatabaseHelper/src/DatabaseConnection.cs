@@ -145,8 +145,20 @@ public static class DatabaseConnection
     static public DbConnection GetNewDatabaseConnectionAndOpen()
     {
         DbConnection dbConnection = GetNewDatabaseConnection();
+        if (dbConnection == null)
+        {
+            throw new Exception("No free database connection.");
+        }
         // Opening happens only here; connections from GetNewDatabaseConnection come back closed.
-        dbConnection.Open();
+        try
+        {
+            dbConnection.Open();
+        }
+        catch
+        {
+            FreeDatabaseConnection(dbConnection);
+            throw;
+        }
 
         return dbConnection;
     }
