@@ -126,7 +126,7 @@ public class DatabaseGeneric
         DbDataReader dbDataReader = null;
         try
         {
-            // ExecuteQuerySQL returns null on failure, so Read on the next line would then throw.
+            // ExecuteQuerySQL passes failures to the caller; the finally block still frees the connection.
             dbDataReader = ExecuteQuerySQL(sqlStatement, dbConnection);
             while (dbDataReader.Read())
             {
@@ -199,7 +199,7 @@ public class DatabaseGeneric
             }
             else if (parameterType == DbType.Int64)
             {
-                return new SqlParameter("@" + parameterName, SqlDbType.Int, parameterSize);
+                return new SqlParameter("@" + parameterName, SqlDbType.BigInt, parameterSize);
             }
             else if (parameterType == DbType.Double)
             {
@@ -258,12 +258,12 @@ public class DatabaseGeneric
 
         try 
         {
-            // Any failure is swallowed and an empty table is returned, so an empty result cannot
-            // be told apart from an error.
+            // Any failure is passed to the caller, so an empty table means there were no rows.
             dataAdapter.Fill(dataTable);
         }
         catch (Exception)
         {
+            throw;
         }
         return (dataTable);
     }
@@ -278,6 +278,7 @@ public class DatabaseGeneric
         }
         catch (Exception)
         {
+            throw;
         }
         return (dataSet);
     }
@@ -403,9 +404,10 @@ public class DatabaseGeneric
         }
         catch (Exception)
         {
+            throw;
         }
 
-        // Null comes back on any failure, including an open error or an SQL error. The returned
+        // Any failure, including an open error or an SQL error, is passed to the caller. The returned
         // reader keeps the connection busy until it is closed.
         return null;
     }
@@ -1018,12 +1020,12 @@ public class DatabaseGeneric
             return ("NULL");
         }
         // A blank or whitespace-only string becomes NULL rather than an empty quoted literal.
-        // Other text is wrapped in single quotes as given.
+        // Other text is wrapped in single quotes, with embedded single quotes doubled.
         if (stringDBFieldValue.Trim() == "")
         {
             return ("NULL");
         }
-        return ("'" + stringDBFieldValue + "'");
+        return ("'" + stringDBFieldValue.Replace("'", "''") + "'");
     }
     public static string AdjustNULLValue(int numericDBFieldValue)
     {
