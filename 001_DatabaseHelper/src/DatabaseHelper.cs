@@ -464,6 +464,10 @@ public class DatabaseHelper
       // Start transaction
       transaction = dbConnection.BeginTransaction();
 
+      // Touching the row first holds it until the transaction ends, so other callers wait
+      sqlQuery = string.Format("UPDATE TSequence SET SequenceValue = SequenceValue WHERE TableName = '{0}' ", QuoteSQLString(TableName));
+      DatabaseHelper.ExecuteSQLStatement(sqlQuery, dbConnection, transaction);
+
       // Get maximum primary key and sequence value from database
       sqlQuery = string.Format("SELECT MAX(SequenceValue) MaxSequenceValue FROM TSequence A_TSequence WHERE TableName = '{0}' ", QuoteSQLString(TableName));
       sqlDataReader = DatabaseHelper.ExecuteSQLStatementDR(sqlQuery, dbConnection, transaction);
@@ -548,10 +552,11 @@ public class DatabaseHelper
     {
       throw new Exception("SQLStatement is empty.");
     } // if
-    // We don't need a transaction for select
+    // A select runs in the pending transaction, if any
     if(sqlStatement.ToUpper().StartsWith("SELECT")) 
     {
       SqlDataAdapter sqlAdapter = new SqlDataAdapter(sqlStatement, sqlConnection);
+      sqlAdapter.SelectCommand.Transaction = sqlTransaction;
       DataSet dataSet = new DataSet();
       sqlAdapter.Fill(dataSet);
       return(dataSet);
