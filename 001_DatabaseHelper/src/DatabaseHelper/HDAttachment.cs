@@ -19,7 +19,7 @@ namespace DatabaseHelperWeb
         public static string GetSQL_THDAttachment (int tHDRequestJoin_FK, string joinTableId)
         {
             string sqlString = "";
-            if ( joinTableId == JOIN_TABLE_ID_USER_REQUEST)
+            if ( joinTableId == JOIN_TABLE_ID_USER_REQUEST || joinTableId == JOIN_TABLE_ID_REQUEST_NOTE)
             {
                 sqlString = string.Format (
                     "SELECT * FROM THDAttachment A_THDAttachment "
