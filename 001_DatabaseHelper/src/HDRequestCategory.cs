@@ -255,8 +255,8 @@ public class HDRequestCategory
     }
 
     /// <summary>
-    /// -1 means all categories. The column in the extra filter is unqualified, and works only
-    /// because a bare THDRequestCategory_PK resolves to the base table.
+    /// -1 means all categories. The column in the extra filter is qualified with the base table
+    /// alias, since both aliases of the self join carry THDRequestCategory_PK.
     /// </summary>
     public static string GetSQL_THDRequestCategory(int tHDRequestCategory_PK)
     {
@@ -264,7 +264,7 @@ public class HDRequestCategory
 
         if (tHDRequestCategory_PK != -1)
         {
-            SQL += string.Format(" AND THDRequestCategory_PK = {0} ", tHDRequestCategory_PK);
+            SQL += string.Format(" AND A_THDRequestCategory.THDRequestCategory_PK = {0} ", tHDRequestCategory_PK);
         }
 
         return SQL;
