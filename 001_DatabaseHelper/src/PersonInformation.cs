@@ -695,6 +695,9 @@ public class PersonInformation
         storedPassword = dataReader["HDPassword"].ToString();
       }
 
+      if (storedPassword == "")
+        return false;
+
       if (caseSensitive)
         return (storedPassword == password);
       else
