@@ -105,7 +105,14 @@ public class SequenceSingleton
 
             try
             {
+                // Touching the row first holds it until the transaction ends, so other callers wait.
                 string sql = string.Format(
+                    "UPDATE TSequence SET SequenceValue = SequenceValue WHERE TableName = '{0}' ",
+                    EscapeSqlLiteral(tableName));
+
+                DatabaseGeneric.ExecuteNonQuerySQL(sql, DBConnection_Sequence, dbTransaction);
+
+                sql = string.Format(
                     "SELECT SequenceValue, LockStatus, ComputerName " +
                     "FROM TSequence A_TSequence " +
                     "WHERE TableName = '{0}' ",
@@ -186,7 +193,10 @@ public class SequenceSingleton
         {
             // Reader is closed before commit or rollback because the connection cannot finish the
             // transaction while it is open.
-            DBDataReader_DataReader.Close();
+            if (DBDataReader_DataReader != null)
+            {
+                DBDataReader_DataReader.Close();
+            }
 
             if (dbTransaction != null)
             {
