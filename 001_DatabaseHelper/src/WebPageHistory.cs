@@ -85,12 +85,15 @@ public class WebPageHistory
             // A new stack is created with capacity MaxStackSize.
             Stack<string> newStack = new Stack<string>(this.MaxStackSize);
 
+            // The list is reversed so that it runs from oldest to newest.
+            list_PageHistory.Reverse();
+
             int count = 0;
             foreach (string pageURL_InList in list_PageHistory)
             {
-                // Count starts at 1 and the first 19 entries are skipped, so the 19 newest pages
-                // are dropped. Since the list is newest first, pushing it puts the oldest page on
-                // top of the new stack, reversing the order.
+                // Count starts at 1 and the first 19 entries are skipped, so the 19 oldest pages
+                // are dropped. Since the list is oldest first, pushing it puts the newest page on
+                // top of the new stack, keeping the order.
                 if (++count >= (STACK_MAX_SIZE - 30))
                 {
                     newStack.Push(pageURL_InList);
