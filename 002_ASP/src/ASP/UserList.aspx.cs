@@ -20,7 +20,10 @@ namespace ASP
             }
 
             //Ulozenie stranky do historie 
-            ((WebPageHistory)Session["WebPageHistory"]).PushReferrerPageURL(this.Request);
+            if (!Page.IsPostBack)
+            {
+                ((WebPageHistory)Session["WebPageHistory"]).PushReferrerPageURL(this.Request);
+            }
 
             // The connection string is set on every request, postbacks included, because the data
             // source needs it before any rebinding done by sorting or paging.
