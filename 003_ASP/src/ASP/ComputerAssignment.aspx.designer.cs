@@ -135,7 +135,7 @@ namespace ASP {
             Table1.Rows.Add(CreateRow("FormTitle",
                 CreateCell("height: 30px", 4,
                     ImageButton_PageBack,
-                    new LiteralControl("\r\n                                        &nbsp;\r\n                                    </td>        \r\n                                </tr>\r\n                            </tbody>\r\n                        </table>\r\n                    "))));
+                    new LiteralControl("\r\n                                        &nbsp;\r\n                    "))));
 
             Table1.Rows.Add(CreateRow(null,
                 CreateCell(null, 2, new LiteralControl("\r\n                        <font face=\"Arial\"><strong><u>Uživatel</u></strong></font>")),
