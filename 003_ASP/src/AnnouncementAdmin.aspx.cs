@@ -10,7 +10,11 @@ using System.Text;
 
 public partial class announcementadmin_aspx : System.Web.UI.Page
 {
-    static private bool isInsertMode;
+    private bool isInsertMode
+    {
+        get { return ViewState["isInsertMode"] != null && (bool)ViewState["isInsertMode"]; }
+        set { ViewState["isInsertMode"] = value; }
+    }
     string boldTag = "<b> </b>";
     string cursiveTag = "<i> </i>";
     string breakTag = "<br />";
