@@ -124,7 +124,7 @@ public class requestnote_aspx : System.Web.UI.Page, IRequiresSessionState
         cell.ColSpan = 3;
         cell.Controls.Add(new LiteralControl(string.Empty));
         cell.Controls.Add(ImageButton1);
-        cell.Controls.Add(new LiteralControl("\r\n                                        &nbsp;\r\n                                    </td>        \r\n                                </tr>\r\n                            </tbody>\r\n                        </table>\r\n                    "));
+        cell.Controls.Add(new LiteralControl("\r\n                                        &nbsp;\r\n                    "));
         row.Cells.Add(cell);
 
         return row;
