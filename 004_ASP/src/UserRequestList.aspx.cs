@@ -246,7 +246,7 @@ public partial class userrequestlist : System.Web.UI.Page
         {
             if (Session["UserRefreshIntervalIndex"] == null)
             {
-                Session["UserRefreshIntervalIndex"] = 9999999;
+                Session["UserRefreshIntervalIndex"] = 0;
             }
             try
             {
