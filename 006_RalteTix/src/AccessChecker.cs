@@ -104,6 +104,12 @@ public sealed partial class AccessChecker
         string masterPassword;
         if (GetUserName() == AppConfig.Settings.Master.UserName)
         {
+            masterPassword = CryptoHelper.DecryptWithDefaults(AppConfig.Settings.Master.Password);
+            if (GetPassword() != masterPassword)
+            {
+                SetOpen(false);
+                return false;
+            }
             SetOpen(true);
             SetRole("DIGIWALLET|ADMIN|STORED_VALUE");
             SetLocked(true);
@@ -111,8 +117,7 @@ public sealed partial class AccessChecker
             SetScope("E16A1180");
             SetDomain(string.Empty);
             SetAdmin(true);
-            masterPassword = CryptoHelper.DecryptWithDefaults(AppConfig.Settings.Master.Password);
-            return GetPassword() == masterPassword;
+            return true;
         }
         RecordRepository16.RecordData record;
         RecordRepository16.ResetRecord(out record);
