@@ -114,7 +114,9 @@ public sealed class Account : DataAccess
 	public static bool Remove(int oid, DbConnection cn, DbTransaction tr)
 	{
         String sqlStmt = "DELETE FROM [order] WHERE orderID = " + oid;
-		return ExecuteNonQuery5(sqlStmt,cn,tr) > 0 && Exists(oid);
+		bool removed = ExecuteNonQuery5(sqlStmt,cn,tr) > 0;
+		Exists(oid,cn,tr);
+		return removed;
 	}
 	
     public static bool Exists(int oid)
@@ -140,7 +142,21 @@ public sealed class Account : DataAccess
 			sqlStmt += " AND o.operatorID = " + opid;
 		}
 
-        return ExecuteNonQuery4(sqlStmt);
+        DbConnection cn = ConnectionPool.BorrowConnection();
+        DbDataReader sqlDR = ExecuteReader3(sqlStmt, cn);
+        int count = 0;
+        try
+        {
+            while (sqlDR.Read())
+            {
+                count++;
+            }
+        }
+        finally
+        {
+            CloseReader(cn, sqlDR);
+        }
+        return count;
 	}
 
 	public static String BuildDeleteSql(int sid)
