@@ -1168,6 +1168,9 @@ public sealed class AppConfig
             WriteText(section + StringTable.nmb(-1734301747), Settings.Folders.OutputDir);
 
             section = StringTable.nmb(-1734303556);
+            if (Settings.Entries == null) {
+                Settings.Entries = new AppConfig.CustomEntry[7];
+            }
             for (int index = 0; index < Settings.Entries.Length; index++) 
             {
                 section = System.String.Format(StringTable.nmb(-1734303599),(index + 1));
@@ -1547,9 +1550,11 @@ public sealed class AppConfig
                 // The previous backup is removed first because File.Move fails when the target
                 // exists. File.Delete does nothing for a missing file.
                 File.Delete(configPath + StringTable.nmb(-1733910968));
-                // The current file becomes the backup before the new one is written, so one
-                // earlier version is kept.
-                File.Move(configPath, configPath + StringTable.nmb(-1733910968));
+                // The current file, when present, becomes the backup before the new one is
+                // written, so one earlier version is kept.
+                if (File.Exists(configPath)) {
+                    File.Move(configPath, configPath + StringTable.nmb(-1733910968));
+                }
                 // Any plain-text copy from an earlier save is deleted, so one exists only when the
                 // modifier keys are held during this save.
                 File.Delete(configPath + StringTable.nmb(-1733909446));
@@ -1658,9 +1663,9 @@ public sealed class AppConfig
         key = Registry.LocalMachine.OpenSubKey(LegacyRegistryPath);
         if (key != null)
         {
+            string value = string.Empty;
             try
             {
-                string value = string.Empty;
                 try
                 {
                     value = key.GetValue(StringTable.nmb(-1734309030)).ToString();
@@ -1672,7 +1677,7 @@ public sealed class AppConfig
                 // 1. Aktualizace hodnoty
                 string parentPath = LegacyRegistryPath.Substring(0, LegacyRegistryPath.LastIndexOf(StringTable.nmb(-1733927872)));
                 // Opening HKLM for writing needs administrative rights. A failure here is
-                // swallowed by the outer catch, and an empty string is returned.
+                // swallowed by the outer catch, and the value read above is still returned.
                 RegistryKey parentKey = Registry.LocalMachine.OpenSubKey(parentPath, true);
                 try
                 {
@@ -1688,6 +1693,7 @@ public sealed class AppConfig
             }
             catch
             {
+                return value;
             }
             finally
             {
@@ -1745,8 +1751,7 @@ public sealed class AppConfig
     }
 
     /// <summary>
-    /// An array of seven of these is created by Load when Entries is null. Save assumes it exists
-    /// and iterates it.
+    /// An array of seven of these is created by Load or Save when Entries is null.
     /// </summary>
     public struct CustomEntry
     {
