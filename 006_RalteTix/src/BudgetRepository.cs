@@ -45,7 +45,8 @@ public sealed class BudgetRepository
 				result.Kind = DataAccess.GetInt(dbDataReader, StringTable.Get(-1734338105));
 				for (int i = 0; i < result.MonthlyAmounts.Length; i++)
 				{
-					result.MonthlyAmounts[i] = (decimal)DataAccess.GetInt(dbDataReader, StringTable.Get(-1733910385) + (i + 1));
+					string amountColumn = StringTable.Get(-1733910385) + (i + 1);
+					result.MonthlyAmounts[i] = DataAccess.IsNull(dbDataReader, amountColumn) ? null : new decimal?(DataAccess.GetDecimal(dbDataReader, amountColumn));
 				}
 				result.Note = dbDataReader[StringTable.Get(-1733833407)].ToString();
 				result.Totals.FirstCount = DataAccess.GetLong(dbDataReader, StringTable.Get(-1733971328));
@@ -147,12 +148,12 @@ public sealed class BudgetRepository
 		dbCommand.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1734338105), System.Data.DbType.Int32, 15));
 		for (int j = 1; j <= 12; j++)
 		{
-			dbCommand.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1733910385) + j, System.Data.DbType.Int32, 15));
+			dbCommand.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1733910385) + j, System.Data.DbType.Decimal, 15));
 		}
 		dbCommand.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1733833407), System.Data.DbType.String, 1));
-		dbCommand.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1733971328), System.Data.DbType.Int32, 15));
+		dbCommand.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1733971328), System.Data.DbType.Int64, 15));
 		dbCommand.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1734280595), System.Data.DbType.String, 15));
-		dbCommand.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1734280622), System.Data.DbType.Int32, 15));
+		dbCommand.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1734280622), System.Data.DbType.Int64, 15));
 		dbCommand.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1733877278), System.Data.DbType.Int32, 15));
 		connection.Open();
 		dbCommand.Prepare();

@@ -249,6 +249,15 @@ public partial class DataAccess
             {
                 return new SqlParameter(StringTable.Get(-1734281048) + name, SqlDbType.VarChar, size);
             }
+            if (type == DbType.Decimal)
+            {
+                // A prepared command needs a decimal parameter's precision and scale.
+                return new SqlParameter(StringTable.Get(-1734281048) + name, SqlDbType.Decimal, size) { Precision = 28, Scale = 10 };
+            }
+            if (type == DbType.Double)
+            {
+                return new SqlParameter(StringTable.Get(-1734281048) + name, SqlDbType.Float, size);
+            }
         }
         else
         {
@@ -265,6 +274,10 @@ public partial class DataAccess
                 if (type == DbType.String)
                 {
                     return new OracleParameter(StringTable.Get(-1734281048) + name, OracleType.VarChar, size);
+                }
+                if (type == DbType.Decimal || type == DbType.Double)
+                {
+                    return new OracleParameter(StringTable.Get(-1734281048) + name, OracleType.Number, size);
                 }
             }
         }
