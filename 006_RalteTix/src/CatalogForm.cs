@@ -833,6 +833,7 @@ public sealed partial class CatalogForm : RecordEditForm5
         SetPropertyValue(StringTable.Get(-1734166568), currentItem.Fax, currentItem.Category);
         SetPropertyValue(StringTable.Get(-1734166575), currentItem.Website, currentItem.Category);
         SetPropertyValue(StringTable.Get(-1734166738), currentItem.Notes, currentItem.Category);
+        SetPropertyValue(StringTable.Get(-1734166782), currentItem.Address ?? string.Empty, currentItem.Category);
 
         // An empty tag or alias falls back to the page's category text or name, the same defaults
         // AddItemButton_Click uses.
@@ -1032,7 +1033,7 @@ public sealed partial class CatalogForm : RecordEditForm5
 
         // Priority -1 means the item is not yet tied to a saved page, which happens when it was
         // added from the files tab. The user is offered to create a page with the current name and
-        // subtitle. If they decline, result stays -1 and that -1 is copied into PageId.
+        // subtitle. If they decline, result stays -1 and the item is not saved.
         if (currentItem.Priority == -1)
         {
             int result;
@@ -1049,6 +1050,10 @@ public sealed partial class CatalogForm : RecordEditForm5
                 result = PageStore2.SavePage(basic);
             }
             currentPage.PageId = result;
+            if (result == -1)
+            {
+                return;
+            }
         }
 
         currentItem.Reference = StringTable.Get(-1733908781);
