@@ -255,7 +255,7 @@ internal sealed partial class CertificateService
         X509Certificate2 cert,
         string filePath)
     {
-        return FindCertificateInLocationByNames(store, cert.Issuer, cert.Subject, filePath);
+        return FindCertificateInLocationByNames(store, ReverseDnComponents(cert.Issuer), ReverseDnComponents(cert.Subject), filePath);
     }
 
     /// <summary>
@@ -372,9 +372,9 @@ internal sealed partial class CertificateService
 
         try
         {
-            // Verify signature. Pass a value of true to also verify the signing
+            // Verify signature. Pass a value of false to also verify the signing
             // certificate.
-            signedCms.CheckSignature(true);
+            signedCms.CheckSignature(false);
 
             // Retrieve the content of the signed CMS/PKCS #7 message.
             ContentInfo contentInfo = signedCms.ContentInfo;
@@ -472,7 +472,7 @@ internal sealed partial class CertificateService
             {
                 // Construct the signed CMS/PKCS #7 message, passing a value of true
                 // for the detached parameter.
-                ContentInfo content = new ContentInfo(envelopedFile);
+                ContentInfo content = new ContentInfo(File.ReadAllBytes(unsignedFile));
                 signedCms = new SignedCms(content, true);
 
                 // Decode the CMS/PKCS #7 signed message.
