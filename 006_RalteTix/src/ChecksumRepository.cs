@@ -125,7 +125,7 @@ public sealed class ChecksumRepository : DataAccess {
       data.SegmentNine,
       data.SegmentTen,
       data.Checksum,
-      data.Note,
+      SanitizeInput(data.Note),
       Clock.Now(),
       DataAccess.GetSortColumn(),
       0
@@ -213,7 +213,7 @@ public sealed class ChecksumRepository : DataAccess {
         h1 = Convert.ToInt64(dr[StringTable.Get(-1733297817)]);
         h2 = ComputeChecksum(l1,l2,l3,l4,l5,l6,l7,l8,l9);
         if (h1!=h2) {
-          string.Format(StringTable.Get(-1733297427),h2,id);
+          DataAccess.ExecuteNonQuery8(string.Format(StringTable.Get(-1733297427),h2,id), null, null, VerboseLogging, out DataAccess.lastError);
         }
       }
     }catch{
