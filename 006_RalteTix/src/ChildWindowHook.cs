@@ -37,9 +37,9 @@ public sealed class ChildWindowHook : NativeWindow
         StringBuilder szBuf = new StringBuilder(260, 260);
         NativeWindowApi.GetClassName(hwnd, szBuf, szBuf.Capacity);
 
-        // Only class names containing the constant after their first character count as a match.
+        // Only class names containing the constant count as a match.
         // The name is upper-cased first, so the check ignores case.
-        if (szBuf.ToString().ToUpper().IndexOf(win_classname) > 0)
+        if (szBuf.ToString().ToUpper().IndexOf(win_classname) >= 0)
         {
             // Found the window
             formID = hwnd;
