@@ -191,14 +191,15 @@ internal static partial class ComboBoxHelper
         string displayMemberTemp2,
         ComboCategory onCheckValue)
     {
-        // Detaches any handler held in the control's private EVENT_SELECTEDINDEXCHANGED field so
+        // Detaches any handler stored under the control's private EVENT_SELECTEDINDEXCHANGED key so
         // that rebinding the data source below raises no selection events; the handler is attached
         // again after the category row is inserted.
-        FieldInfo field = comboTemp.GetType().GetField("EVENT_SELECTEDINDEXCHANGED", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+        FieldInfo field = typeof(ComboBox).GetField("EVENT_SELECTEDINDEXCHANGED", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
         EventHandler eventHandler1 = null;
         if (field != null)
         {
-            object value = field.GetValue(comboTemp);
+            PropertyInfo eventsProperty = typeof(System.ComponentModel.Component).GetProperty("Events", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            object value = ((System.ComponentModel.EventHandlerList)eventsProperty.GetValue(comboTemp, null))[field.GetValue(null)];
             if (value is EventHandler)
             {
                 eventHandler1 = (EventHandler)value;
@@ -440,7 +441,7 @@ internal static partial class ComboBoxHelper
             DataTable dataTableTemp = null;
             if (comboTemp.DataSource is System.Data.DataTable)
             {
-                dataTableTemp = (System.Data.DataTable)comboTemp.DataSource;
+                dataTableTemp = ((System.Data.DataTable)comboTemp.DataSource).DefaultView.ToTable();
             }
             else if (comboTemp.DataSource is System.Data.DataView)
             {
