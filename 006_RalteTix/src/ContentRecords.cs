@@ -209,7 +209,7 @@ public sealed class ContentRecords : DataAccess {
                 args[0] = DataAccess.ToDbValue(new System.Nullable<int>(itemId));
                 args[1] = Clock.Now();
                 args[2] = DataAccess.GetSortColumn();
-                args[3] = DataAccess.GetInt(reader, StringTable.Get(-1733877278));
+                args[3] = DataAccess.GetInt(reader, StringTable.Get(-1733529049));
                 sql = string.Format(format, args);
                 // When existing links are not to be replaced, an extra clause is added to the
                 // update.
