@@ -799,11 +799,18 @@ public partial class DataAccess
             }
             DbCommand command = DataAccess.CreateCommand(query, connection, transaction);
             DbDataReader reader = command.ExecuteReader();
-            if (reader.Read())
+            try
             {
-                return reader.GetValue(columnIndex);
+                if (reader.Read())
+                {
+                    return reader.GetValue(columnIndex);
+                }
+                return null;
             }
-            return null;
+            finally
+            {
+                reader.Close();
+            }
         }
         catch (Exception exception)
         {
@@ -1199,9 +1206,9 @@ public partial class DataAccess
                 }
                 else
                 {
-                    if (fieldType == typeof(uint))
+                    if (fieldType == typeof(uint) || fieldType == typeof(int))
                     {
-                        uint? uintValue = reader.IsDBNull(ordinal) ? null : ((uint?)((uint)reader.GetInt64(ordinal)));
+                        uint? uintValue = reader.IsDBNull(ordinal) ? null : ((uint?)((uint)System.Convert.ToInt64(reader.GetValue(ordinal))));
                         result = uintValue;
                     }
                     else
@@ -1657,6 +1664,7 @@ public partial class DataAccess
             {
                 values[index++] = reader[column].ToString();
             }
+            reader.Close();
             return values;
         }
         finally
@@ -1685,6 +1693,7 @@ public partial class DataAccess
             {
                 values.Add(reader[column].ToString());
             }
+            reader.Close();
             return values;
         }
         finally
