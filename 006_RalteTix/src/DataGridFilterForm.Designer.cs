@@ -1424,7 +1424,7 @@ public sealed partial class DataGridFilterForm : ButtonDialog
 
     private void sortRadioGroup_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
     {
-        this.ApplySortOrder(this.columnsView.FocusedRowHandle, e.NewValue.ToString());
+        this.ApplySortOrder(GridHelper.GetFocusedCellInt(this.columnsView, this.indexColumn) - 1, e.NewValue.ToString());
     }
 
     private void visibleCheckEdit_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
@@ -1444,7 +1444,7 @@ public sealed partial class DataGridFilterForm : ButtonDialog
     {
         if (e.NewValue != null)
         {
-            this.sourceView.Columns[this.columnsView.FocusedRowHandle].AppearanceCell.BackColor = (Color)e.NewValue;
+            this.sourceView.Columns[GridHelper.GetFocusedCellInt(this.columnsView, this.indexColumn) - 1].AppearanceCell.BackColor = (Color)e.NewValue;
         }
     }
 
@@ -1469,7 +1469,7 @@ public sealed partial class DataGridFilterForm : ButtonDialog
         this.maxLabel.Text = StringTable.nmb(-1733978158);
         this.minLabel.Text = StringTable.nmb(-1733978158);
 
-        int i = this.columnsView.FocusedRowHandle;
+        int i = GridHelper.GetFocusedCellInt(this.columnsView, this.indexColumn) - 1;
         try
         {
             for (int j = 0; j < this.sourceView.RowCount; j++)
@@ -1693,9 +1693,9 @@ public sealed partial class DataGridFilterForm : ButtonDialog
         {
             if (this.forwardRadioButton.Checked)//后
             {
-                for (int i = firstRow; i < lastRow; i++)
+                for (int i = firstRow; i <= lastRow; i++)
                 {
-                    for (int j = firstCol; j < lastCol; j++)
+                    for (int j = (i == firstRow || this.currentColumnRadioButton.Checked) ? firstCol : 0; j <= lastCol; j++)
                     {
                         if (i != this.searchPosition.rowHandle || j != this.searchPosition.columnIndex)
                         {
@@ -1712,9 +1712,9 @@ public sealed partial class DataGridFilterForm : ButtonDialog
             }
             else if (this.backwardRadioButton.Checked)//前
             {
-                for (int i = lastRow; i > firstRow; i--)
+                for (int i = lastRow; i >= firstRow; i--)
                 {
-                    for (int j = lastCol; j > firstCol; j--)
+                    for (int j = lastCol; j >= firstCol; j--)
                     {
                         if (i != this.searchPosition.rowHandle || j != this.searchPosition.columnIndex)
                         {
@@ -1731,9 +1731,9 @@ public sealed partial class DataGridFilterForm : ButtonDialog
             }
             else if (this.rightRadioButton.Checked)//右
             {
-                for (int j = firstCol; j < lastCol; j++)
+                for (int j = firstCol; j <= lastCol; j++)
                 {
-                    for (int i = firstRow; i < lastRow; i++)
+                    for (int i = firstRow; i <= lastRow; i++)
                     {
                         if (i != this.searchPosition.rowHandle || j != this.searchPosition.columnIndex)
                         {
@@ -1750,9 +1750,9 @@ public sealed partial class DataGridFilterForm : ButtonDialog
             }
             else if (this.leftRadioButton.Checked)//左
             {
-                for (int j = lastCol; j > firstCol; j--)
+                for (int j = lastCol; j >= firstCol; j--)
                 {
-                    for (int i = lastRow; i > firstRow; i--)
+                    for (int i = lastRow; i >= firstRow; i--)
                     {
                         if (i != this.searchPosition.rowHandle || j != this.searchPosition.columnIndex)
                         {
@@ -1774,8 +1774,8 @@ public sealed partial class DataGridFilterForm : ButtonDialog
             {
                 this.resultLabel.ForeColor = Color.Green;
                 this.resultLabel.Text = string.Format(LocalizedResources.qge(), findString);
-                this.columnsView.FocusedRowHandle = this.searchPosition.rowHandle;
-                this.columnsView.FocusedColumn.AbsoluteIndex = this.searchPosition.columnIndex;
+                this.sourceView.FocusedRowHandle = this.searchPosition.rowHandle;
+                this.sourceView.FocusedColumn = this.sourceView.Columns[this.searchPosition.columnIndex];
             }
             else
             {
