@@ -376,10 +376,12 @@ public sealed class DateRangePicker : UserControl
 
     private void btnToday_Click(object sender, EventArgs e)
     {
-        // The ends are checked here as well, because setting an index that is already 1 raises no
+        // The ends are checked and set here as well, because setting an index that is already 2 raises no
         // change event.
         dtFrom.Checked = true;
         dtTo.Checked = true;
-        cbDate.SelectedIndex = 1;
+        dtFrom.Value = System.DateTime.Now.Date;
+        dtTo.Value = dtFrom.Value;
+        cbDate.SelectedIndex = 2;
     }
 }
