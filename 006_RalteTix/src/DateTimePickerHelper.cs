@@ -20,7 +20,8 @@ internal static class DateTimePickerHelper
         {
             dtpTemp.ShowCheckBox = true;
             dtpTemp.Checked = true;
-            dtpTemp.Value = Clock.LongToDateTime(dateTemp);
+            DateTime dateBack = Clock.LongToDateTime(dateTemp);
+            dtpTemp.Value = dateBack < dtpTemp.MinDate ? dtpTemp.MinDate : (dateBack > dtpTemp.MaxDate ? dtpTemp.MaxDate : dateBack);
         }
     }
 
