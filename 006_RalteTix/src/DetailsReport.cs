@@ -2827,10 +2827,18 @@ public sealed partial class DetailsReport : DevExpress.XtraReports.UI.XtraReport
 
         DataTable dt = DataAccess.FillTable(sqltmp, StringTable.Get(-1734037735));
 
-        // If the shift lookup returns no rows, the labels keep the empty text and the state set in
-        // the person handler, and no shift text is printed.
+        // If the shift lookup returns no rows, the compact layout is used and the shift text is
+        // cleared, so no shift text from an earlier card is printed.
         if (dt.Rows.Count == 0)
         {
+            xrLabel127.Text = string.Empty;
+            xrLabel128.Text = string.Empty;
+            xrLabel127.Top = 0;
+            xrLabel127.Visible = false;
+            xrLabel128.Top = 0;
+            xrLabel128.Visible = false;
+            xrLine3.Top = xrLabel75.Bottom + 3;
+            Detail6.Height = 20;
             return;
         }
 
