@@ -89,7 +89,7 @@ public static partial class DriveHelper
     {
         StringCollection driveCollection = GetRemovableDrives();
 
-        return driveCollection.Contains("U") || driveCollection.Contains("V");
+        return driveCollection.Contains("U:") || driveCollection.Contains("V:");
     }
 
     public static bool HasOtherDrives()
@@ -97,7 +97,7 @@ public static partial class DriveHelper
         StringCollection driveCollection = GetRemovableDrives();
         foreach (string drive in driveCollection)
         {
-            if (drive.ToUpper() != "U" && drive.ToUpper() != "V")
+            if (drive.ToUpper() != "U:" && drive.ToUpper() != "V:")
             {
                 return true;
             }
@@ -108,11 +108,11 @@ public static partial class DriveHelper
     public static string GetFloppyDriveLetter()
     {
         StringCollection driveCollection = GetRemovableDrives();
-        if (driveCollection.Contains("U"))
+        if (driveCollection.Contains("U:"))
         {
             return "U:\\";
         }
-        else if (driveCollection.Contains("V"))
+        else if (driveCollection.Contains("V:"))
         {
             return "V:\\";
         }
@@ -124,7 +124,7 @@ public static partial class DriveHelper
         StringCollection driveCollection = GetRemovableDrives();
         foreach (string drive in driveCollection)
         {
-            if (drive.ToUpper() != "U" && drive.ToUpper() != "V" && drive.Length > 0)
+            if (drive.ToUpper() != "U:" && drive.ToUpper() != "V:" && drive.Length > 0)
             {
                 return drive[0].ToString();
             }
