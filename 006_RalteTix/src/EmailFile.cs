@@ -273,7 +273,7 @@ internal sealed class EmailFile
             if (this.GetEncodingType().Equals(StringTable.nmb(-1733442097), StringComparison.CurrentCultureIgnoreCase))
             {
                 Encoding encoding = Encoding.GetEncoding(this.GetCharset());
-                this.SetBody(DecodeWithEncoding(encoding, GetBody()));
+                this.SetBody(encoding.GetString(DecodeQuotedPrintable(Encoding.ASCII.GetBytes(this.GetBody()))));
             }
             else if (this.GetEncodingType().Equals(StringTable.nmb(-1733442090), StringComparison.CurrentCultureIgnoreCase))
             {
@@ -284,13 +284,19 @@ internal sealed class EmailFile
                 }
                 catch
                 {
-                    this.SetBody(Encoding.ASCII.GetString(Convert.FromBase64String(this.GetBody())));
+                    try
+                    {
+                        this.SetBody(Encoding.ASCII.GetString(Convert.FromBase64String(this.GetBody())));
+                    }
+                    catch (FormatException)
+                    {
+                    }
                 }
             }
             else
             {
                 Encoding encoding1 = Encoding.GetEncoding(this.GetCharset());
-                this.SetBody(Encoding.GetEncoding(1250).GetString(encoding1.GetBytes(this.GetBody())));
+                this.SetBody(this.GetBody());
             }
 
             return true;
@@ -326,7 +332,7 @@ internal sealed class EmailFile
 
             }
 
-            if (i < this.lines.Count - 1 && IsBoundaryLine(this.lines[i]))
+            if (i < this.lines.Count && IsBoundaryLine(this.lines[i]))
             {
                 singleMailEmlCodes.Add(mailSourceLine);
 
@@ -342,7 +348,6 @@ internal sealed class EmailFile
                     {
                         if (!(IsBoundaryLine(lines[i]) || lines[i].StartsWith(StringTable.nmb(-1734152554))))
                         {
-                            i++;
                             break;
                         }
                     }
