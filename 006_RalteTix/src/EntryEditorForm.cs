@@ -195,11 +195,14 @@ public sealed class EntryEditorForm : RecordEditForm5
 		this.comWebclassSpell.SelectedValue = this.m_WebclassData.Position.ToString ();
 		this.txt_CreateTime.Text = this.m_WebclassData.Id.ToString ();
 		this.txtCode.Text = this.m_WebclassData.Reference;
-		// A null Grade leaves txtGrade with whatever text it already holds, because the box is not
-		// cleared here.
+		// A null Grade clears txtGrade, so no text from an earlier record remains in the box.
 		if (this.m_WebclassData.Grade.HasValue)
 		{
 			this.txtGrade.Text = this.m_WebclassData.Grade.ToString ();
+		}
+		else
+		{
+			this.txtGrade.Text = string.Empty;
 		}
 		this.comWebclassLevel.SelectedValue = this.m_WebclassData.Kind.ToString ();
 		// Both flags are stored as strings and count as checked only when equal to the same
