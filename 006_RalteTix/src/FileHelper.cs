@@ -420,15 +420,26 @@ internal sealed class FileHelper
     [System.Runtime.InteropServices.DllImport("Shell32.dll", EntryPoint = "ExtractIconExW", CharSet = System.Runtime.InteropServices.CharSet.Unicode, ExactSpelling = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
     public static extern int ExtractIconEx(string fileName, Int32 iconIndex, out IntPtr largeIcon, out IntPtr smallIcon, Int32 iconCount);
 
+    [System.Runtime.InteropServices.DllImport("User32.dll", SetLastError = true)]
+    private static extern bool DestroyIcon(IntPtr iconHandle);
+
     public static System.Drawing.Icon GetFileIcon(string path) {
         IntPtr largeIcon;
         IntPtr smallIcon;
         // Asks for one icon at index 0; only the small icon handle is wrapped, and a return of 0
         // means no icon was found.
         if (FileHelper.ExtractIconEx(path, 0, out largeIcon, out smallIcon, 1) > 0) {
-            // Icon.FromHandle does not take ownership of the handle, so disposing the Icon does
-            // not destroy it.
-            return System.Drawing.Icon.FromHandle(smallIcon);
+            // Icon.FromHandle does not take ownership of the handle, so an owned copy is returned
+            // and the extracted handles are destroyed here.
+            if (largeIcon != IntPtr.Zero) DestroyIcon(largeIcon);
+            try {
+                using (System.Drawing.Icon wrapped = System.Drawing.Icon.FromHandle(smallIcon)) {
+                    return (System.Drawing.Icon)wrapped.Clone();
+                }
+            }
+            finally {
+                if (smallIcon != IntPtr.Zero) DestroyIcon(smallIcon);
+            }
         }
 
         return null;
