@@ -815,7 +815,8 @@ public sealed partial class ColumnFilterToolbar : ButtonDialog
 
     /// <summary>
     /// Opens the form as an MDI child, exports four lists one after another, closes the form, and
-    /// always returns true. Grid25 is exported twice, from two nodes, into two files.
+    /// returns true; a failed export throws. Grid25 is exported twice, from two nodes, into two
+    /// files.
     /// </summary>
     public static bool RunAllReports(Form owner)
     {

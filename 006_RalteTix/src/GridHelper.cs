@@ -1819,11 +1819,15 @@ internal sealed partial class GridHelper
         }
         catch (System.Exception ex)
         {
-            // Errors are swallowed unless logErrors is set. ExportGrid passes false, so a failed
-            // text export there leaves no trace and may leave a partial file.
+            // Errors are logged when logErrors is set and passed on to the caller otherwise.
+            // ExportGrid passes false, so its caller sees a failed text export.
             if (logErrors)
             {
                 Logger.nld(filePath, ex.Message);
+            }
+            else
+            {
+                throw;
             }
         }
         finally
@@ -2307,7 +2311,7 @@ internal sealed partial class GridHelper
         view.ActiveFilterEnabled = true;
         // Each call replaces the view's whole active filter with this one condition. Only
         // filterText accumulates across calls, as condition plus description.
-        filterText += (view.ActiveFilterString = string.Format(StringTable.nmb(-1733478213), fieldName, filterOperator, operand) + StringTable.nmb(-1733903347) + description + StringTable.nmb(-1733903347));
+        filterText += (view.ActiveFilterString = string.Format(StringTable.nmb(-1733478213), fieldName, filterOperator, operand)) + StringTable.nmb(-1733903347) + description + StringTable.nmb(-1733903347);
     }
     /// Clear all filters and filter the column
     public static void ReplaceColumnFilter(DevExpress.XtraGrid.Views.Grid.GridView view, string fieldName, string text)
