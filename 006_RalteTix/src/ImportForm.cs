@@ -1100,6 +1100,7 @@ public sealed class ImportForm : ButtonDialog
 			}
 
 			StringCollection lines = null;
+			bool deleteSource = !hasDirectory;
 			try {
 				if ( Path.GetExtension( sourcePath ) == StringTable.nmb( -1733884915 ) ) {
 					lines = ZipFileHelper.ReadZipWithPassword( sourcePath, StringTable.nmb( -1733884904 ), out progress.message );
@@ -1114,11 +1115,15 @@ public sealed class ImportForm : ButtonDialog
 					}
 					catch {
 						progress.message = string.Format( LocalizedResources.GetString134(), file );
+						progress.failedCount = progress.failedCount + 1;
+						progressReporter.Invoke( progress );
 						continue;
 					}
 				}
 				else {
 					progress.message = string.Format( LocalizedResources.GetString142(), file );
+					progress.failedCount = progress.failedCount + 1;
+					progressReporter.Invoke( progress );
 					continue;
 				}
 
@@ -1127,6 +1132,7 @@ public sealed class ImportForm : ButtonDialog
 				int fileId = this.ImportFile( sourcePath, ini, ref progress );
 				if ( fileId != -1 ) {
 					importedSinceSync++;
+					deleteSource = true;
 					// A name that contains the marker after position 0 is taken to be an archive
 					// copy already, so no new copy is made.
 					bool isArchive = file.IndexOf( StringTable.nmb( -1733884829 ) ) > 0;
@@ -1158,12 +1164,15 @@ public sealed class ImportForm : ButtonDialog
 				progressReporter.Invoke( progress );
 			}
 			finally {
-				// The local source file and the archive copy are always removed, whatever the
-				// import result. The ReadOnly attribute is cleared first because File.Delete fails
+				// The fetched working copy and the archive copy are always removed, whatever the
+				// import result. A file picked from a local folder is removed only after a
+				// successful import. The ReadOnly attribute is cleared first because File.Delete fails
 				// on read-only files. Delete errors are ignored, so cleanup never stops the loop.
 				try {
-					File.SetAttributes( sourcePath, File.GetAttributes( sourcePath ) & ~FileAttributes.ReadOnly );
-					File.Delete( sourcePath );
+					if ( deleteSource ) {
+						File.SetAttributes( sourcePath, File.GetAttributes( sourcePath ) & ~FileAttributes.ReadOnly );
+						File.Delete( sourcePath );
+					}
 					if ( archivePath != String.Empty ) {
 						File.SetAttributes( archivePath, File.GetAttributes( archivePath ) & ~FileAttributes.ReadOnly );
 						File.Delete( archivePath );
@@ -1298,80 +1307,69 @@ public sealed class ImportForm : ButtonDialog
 					}
 				}
 
-				SaveContent( ini, ref importContext, connection, transaction, out progress.message );
-				// A stop request is checked between steps. Returning -1 leaves committed false, so
-				// the finally block rolls back the whole file.
-				if ( stopRequested ) {
+				// A failed step or a stop request is checked between steps. Returning -1 leaves
+				// committed false, so the finally block rolls back the whole file.
+				if ( !SaveContent( ini, ref importContext, connection, transaction, out progress.message ) || stopRequested ) {
 					return -1;
 				}
 
 				progress.message = LocalizedResources.GetString127();
 				progressReporter.Invoke( progress );
-				SaveReports( ini, ref importContext, connection, transaction, out progress.message );
-				if ( stopRequested ) {
+				if ( !SaveReports( ini, ref importContext, connection, transaction, out progress.message ) || stopRequested ) {
 					return -1;
 				}
 
 				progress.message = LocalizedResources.GetString129();
 				progressReporter.Invoke( progress );
-				SaveLetterRows( ini, importContext, connection, transaction, out progress.message );
-				if ( stopRequested ) {
+				if ( !SaveLetterRows( ini, importContext, connection, transaction, out progress.message ) || stopRequested ) {
 					return -1;
 				}
 
 				progress.message = LocalizedResources.GetString132();
 				progressReporter.Invoke( progress );
-				SaveNamedRows( ini, importContext, connection, transaction, out progress.message );
-				if ( stopRequested ) {
+				if ( !SaveNamedRows( ini, importContext, connection, transaction, out progress.message ) || stopRequested ) {
 					return -1;
 				}
 
 				progress.message = LocalizedResources.GetString131();
 				progressReporter.Invoke( progress );
-				SaveProfiles( ini, importContext, connection, transaction, out progress.message );
-				if ( stopRequested ) {
+				if ( !SaveProfiles( ini, importContext, connection, transaction, out progress.message ) || stopRequested ) {
 					return -1;
 				}
 
 				progress.message = LocalizedResources.GetString136();
 				progressReporter.Invoke( progress );
-				SaveDetailRecords( ini, importContext, connection, transaction, out progress.message );
-				if ( stopRequested ) {
+				if ( !SaveDetailRecords( ini, importContext, connection, transaction, out progress.message ) || stopRequested ) {
 					return -1;
 				}
 
 				progress.message = LocalizedResources.GetString140();
 				progressReporter.Invoke( progress );
-				SaveRevisionRecords( ini, importContext, connection, transaction, out progress.message );
-				if ( stopRequested ) {
+				if ( !SaveRevisionRecords( ini, importContext, connection, transaction, out progress.message ) || stopRequested ) {
 					return -1;
 				}
 
 				progress.message = LocalizedResources.GetString138();
 				progressReporter.Invoke( progress );
-				SaveDefaultRows( ini, importContext, connection, transaction, out progress.message );
-				if ( stopRequested ) {
+				if ( !SaveDefaultRows( ini, importContext, connection, transaction, out progress.message ) || stopRequested ) {
 					return -1;
 				}
 
 				progress.message = LocalizedResources.GetString139();
 				progressReporter.Invoke( progress );
-				SaveFourColumnRows( ini, importContext, connection, transaction, out progress.message );
-				if ( stopRequested ) {
+				if ( !SaveFourColumnRows( ini, importContext, connection, transaction, out progress.message ) || stopRequested ) {
 					return -1;
 				}
 
 				progress.message = LocalizedResources.GetString119();
 				progressReporter.Invoke( progress );
-				SaveThreeColumnRows( ini, importContext, connection, transaction, out progress.message );
-				if ( stopRequested ) {
+				if ( !SaveThreeColumnRows( ini, importContext, connection, transaction, out progress.message ) || stopRequested ) {
 					return -1;
 				}
 
 				progress.message = LocalizedResources.GetString135();
 				progressReporter.Invoke( progress );
-				SaveContacts( ini, importContext, connection, transaction, out progress.message );
-				if ( stopRequested ) {
+				if ( !SaveContacts( ini, importContext, connection, transaction, out progress.message ) || stopRequested ) {
 					return -1;
 				}
 
