@@ -438,6 +438,7 @@ public sealed partial class ImportForm2 : ButtonDialog
 					syncAfterImportCheckBox.Checked = true;
 
 					int fileIndex = 0;
+					bool importFailed = false;
 					foreach (string file in files)
 					{
 						try
@@ -457,12 +458,14 @@ public sealed partial class ImportForm2 : ButtonDialog
 								break;
 							}
 						}
-						catch
+						catch (Exception importError)
 						{
+							importFailed = true;
+							Logger.ShowError(importError.Message);
 						}
 					}
 
-					if (!stopRequested && !cancelled && syncAfterImportCheckBox.Checked && !AppConfig.Connections.SessionState.Options.SkipSync)
+					if (!importFailed && !stopRequested && !cancelled && syncAfterImportCheckBox.Checked && !AppConfig.Connections.SessionState.Options.SkipSync)
 					{
 						SyncDialog.RunModal(MdiParent);
 					}
