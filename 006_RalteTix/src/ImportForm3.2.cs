@@ -254,10 +254,11 @@ public sealed partial class ImportForm3 : ButtonDialog
 		form.Show();
 		ModuleInstaller.InstallSession session = new ModuleInstaller.InstallSession(true);
 		// The first result is ignored and only the second call decides whether to continue. On
-		// failure the method returns without closing the form.
+		// failure the method closes the form and returns.
 		session.crn(false);
 		if (!session.crn(false, false))
 		{
+			form.Close();
 			return false;
 		}
 		bool imported = false;
