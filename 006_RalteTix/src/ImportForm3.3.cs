@@ -183,9 +183,12 @@ public sealed partial class ImportForm3 : ButtonDialog
             // file is deleted and the encrypted one moved into its place, so only the encrypted
             // copy stays under configPath.
             string encryptedPath = configPath + StringTable.Get(-1733909457);
-            // The result of encryption is not checked here; if it fails without throwing, the
-            // Delete and Move below still run.
-            CryptoHelper.EncryptFileWithKey(configPath, encryptedPath);
+            // If encryption fails without throwing, false is returned before the Delete and Move
+            // below run.
+            if (!CryptoHelper.EncryptFileWithKey(configPath, encryptedPath))
+            {
+                return false;
+            }
             System.IO.File.Delete(configPath);
             System.IO.File.Move(encryptedPath, configPath);
             // Holding Control and Shift while saving also writes an unencrypted copy next to the
@@ -245,9 +248,13 @@ public sealed partial class ImportForm3 : ButtonDialog
             ini.SetValue(StringTable.Get(-1733909278), StringTable.Get(-1733907767), AppConfig.Connections.Database.Secondary.Password);
             ini.SaveTo(configPath);
             string encryptedPath = configPath + StringTable.Get(-1733909457);
-            // The encryption result is returned, but the plain file is deleted and replaced
-            // regardless of it.
+            // The encryption result is returned; the plain file is deleted and replaced only when
+            // it succeeds.
             bool result = CryptoHelper.EncryptFileWithKey(configPath, encryptedPath);
+            if (!result)
+            {
+                return false;
+            }
             System.IO.File.Delete(configPath);
             System.IO.File.Move(encryptedPath, configPath);
             return result;
