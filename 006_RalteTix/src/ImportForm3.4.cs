@@ -89,7 +89,7 @@ public sealed partial class ImportForm3 : ButtonDialog
     public void ImportFiles(object state)
     {
         ExportRecord record = default(ExportRecord);
-        this.statusLabel.Text = string.Empty;
+        base.Invoke(new ControlTextSetter(this.SetControlText), new object[] { this.statusLabel, string.Empty });
         PageStore3.ClearLookupTable();
         string[] files = state as string[];
         if (files == null)
@@ -231,7 +231,7 @@ public sealed partial class ImportForm3 : ButtonDialog
                         this.loadHandler(record);
                     }
                 }
-                else if (Path.GetExtension(workPath).ToLower() == ".izvrljao.docx")
+                else if (workPath.ToLower().EndsWith(".izvrljao.docx"))
                 {
                     record.Priority = 1;
                     lines = FileHelper.ReadFileLinesCollection(workPath);
