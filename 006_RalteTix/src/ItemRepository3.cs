@@ -155,7 +155,7 @@ public sealed class ItemRepository3 : DataAccess
     System.Data.Common.DbCommand command = DataAccess.CreateCommand(sql, connection);
     command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1733397129), System.Data.DbType.Int32, 15));
     command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1734017030), System.Data.DbType.Int32, 15));
-    command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1733397154), System.Data.DbType.String, 5));
+    command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1733397154), System.Data.DbType.String, 30));
     command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1733397330), System.Data.DbType.String, 50));
     command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1733397313), System.Data.DbType.String, 50));
     command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1733397364), System.Data.DbType.String, 50));
@@ -232,7 +232,7 @@ public sealed class ItemRepository3 : DataAccess
     System.Data.Common.DbCommand command = DataAccess.CreateCommand(sql, connection);
     command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1733397129), System.Data.DbType.Int32, 15));
     command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1734017030), System.Data.DbType.Int32, 15));
-    command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1733397154), System.Data.DbType.String, 5));
+    command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1733397154), System.Data.DbType.String, 30));
     command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1733397330), System.Data.DbType.String, 50));
     command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1733397313), System.Data.DbType.String, 50));
     command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1733397364), System.Data.DbType.String, 50));
