@@ -288,9 +288,9 @@ StringTable.Get(-1734161503)
     public static int WriteLogEntry(EditMode mode, int recordId, int ownerId, string code, int otherId, string kind, DbConnection connection, DbTransaction transaction)
     {
         string format = StringTable.Get(-1733517320);
-        string sql = string.Format(format, ownerId, code
+        string sql = string.Format(format, ownerId, EscapeLiteral(code)
             , StringTable.Get(-1734166977), otherId
-            , StringTable.Get(-1733924312), kind);
+            , StringTable.Get(-1733924312), EscapeLiteral(kind));
         sql = sql + DataAccess.BuildOrderClause(string.Empty);
         if (mode == EditMode.UpdateOnly)
         {
@@ -312,9 +312,14 @@ StringTable.Get(-1734161503)
         if (key != string.Empty)
         {
             sql += string.Format(StringTable.Get(-1733519102)
-                , key);
+                , EscapeLiteral(key));
         }
         return sql;
+    }
+
+    private static string EscapeLiteral(string value)
+    {
+        return value == null ? null : value.Replace("'", "''");
     }
     #endregion
     #endregion
