@@ -166,7 +166,7 @@ public sealed class KeyRecords : DataAccess
 
                 if (storedHash != computedHash)
                 {
-                    sql = string.Format(StringTable.nmb(-1733344738), name, computedHash, id);
+                    sql = string.Format(StringTable.nmb(-1733344738), name.Replace("'", "''"), computedHash, id);
                     ExecuteNonQuery6(sql, connection);
                 } /*if*/
             } /*while*/
