@@ -210,7 +210,7 @@ public struct LanguageInfo
     {
         foreach (Control control in container.Controls)
         {
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(Form));
+            ComponentResourceManager resources = new ComponentResourceManager(container.GetType());
             resources.ApplyResources(control, control.Name, 
                 CultureInfo.CreateSpecificCulture(currentCode));
         }
