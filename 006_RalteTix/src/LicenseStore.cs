@@ -273,11 +273,11 @@ public sealed class LicenseStore : DataAccess
 		string sql = StringTable.nmb(-1733399603);
 		if (prm_Filter1 != string.Empty)
 		{
-			sql += string.Format(StringTable.nmb(-1733399787), prm_Filter1);
+			sql += string.Format(StringTable.nmb(-1733399787), prm_Filter1.Replace("'", "''"));
 		}
 		if (prm_Filter2 != string.Empty)
 		{
-			sql += string.Format(StringTable.nmb(-1733399733), prm_Filter2);
+			sql += string.Format(StringTable.nmb(-1733399733), prm_Filter2.Replace("'", "''"));
 		}
 		sql += DataAccess.BuildOrderClause(string.Empty);
 		if (prm_Mode == DataAccess.EditMode.Edit)
