@@ -276,9 +276,9 @@ public sealed class Listing : DataAccess
 			+ "developerInternalKeyTimestamp = " + ToDbValue((double?)p.Audit.gtn) + "," 
             + "externalPlanogramID = " + ToDbValue((int?)p.Version)
 			+ " WHERE planogramID = " + p.Id 
-            + " AND developerInternalKeyTimestamp = " + GetRowLimit();
+            + " AND orderID = " + GetRowLimit();
 
-		return ExecuteNonQuery5(sqlStmt,cn,tr) >= 0;
+		return ExecuteNonQuery5(sqlStmt,cn,tr) > 0;
     }
 
     //returns an update command to save a plano record
