@@ -46,7 +46,7 @@ public sealed partial class MainForm3 : ButtonDialog
         try {
             // Busy-waits with DoEvents instead of Join so the form keeps painting and the worker
             // can marshal grid updates back to the UI thread; a Join here would block those calls.
-            while (worker.ThreadState != System.Threading.ThreadState.Stopped) {
+            while ((worker.ThreadState & System.Threading.ThreadState.Stopped) == 0) {
                 System.Windows.Forms.Application.DoEvents();
             }
         } catch { }
