@@ -427,7 +427,7 @@ public sealed partial class MainForm4 : RecordEditForm5
     {
         if (GetCurrentMode() == DataAccess.EditMode.Add && pageSettings.Id == -1)
         {
-            SaveRecord();
+            if (!SaveRecord()) { return; }
             // After an implicit save the id has to be read back from the text box, because
             // SaveRecord resets pageSettings.Id to -1.
             pageSettings.Id = TextFormatter.ToInt(printTextBox1.Text);
