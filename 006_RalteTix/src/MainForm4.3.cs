@@ -531,8 +531,11 @@ public sealed partial class MainForm4 : RecordEditForm5
             , StringTable.nmb(-1733824481), icode, AppConfig.Connections.AppSettings2.ConnectionString) == -1)
         {
             DetailGateway.InsertDetail(pEntry);
-            TreeNode newBookmarkNode = bookmarksNode.Nodes.Add(node.Name, node.Text, 1);
-            newBookmarkNode.SelectedImageIndex = 2;
+            if (bookmarksNode != null)
+            {
+                TreeNode newBookmarkNode = bookmarksNode.Nodes.Add(node.Name, node.Text, 1);
+                newBookmarkNode.SelectedImageIndex = 2;
+            }
             UpdateBookmarkHeader();
         }
     }
