@@ -401,6 +401,7 @@ public sealed partial class MainForm4 : RecordEditForm5
         {
             #region 客戶挑選
             ((Control)TabControl).Visible = true;
+            detailsTab.PageVisible = true;
             TabControl.SelectedTabPage = detailsTab;
             ReloadTree();
             this.ActiveControl = objectTree;
