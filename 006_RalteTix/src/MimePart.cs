@@ -295,13 +295,13 @@ internal sealed class MimePart
             }
             catch
             {
-                this.SetContent(Encoding.ASCII.GetString(this.GetRawBytes()));
+                this.SetRawBytes(encoding.GetBytes(this.GetContent()));
             }
         }
         else
         {
-            this.SetContent(Encoding.GetEncoding(1250).GetString(encoding.GetBytes(this.GetContent())));
-            this.SetRawBytes(Encoding.GetEncoding(1250).GetBytes(this.GetContent()));
+            this.SetContent(encoding.GetString(encoding.GetBytes(this.GetContent())));
+            this.SetRawBytes(encoding.GetBytes(this.GetContent()));
         }
         return true;
     }
