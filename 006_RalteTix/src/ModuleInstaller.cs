@@ -216,7 +216,7 @@ internal sealed partial class ModuleInstaller
 		}
 		string targetDirectory = string.Empty;
 		// targetDirectory is set only for MAIN_DB. For any other install it stays empty, and it is
-		// used only in log text and in SetInstallPaths.
+		// used only in log text.
 		if (installName == "MAIN_DB")
 		{
 			targetDirectory = contact.ContactEmail;
@@ -303,6 +303,11 @@ internal sealed partial class ModuleInstaller
           
 
 		string documentDirectory = System.IO.Path.Combine(AppConfig.Settings.sdu.snx, @"DOKUMANTASYON");
+		if (!System.IO.Directory.Exists(documentDirectory))
+		{
+			Logger.nlc(documentDirectory, string.Empty);
+			return false;
+		}
 		string[] documentFileList = System.IO.Directory.GetFiles(documentDirectory);
 		for (int index = 0; index < documentFileList.Length; ++index)
 		{
@@ -335,7 +340,7 @@ internal sealed partial class ModuleInstaller
 			{
 			}
 		}
-		ModuleInstaller.SetInstallPaths(targetDirectory);
+		ModuleInstaller.SetInstallPaths(installName == "MAIN_DB" ? contact.ContactEmail : string.Empty);
 		return true;
 	}
 	/// <summary>
@@ -402,8 +407,8 @@ internal sealed partial class ModuleInstaller
 		{
 			tempDirectory = "C:\\TEMP";
 		}
-		// The ";" is added to the TMP value before MAIN_DB_DATA is combined onto it.
-		tempDirectory = System.IO.Path.Combine(tempDirectory + ";", @"MAIN_DB_DATA\");
+		// MAIN_DB_DATA is combined onto the TMP value.
+		tempDirectory = System.IO.Path.Combine(tempDirectory, @"MAIN_DB_DATA\");
 		if (!System.IO.Directory.Exists(tempDirectory))
 		{
 			// A failure to create the directory is ignored here; the File.Copy below then fails

@@ -163,7 +163,7 @@ namespace Desktop.Tests.Admin
             AppConfig.Settings.sdu.sog = resources;
             Environment.SetEnvironmentVariable("TMP", Path.Combine(folder, "temp"));
             Click("OnInstallClick");
-            Assert.Equal("EXIT", File.ReadAllText(Path.Combine(folder, "temp;", "MAIN_DB_DATA", "main_db_delete.bat")));
+            Assert.Equal("EXIT", File.ReadAllText(Path.Combine(folder, "temp", "MAIN_DB_DATA", "main_db_delete.bat")));
             Assert.Contains("WARNING: ", Log());
         }
 
