@@ -122,7 +122,7 @@ public sealed class MonthlyStats : DataAccess
 				record.Kind = DataAccess.GetInt (dr, StringTable.nmb (-1734338105)) ;
 				for (int i = 0 ; i < record.DailyValues.Length ; i++)
 				{
-					record.DailyValues [i] = DataAccess.GetInt (dr, StringTable.nmb (-1733910351) + (i + 1)) ;
+					record.DailyValues [i] = DataAccess.GetNullableDecimal (dr, StringTable.nmb (-1733910351) + (i + 1)) ;
 				}
 				record.Label = dr [StringTable.nmb (-1733833407)].ToString () ;
 				record.Totals.gtj = DataAccess.GetLong (dr, StringTable.nmb (-1733971328)) ;
@@ -260,7 +260,7 @@ public sealed class MonthlyStats : DataAccess
 		n=1 ;
 		while (n<=31)
 		{
-			cmd.Parameters.Add (DataAccess.CreateParameter (StringTable.nmb (-1733910351) + n, DbType.Int32, 15)) ;
+			cmd.Parameters.Add (DataAccess.CreateParameter (StringTable.nmb (-1733910351) + n, DbType.Decimal, 15)) ;
 			n++ ;
 		}
 
@@ -399,7 +399,7 @@ public sealed class MonthlyStats : DataAccess
 				from = new DateTime (day.Year, day.Month, 1) ;
 				to = from.AddDays (1) ;
 				decimal?[,] values = new decimal? [record.DailyValues.Length, 3] ;
-				for (int i = 0 ; i < record.DailyValues.Length ; i++)
+				for (int i = 0 ; i < DateTime.DaysInMonth (day.Year, day.Month) ; i++)
 				{
 					sql = string.Format (
 						StringTable.nmb (-1734339545),
@@ -546,7 +546,7 @@ public sealed class MonthlyStats : DataAccess
 		{
 			start = fromMonth * 100 + fromYear * 10000 ;
 		}
-		int end = 1000000 ;
+		int end = int.MaxValue ;
 		if (toMonth != -1 && toYear != -1)
 		{
 			end = toMonth * 100 + toYear * 10000 ;
