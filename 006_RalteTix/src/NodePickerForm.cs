@@ -25,6 +25,8 @@ public sealed partial class NodePickerForm : ButtonDialog {
 	private string nameColumn = string.Empty;
 	// --
 	private ImageList nodeImages = new ImageList();	// tree node imagelist
+	private Font groupNodeFont;	// tree group node font
+	private Font childNodeFont;	// tree child node font
 	#endregion
 	#region Class - Constructor
 	// --
@@ -72,6 +74,14 @@ public sealed partial class NodePickerForm : ButtonDialog {
 		// The image list is owned by the form and is not in components, so it is disposed here by
 		// hand.
 		nodeImages.Dispose();
+		if (groupNodeFont != null) {
+			groupNodeFont.Dispose();
+			groupNodeFont = null;
+		}
+		if (childNodeFont != null) {
+			childNodeFont.Dispose();
+			childNodeFont = null;
+		}
 	}
 	#endregion
 	// --
@@ -246,11 +256,17 @@ public sealed partial class NodePickerForm : ButtonDialog {
 		// --
 		Font nodeFont = null;
 		if (e.Node.Parent == null) {
-			nodeFont = new Font(nodeTree.Font.Name, nodeTree.Font.Size, FontStyle.Bold);
+			if (groupNodeFont == null) {
+				groupNodeFont = new Font(nodeTree.Font.Name, nodeTree.Font.Size, FontStyle.Bold);
+			}
+			nodeFont = groupNodeFont;
 		} else if (e.Node.Parent != null) {
-			// Child nodes are drawn one point smaller and in blue; group nodes are bold. A new
-			// Font is created on every paint call.
-			nodeFont = new Font(nodeTree.Font.Name, nodeTree.Font.Size - 1, FontStyle.Regular);
+			// Child nodes are drawn one point smaller and in blue; group nodes are bold. Each
+			// Font is created once and reused on every paint call.
+			if (childNodeFont == null) {
+				childNodeFont = new Font(nodeTree.Font.Name, nodeTree.Font.Size - 1, FontStyle.Regular);
+			}
+			nodeFont = childNodeFont;
 			e.Node.ForeColor = Color.Blue;
 		}
 		// --
