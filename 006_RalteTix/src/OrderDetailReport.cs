@@ -21,6 +21,7 @@ public sealed partial class OrderDetailReport : DevExpress.XtraReports.UI.XtraRe
 	public OrderDetailReport(ReportKind tipe, int dept_id)
 	{
 		InitializeComponent();
+		BeforePrint += (s, e) => printCount = 0;
 		kind = tipe;
 		departmentId = dept_id;
 		string addon = string.Empty;
@@ -140,8 +141,8 @@ public sealed partial class OrderDetailReport : DevExpress.XtraReports.UI.XtraRe
 	private void OnSummaryPanelBeforePrint(object sender, PrintEventArgs e)
 	{
 		// Pre-increment, so the panel prints on the first two BeforePrint calls (printCount 1 and
-		// 2) and is hidden from the third on. The counter is never reset, so a second print or
-		// export of the same instance starts past the limit.
+		// 2) and is hidden from the third on. The counter is reset when the report starts printing,
+		// so each print or export of the same instance starts from zero.
 		xrPanel4.Visible = ++printCount < 3;
 	}
 	public enum ReportKind
