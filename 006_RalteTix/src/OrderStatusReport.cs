@@ -538,10 +538,15 @@ public sealed partial class OrderStatusReport : DevExpress.XtraReports.UI.XtraRe
 		}
 		string query = string.Format(StringTable.nmb(-1734118717), scaleId, documentId);
 		System.Data.DataTable scaleTable = DataAccess.FillTable(query, StringTable.nmb(-1734037735));
-		// If no weighing row is found, the method returns before the scale labels or the header
-		// height are touched in this call.
+		// If no weighing row is found, both scale labels are hidden and the header is reset to
+		// height 20 before the method returns.
 		if (scaleTable.Rows.Count == 0)
 		{
+			this.scaleInfoLabel.Top = 0;
+			this.scaleInfoLabel.Visible = false;
+			this.scaleDetailLabel.Top = 0;
+			this.scaleDetailLabel.Visible = false;
+			this.itemGroupHeader.Height = 20;
 			return;
 		}
 		this.scaleInfoLabel.Visible = true;
