@@ -41,11 +41,11 @@ public sealed class OsPlatform
             case PlatformID.Win32S:
             case PlatformID.Win32Windows:
             case PlatformID.WinCE:
-                return PlatformFamily.Bit32;
+                return Environment.Is64BitOperatingSystem ? PlatformFamily.Bit64 : PlatformFamily.Bit32;
             case PlatformID.MacOSX:
             case PlatformID.Unix:
             case (PlatformID)128:
-                return PlatformFamily.Bit64;
+                return Environment.Is64BitOperatingSystem ? PlatformFamily.Bit64 : PlatformFamily.Bit32;
         }
 
         return PlatformFamily.Bit32;
@@ -136,7 +136,7 @@ public sealed class OsPlatform
                     Ver = WindowsVersion.ver2008P64;
                 else if (os.Version.Minor == 1 && osVersionInfo.ProductType == 1)
                     Ver = WindowsVersion.ver7;
-                else if (os.Version.Minor == 1 && osVersionInfo.ProductType == 3)
+                else if (os.Version.Minor == 2 && osVersionInfo.ProductType == 1)
                     Ver = WindowsVersion.ver8;
             }
         }
