@@ -101,11 +101,11 @@ public sealed class PageLinkStore : DataAccess
         DbCommand cmd = DataAccess.CreateCommand(sql, conn);
         cmd.Parameters.Add(DataAccess.CreateParameter(StringTable.nmb(-1734230441), DbType.Int32, 15));
         cmd.Parameters.Add(DataAccess.CreateParameter(StringTable.nmb(-1734017030), DbType.Int32, 15));
-        cmd.Parameters.Add(DataAccess.CreateParameter(StringTable.nmb(-1733892119), DbType.Int32, 15));
-        cmd.Parameters.Add(DataAccess.CreateParameter(StringTable.nmb(-1733892309), DbType.Int32, 15));
-        cmd.Parameters.Add(DataAccess.CreateParameter(StringTable.nmb(-1733971328), DbType.Int32, 15));
+        cmd.Parameters.Add(DataAccess.CreateParameter(StringTable.nmb(-1733892119), DbType.Int64, 15));
+        cmd.Parameters.Add(DataAccess.CreateParameter(StringTable.nmb(-1733892309), DbType.Int64, 15));
+        cmd.Parameters.Add(DataAccess.CreateParameter(StringTable.nmb(-1733971328), DbType.Int64, 15));
         cmd.Parameters.Add(DataAccess.CreateParameter(StringTable.nmb(-1734280595), DbType.String, 15));
-        cmd.Parameters.Add(DataAccess.CreateParameter(StringTable.nmb(-1734280622), DbType.Int32, 15));
+        cmd.Parameters.Add(DataAccess.CreateParameter(StringTable.nmb(-1734280622), DbType.Int64, 15));
         cmd.Parameters.Add(DataAccess.CreateParameter(StringTable.nmb(-1734330192), DbType.Int32, 15));
 
         conn.Open();
@@ -166,9 +166,9 @@ public sealed class PageLinkStore : DataAccess
         DbCommand cmd = DataAccess.CreateCommand(sql, conn);
         cmd.Parameters.Add(DataAccess.CreateParameter(StringTable.nmb(-1734230441), DbType.Int32, 15));
         cmd.Parameters.Add(DataAccess.CreateParameter(StringTable.nmb(-1734017030), DbType.Int32, 15));
-        cmd.Parameters.Add(DataAccess.CreateParameter(StringTable.nmb(-1733892119), DbType.Int32, 15));
-        cmd.Parameters.Add(DataAccess.CreateParameter(StringTable.nmb(-1733892309), DbType.Int32, 15));
-        cmd.Parameters.Add(DataAccess.CreateParameter(StringTable.nmb(-1734280622), DbType.Int32, 15));
+        cmd.Parameters.Add(DataAccess.CreateParameter(StringTable.nmb(-1733892119), DbType.Int64, 15));
+        cmd.Parameters.Add(DataAccess.CreateParameter(StringTable.nmb(-1733892309), DbType.Int64, 15));
+        cmd.Parameters.Add(DataAccess.CreateParameter(StringTable.nmb(-1734280622), DbType.Int64, 15));
         cmd.Parameters.Add(DataAccess.CreateParameter(StringTable.nmb(-1734330192), DbType.Int32, 15));
 
         conn.Open();
