@@ -283,7 +283,7 @@ public sealed class PageManager : DataAccess
                 record.Code = code;
                 record.Description = null;
                 record.Rank = rank;
-                existingId = Save(record);
+                existingId = Save(record, connection, transaction);
                 if (existingId == -1)
                 {
                     return false;
