@@ -342,15 +342,24 @@ public sealed class PageRepository3 : DataAccess
         }
         finally
         {
-            if (deleted)
+            try
             {
-                transaction.Commit();
+                if (transaction != null)
+                {
+                    if (deleted)
+                    {
+                        transaction.Commit();
+                    }
+                    else
+                    {
+                        transaction.Rollback();
+                    }
+                }
             }
-            else
+            finally
             {
-                transaction.Rollback();
+                ConnectionPool.ReturnConnection(connection);
             }
-            ConnectionPool.ReturnConnection(connection);
         }
         return deleted;
     }
