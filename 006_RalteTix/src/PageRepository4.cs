@@ -131,7 +131,7 @@ public sealed class PageRepository4: DataAccess
     {
       rop.Id = IdSequence.GetInstance().NextId(StringTable.Get(-1733300150));
     }
-    TotalScore(rop);
+    double? stotal = TotalScore(rop);
     string strSQL = StringTable.Get(-1733299273) + Environment.NewLine + StringTable.Get(-1733299533);
     return (ExecuteNonQuery5(string.Format(strSQL, rop.Id, 
                                                       GetRowLimit(), 
@@ -141,7 +141,7 @@ public sealed class PageRepository4: DataAccess
                                                       ToDbValue(rop.ThirdScore),
                                                       ToDbValue(rop.FourthScore),
                                                       ToDbValue(rop.FifthScore),
-                                                      ToDbValue(rop.SixthScore),
+                                                      ToDbValue(stotal),
                                                       rop.Flag,
                                                       QuoteOrNull(rop.Notes),
                                                       QuoteOrNull(rop.Remarks),
@@ -157,18 +157,18 @@ public sealed class PageRepository4: DataAccess
     com.Parameters.Add(CreateParameter(StringTable.Get(-1733300133), DbType.Int32, 15));
     com.Parameters.Add(CreateParameter(StringTable.Get(-1734017030), DbType.Int32, 15));
     com.Parameters.Add(CreateParameter(StringTable.Get(-1733833407), DbType.String, 1));
-    com.Parameters.Add(CreateParameter(StringTable.Get(-1734200824), DbType.Int32, 15));
-    com.Parameters.Add(CreateParameter(StringTable.Get(-1734200719), DbType.Int32, 15));
-    com.Parameters.Add(CreateParameter(StringTable.Get(-1734201923), DbType.Int32, 15));
-    com.Parameters.Add(CreateParameter(StringTable.Get(-1734201860), DbType.Int32, 15));
-    com.Parameters.Add(CreateParameter(StringTable.Get(-1734202055), DbType.Int32, 15));
-    com.Parameters.Add(CreateParameter(StringTable.Get(-1734202016), DbType.Int32, 15));
+    com.Parameters.Add(CreateParameter(StringTable.Get(-1734200824), DbType.Double, 15));
+    com.Parameters.Add(CreateParameter(StringTable.Get(-1734200719), DbType.Double, 15));
+    com.Parameters.Add(CreateParameter(StringTable.Get(-1734201923), DbType.Double, 15));
+    com.Parameters.Add(CreateParameter(StringTable.Get(-1734201860), DbType.Double, 15));
+    com.Parameters.Add(CreateParameter(StringTable.Get(-1734202055), DbType.Double, 15));
+    com.Parameters.Add(CreateParameter(StringTable.Get(-1734202016), DbType.Double, 15));
     com.Parameters.Add(CreateParameter(StringTable.Get(-1734065183), DbType.String, 1));
     com.Parameters.Add(CreateParameter(StringTable.Get(-1733912303), DbType.String, 200));
     com.Parameters.Add(CreateParameter(StringTable.Get(-1733886080), DbType.String, 200));
-    com.Parameters.Add(CreateParameter(StringTable.Get(-1733971328), DbType.Int32, 15));
+    com.Parameters.Add(CreateParameter(StringTable.Get(-1733971328), DbType.Int64, 15));
     com.Parameters.Add(CreateParameter(StringTable.Get(-1734280595), DbType.String, 15));
-    com.Parameters.Add(CreateParameter(StringTable.Get(-1734280622), DbType.Int32, 15));
+    com.Parameters.Add(CreateParameter(StringTable.Get(-1734280622), DbType.Int64, 15));
     com.Parameters.Add(CreateParameter(StringTable.Get(-1733299281), DbType.Int32, 15));
     conAlreadyExist.Open();
     com.Prepare();
