@@ -130,7 +130,7 @@ public sealed class PageStore2 : DataAccess {
                     page.Timestamp=DataAccess.GetNullableLong(reader,StringTable.Get(-1733548429));
                     page.Weight=DataAccess.GetNullableDouble(reader,StringTable.Get(-1733418925));
                     page.Version=reader[StringTable.Get(-1734214486)].ToString();
-                    page.Price=DataAccess.GetNullableInt(reader,StringTable.Get(-1733548476));
+                    page.Price=DataAccess.GetNullableDouble(reader,StringTable.Get(-1733548476));
 
                     page.Priority=DataAccess.GetNullableInt(reader,StringTable.Get(-1733548457));
                     page.Keywords=reader[StringTable.Get(-1733908573)].ToString();
