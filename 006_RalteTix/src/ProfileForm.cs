@@ -218,7 +218,7 @@ public sealed partial class ProfileForm : RecordEditForm5
 	public ProfileForm(DataAccess.EditMode m, int seq)
 	{
 		InitializeComponent();
-		CurrentMode = DataAccess.EditMode.Browse;
+		CurrentMode = m;
 		SetCurrentRowId(seq);
 		_showMode = EditMode.Default;
 		RestoreWindowState(this);
