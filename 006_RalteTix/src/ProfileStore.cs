@@ -99,8 +99,8 @@ public sealed class ProfileStore : DataAccess
         string format = StringTable.Get(-1733546346);
         // The stored version is passed to the update query together with the Id and the priority.
         string query = string.Format(format, ProfileStore.ProfileName, DataAccess.SanitizeInput(record.Title), ProfileStore.ProfileCode, DataAccess.SanitizeInput(record.Description), DataAccess.SanitizeInput(record.Enabled), DataAccess.QuoteOrNull(record.Comment), DataAccess.QuoteOrNull(record.Note), Clock.GetTimestamp(), DataAccess.GetSortColumn(), record.Details.ThirdCount, ProfileStore.ProfileName, record.Id, record.Priority);
-        // Any non-negative count counts as success, including zero rows changed.
-        return DataAccess.ExecuteNonQuery4(query) >= 0;
+        // Success means at least one row changed; zero rows changed returns false.
+        return DataAccess.ExecuteNonQuery4(query) > 0;
     }
 
     /// <summary>
