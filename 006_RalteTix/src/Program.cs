@@ -357,8 +357,8 @@ internal static class Launcher
 
         string _ConnectionString = string.Empty;
 
-        // For a non-SQL Server kind, nothing in this loop changes Connected, so the loop repeats
-        // with no way out.
+        // For a non-SQL Server kind, the loop exits at once and the pool opening below decides
+        // whether the connection works.
         while (!AppConfig.Settings.Database.State.Connected)
         {
             if (ConnectionPool.GetKind() == DataAccess.DatabaseKind.SqlServer)
@@ -416,6 +416,8 @@ internal static class Launcher
                         return;
                 }
             }
+            else
+                break;
         }
 
         // The pool is filled with 11 connections. PoolReady is true only when exactly that many
@@ -472,21 +474,24 @@ internal static class Launcher
                 StringCollection _Statements = TextFormatter.SplitToCollection(LocalizedResources.LocalizedString9(), Environment.NewLine);
                 DataAccess.ExecuteBatch(_Statements, null, out _BatchError);
 
-                // The database version fields are set from the product version and saved even when
-                // the batch reported an error.
-                AppConfig.Settings.Product.DbMajor = ActivationValidator.ParseMajor(ActivationValidator.GetProductVersion());
-                AppConfig.Settings.Product.DbMinor = ActivationValidator.ParseMinor(ActivationValidator.GetProductVersion());
-                AppConfig.Settings.Product.DbBuild = ActivationValidator.ParseBuild(ActivationValidator.GetProductVersion());
-                AppConfig.Settings.Product.DbRevision = ActivationValidator.ParseRevision(ActivationValidator.GetProductVersion());
-                AppConfig.GetInstance().Save();
+                // The database version fields are set from the product version and saved only when
+                // the batch reported no error.
+                if (string.IsNullOrEmpty(_BatchError))
+                {
+                    AppConfig.Settings.Product.DbMajor = ActivationValidator.ParseMajor(ActivationValidator.GetProductVersion());
+                    AppConfig.Settings.Product.DbMinor = ActivationValidator.ParseMinor(ActivationValidator.GetProductVersion());
+                    AppConfig.Settings.Product.DbBuild = ActivationValidator.ParseBuild(ActivationValidator.GetProductVersion());
+                    AppConfig.Settings.Product.DbRevision = ActivationValidator.ParseRevision(ActivationValidator.GetProductVersion());
+                    AppConfig.GetInstance().Save();
 
-                ItemLookup.ItemDetails _Details;
-                ItemLookup.InitDetails(out _Details);
-                _Details.Code = "ADMIN";
-                _Details.Quantity = AppConfig.Settings.Product.DbMajor;
-                _Details.Count = AppConfig.Settings.Product.DbMinor;
-                _Details.Total = AppConfig.Settings.Product.DbBuild;
-                ItemLookup.SaveDetails(_Details);
+                    ItemLookup.ItemDetails _Details;
+                    ItemLookup.InitDetails(out _Details);
+                    _Details.Code = "ADMIN";
+                    _Details.Quantity = AppConfig.Settings.Product.DbMajor;
+                    _Details.Count = AppConfig.Settings.Product.DbMinor;
+                    _Details.Total = AppConfig.Settings.Product.DbBuild;
+                    ItemLookup.SaveDetails(_Details);
+                }
             }
 
             if (AppConfig.Settings.Session.CommandLine.RunScripts)
@@ -660,6 +665,7 @@ internal static class Launcher
         }
 
         AppConfig.GetInstance().Save();
+        GC.KeepAlive(_MutexInstance);
         AppConfig.logger.Debug("================  Show_Screen_End  ================");
     }
 
