@@ -488,7 +488,7 @@ public sealed class ItemLookup : DataAccess {
 				();
 		values
 		[2] =
-			details.Code; values
+			details.Code == null ? null : details.Code.Replace ("'", "''"); values
 		[3] =
 			details.Quantity; values
 		[4] =
@@ -496,9 +496,9 @@ public sealed class ItemLookup : DataAccess {
 		[5] =
 			details.Total; values
 		[6] =
-			details.Label; values
+			details.Label == null ? null : details.Label.Replace ("'", "''"); values
 		[7] =
-		details.Kind; values
+		details.Kind == null ? null : details.Kind.Replace ("'", "''"); values
 		[8] = QuoteOrNull
 				(	details.Name
 		);
