@@ -217,7 +217,7 @@ public sealed class RecordDetailsPanel : UserControl
                     k2 = DataAccess.ExecuteReader3(RecordRepository16.BuildIdFilter(UrunID), baglanti2);
                     if (k2.Read())
                     {
-                        AgirlikTB.Text = DataAccess.GetInt(k, "agirlik").ToString();
+                        AgirlikTB.Text = DataAccess.GetInt(k2, "agirlik").ToString();
                         AlisDovizKuruTB.Text = k2["alis_dovizkuru"].ToString();
                         AlisKilogramFiyatiDovizTB.Text = k2["alis_kg_dovizi"].ToString();
                         AlisDestekTB.Text = k2["alis_destek"].ToString();
