@@ -65,7 +65,7 @@ public sealed class RecordEditForm2 : RecordEditForm5
         // Controls must exist before the calls below touch the form.
         InitializeComponent();
         
-        CurrentMode = DataAccess.EditMode.Browse;
+        CurrentMode = mode;
         
         this.SetCurrentRowId(rowId);
         this.aet(this);
