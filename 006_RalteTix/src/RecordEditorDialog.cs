@@ -1076,7 +1076,7 @@ public sealed partial class RecordEditorDialog : RecordEditForm5 {
       entry.Prefix = StringTable.Get(-1733908781);
 
       entry.Source = row[StringTable.Get(-1734013823)].ToString();
-      entry.Origin = CryptoHelper.EncryptWithDefaults(row[StringTable.Get(-1734013752)].ToString());
+      entry.Origin = row[StringTable.Get(-1734013752)].ToString();
 
       entry.Description = row[StringTable.Get(-1733942955)].ToString();
       entry.Remarks = row[StringTable.Get(-1733943005)].ToString();
@@ -1103,7 +1103,7 @@ public sealed partial class RecordEditorDialog : RecordEditForm5 {
         }
 
       } else if (this.overwriteButton.Checked) {
-        if (RecordRepository16.IsDuplicateCode(entry)) {
+        if (RecordRepository16.UpdateRecord(entry)) {
           statusImage = LocalizedResources.GetBitmap042();
         } else {
           statusImage = LocalizedResources.LoadImage237();
