@@ -167,14 +167,17 @@ public sealed class RecordEditorForm2 : ButtonDialog
     }
 
     /// <summary>
-    /// Changes are written only when the dialog closes with OK. The result of SaveRecord does not
-    /// stop the close.
+    /// Changes are written only when the dialog closes with OK. A failed SaveRecord keeps the
+    /// dialog open.
     /// </summary>
     private void RecordEditorForm2_FormClosing(object sender, FormClosingEventArgs e)
     {
         if (this.DialogResult == DialogResult.OK)
         {
-            SaveRecord();
+            if (!SaveRecord())
+            {
+                e.Cancel = true;
+            }
         }
     }
 
