@@ -287,7 +287,7 @@ public sealed class RecordGateway2 : DataAccess
 			return false;
 		}
 
-		string sql = string.Format(StringTable.nmb(-1733322591), key, mode);
+		string sql = string.Format(StringTable.nmb(-1733322591), EscapeLiteral(key), mode);
 
 		if (mode == StringTable.nmb(-1733924312))
 		{
@@ -303,7 +303,7 @@ public sealed class RecordGateway2 : DataAccess
 
 	public static int ExecuteScalarQuery(DataAccess.EditMode mode, int position, string field, string value, long firstValue, long secondValue)
 	{
-		string sql = string.Format(StringTable.nmb(-1733322702), field, value);
+		string sql = string.Format(StringTable.nmb(-1733322702), EscapeLiteral(field), EscapeLiteral(value));
 
 		if (field == StringTable.nmb(-1733909036))
 		{
@@ -327,7 +327,7 @@ public sealed class RecordGateway2 : DataAccess
 	public static bool ExecuteRangeCheck(string mode, string key, long firstValue, long secondValue, long rangeStart, long rangeEnd)
 	{
 		string format = StringTable.nmb(-1733321748);
-		object[] args = { rangeStart, rangeEnd, StringTable.nmb(-1733938093), key };
+		object[] args = { rangeStart, rangeEnd, StringTable.nmb(-1733938093), EscapeLiteral(key) };
 		string sql = string.Format(format, args);
 
 		if (mode == StringTable.nmb(-1733909036))
@@ -347,5 +347,11 @@ public sealed class RecordGateway2 : DataAccess
 		string sql = StringTable.nmb(-1733321875);
 		sql += DataAccess.BuildOrderClause(string.Empty);
 		return sql;
+	}
+
+	// Double single quotes so text stays inside its SQL literal
+	private static string EscapeLiteral(string text)
+	{
+		return text == null ? null : text.Replace("'", "''");
 	}
 }
