@@ -164,18 +164,18 @@ public sealed class RecordGateway4 : DataAccess
         {
             part.Id = IdSequence.GetInstance().NextId("Part");
         }
-        cmdInsert.Parameters["PartIDInQuery"].Value = DataAccess.ToDbValue2(new int?(part.Id));
-        cmdInsert.Parameters["RecordModifyID"].Value = DataAccess.ToDbValue2(new int?(DataAccess.GetRowLimit()));
-        cmdInsert.Parameters["RecordModifyNm"].Value = DataAccess.ToDbValue(part.Kind);
-        cmdInsert.Parameters["PartNbr"].Value = DataAccess.ToDbValue(part.Category);
-        cmdInsert.Parameters["Description"].Value = DataAccess.ToDbValue(part.Title);
+        cmdInsert.Parameters["PartID"].Value = DataAccess.ToDbValue2(new int?(part.Id));
+        cmdInsert.Parameters["PartTypeID"].Value = DataAccess.ToDbValue2(new int?(DataAccess.GetRowLimit()));
+        cmdInsert.Parameters["PartNbr"].Value = DataAccess.ToDbValue(part.Kind);
+        cmdInsert.Parameters["Description"].Value = DataAccess.ToDbValue(part.Category);
+        cmdInsert.Parameters["IncludeLot"].Value = DataAccess.ToDbValue(part.Title);
         cmdInsert.Parameters["PartType"].Value = DataAccess.ToDbValue(part.Code);
         cmdInsert.Parameters["BIPartType"].Value = DataAccess.ToDbValue(part.Flag);
-        cmdInsert.Parameters["IncludeLot"].Value = DataAccess.ToDbValue(part.Description);
-        cmdInsert.Parameters["BIPartSubtype"].Value = DataAccess.ToDbValue(part.Notes);
-        cmdInsert.Parameters["RecordModifyDt"].Value = DataAccess.ToDbValue(new long?(Clock.gxc()));
+        cmdInsert.Parameters["BIPartSubtype"].Value = DataAccess.ToDbValue(part.Description);
+        cmdInsert.Parameters[StringTable.nmb(-1733886080)].Value = DataAccess.ToDbValue(part.Notes);
+        cmdInsert.Parameters["RecordModifyID"].Value = DataAccess.ToDbValue(new long?(Clock.gxc()));
         cmdInsert.Parameters["RecordModifyText"].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
-        cmdInsert.Parameters["RecordCreateDt"].Value = DataAccess.ToDbValue(new long?(part.Extra.gtn));
+        cmdInsert.Parameters["RecordCount"].Value = DataAccess.ToDbValue(new long?(part.Extra.gtn));
     }
 
     public static bool UpdateRecord(RecordGateway4.RecordData part)
@@ -214,18 +214,18 @@ public sealed class RecordGateway4 : DataAccess
 
     public static void BindUpdateParameters(RecordGateway4.RecordData part, DbCommand cmdUpdate)
     {
-        cmdUpdate.Parameters["PartIDInQuery"].Value = DataAccess.ToDbValue2(new int?(part.Id));
-        cmdUpdate.Parameters["RecordModifyID"].Value = DataAccess.ToDbValue2(new int?(DataAccess.GetRowLimit()));
-        cmdUpdate.Parameters["RecordModifyNm"].Value = DataAccess.ToDbValue(part.Kind);
-        cmdUpdate.Parameters["PartNbr"].Value = DataAccess.ToDbValue(part.Category);
-        cmdUpdate.Parameters["Description"].Value = DataAccess.ToDbValue(part.Title);
+        cmdUpdate.Parameters["PartID"].Value = DataAccess.ToDbValue2(new int?(part.Id));
+        cmdUpdate.Parameters["PartTypeID"].Value = DataAccess.ToDbValue2(new int?(DataAccess.GetRowLimit()));
+        cmdUpdate.Parameters["PartNbr"].Value = DataAccess.ToDbValue(part.Kind);
+        cmdUpdate.Parameters["Description"].Value = DataAccess.ToDbValue(part.Category);
+        cmdUpdate.Parameters["IncludeLot"].Value = DataAccess.ToDbValue(part.Title);
         cmdUpdate.Parameters["PartType"].Value = DataAccess.ToDbValue(part.Code);
         cmdUpdate.Parameters["BIPartType"].Value = DataAccess.ToDbValue(part.Flag);
-        cmdUpdate.Parameters["IncludeLot"].Value = DataAccess.ToDbValue(part.Description);
-        cmdUpdate.Parameters["BIPartSubtype"].Value = DataAccess.ToDbValue(part.Notes);
+        cmdUpdate.Parameters["BIPartSubtype"].Value = DataAccess.ToDbValue(part.Description);
+        cmdUpdate.Parameters[StringTable.nmb(-1733886080)].Value = DataAccess.ToDbValue(part.Notes);
         cmdUpdate.Parameters[StringTable.nmb(-1734291723)].Value = DataAccess.ToDbValue(new long?(Clock.gxc()));
         cmdUpdate.Parameters[StringTable.nmb(-1734291749)].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
-        cmdUpdate.Parameters["RecordCreateDt"].Value = DataAccess.ToDbValue(new long?(part.Extra.gtn));
+        cmdUpdate.Parameters["RecordCount"].Value = DataAccess.ToDbValue(new long?(part.Extra.gtn));
     }
 
     public static bool DeleteRecord(int partId)
@@ -310,7 +310,7 @@ public sealed class RecordGateway4 : DataAccess
     {
         string sqlStatement = string.Format("SELECT PackageLabelID FROM PackageLabel where LabelName ='{0}'", DataAccess.SanitizeInput(labelName), labelTypeMasterID, printerTypeID) + DataAccess.BuildOrderClause(string.Empty);
         bool returnValue = false;
-        returnValue = !(DataAccess.ExecuteNonQuery4(sqlStatement) == -1);
+        returnValue = !(DataAccess.GetIntOrDefault(sqlStatement, -1) == -1);
         return returnValue;
     }
 
