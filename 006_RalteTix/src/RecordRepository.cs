@@ -213,8 +213,8 @@ public sealed class RecordRepository : DataAccess
         System.Data.Common.DbCommand result = DataAccess.CreateCommand(c51, conn);
         result.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1733891265), System.Data.DbType.Int32, 15));
         result.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1734017030), System.Data.DbType.Int32, 15));
-        result.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1733892119), System.Data.DbType.Int32, 15));
-        result.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1733892309), System.Data.DbType.Int32, 15));
+        result.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1733892119), System.Data.DbType.Int64, 15));
+        result.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1733892309), System.Data.DbType.Int64, 15));
         result.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1733892653), System.Data.DbType.String, 200));
         result.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1733886678), System.Data.DbType.String, 50));
         result.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1733892990), System.Data.DbType.Int32, 15));
