@@ -236,7 +236,7 @@ public sealed class RecordRepository13 : DataAccess {
       DataAccess.GetRowLimit()
       ); // Format
 
-    return DataAccess.ExecuteNonQuery5(sql, com, tran) >= 0;
+    return DataAccess.ExecuteNonQuery5(sql, com, tran) > 0;
   }
 
   /// <summary>
