@@ -88,7 +88,8 @@ public sealed class RecordRepository15 : DataAccess
         mpvar = TrimFields(mpvar);
         if (mpvar.Id == -1) { mpvar.Id = IdSequence.GetInstance().NextId(StringTable.Get(-1733331023)); }
         string SqlStatementAdd = StringTable.Get(-1733330961) + Environment.NewLine + StringTable.Get(-1733331328);
-        if (conn == null) { conn = ConnectionPool.BorrowConnection(); }
+        bool borrowed = conn == null;
+        if (borrowed) { conn = ConnectionPool.BorrowConnection(); }
         try
         {
             DbCommand cmd = DataAccess.CreateCommand(SqlStatementAdd, conn);
@@ -103,7 +104,7 @@ public sealed class RecordRepository15 : DataAccess
             cmd.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1734280595), System.Data.DbType.String, 15));
             cmd.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1734280622), System.Data.DbType.Int32, 15));
 
-            conn.Open();
+            if (conn.State != ConnectionState.Open) { conn.Open(); }
             cmd.Prepare();
             for (int i = 0; i < 1000; i++)
             {
@@ -122,7 +123,7 @@ public sealed class RecordRepository15 : DataAccess
             return mpvar.Id;
         }
         catch { return -1; }
-        finally { ConnectionPool.ReturnConnection(conn); }
+        finally { if (borrowed) { ConnectionPool.ReturnConnection(conn); } }
     }
 
     public static RecordData TrimFields(RecordData mpvar)
@@ -193,7 +194,17 @@ public sealed class RecordRepository15 : DataAccess
             strWhere += string.Format(StringTable.Get(-1733332573), EscapeQuotes(domain_name));
         }
 
-        return DataAccess.ExecuteNonQuery4(strWhere) >= 0;
+        DbConnection conn = ConnectionPool.BorrowConnection();
+        DbDataReader reader = null;
+        try
+        {
+            reader = DataAccess.ExecuteReader3(strWhere, conn);
+            return reader.Read();
+        }
+        finally
+        {
+            DataAccess.CloseReader(conn, reader);
+        }
     }
 
 
