@@ -718,7 +718,13 @@ public sealed class RecordRepository16 : DataAccess
         {
             fields = line.Split(separator);
 
+            if (fields.Length < 13)
+            {
+                continue;
+            }
+
             ResetRecord(out imported);
+            imported.Code = StringTable.Get(-1733907622);
 
             imported.Name = fields[0];
             imported.Alias = fields[1];
