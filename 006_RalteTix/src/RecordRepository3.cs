@@ -247,7 +247,7 @@ public sealed class RecordRepository3 : DataAccess
         cmd.Parameters.Add(parameter);
         parameter = CreateParameter(StringTable.Get(-1733534580), DbType.Int32, 15);
         cmd.Parameters.Add(parameter);
-        parameter = CreateParameter(StringTable.Get(-1734021297), DbType.Int32, 15);
+        parameter = CreateParameter(StringTable.Get(-1734021297), DbType.Double, 15);
         cmd.Parameters.Add(parameter);
         parameter = CreateParameter(StringTable.Get(-1734021455), DbType.Int32, 15);
         cmd.Parameters.Add(parameter);
@@ -413,7 +413,7 @@ public sealed class RecordRepository3 : DataAccess
         cmd.Parameters.Add(parameter);
         parameter = CreateParameter(StringTable.Get(-1733534580), DbType.Int32, 15);
         cmd.Parameters.Add(parameter);
-        parameter = CreateParameter(StringTable.Get(-1734021297), DbType.Int32, 15);
+        parameter = CreateParameter(StringTable.Get(-1734021297), DbType.Double, 15);
         cmd.Parameters.Add(parameter);
         parameter = CreateParameter(StringTable.Get(-1734021455), DbType.Int32, 15);
         cmd.Parameters.Add(parameter);
@@ -821,7 +821,7 @@ public sealed class RecordRepository3 : DataAccess
     {
         string sql = string.Format(
             "SELECT ISNULL(STE_ID,' ') AS UT, ISNULL(cc_id,' ') AS CC, COUNT(replicate.replicate_id) AS TOTAL FROM replicate LEFT JOIN CAST ON replicate.replicate_id = CAST.REP_ID WHERE (((CONVERT(DATETIME, rep_date, 120) + {0} )  < '{1}') AND (PROC_DATE IS NULL)) GROUP BY SITE, cc_id ORDER BY UT, CC",
-            (days * 24 * 60 * 60), Clock.Now());
+            days, Clock.Now());
 
         return sql;
     }
@@ -830,7 +830,7 @@ public sealed class RecordRepository3 : DataAccess
     {
         string sql = string.Format(
             "SELECT ISNULL(STE_ID,' ') AS UT, ISNULL(cc_id,' ') AS CC, COUNT(replicate.replicate_id) AS TOTAL FROM replicate LEFT JOIN CAST ON replicate.replicate_id = CAST.REP_ID WHERE (((CONVERT(DATETIME, rep_date, 120) + {0} ) < '{1}') ) GROUP BY SITE, cc_id ORDER BY UT, CC",
-            (days * 24 * 60 * 60), Clock.Now());
+            days, Clock.Now());
 
         return sql;
     }
