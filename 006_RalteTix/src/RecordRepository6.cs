@@ -537,8 +537,8 @@ public sealed class RecordRepository6 : DataAccess {
         command.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1733823790), DbType.String, 50));
         command.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1734214278), DbType.Int32, 15));
         command.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1733825987), DbType.Int32, 15));
-        command.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1733825848), DbType.Int32, 15));
-        command.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1734214283), DbType.Int32, 15));
+        command.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1733825848), DbType.Double, 15));
+        command.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1734214283), DbType.Double, 15));
         command.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1734214312), DbType.Int32, 15));
         command.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1734214486), DbType.String, 10));
         command.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1733827188), DbType.Int32, 15));
@@ -559,7 +559,7 @@ public sealed class RecordRepository6 : DataAccess {
         command.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1734065183), DbType.String, 1));
         command.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1733912303), DbType.String, 200));
         command.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1733886080), DbType.String, 200));
-        command.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1733971328), DbType.Int32, 15));
+        command.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1733971328), DbType.Int64, 15));
         command.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1734280595), DbType.String, 15));
         command.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1734280622), DbType.Int32, 15));
         command.Parameters.Add(DataAccess.CreateParameter(StringTable.Get(-1733879377), DbType.Int32, 15));
@@ -1030,14 +1030,17 @@ public sealed class RecordRepository6 : DataAccess {
         }
         return committed;
     }
+    private static QSC EscapeSqlText(QSC text) {
+        return text == null ? null : text.Replace("'", "''");
+    }
     public static int FindRecordId(DataAccess.EditMode mode, int id, QSC name, QSC code) {
         QSC sql = StringTable.Get(-1734220251);
         sql += DataAccess.BuildOrderClause(string.Empty);
         if (name != string.Empty) {
-            sql += string.Format(StringTable.Get(-1734220167), name);
+            sql += string.Format(StringTable.Get(-1734220167), EscapeSqlText(name));
         }
         if (code != string.Empty) {
-            sql += string.Format(StringTable.Get(-1734220199), code);
+            sql += string.Format(StringTable.Get(-1734220199), EscapeSqlText(code));
         }
         if (mode == DataAccess.EditMode.Update) {
             sql += string.Format(StringTable.Get(-1734221377), id);
@@ -1296,7 +1299,7 @@ public sealed class RecordRepository6 : DataAccess {
         return RecordRepository6.ApplyUpdateInTransaction(id, value, null, null);
     }
     public static bool ApplyUpdateInTransaction(int id, QSC value, DbConnection connection, DbTransaction transaction) {
-        QSC sql = string.Format(StringTable.Get(-1734222029), value, id);
+        QSC sql = string.Format(StringTable.Get(-1734222029), EscapeSqlText(value), id);
         return DataAccess.ExecuteNonQuery5(sql, connection, transaction) != -1;
     }
     public static bool ResetPageFilter(QSC name, int groupId, int value, DbConnection connection, DbTransaction transaction) {
@@ -1337,9 +1340,9 @@ public sealed class RecordRepository6 : DataAccess {
         return RecordRepository6.FindId(string.Empty, value);
     }
     public static int FindId(QSC filter, QSC value) {
-        QSC sql = string.Format(StringTable.Get(-1734223561), value);
+        QSC sql = string.Format(StringTable.Get(-1734223561), EscapeSqlText(value));
         if (filter.Trim() != string.Empty) {
-            sql += string.Format(StringTable.Get(-1734223530), filter);
+            sql += string.Format(StringTable.Get(-1734223530), EscapeSqlText(filter));
         }
         int id = DataAccess.GetInt(sql);
         return id;
