@@ -138,7 +138,7 @@ public sealed class RecordRepository9 : DataAccess
     command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1734065183), System.Data.DbType.String, 1));
     command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1733912303), System.Data.DbType.String, 200));
     command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1733886080), System.Data.DbType.String, 200));
-    command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1733971328), System.Data.DbType.Int32, 15));
+    command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1733971328), System.Data.DbType.Int64, 15));
     command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1734280595), System.Data.DbType.String, 15));
     command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1734280622), System.Data.DbType.Int32, 15));
     command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1733414698), System.Data.DbType.Int32, 15));
@@ -205,7 +205,7 @@ public sealed class RecordRepository9 : DataAccess
     command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1734065183), System.Data.DbType.String, 1));
     command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1733912303), System.Data.DbType.String, 200));
     command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1733886080), System.Data.DbType.String, 200));
-    command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1734280579), System.Data.DbType.Int32, 15));
+    command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1734280579), System.Data.DbType.Int64, 15));
     command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1734280638), System.Data.DbType.String, 15));
     command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1734280622), System.Data.DbType.Int32, 15));
     command.Parameters.Add((object) DataAccess.CreateParameter(StringTable.Get(-1733414698), System.Data.DbType.Int32, 15));
