@@ -371,6 +371,8 @@ public sealed class RecordStore : DataAccess
 
     public static bool Remove(RecordData record)
     {
+        record = TrimFields(record);
+
         string template = StringTable.Get(-1734294584);
         string sql = string.Format(template, QuoteOrNull(record.Description), QuoteOrNull(record.Address), QuoteOrNull(record.Contact), QuoteOrNull(record.Phone), QuoteOrNull(record.Postal), QuoteOrNull(record.Reference), QuoteOrNull(record.Origin), QuoteOrNull(record.Source), QuoteOrNull(record.Owner), QuoteOrNull(record.Manager), QuoteOrNull(record.Department), QuoteOrNull(record.Group), QuoteOrNull(record.Status), Clock.GetTimestamp(), GetSortColumn(), record.Notes);
         sql += BuildOrderClause(string.Empty);
