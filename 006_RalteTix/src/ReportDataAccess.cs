@@ -1690,7 +1690,7 @@ public sealed class ReportDataAccess : DataAccess
 
 	public static bool RebuildAllReports()
 	{
-		string currentCode;
+		string currentCode = null;
 		System.Collections.Specialized.StringCollection languageCodes;
 		ReportRecord record;
 		string pageQuery;
@@ -1749,7 +1749,7 @@ public sealed class ReportDataAccess : DataAccess
 					fields[i].Weight = -1;
 				}
 				record.Reference = reportName;
-				record.Id = RunFilteredQuery(EditMode.Insert, -1, -1, reportName, record.Position);
+				record.Id = RunFilteredQuery(EditMode.Insert, -1, -1, reportName, -1);
 				exists = !(-1 == record.Id);
 				if (!exists)
 				{
@@ -1805,6 +1805,11 @@ public sealed class ReportDataAccess : DataAccess
 			return true;
 		} catch {
 			return false;
+		} finally {
+			if (currentCode != null)
+			{
+				LanguageInfo.ApplyCulture(currentCode);
+			}
 		}
 	}
 
