@@ -202,15 +202,15 @@ public sealed class ReportForm : ButtonDialog {
                     // starts one panel 0 width plus a 10 pixel gap further right, e.g. width 300
                     // gives x = 10, 320, 630, 940.
                     if (i == 3) {
-                        x = 10 + panels[0].Width + 10;
+                        x = 10 + (panels[0] ?? panels[i]).Width + 10;
                         y = 10;
                     }
                     if (i == 6) {
-                        x = ((panels[0].Width + 10) * 2) + 10;
+                        x = (((panels[0] ?? panels[i]).Width + 10) * 2) + 10;
                         y = 10;
                     }
                     if (i == 9) {
-                        x = ((panels[0].Width + 10) * 3) + 10;
+                        x = (((panels[0] ?? panels[i]).Width + 10) * 3) + 10;
                         y = 10;
                     }
                     dT.DefaultView.RowFilter = "IGrid='" + q + "' ";
@@ -248,10 +248,10 @@ public sealed class ReportForm : ButtonDialog {
                         if (info.Phone != "SELECT * FROM XX999") {
                             panels[i].HideView();
                         }
-                        // Stacking uses the height of panel 0, not this panel, so mixed heights
-                        // can overlap or leave gaps; x and y are overwritten from stored settings
-                        // anyway, so this only matters for the next loop pass.
-                        y = y + panels[0].Height + 10;
+                        // Stacking uses the height of panel 0 (this panel when there is no panel 0),
+                        // so mixed heights can overlap or leave gaps; x and y are overwritten from
+                        // stored settings anyway, so this only matters for the next loop pass.
+                        y = y + (panels[0] ?? panels[i]).Height + 10;
                         panels[i].UpdateCaption();
                     }
                 }
