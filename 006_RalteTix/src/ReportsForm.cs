@@ -1098,10 +1098,16 @@ public sealed class ReportsForm : ButtonDialog
 
 	private void StoreSettings()
 	{
-		// Font names are read from the label fonts, which change only when a font is picked in the
-		// dialog; the read-only text boxes are not loaded from the configuration in LoadSettings.
-		AppConfig.Connections.Reports.HeaderFontName = this.headerFontLabel.Font.Name;
-		AppConfig.Connections.Reports.BodyFontName = this.bodyFontLabel.Font.Name;
+		// Font names are read from the label fonts and stored only when a font was picked in the
+		// dialog, which fills its read-only text box; LoadSettings leaves the text boxes empty.
+		if (this.headerFontTextBox.Text.Length > 0)
+		{
+			AppConfig.Connections.Reports.HeaderFontName = this.headerFontLabel.Font.Name;
+		}
+		if (this.bodyFontTextBox.Text.Length > 0)
+		{
+			AppConfig.Connections.Reports.BodyFontName = this.bodyFontLabel.Font.Name;
+		}
 		AppConfig.Connections.Reports.ShowOption1 = this.showOption1CheckBox.Checked;
 		AppConfig.Connections.Reports.ShowOption2 = this.showOption2CheckBox.Checked;
 		AppConfig.Connections.Reports.ShowOption3 = this.showOption3CheckBox.Checked;
@@ -1175,6 +1181,7 @@ public sealed class ReportsForm : ButtonDialog
 		dataSet.Relations.Add(StringTable.Get(-1733993723), dataSet.Tables[StringTable.Get(-1733994271)].Columns[StringTable.Get(-1733993620)], dataSet.Tables[StringTable.Get(-1733993718)].Columns[StringTable.Get(-1733993620)], true);
 		ReportPageBuilder.WriteStampFile();
 		XtraReport report = new XtraReport();
+		report.DataSource = dataSet;
 		new ReportDesignTool(report);
 		report.ShowDesigner();
 	}
@@ -1456,9 +1463,8 @@ public sealed class ReportsForm : ButtonDialog
 	private void AddCustomReports()
 	{
 		// Only the configured reports folder itself is searched, not its subfolders; a missing
-		// folder makes Directory.GetFiles throw, and since this runs inside Load, the rest of Load
-		// is skipped.
-		string[] array = Directory.GetFiles(AppConfig.Connections.Paths.ReportsFolder, StringTable.Get(-1733927848));
+		// folder adds no custom nodes, so the rest of Load still runs.
+		string[] array = Directory.Exists(AppConfig.Connections.Paths.ReportsFolder) ? Directory.GetFiles(AppConfig.Connections.Paths.ReportsFolder, StringTable.Get(-1733927848)) : new string[0];
 		// IndexOfKey returns -1 if the key was not added in Load, which would leave the custom
 		// nodes without a matching image; Load must add the images before this runs.
 		int num = this.treeImages.Images.IndexOfKey(StringTable.Get(-1733990479));
@@ -1524,8 +1530,16 @@ public sealed class ReportsForm : ButtonDialog
 		OpenFileDialog openFileDialog = new OpenFileDialog();
 		if (openFileDialog.ShowDialog() == DialogResult.OK)
 		{
+			try
+			{
+				this.logoPictureBox.Load(openFileDialog.FileName);
+			}
+			catch
+			{
+				openFileDialog.Dispose();
+				return;
+			}
 			this.logoPathTextBox.Text = openFileDialog.FileName;
-			this.logoPictureBox.Load(openFileDialog.FileName);
 			// Oversized pictures are capped at 130 by 50, the same size that clearLogoButton
 			// restores.
 			this.logoPictureBox.Width = ((this.logoPictureBox.Width > 130) ? 130 : this.logoPictureBox.Width);
