@@ -3325,8 +3325,10 @@ public sealed class SettingsForm : ButtonDialog
         System.Data.DataTable table = pnlRemoteFiles.GetDataTable();
         table.Columns.Add(StringTable.nmb(-1734082101), typeof(int));
         table.Columns.Add(StringTable.nmb(-1734082115), typeof(int));
+        grvWorkMaintInspections.ClearColumnsFilter();
         for (int row = 0; row < grvWorkMaintInspections.RowCount; row++)
         {
+            int dataRow = grvWorkMaintInspections.GetDataSourceRowIndex(row);
             string moduleName = GridHelper.GetCellTextByName(grvWorkMaintInspections, row, StringTable.nmb(-1733906624));
             string timestamp = string.Empty;
             foreach (string entry in remoteFiles)
@@ -3348,8 +3350,8 @@ public sealed class SettingsForm : ButtonDialog
                 // The age is counted in whole elapsed days. For example, a file stamped 36 hours
                 // ago has an age of 1.
                 int age = DateTime.Now.Subtract(date).Days;
-                table.Rows[row][StringTable.nmb(-1734082101)] = Clock.gxc(date);
-                table.Rows[row][StringTable.nmb(-1734082115)] = age;
+                table.Rows[dataRow][StringTable.nmb(-1734082101)] = Clock.gxc(date);
+                table.Rows[dataRow][StringTable.nmb(-1734082115)] = age;
             }
         }
         grvWorkMaintInspections.ClearColumnsFilter();
