@@ -441,6 +441,12 @@ public sealed partial class SettingsForm2 : ButtonDialog
         // 
         // mainToolStrip
         // 
+        this.mainToolStrip.Items.AddRange(new global::System.Windows.Forms.ToolStripItem[] {
+            this.addToolButton,
+            this.removeToolButton,
+            this.toolSeparator,
+            this.moveUpToolButton,
+            this.moveDownToolButton});
         resources.ApplyResources(this.mainToolStrip, global::StringTable.GetString(-1733922068));
         // Name takes the same key that was passed to ApplyResources. The resource entries are
         // looked up by that key, so the two must stay equal.
