@@ -309,6 +309,7 @@ public sealed class SettingsTreeForm : ButtonDialog
                         ((System.Windows.Forms.TreeNode)(resources.GetObject("MenuTreeView.Nodes5"))),
                         ((System.Windows.Forms.TreeNode)(resources.GetObject("MenuTreeView.Nodes6")))});
         this.menuTreeView.DoubleClick += new System.EventHandler(this.OnTreeDoubleClick);
+        this.menuTreeView.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnTreeKeyPress);
         // 
         //aCGridConfigSet1
         // 
