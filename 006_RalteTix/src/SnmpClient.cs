@@ -19,13 +19,19 @@ internal sealed class SnmpClient
 		int oidLength = parts.Length;
 		for (int j = 0; j < parts.Length; j++)
 		{
-			int part = Convert.ToInt16(parts[j]);
+			long part = Convert.ToInt64(parts[j]);
 			if (part > 127)
 			{
-				oidBytes[oidIndex] = Convert.ToByte(128 + part / 128);
-				oidBytes[oidIndex + 1] = Convert.ToByte(part - part / 128 * 128);
-				oidIndex += 2;
-				oidLength++;
+				int count = 1;
+				for (long v = part >> 7; v > 0; v >>= 7)
+				{
+					count++;
+				}
+				for (int m = count - 1; m >= 0; m--)
+				{
+					oidBytes[oidIndex++] = Convert.ToByte(((part >> (7 * m)) & 127) | (m > 0 ? 128 : 0));
+				}
+				oidLength += count - 1;
 				continue;
 			}
 			oidBytes[oidIndex] = Convert.ToByte(part);
@@ -90,7 +96,8 @@ internal sealed class SnmpClient
 			return packet;
 		}
 		IPEndPoint iPEndPoint;
-		iPEndPoint = new IPEndPoint(hostEntry.AddressList[0], 161);
+		IPAddress address = Array.Find(hostEntry.AddressList, a => a.AddressFamily == AddressFamily.InterNetwork) ?? hostEntry.AddressList[0];
+		iPEndPoint = new IPEndPoint(address, 161);
 		EndPoint endPoint = iPEndPoint;
 		try
 		{
