@@ -192,7 +192,7 @@ static class SqlSetup
             if (dataFolder.Trim() != string.Empty)
             {
                 sql += string.Format
-                      (@"IF EXISTS(SELECT name FROM sys.database_files WHERE name='{0}') EXEC sp_detach_db '{0}'",
+                      (@" EXEC sp_attach_db '{0}', N'{1}'",
                       EscapeLiteral(databaseName), EscapeLiteral(Path.Combine(dataFolder, databaseName + ".mdf"))
                       );
             }
@@ -290,6 +290,7 @@ static class SqlSetup
         //	End
         try
         {
+            connection = new SqlConnection(BuildConnectionString(info));
             string
             sql = "SELECT name FROM sysdatabases WHERE name IN (N'master')";
             if (DataAccess.ExecuteNonQuery8(sql, connection, null, true, out error) == -999)
@@ -454,6 +455,7 @@ static class SqlSetup
             {
                 service.Start();
             }
+            service.Refresh();
             // Start does not wait, so StartPending also counts as success.
             return service.Status == ServiceControllerStatus.Running || service.Status == ServiceControllerStatus.StartPending;
         }
@@ -518,7 +520,7 @@ static class SqlSetup
             sql = "SELECT name FROM sysdatabases WHERE name IN (N'master')";
             if (DataAccess.ExecuteNonQuery8(sql, connection, null, true, out error) == -999)
             {
-                return true;
+                return false;
             }
             sql = string.Format("ALTER DATABASE [{0}] SET SINGLE_USER WITH ROLLBACK IMMEDIATE", EscapeIdentifier(databaseName));
             if (DataAccess.ExecuteNonQuery8(sql, connection, null, true, out error) == -999)
@@ -629,12 +631,12 @@ static class SqlSetup
         string pathFormat = @"%SystemDrive%\Program Files{0}MICROSOFT SQL SERVER\{1}\Binn\bcp.exe";
         for (int version = 80; version < 200; version += 10)
         {
-            string path = string.Format(pathFormat, string.Empty, version);
+            string path = Environment.ExpandEnvironmentVariables(string.Format(pathFormat, @"\", version));
             if (File.Exists(path))
             {
                 return path;
             }
-            path = string.Format(pathFormat, @" (x86)\", version);
+            path = Environment.ExpandEnvironmentVariables(string.Format(pathFormat, @" (x86)\", version));
             if (File.Exists(path))
             {
                 return path;
