@@ -34,7 +34,14 @@ internal sealed class SystemMenuHelper
 
     public static void DisableMaximizeItem(Form formularioTemp)
     {
-        getCurrWindowStyle(formularioTemp, 0x00000002);
+        System.IntPtr sysmenu = get_hMenu(formularioTemp.Handle, false);
+        if (sysmenu != System.IntPtr.Zero)
+        {
+            // MF_BYCOMMAND (0x0) with SC_MAXIMIZE (0xF030) removes only the maximize item.
+            get_RemoveMenu(sysmenu, 0xF030, 0x00000000);
+            DrawMenuBar(formularioTemp.Handle);
+            formularioTemp.Update();
+        }
     }
 
     private static void getCurrWindowStyle(Form formularioTemp, int flags)
