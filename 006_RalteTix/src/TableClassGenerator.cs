@@ -567,7 +567,8 @@ internal sealed class TableClassGenerator
             }
 
             // Text and nullable integer columns share one placeholder shape. Non-nullable integers
-            // use another. Other types add no placeholder, so the index does not advance for them.
+            // use another. Other types, including date-time, use the first shape, so every column
+            // gets one placeholder.
             if (IsTextType(tableStrucInfo.Columns[i].DataType))
             {
                 buffer = buffer + StringTable.nmb(-1734283446) + parameterIndex++ + StringTable.nmb(-1734283454);
@@ -582,6 +583,10 @@ internal sealed class TableClassGenerator
                 {
                     buffer = buffer + StringTable.nmb(-1734283432) + parameterIndex++ + StringTable.nmb(-1734283439);
                 }
+            }
+            else
+            {
+                buffer = buffer + StringTable.nmb(-1734283446) + parameterIndex++ + StringTable.nmb(-1734283454);
             }
 
             if (name == StringTable.nmb(-1734017030) || name == StringTable.nmb(-1733833407))
