@@ -56,7 +56,7 @@ public sealed class DataTreeBinder
             TreeNode tnTarget = treeView.GetNodeAt(pt);
             //目标菜单ID
             TreeNode NewNode = null;
-            if (tnTarget != null)
+            if (tnTarget != null && !IsSelfOrDescendant(tnSource, tnTarget))
             {
                 int TargetId = (TextFormatter.ParseInt(tnTarget.Tag.ToString(), -1));
                 string sqlstr = string.Format(StringTable.Get(-1733443187), TableName, ParentIdColumn, TargetId, IdColumn, SourceId);
@@ -64,7 +64,7 @@ public sealed class DataTreeBinder
                 if (DataAccess.ExecuteNonQuery4(sqlstr) != -999)
                 {
                    
-                    NewNode = new TreeNode(tnSource.Text, tnSource.ImageIndex, tnSource.SelectedImageIndex);
+                    NewNode = (TreeNode)tnSource.Clone();
                     NewNode.Tag = tnSource.Tag;
 
                     if (tnSource.Index > tnTarget.Index)
@@ -87,6 +87,14 @@ public sealed class DataTreeBinder
                 }
             }
         }
+    }
+    private static bool IsSelfOrDescendant(TreeNode source, TreeNode node)
+    {
+        for (TreeNode n = node; n != null; n = n.Parent)
+        {
+            if (n == source) { return true; }
+        }
+        return false;
     }
     private void OnItemDrag(object sender, ItemDragEventArgs e)
     {
