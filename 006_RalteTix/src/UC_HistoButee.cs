@@ -425,14 +425,14 @@ public sealed class ChartGridPanel : UserControl
         {
             GridView sourceView = (GridView)sourceGrid.Views[0];
             DataTable sourceTable = ((DataSet)sourceGrid.DataSource).Tables[0];
-            // These lookups only touch the columns so that a missing column name throws here and
-            // lands in the catch before any totals are built.
+            // With no label field the first columns are used; named columns are looked up so that
+            // a missing column name throws here and lands in the catch before any totals are built.
             if (labelField == string.Empty)
             {
-                _ = sourceTable.Columns[0].ColumnName;
+                labelField = sourceTable.Columns[0].ColumnName;
                 if (amountField == string.Empty)
                 {
-                    _ = sourceTable.Columns[1].ColumnName;
+                    amountField = sourceTable.Columns[1].ColumnName;
                 }
             }
             else
@@ -527,10 +527,10 @@ public sealed class ChartGridPanel : UserControl
         limitUpDown.Value = 1;
         limitUpDown.Minimum = 1;
         // The upper bound is never below 1, so a size of zero or less still leaves a valid range
-        // of 1..1; the Value assignment on the next line then throws for such a size because it
-        // falls below Minimum.
+        // of 1..1; the Value is then set to the upper bound, which equals the size when it is at
+        // least 1.
         limitUpDown.Maximum = MathHelper.Clamp(size, 1, size);
-        limitUpDown.Value = size;
+        limitUpDown.Value = limitUpDown.Maximum;
     }
 
     private void PrintChart(PrintMode mode)
