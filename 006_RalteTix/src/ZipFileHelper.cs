@@ -126,7 +126,7 @@ internal sealed class ZipFileHelper
 					byte[] data = new byte[100000];
 					// Size is only the initial capacity; the stream grows if the entry turns out
 					// larger.
-					mStream = new MemoryStream((int)theEntry.Size);
+					mStream = new MemoryStream(theEntry.Size > 0 ? (int)theEntry.Size : 0);
 					while ((size2 = s.Read(data, 0, data.Length)) > 0)
 					{
 						mStream.Write(data, 0, size2);
