@@ -79,7 +79,7 @@ public sealed class HourlyRecordRepository : DataAccess
                 for (int hour = 0; hour < entry.HourlyValues.Length; hour++)
                 {
                     // Column names are 1-based, so slot hour maps to HOR(hour+1).
-                    entry.HourlyValues[hour] = DataAccess.GetInt(reader, "PX_HOR_MODO_NUEVO_PARTES_HOR" + (hour + 1));
+                    entry.HourlyValues[hour] = DataAccess.IsNull(reader, "PX_HOR_MODO_NUEVO_PARTES_HOR" + (hour + 1)) ? (decimal?)null : DataAccess.GetDecimal(reader, "PX_HOR_MODO_NUEVO_PARTES_HOR" + (hour + 1));
                 }
                 entry.Label = reader["PARTE_X_HORA_MODO_NUEVO_OBSERVACIONES"].ToString();
                 entry.Stats.gtj = DataAccess.GetLong(reader, "DEPENDENTA_ID");
@@ -324,7 +324,7 @@ public sealed class HourlyRecordRepository : DataAccess
             periodReader.Close();
             slotStart = periodStart.Date;
             slotEnd = slotStart.AddDays(1);
-            sql = string.Format("SELECT * FROM [ARTICULOS_X_PROVEEDORES] WHERE (([PROVEED_ULT_COMPRA_PARTES_DIA_DESDE] BETWEEN {0} AND {1}) OR ([PROVEED_ULT_COMPRA_PARTES_DIA_HASTA] BETWEEN {2} AND {3})) AND [PROVEEDOR_ID] = {4} AND [PROVEED_ULT_COMPRA_DEPENDENTA_ID] = {5}", Clock.gxc(slotStart), Clock.gxc(slotEnd), 6, 7, supplierNumber, staffId);
+            sql = string.Format("SELECT * FROM [ARTICULOS_X_PROVEEDORES] WHERE (([PROVEED_ULT_COMPRA_PARTES_DIA_DESDE] BETWEEN {0} AND {1}) OR ([PROVEED_ULT_COMPRA_PARTES_DIA_HASTA] BETWEEN {2} AND {3})) AND [PROVEEDOR_ID] = {4} AND [PROVEED_ULT_COMPRA_DEPENDENTA_ID] = {5}", Clock.gxc(slotStart), Clock.gxc(slotEnd), Clock.gxc(slotStart), Clock.gxc(slotEnd), supplierNumber, staffId);
             periodReader = DataAccess.ExecuteReader3(sql, periodConnection);
             if (periodReader == null)
             {
