@@ -419,7 +419,7 @@ public class DataAccess
             }
             if (type == DbType.Int64)
             {
-                return new SqlParameter(StringPool.GetString(-1549498106) + sName, SqlDbType.Int, iSize);
+                return new SqlParameter(StringPool.GetString(-1549498106) + sName, SqlDbType.BigInt, iSize);
             }
             if (type == DbType.String)
             {
@@ -805,6 +805,7 @@ public class DataAccess
             // Only the message is kept here. The request text is not part of LastError on this
             // path.
             LastError = ex.Message;
+            sError = ex.Message;
             return -999;
         }
         finally
