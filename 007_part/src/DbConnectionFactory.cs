@@ -80,6 +80,7 @@ public static class DbConnectionFactory
                 string message = string.Empty;
                 message = message.Replace("{0}", _conn.ConnectionString);
                 message = message.Replace("{1}", ex.Message);
+                throw;
             }
         }
         return _conn;
