@@ -884,7 +884,8 @@ sealed public class MonitorForm : Form
         {  // Windows is really shutting down
             // Close goes through DoClosing, so the exit prompt can still appear unless
             // ExitConfirmed is set.
-            Close();
+            if (m.WParam != IntPtr.Zero)
+                Close();
             m.Result = (IntPtr)0;
             return;
         }
@@ -1129,6 +1130,8 @@ sealed public class MonitorForm : Form
                         GCHandle hnd;
                         Protocol.ResponsePacketStructType responsePacket;
                         bytes = brdr.ReadBytes(Marshal.SizeOf(typeof(Protocol.ResponsePacketStructType)));
+                        if (bytes.Length < Marshal.SizeOf(typeof(Protocol.ResponsePacketStructType)))
+                            throw new EndOfStreamException();
                         // The buffer is pinned so PtrToStructure reads from a fixed address. The
                         // handle is freed right after the copy.
                         hnd = GCHandle.Alloc(bytes, GCHandleType.Pinned);
