@@ -64,6 +64,8 @@ internal sealed class PacketClient
                         results_send = results_send + "Recebendo resposta ..." + Environment.NewLine;
                         // verifica
                         _Recebido = _inBuffer.ReadBytes(Marshal.SizeOf(typeof(Protocol.ResponsePacketStructType)));
+                        if (_Recebido.Length < Marshal.SizeOf(typeof(Protocol.ResponsePacketStructType)))
+                            throw new EndOfStreamException();
                         // The buffer is pinned so its address stays fixed while PtrToStructure
                         // copies from it. Free releases the pin.
                         GCHandle _Handle = GCHandle.Alloc(_Recebido, GCHandleType.Pinned);
