@@ -8,7 +8,7 @@ using System.Globalization;
 
 internal sealed class ServiceHost : System.ServiceProcess.ServiceBase
 {
-    public ServiceHost() { }
+    public ServiceHost() { base.ServiceName = ServiceHost.ServiceName; }
 
     public static new string ServiceName = StringPool.GetString(-1549469187);
     static WebServer server = null;
