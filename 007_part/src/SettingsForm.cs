@@ -56,6 +56,11 @@ public sealed class SettingsForm : Form
             ConfigStore.GetInstance().Save();
 
         }
+        else
+        {
+            // restore the saved connection string in case a test replaced it
+            DbConnectionFactory.SetConnectionString(ConfigStore.config.Database.Connection);
+        }
     }
 
     /// <summary>
@@ -68,9 +73,9 @@ public sealed class SettingsForm : Form
         m_TestWarning.Text=string.Empty;
         //
         m_Server.Text = ConfigStore.config.Inspetor.Name;
-        // The stored port must lie within the control's 1..65535 range, or setting Value throws
-        // ArgumentOutOfRangeException.
-        m_ServerPort.Value = (decimal)ConfigStore.config.Inspetor.Port.Value;
+        // A missing stored port keeps the control's default, and one outside the control's
+        // 1..65535 range is clamped so setting Value cannot throw.
+        m_ServerPort.Value = ConfigStore.config.Inspetor.Port.HasValue ? MathHelper.Clamp((decimal)ConfigStore.config.Inspetor.Port.Value, m_ServerPort.Minimum, m_ServerPort.Maximum) : m_ServerPort.Value;
         m_ServerEndpoint.Text = ConfigStore.config.Inspetor.SecretUrl;
         m_AccessPass.Text = ConfigStore.config.Inspetor.SecretPass;
         //
@@ -165,8 +170,8 @@ public sealed class SettingsForm : Form
         // define a string de conexão.
         string lastError = string.Empty;
         string error = string.Empty;
-        // This replaces the factory's process-wide connection string immediately, even if the
-        // dialog is later cancelled.
+        // This replaces the factory's process-wide connection string immediately; closing the
+        // dialog without OK restores the saved one.
         DbConnectionFactory.SetConnectionString(m_Connecttion.Text.Trim());
         System.Data.Common.DbConnection _conn = null;
         bool connected = false;
