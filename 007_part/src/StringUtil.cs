@@ -316,7 +316,7 @@ public sealed class StringUtil
 			return string.Empty;
 		}
 
-		if ( index < value.Length ) { return value.Substring( index + 1, value.Length - 1 - index);}	//  Ha esetleg az utolsó karakter után van az indexxes karakter, akkor Legyen ugy, mint ha -1 lenne.
+		if ( index < value.Length ) { return value.Substring( index + separator.Length, value.Length - separator.Length - index);}	//  Ha esetleg az utolsó karakter után van az indexxes karakter, akkor Legyen ugy, mint ha -1 lenne.
 
 		return string.Empty;
 	}
@@ -364,7 +364,7 @@ public sealed class StringUtil
 	/// </summary>
 	public static string TextBetweenDelimiters( string value, string startDelimiter, string endDelimiter, bool keepIfMissing )
 	{
-		int startIndex = value.IndexOf( startDelimiter), endIndex = value.IndexOf( endDelimiter, startIndex + startDelimiter.Length);
+		int startIndex = value.IndexOf( startDelimiter), endIndex = startIndex < 0 ? -1 : value.IndexOf( endDelimiter, startIndex + startDelimiter.Length);
 
 		if ( startIndex < 0 || endIndex < 0 ) { if ( keepIfMissing == true ) { return value;} return string.Empty;}
 
