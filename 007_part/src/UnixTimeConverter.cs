@@ -116,7 +116,7 @@ internal sealed class UnixTimeConverter
         string ss_time = dateofString.Substring(8);
 
 
-        return ParseAltDateToUnixSeconds(ss_date) + ParseTimeToUnixSeconds(ss_time);
+        return ParseAltDateToUnixSeconds(ss_date) - UnixToday() + ParseTimeToUnixSeconds(ss_time);
     }
     public static long ParseTimeToUnixSeconds(string timeofString)
     {
@@ -126,7 +126,7 @@ internal sealed class UnixTimeConverter
         {
             timeofString = timeofString.Substring(0, 2) + ":" + timeofString.Substring(2, 2) + ":" + timeofString.Substring(4, 2);
         }
-        return ParseToUnixSeconds(timeofString, "hh:mm:ss");
+        return ParseToUnixSeconds(timeofString, "HH:mm:ss");
     }
     /// <summary>
     /// Captura data intuitiva em formadto brasileiro com base em uma data
@@ -214,7 +214,7 @@ internal sealed class UnixTimeConverter
     }
     public static string UnixToClockText(long dateofString)
     {
-        return UnixToClockText(dateofString);
+        return FormatElapsedSeconds(dateofString, dateofString);
     }
     /// <summary>
     /// The larger argument is split into hours, minutes and seconds. For example, 3725 gives
