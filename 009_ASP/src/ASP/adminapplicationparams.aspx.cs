@@ -139,7 +139,8 @@ namespace ASP
       ApplicationParam.SetHDParameterValue(ApplicationParam.HDApplicationParams.EmailSMTPServer, TextBox_SMTPServerName.Text);
       ApplicationParam.SetHDParameterValue(ApplicationParam.HDApplicationParams.EmailSMTPServerPort, TextBox_SMTPServerPort.Text);
       ApplicationParam.SetHDParameterValue(ApplicationParam.HDApplicationParams.EmailSMTPServerUserName, TextBox_SMTPServerUserName.Text);
-      ApplicationParam.SetHDParameterValue(ApplicationParam.HDApplicationParams.EmailSMTPServerPassword, TextBox_SMTPServerPassword.Text);
+      if (TextBox_SMTPServerPassword.Text.Length > 0)
+        ApplicationParam.SetHDParameterValue(ApplicationParam.HDApplicationParams.EmailSMTPServerPassword, TextBox_SMTPServerPassword.Text);
       ApplicationParam.SetHDParameterValue(ApplicationParam.HDApplicationParams.EmailMessageFrom, TextBox_EmailAddressFrom.Text);
       ApplicationParam.SetHDParameterValue(ApplicationParam.HDApplicationParams.EmailMessageSubject, TextBox_EmailNotificationSubject.Text);
       ApplicationParam.SetHDParameterValue(ApplicationParam.HDApplicationParams.EmailMessageBody, TextBox_EmailNotificationBody.Text);
@@ -460,6 +461,7 @@ namespace ASP
       TextBox_SMTPServerPort.Width = new Unit(50, UnitType.Pixel);
       TextBox_SMTPServerUserName = NewTextBox("TextBox_SMTPServerUserName");
       TextBox_SMTPServerPassword = NewTextBox("TextBox_SMTPServerPassword");
+      TextBox_SMTPServerPassword.TextMode = TextBoxMode.Password;
 
       AddLiteral(Panel_SMTPParameters, "<table><tr><td>");
       Panel_SMTPParameters.Controls.Add(TextBox_SMTPServerName);
