@@ -317,7 +317,12 @@ public partial class adminrequestcategory_aspx : System.Web.UI.Page
         }
 
         // Pruefe, ob sich nicht ein Applikationsdatensatz unter Löschdatensatz bzw. auf den Unterdatensätzen befinden
-        DatabaseHelper.IsApplicationRecord("THDRequestCategory",intRecID);
+        if (DatabaseHelper.IsApplicationRecord("THDRequestCategory",intRecID))
+        {
+            Message.Text = "Aplikační záznam není povoleno smazat.";
+            e.Cancel = true;
+            return;
+        }
         // Parentlink der Unterdatensätz auf IsNull setzen
         HDRequestCategory.UpdateSubcategories(intRecID);
     }
