@@ -115,8 +115,9 @@ namespace ASP {
                 command.Connection.Open();
                 command.ExecuteNonQuery();
             }
-            catch (System.Exception ex) {
-                this.Message.Text = ex.ToString();
+            catch (System.Exception) {
+                this.Message.Text = "Your changes could not be saved. Please check the values and try again.";
+                return;
             }
             finally {
                 command.Connection.Close();
@@ -154,9 +155,13 @@ namespace ASP {
                 System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand("DELETE FROM THDRequestStatus where THDRequestStatus_PK=@THDRequestStatus_PK");
                 command.Parameters.Add("@THDRequestStatus_PK", System.Data.SqlDbType.Int).Value = System.Convert.ToInt32(key);
                 command.Connection = DatabaseHelper.GetDBConnection();
-                command.Connection.Open();
-                command.ExecuteNonQuery();
-                command.Connection.Close();
+                try {
+                    command.Connection.Open();
+                    command.ExecuteNonQuery();
+                }
+                finally {
+                    command.Connection.Close();
+                }
                 // After a delete the grid returns to the first page. This avoids pointing at a
                 // page that no longer exists once the row count drops.
                 this.DataGrid_RequestStatus.CurrentPageIndex = 0;
