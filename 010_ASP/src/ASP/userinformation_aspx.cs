@@ -1118,6 +1118,7 @@ namespace ASP {
             __ctrl.ID = "DropDownList_MyAccessibility";
             __ctrl.Font.Size = new System.Web.UI.WebControls.FontUnit(new System.Web.UI.WebControls.Unit(8D, System.Web.UI.WebControls.UnitType.Point));
             __ctrl.Width = new System.Web.UI.WebControls.Unit(110D, System.Web.UI.WebControls.UnitType.Pixel);
+            __ctrl.AutoPostBack = true;
             this.__BuildControl__control40(__ctrl.Items);
             __ctrl.SelectedIndexChanged += new System.EventHandler(this.DropDownList_MyAccessibility_SelectedIndexChanged);
             return __ctrl;
