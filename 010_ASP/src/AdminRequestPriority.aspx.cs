@@ -295,6 +295,7 @@ public class adminrequestpriority : System.Web.UI.Page
 
     private void DataGrid_RequestPriority_SortCommand( object Sender, DataGridSortCommandEventArgs e )
     {
+        if (isEditing) { return; }
         // A new sort starts again from the first page.
         DataGrid_RequestPriority.CurrentPageIndex = 0;
 
