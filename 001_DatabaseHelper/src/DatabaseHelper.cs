@@ -503,7 +503,10 @@ public class DatabaseHelper
     }
     finally
     {
-      sqlDataReader.Close();
+      if(sqlDataReader != null)
+      {
+        sqlDataReader.Close();
+      }
       dbConnection.Close();
       dbConnection = null;
     }
