@@ -71,7 +71,10 @@ public class SequenceSingleton
         }
         finally
         {
-            dataReader.Close();
+            if (dataReader != null)
+            {
+                dataReader.Close();
+            }
         }
     }
 
