@@ -131,7 +131,7 @@ public class VisualControlsHelper
     /// sets the enter key action of the dropDownList
     public static void SetEnterAction(DropDownList dropDownList, Button buttonName)
     {
-        dropDownList.Attributes.Add("onkeydown", "if(event.which || event.keyCode){if ((event.which == 13) || (event.keyCode == 13)) {document.getElementById('" + buttonName.UniqueID + "')." + "click();return false;}} else {return true}; ");
+        dropDownList.Attributes.Add("onkeydown", "if(event.which || event.keyCode){if ((event.which == 13) || (event.keyCode == 13)) {document.getElementById('" + buttonName.ClientID + "')." + "click();return false;}} else {return true}; ");
     }//end of SetEnterAction
 
     /// COMMENT:
