@@ -189,6 +189,8 @@ static class DB_MSSQL
 
         oldMsSqlDatabaseConnection.InitialCatalogName = "master";
 
+        oldMsSqlDatabaseConnection.AuthentificationType = AUTH_TYPE_WINDOWS_INTEGRATED;
+
         SetDbConnectionParameters(oldMsSqlDatabaseConnection);
 
         DbConnection dbConnection = new SqlConnection(GetMSSQLConnectionString(oldMsSqlDatabaseConnection));
