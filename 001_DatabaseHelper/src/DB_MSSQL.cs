@@ -296,10 +296,7 @@ static class DB_MSSQL
 
     public static bool StartMSSQLServer(string machineName, string instanceName)
     {
-        if (instanceName == "")
-        {
-            instanceName = GetSQLServerServiceName(instanceName);
-        }
+        instanceName = GetSQLServerServiceName(instanceName);
 
         ServiceController sc;
 
@@ -325,10 +322,7 @@ static class DB_MSSQL
     }
     public static bool StopMSSQLServer(string machineName, string instanceName)
     {
-        if (instanceName == "")
-        {
-            instanceName = GetSQLServerServiceName(instanceName);
-        }
+        instanceName = GetSQLServerServiceName(instanceName);
 
         ServiceController sc;
 
