@@ -162,10 +162,11 @@ public class adminrequestpriority : System.Web.UI.Page
         try {
             cmd.Connection.Open();
             cmd.ExecuteNonQuery();
-        } catch (Exception ex) {
-            // A failed statement is shown on the page instead of thrown. The grid still leaves
-            // edit mode below.
-            this.Message.Text = ex.ToString();
+        } catch (Exception) {
+            // A failed statement is reported on the page instead of thrown. The grid stays in
+            // edit mode, so the input is kept.
+            this.Message.Text = "Your changes could not be saved. Please check the values and try again.";
+            return;
         } finally {
             cmd.Connection.Close();
         }
@@ -207,9 +208,12 @@ public class adminrequestpriority : System.Web.UI.Page
             cmd.Parameters.Add("@THDRequestPriority_PK", SqlDbType.Int).Value = Convert.ToInt32(THDRequestPriority_PK);
             cmd.Connection = DatabaseHelper.GetDBConnection();
 
-            cmd.Connection.Open();
-            cmd.ExecuteNonQuery();
-            cmd.Connection.Close();
+            try {
+                cmd.Connection.Open();
+                cmd.ExecuteNonQuery();
+            } finally {
+                cmd.Connection.Close();
+            }
 
             // The deleted row may have been the last on its page, so the list returns to the first
             // page.
