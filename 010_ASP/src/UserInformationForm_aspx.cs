@@ -343,7 +343,7 @@ public class userinformationform_aspx : System.Web.UI.Page
         }
         catch (Exception ex)
         {
-            Label_Information.Text = ex.ToString();
+            Label_Information.Text = ex.Message;
         }
         finally
         {
