@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Threading.Tasks;
 using Xunit;
 
 // The rules the pages' jobs rest on: key sequences, UNIX-second dates, and -1 standing for NULL keys.
@@ -12,6 +14,10 @@ public class RulesTests
         string table = "TTest" + Guid.NewGuid().ToString("N");
         Assert.Equal(1, DatabaseHelper.GetSequenceValue(table));
         Assert.Equal(2, DatabaseHelper.GetSequenceValue(table));
+
+        // Callers at the same time each get a number of their own.
+        var numbers = Enumerable.Range(0, 8).Select(_ => Task.Run(() => Enumerable.Range(0, 5).Select(i => DatabaseHelper.GetSequenceValue(table)).ToList())).ToArray();
+        Assert.Equal(Enumerable.Range(3, 40), numbers.SelectMany(t => t.Result).OrderBy(n => n));
         Site.Sql("DELETE FROM TSequence WHERE TableName = @p0", table);
     }
 
