@@ -56,6 +56,12 @@ public class LoginTests
         Assert.Equal(-1, ApplicationLogin.PerformLogin(-1, "U", "admin", "Admin", true));
         Assert.Equal(-1, ApplicationLogin.PerformLogin(-1, "U", "admin", "x' OR 'a'='a", true));
         Assert.Equal(-1, ApplicationLogin.PerformLogin(1, "P", "", "wrong", true));
+
+        // Without a stored password, or without a person, an empty password is no key.
+        int person = Site.Person("nopassword", "U");
+        Site.Sql("UPDATE TPerson SET HDPassword = NULL WHERE TPerson_PK = @p0", person);
+        Assert.Equal(-1, ApplicationLogin.PerformLogin(person, "P", "", "", true));
+        Assert.Equal(-1, ApplicationLogin.PerformLogin(-5, "P", "", "", true));
     }
 
     [Fact]
