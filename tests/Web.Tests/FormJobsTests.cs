@@ -6,7 +6,7 @@ using Xunit;
 using DatabaseHelperWeb;
 
 // More jobs of the served site, as users do them with postbacks: changing a password, sorting and paging lists,
-// attachments, cloning a request, formatted announcements and assigning a computer.
+// attachments, cloning a request, formatted announcements, the mail server's password and assigning a computer.
 public partial class JobsTests
 {
     // Sends the page's whole form back with the given fields changed, as a browser does on a postback.
@@ -156,6 +156,19 @@ public partial class JobsTests
             ["Button_Commit"] = "x",
         });
         Assert.Equal("<b>New</b> printers<br /><i>today</i>", Site.Sql("SELECT AnnouncementText FROM THDAnnouncement WHERE AnnouncementSubject = @p0", subject));
+    }
+
+    [Fact]
+    public void TheSettingsPageHidesTheMailServerPasswordAndKeepsItOnSaving()
+    {
+        var admin = new Browser();
+        admin.LogIn(1, "admin");
+        admin.Submit("AdminApplicationParams.aspx", new Dictionary<string, string> { ["TextBox_SMTPServerPassword"] = "mail-secret", ["Button_SaveApplicationParams"] = "x" });
+        string html = admin.Get("AdminApplicationParams.aspx");
+        string state = Regex.Match(html, "id=\"__VIEWSTATE\" value=\"([^\"]*)\"").Groups[1].Value;
+        Assert.DoesNotContain("mail-secret", html + System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(state)));
+        PostBack(admin, "AdminApplicationParams.aspx", html, new Dictionary<string, string> { ["Button_SaveApplicationParams"] = "x" });
+        Assert.Equal("mail-secret", ApplicationParam.GetHDParameterValue(ApplicationParam.HDApplicationParams.EmailSMTPServerPassword));
     }
 
     [Fact]
