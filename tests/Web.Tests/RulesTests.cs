@@ -3,7 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Xunit;
 
-// The rules the pages' jobs rest on: key sequences, UNIX-second dates, and -1 standing for NULL keys.
+// The rules the pages' jobs rest on: key sequences, UNIX-second dates, -1 standing for NULL keys, and text in SQL.
 public class RulesTests
 {
     public RulesTests() { Site.Start(); }
@@ -41,5 +41,11 @@ public class RulesTests
             Assert.Equal(-1, DatabaseHelper.GetLong(reader, "TSupportPerson_FK"));
         }
         connection.Close();
+    }
+
+    [Fact]
+    public void TextWrittenIntoSqlKeepsItsApostrophes()
+    {
+        Assert.Equal("O'Brien's cable", Site.Sql("SELECT " + DatabaseGeneric.AdjustNULLValue("O'Brien's cable")));
     }
 }
