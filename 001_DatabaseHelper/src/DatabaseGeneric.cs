@@ -325,6 +325,7 @@ public class DatabaseGeneric
         if (sqlStatement.ToUpper().StartsWith("SELECT"))
         {
             DataSet dataSet = new DataSet();
+            ((IDbDataAdapter)dataAdapter).SelectCommand.Transaction = dbTransaction;
             dataAdapter.Fill(dataSet);
             return (dataSet);
         }
