@@ -270,6 +270,9 @@ namespace ASP {
         }
         
         private void DataGrid_RequestStatus_SortCommand(object sender, System.Web.UI.WebControls.DataGridSortCommandEventArgs e) {
+            if (this.isEditing) {
+                return;
+            }
             // Sorting always returns to the first page.
             this.DataGrid_RequestStatus.CurrentPageIndex = 0;
             this.SortField = e.SortExpression;
