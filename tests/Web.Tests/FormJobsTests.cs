@@ -6,7 +6,8 @@ using Xunit;
 using DatabaseHelperWeb;
 
 // More jobs of the served site, as users do them with postbacks: changing a password, sorting and paging lists,
-// attachments, cloning a request, formatted announcements, the mail server's password and assigning a computer.
+// attachments, cloning a request, formatted announcements, the mail server's password, editing an administration
+// list and assigning a computer.
 public partial class JobsTests
 {
     // Sends the page's whole form back with the given fields changed, as a browser does on a postback.
@@ -169,6 +170,21 @@ public partial class JobsTests
         Assert.DoesNotContain("mail-secret", html + System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(state)));
         PostBack(admin, "AdminApplicationParams.aspx", html, new Dictionary<string, string> { ["Button_SaveApplicationParams"] = "x" });
         Assert.Equal("mail-secret", ApplicationParam.GetHDParameterValue(ApplicationParam.HDApplicationParams.EmailSMTPServerPassword));
+    }
+
+    [Fact]
+    public void AnAdministrationListKeepsTheRowBeingEditedWhenAColumnHeaderIsClicked()
+    {
+        var admin = new Browser();
+        admin.LogIn(1, "admin");
+        foreach (string list in new[] { "RequestStatus", "RequestPriority" })
+        {
+            string page = "Admin" + list + ".aspx", grid = "DataGrid_" + list + "$ctl0", editor = "<input type=\"text\" value=\"([^\"]*)\"";
+            string html = PostBack(admin, page, admin.Get(page), new Dictionary<string, string> { ["__EVENTTARGET"] = grid + "2$ctl00" });
+            string edited = Regex.Match(html, editor).Groups[1].Value;
+            html = PostBack(admin, page, html, new Dictionary<string, string> { ["__EVENTTARGET"] = grid + "1$ctl01" });
+            Assert.Equal(edited, Regex.Match(html, editor).Groups[1].Value);
+        }
     }
 
     [Fact]
