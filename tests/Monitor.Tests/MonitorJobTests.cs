@@ -122,6 +122,36 @@ public class MonitorJobTests
     });
 
     [Fact]
+    public void SettingsDialogOpensWithAMissingOrZeroPortAndCancelKeepsTheSavedConnection() => Ui.Run(() =>
+    {
+        ConfigStore.config = new ConfigStore.ConfigData();
+        string saved = ConfigStore.config.Database.Connection;
+        DbConnectionFactory.SetConnectionString(saved);
+        Exception loadError = null;
+        ThreadExceptionEventHandler caught = (sender, e) => loadError = e.Exception;
+        Application.ThreadException += caught;
+        try
+        {
+            foreach (int? stored in new int?[] { null, 0 })
+            {
+                ConfigStore.config.Inspetor.Port = stored;
+                SettingsForm dialog = new SettingsForm();
+                dialog.Show();
+                Assert.Null(loadError);
+                Assert.Equal(stored == 0 ? 1 : 110, Ui.Get<NumericUpDown>(dialog, "m_ServerPort").Value);
+                Ui.Get<TextBox>(dialog, "m_Connecttion").Text = saved + ";Connect Timeout=3";
+                Ui.Call(dialog, "OnSiteTestButtonClicked");
+                dialog.Close();
+                Assert.Equal(saved, DbConnectionFactory.GetConnectionString());
+            }
+        }
+        finally
+        {
+            Application.ThreadException -= caught;
+        }
+    });
+
+    [Fact]
     public void SettingsInspetorTestLogsInToTheTypedHostAndPort() => Ui.Run(() =>
     {
         ConfigStore.config = new ConfigStore.ConfigData();
