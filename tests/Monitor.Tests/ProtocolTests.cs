@@ -75,4 +75,26 @@ public class ProtocolTests
             server.Stop();
         }
     }
+
+    [Fact]
+    public void ClientRefusesAnAnswerThatEndsEarly()
+    {
+        TcpListener listener = new TcpListener(System.Net.IPAddress.Loopback, 0);
+        listener.Start();
+        System.Threading.Tasks.Task.Run(() =>
+        {
+            using (TcpClient client = listener.AcceptTcpClient())
+            {
+                new BinaryReader(client.GetStream()).ReadBytes(1540);
+                Protocol.ResponsePacketStructType response;
+                response.ResponseCode = Protocol.SetStringField("-1549469689", 50);
+                response.ResultCode = Protocol.SetStringField("-1549467695", 50);
+                client.GetStream().Write(Protocol.GetStructure(response), 0, 61);
+            }
+            listener.Stop();
+        });
+        string log;
+        Assert.False(new PacketClient("127.0.0.1", ((System.Net.IPEndPoint)listener.LocalEndpoint).Port).TryExchangePacket(out log));
+        Assert.Contains("Terminado com erro:", log);
+    }
 }
