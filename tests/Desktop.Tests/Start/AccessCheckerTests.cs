@@ -27,6 +27,8 @@ public class AccessCheckerTests
 
         AccessChecker wrong = new AccessChecker(AccessChecker.AccessMode.Normal, "boss", "guess");
         Assert.False(wrong.Validate(false));
+        Assert.False(wrong.IsAdmin2());
+        Assert.False(wrong.IsOpen2());
 
         AccessChecker right = new AccessChecker(AccessChecker.AccessMode.Normal, "boss", "secret");
         Assert.True(right.Validate(false));
