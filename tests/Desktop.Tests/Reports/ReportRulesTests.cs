@@ -40,7 +40,7 @@ static class Reach
 }
 
 // Totals: the grid dialog's statistics page sums, averages and bounds the column picked in its
-// column list over every row of the grid it was opened on.
+// column list over every row of the grid it was opened on; its search page finds a cell's text.
 [Collection("Start settings")]
 public class GridStatisticsTests : IDisposable
 {
@@ -136,6 +136,19 @@ public class GridStatisticsTests : IDisposable
             Reach.Field<Button>(form, "decimalStatisticsButton").PerformClick();
             string unset = StringTable.nmb(-1733978158);
             Assert.Equal(new[] { unset, unset, unset, unset }, Figures(form));
+        }
+    }
+
+    [Fact]
+    public void TheSearchReachesTheLastRowAndFocusesItInTheGrid()
+    {
+        using (DataGridFilterForm form = OpenOn("1", "2", "3"))
+        {
+            Reach.Field<ComboBox>(form, "findComboBox").Text = "row2";
+            Reach.Call(form, "findButton_Click", form, EventArgs.Empty);
+            Assert.Equal("3", Reach.Field<Label>(form, "foundRowLabel").Text);
+            Assert.Equal(2, Reach.Field<GridView>(form, "sourceView").FocusedRowHandle);
+            Assert.Equal(1, Reach.Field<GridView>(form, "columnsView").FocusedRowHandle);
         }
     }
 }
