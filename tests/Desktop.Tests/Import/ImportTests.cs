@@ -22,6 +22,8 @@ public class ImportFileTests : IDisposable
         Directory.CreateDirectory(work);
         AppConfig.Settings.seh.sjd.ContactEmail = store;
         AppConfig.Settings.sdu.sob = work;
+        // The form keeps its window state in the data folder.
+        AppConfig.Settings.Paths.DataDirectory = root;
     }
 
     public void Dispose()
@@ -47,6 +49,8 @@ public class ImportFileTests : IDisposable
 
         using (ImportForm form = new ImportForm())
         {
+            // Its callers show the form before an import; loading it sets up the progress report.
+            form.Show();
             form.ReadFiles(new string[] { "first.csv", "second.doc" });
         }
 
