@@ -61,6 +61,27 @@ public class ImportFileTests : IDisposable
         Assert.True(Directory.Exists(Path.Combine(store, StringTable.nmb(-1733884872))));
     }
 
+    private static string Failed(ImportForm form)
+    {
+        return ((Label)typeof(ImportForm).GetField("failedFilesLabel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text;
+    }
+
+    [Fact]
+    public void AFileOfAnotherTypePickedFromAFolderIsRefusedCountedAsFailedAndKept()
+    {
+        string picked = Path.Combine(root, "picked.doc");
+        File.WriteAllText(picked, "[A]\r\nx=1\r\n");
+
+        using (ImportForm form = new ImportForm())
+        {
+            form.Show();
+            form.ReadFiles(new string[] { picked });
+            Assert.Equal("1", Failed(form));
+        }
+
+        Assert.True(File.Exists(picked));
+    }
+
     [Fact]
     public void WithoutItsStoreTheImportReadsNothing()
     {
