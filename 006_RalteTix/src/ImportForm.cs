@@ -1095,6 +1095,8 @@ public sealed class ImportForm : ButtonDialog
 				sourcePath = Path.Combine( AppConfig.Connections.sdu.sob, Path.GetFileName( file ) );
 				if ( !session.crn( StringTable.nmb( -1733884765 ), Path.GetFileName( file ), sourcePath ) ) {
 					progress.message = session.crt() + StringTable.nmb( -1733903347 ) + LocalizedResources.GetString0572() + StringTable.nmb( -1733903151 ) + file;
+					progress.failedCount = progress.failedCount + 1;
+					progressReporter.Invoke( progress );
 					continue;
 				}
 			}
