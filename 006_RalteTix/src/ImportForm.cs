@@ -736,6 +736,7 @@ public sealed class ImportForm : ButtonDialog
 		ModuleInstaller.InstallSession session = new ModuleInstaller.InstallSession( true );
 		session.crn( false );
 		if ( !session.crn( false, false ) ) {
+			form.Close();
 			return false;
 		}
 
