@@ -523,7 +523,7 @@ public sealed class ProductRepository : DataAccess
             DataAccess.ToDbValue((double?)record.MaxQuantity),
             DataAccess.QuoteOrNull(record.Description),
             DataAccess.QuoteOrNull(record.Remarks),
-            record.MinAmount,
+            DataAccess.ToDbValue((double?)record.MinAmount),
             DataAccess.ToDbValue((double?)record.MaxAmount),
             DataAccess.ToDbValue(record.Weight),
             DataAccess.ToDbValue(record.Volume),
