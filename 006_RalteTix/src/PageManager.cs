@@ -301,15 +301,24 @@ public sealed class PageManager : DataAccess
         {
             if (!ownsConnection)
             {
-                if (succeeded)
+                try
                 {
-                    transaction.Commit();
+                    if (transaction != null)
+                    {
+                        if (succeeded)
+                        {
+                            transaction.Commit();
+                        }
+                        else
+                        {
+                            transaction.Rollback();
+                        }
+                    }
                 }
-                else
+                finally
                 {
-                    transaction.Rollback();
+                    ConnectionPool.ReturnConnection(connection);
                 }
-                ConnectionPool.ReturnConnection(connection);
             }
         }
     }
@@ -343,15 +352,24 @@ public sealed class PageManager : DataAccess
         }
         finally
         {
-            if (succeeded)
+            try
             {
-                transaction.Commit();
+                if (transaction != null)
+                {
+                    if (succeeded)
+                    {
+                        transaction.Commit();
+                    }
+                    else
+                    {
+                        transaction.Rollback();
+                    }
+                }
             }
-            else
+            finally
             {
-                transaction.Rollback();
+                ConnectionPool.ReturnConnection(connection);
             }
-            ConnectionPool.ReturnConnection(connection);
         }
         return succeeded;
     }
@@ -408,15 +426,24 @@ public sealed class PageManager : DataAccess
         }
         finally
         {
-            if (succeeded)
+            try
             {
-                transaction.Commit();
+                if (transaction != null)
+                {
+                    if (succeeded)
+                    {
+                        transaction.Commit();
+                    }
+                    else
+                    {
+                        transaction.Rollback();
+                    }
+                }
             }
-            else
+            finally
             {
-                transaction.Rollback();
+                ConnectionPool.ReturnConnection(connection);
             }
-            ConnectionPool.ReturnConnection(connection);
         }
     }
     public static bool Detach(int id)
@@ -444,15 +471,24 @@ public sealed class PageManager : DataAccess
         }
         finally
         {
-            if (succeeded)
+            try
             {
-                transaction.Commit();
+                if (transaction != null)
+                {
+                    if (succeeded)
+                    {
+                        transaction.Commit();
+                    }
+                    else
+                    {
+                        transaction.Rollback();
+                    }
+                }
             }
-            else
+            finally
             {
-                transaction.Rollback();
+                ConnectionPool.ReturnConnection(connection);
             }
-            ConnectionPool.ReturnConnection(connection);
         }
         return succeeded;
     }
@@ -479,15 +515,24 @@ public sealed class PageManager : DataAccess
         }
         finally
         {
-            if (succeeded)
+            try
             {
-                transaction.Commit();
+                if (transaction != null)
+                {
+                    if (succeeded)
+                    {
+                        transaction.Commit();
+                    }
+                    else
+                    {
+                        transaction.Rollback();
+                    }
+                }
             }
-            else
+            finally
             {
-                transaction.Rollback();
+                ConnectionPool.ReturnConnection(connection);
             }
-            ConnectionPool.ReturnConnection(connection);
         }
     }
     public static int CountMatches(string name, string code, int rank)
