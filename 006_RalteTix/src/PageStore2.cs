@@ -486,10 +486,13 @@ public sealed class PageStore2 : DataAccess {
 
                 done=true;
             } finally {
-                if (connection!=null) {
-                    if (done) {transaction.Commit();} else {transaction.Rollback();}
+                try {
+                    if (transaction!=null) {
+                        if (done) {transaction.Commit();} else {transaction.Rollback();}
+                    }
+                } finally {
+                    ConnectionPool.ReturnConnection(connection);
                 }
-                ConnectionPool.ReturnConnection(connection);
             }
 
             return done;
@@ -542,8 +545,13 @@ public sealed class PageStore2 : DataAccess {
 
                 done=true;
             } finally {
-                if (done) {transaction.Commit();} else {transaction.Rollback();}
-                ConnectionPool.ReturnConnection(connection);
+                try {
+                    if (transaction!=null) {
+                        if (done) {transaction.Commit();} else {transaction.Rollback();}
+                    }
+                } finally {
+                    ConnectionPool.ReturnConnection(connection);
+                }
             }
 
             return done;
