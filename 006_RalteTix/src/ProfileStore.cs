@@ -122,12 +122,19 @@ public sealed class ProfileStore : DataAccess
             success = true;
         }
         finally {
-            if (success)
-                transaction.Commit();
-            else
-                transaction.Rollback();
-            // The connection is returned to the pool after the commit or rollback.
-            ConnectionPool.ReturnConnection(connection);
+            try {
+                if (transaction != null) {
+                    if (success)
+                        transaction.Commit();
+                    else
+                        transaction.Rollback();
+                }
+            }
+            finally {
+                // The connection is returned to the pool after the commit or rollback, also when
+                // either throws.
+                ConnectionPool.ReturnConnection(connection);
+            }
         }
 
         return success;
