@@ -100,6 +100,43 @@ public class InstallSessionTests : IDisposable
         Assert.False(exists);
     }
 
+    // The module install (SettingsForm2's install button) copies from the setup, binary and
+    // document folders into the store, then records the install paths from the store's root. A
+    // missing document folder is refused like the two folders before it.
+    [Fact]
+    public void TheModuleInstallRecordsItsPathsFromTheStoreAndRefusesAMissingDocumentFolder()
+    {
+        string[] previous = { AppConfig.Settings.sdu.sog, AppConfig.Settings.sdu.soh, AppConfig.Settings.sdu.snx };
+        using (Desktop.Tests.Admin.Screen.AnswerBoxes())
+        try
+        {
+            foreach (string folder in new[] { "setup", "binaries", "documents" })
+            {
+                Directory.CreateDirectory(Path.Combine(store, "sources", folder));
+            }
+            File.WriteAllText(Path.Combine(store, "sources", "setup", "mainsetup.exe"), "setup");
+            File.WriteAllText(Path.Combine(store, "sources", "binaries", "tool.dll"), "tool");
+            AppConfig.Settings.sdu.sog = Path.Combine(store, "sources", "setup");
+            AppConfig.Settings.sdu.soh = Path.Combine(store, "sources", "binaries");
+            AppConfig.Settings.sdu.snx = Path.Combine(store, "sources", "documents");
+            RecordLayouts.ContactRecord contact = new RecordLayouts.ContactRecord();
+            contact.ContactEmail = Path.Combine(store, "target");
+
+            Assert.False(ModuleInstaller.CopyInstallFiles("MAIN_DB", contact, new RecordLayouts.AddressRecord(), new RecordLayouts.SiteRecord(), null));
+
+            Directory.CreateDirectory(Path.Combine(store, "sources", "documents", "DOKUMANTASYON"));
+            Assert.True(ModuleInstaller.CopyInstallFiles("MAIN_DB", contact, new RecordLayouts.AddressRecord(), new RecordLayouts.SiteRecord(), null));
+            Assert.Equal("tool", File.ReadAllText(Path.Combine(store, "target", "BIN", "tool.dll")));
+            Assert.Equal(Path.Combine(store, "target", "BIN"), AppConfig.Settings.sey.scs);
+        }
+        finally
+        {
+            AppConfig.Settings.sdu.sog = previous[0];
+            AppConfig.Settings.sdu.soh = previous[1];
+            AppConfig.Settings.sdu.snx = previous[2];
+        }
+    }
+
     private static string[] Names(StringCollection files)
     {
         string[] names = new string[files.Count];
