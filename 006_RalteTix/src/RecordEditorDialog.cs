@@ -219,8 +219,7 @@ public sealed partial class RecordEditorDialog : RecordEditForm5 {
   /// Konstruktor mit Modus und zu zeigendem Datensatz
   /// </summary>
   public RecordEditorDialog(DataAccess.EditMode mode, int rowId) {
-    // The given mode is ignored and browse mode is always set.
-    this.CurrentMode = DataAccess.EditMode.Browse;
+    this.CurrentMode = mode;
 
     // The row id is stored before the components are created.
     this.SetCurrentRowId(rowId);
