@@ -295,8 +295,7 @@ static class SqlSetup
             sql = "SELECT name FROM sysdatabases WHERE name IN (N'master')";
             if (DataAccess.ExecuteNonQuery8(sql, connection, null, true, out error) == -999)
             {
-                // A failed probe query is reported as success, with the error text left in error.
-                return true;
+                return false;
             }
             sql = string.Format("SELECT name FROM sysdatabases WHERE name IN (N'{0}')", EscapeLiteral(databaseName));
             // An empty result means the database does not exist, so there is nothing to drop.
