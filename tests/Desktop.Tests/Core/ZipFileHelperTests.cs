@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Specialized;
 using System.IO;
+using System.Text;
+using ICSharpCode.SharpZipLib.Zip;
 using Xunit;
 
 // Export packages are zip files with one text entry, optionally with a password; the import
@@ -52,6 +54,32 @@ public class ZipFileHelperTests : IDisposable
         Assert.Empty(ZipFileHelper.ReadZipWithPassword(Path.Combine(dir, "missing.zip"), "pw", out result));
         Assert.Equal(string.Empty, result);
         Assert.False(ZipFileHelper.WriteZipFile(lines, string.Empty, "pw", out result));
+    }
+
+    [Fact]
+    public void AnEntryWhoseSizeFollowsItsDataIsExtracted()
+    {
+        // Written to a stream that cannot seek, the entry's sizes follow its data (a data
+        // descriptor), so its header gives the size as unknown.
+        ForwardOnlyStream buffer = new ForwardOnlyStream();
+        using (ZipOutputStream output = new ZipOutputStream(buffer))
+        {
+            output.PutNextEntry(new ZipEntry("data.txt"));
+            byte[] text = Encoding.ASCII.GetBytes("Count=2");
+            output.Write(text, 0, text.Length);
+        }
+        string zip = Path.Combine(dir, "stream.zip");
+        File.WriteAllBytes(zip, buffer.ToArray());
+
+        string result;
+        MemoryStream entry = ZipFileHelper.ExtractZipEntry(zip, "data.txt", null, out result);
+        Assert.Equal(string.Empty, result);
+        Assert.Equal("Count=2", Encoding.ASCII.GetString(entry.ToArray()));
+    }
+
+    private sealed class ForwardOnlyStream : MemoryStream
+    {
+        public override bool CanSeek { get { return false; } }
     }
 
     private static string[] ToArray(StringCollection items)
