@@ -106,6 +106,20 @@ public class ReportsFormTests : IDisposable
     }
 
     [Fact]
+    public void ClosingWithoutAFontPickedKeepsTheStoredFontNames()
+    {
+        List<Exception> errors = Open<ReportsForm>("OpenReports", form =>
+        {
+            AppConfig.Connections.Reports.HeaderFontName = "Serif";
+            AppConfig.Connections.Reports.BodyFontName = "Monospace";
+            form.Close();
+        });
+        Assert.Empty(errors);
+        Assert.Equal("Serif", AppConfig.Connections.Reports.HeaderFontName);
+        Assert.Equal("Monospace", AppConfig.Connections.Reports.BodyFontName);
+    }
+
+    [Fact]
     public void AReportOfThePickedRecordRunsNothingWhileNoRecordIsPicked()
     {
         Form[] opened = null;
