@@ -283,7 +283,7 @@ internal sealed class MimePart
         }
         if (this.GetTransferEncoding().Equals(StringTable.nmb(-1733442097), StringComparison.CurrentCultureIgnoreCase))
         {
-            this.SetContent(EmailFile.DecodeWithEncoding(encoding, this.GetContent()));
+            this.SetContent(encoding.GetString(EmailFile.DecodeQuotedPrintable(Encoding.ASCII.GetBytes(this.GetContent()))));
             this.SetRawBytes(encoding.GetBytes(this.GetContent()));
         }
         else if (this.GetTransferEncoding().Equals(StringTable.nmb(-1733442090), StringComparison.CurrentCultureIgnoreCase))
