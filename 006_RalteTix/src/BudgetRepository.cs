@@ -364,7 +364,7 @@ public sealed class BudgetRepository
 		{
 			num = fromYear * 10000;
 		}
-		int num2 = 1000000;
+		int num2 = int.MaxValue;
 		if (toYear != -1)
 		{
 			num2 = toYear * 10000;
