@@ -470,8 +470,8 @@ public sealed class HourlyRecordRepository : DataAccess
             fromCode = fromDay + fromMonth * 100 + fromYear * 10000;
         }
         // With an incomplete start, the lower bound stays 0. With an incomplete end, the upper
-        // bound stays 1000000. This code is compared against CODIGO.
-        int toCode = 1000000;
+        // bound stays int.MaxValue. This code is compared against CODIGO.
+        int toCode = int.MaxValue;
         if (toDay != -1 && toMonth != -1 && toYear != -1)
         {
             toCode = toDay + toMonth * 100 + toYear * 10000;
