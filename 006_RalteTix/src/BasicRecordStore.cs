@@ -264,16 +264,24 @@ public sealed class BasicRecordStore : DataAccess
         }
         finally
         {
-            if (ok)
+            try
             {
-                trans.Commit();
+                if (trans != null)
+                {
+                    if (ok)
+                    {
+                        trans.Commit();
+                    }
+                    else
+                    {
+                        trans.Rollback();
+                    }
+                }
             }
-            else
+            finally
             {
-                trans.Rollback();
+                ConnectionPool.ReturnConnection(connRun);
             }
-
-            ConnectionPool.ReturnConnection(connRun);
         }
 
         return ok;
