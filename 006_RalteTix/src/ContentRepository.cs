@@ -187,12 +187,20 @@ public sealed class ContentRepository : DataAccess
 		}
 		finally
 		{
-			if ( committed )
-		                transaction.Commit();
-		        else
-		                transaction.Rollback();
-
-			ConnectionPool.ReturnConnection ( connection );
+			try
+			{
+				if ( transaction != null )
+				{
+					if ( committed )
+				                transaction.Commit();
+				        else
+				                transaction.Rollback();
+				}
+			}
+			finally
+			{
+				ConnectionPool.ReturnConnection ( connection );
+			}
 		}
 	}
 
@@ -375,12 +383,20 @@ public sealed class ContentRepository : DataAccess
 		}
 		finally
 		{
-			if ( committed )
-		                transaction.Commit();
-		        else
-		                transaction.Rollback();
-
-			ConnectionPool.ReturnConnection ( connection );
+			try
+			{
+				if ( transaction != null )
+				{
+					if ( committed )
+				                transaction.Commit();
+				        else
+				                transaction.Rollback();
+				}
+			}
+			finally
+			{
+				ConnectionPool.ReturnConnection ( connection );
+			}
 		}
 		return committed;
 	}
