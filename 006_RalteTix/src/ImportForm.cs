@@ -1406,20 +1406,26 @@ public sealed class ImportForm : ButtonDialog
 			// Report the final state first, then commit or roll back. Only a run that reached the
 			// end commits.
 			progressReporter.Invoke( progress );
-			if ( committed ) {
-				transaction.Commit();
-				// This runs after commit and outside the transaction, so it sees the data just
-				// written.
-				int pageId = RecordRepository16.FindIdByKeys( importContext.recordInfo.Source, importContext.mappingInfo.Title, importContext.mappingInfo.Summary );
-				if ( pageId != -1 ) {
-					RecordRepository6.hxn( importContext.recordInfo.Id, pageId, true );
+			try {
+				if ( transaction != null ) {
+					if ( committed ) {
+						transaction.Commit();
+						// This runs after commit and outside the transaction, so it sees the data just
+						// written.
+						int pageId = RecordRepository16.FindIdByKeys( importContext.recordInfo.Source, importContext.mappingInfo.Title, importContext.mappingInfo.Summary );
+						if ( pageId != -1 ) {
+							RecordRepository6.hxn( importContext.recordInfo.Id, pageId, true );
+						}
+					}
+					else {
+						transaction.Rollback();
+					}
 				}
 			}
-			else {
-				transaction.Rollback();
+			finally {
+				// The connection goes back to the pool on every path.
+				ConnectionPool.ReturnConnection( connection );
 			}
-			// The connection goes back to the pool on every path.
-			ConnectionPool.ReturnConnection( connection );
 
 			DataAccess.logErrors = true;
 			RecordRepository12.IsEnabled = true;
