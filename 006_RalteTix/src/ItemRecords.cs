@@ -175,16 +175,24 @@ public sealed class ItemRecords : DataAccess
         }
         finally
         {
-            if (success)
+            try
             {
-                transaction.Commit();
+                if (transaction != null)
+                {
+                    if (success)
+                    {
+                        transaction.Commit();
+                    }
+                    else
+                    {
+                        transaction.Rollback();
+                    } /*if*/
+                }
             }
-            else
+            finally
             {
-                transaction.Rollback();
-            } /*if*/
-
-            ConnectionPool.ReturnConnection(connection);
+                ConnectionPool.ReturnConnection(connection);
+            }
         } /*try-finally*/
 
         return success;
