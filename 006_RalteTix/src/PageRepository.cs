@@ -398,15 +398,24 @@ public sealed class PageRepository : DataAccess
         }
         finally
         {
-            if (success)
+            try
             {
-                transaction.Commit();
+                if (transaction != null)
+                {
+                    if (success)
+                    {
+                        transaction.Commit();
+                    }
+                    else
+                    {
+                        transaction.Rollback();
+                    }
+                }
             }
-            else
+            finally
             {
-                transaction.Rollback();
+                ConnectionPool.ReturnConnection(connection);
             }
-            ConnectionPool.ReturnConnection(connection);
         }
     }
     public static bool DeletePageTree(int customerId)
@@ -467,15 +476,24 @@ public sealed class PageRepository : DataAccess
         }
         finally
         {
-            if (success)
+            try
             {
-                transaction.Commit();
+                if (transaction != null)
+                {
+                    if (success)
+                    {
+                        transaction.Commit();
+                    }
+                    else
+                    {
+                        transaction.Rollback();
+                    }
+                }
             }
-            else
+            finally
             {
-                transaction.Rollback();
+                ConnectionPool.ReturnConnection(connection);
             }
-            ConnectionPool.ReturnConnection(connection);
         }
     }
     public static bool RemoveDatedPages(System.DateTime date)
@@ -545,15 +563,24 @@ public sealed class PageRepository : DataAccess
         }
         finally
         {
-            if (success)
+            try
             {
-                transaction.Commit();
+                if (transaction != null)
+                {
+                    if (success)
+                    {
+                        transaction.Commit();
+                    }
+                    else
+                    {
+                        transaction.Rollback();
+                    }
+                }
             }
-            else
+            finally
             {
-                transaction.Rollback();
+                ConnectionPool.ReturnConnection(connection);
             }
-            ConnectionPool.ReturnConnection(connection);
         }
     }
     public static int BuildCountQuery(DataAccess.EditMode mode, int userId, string dateUsed, string moduleCode, long dateUnit)
