@@ -407,10 +407,18 @@ public sealed class PageRepository2 : DataAccess
         // <Finally>
         finally
         {
-            if (result) { transaction.Commit(); }
-            else { transaction.Rollback(); }
-
-            ConnectionPool.ReturnConnection(connection);
+            try
+            {
+                if (transaction != null)
+                {
+                    if (result) { transaction.Commit(); }
+                    else { transaction.Rollback(); }
+                }
+            }
+            finally
+            {
+                ConnectionPool.ReturnConnection(connection);
+            }
         }
         // </Finally>
 
