@@ -349,11 +349,20 @@ public sealed class PageStore4 : DataAccess
         {
             // Commit happens only after all three statements succeed. Every other exit, including
             // an exception, rolls back. The connection is always returned to the pool.
-            if (done)
-                tra.Commit();
-            else
-                tra.Rollback();
-            ConnectionPool.ReturnConnection(cnn);
+            try
+            {
+                if (tra != null)
+                {
+                    if (done)
+                        tra.Commit();
+                    else
+                        tra.Rollback();
+                }
+            }
+            finally
+            {
+                ConnectionPool.ReturnConnection(cnn);
+            }
         }
 
         return done;
