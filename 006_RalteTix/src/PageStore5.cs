@@ -1348,15 +1348,17 @@ public sealed partial class PageStore5: DataAccess {
 
             success = true;
         } finally {
-            if (connection != null) {
-                if (success) {
-                    transaction.Commit();
-                } else {
-                    transaction.Rollback();
+            try {
+                if (transaction != null) {
+                    if (success) {
+                        transaction.Commit();
+                    } else {
+                        transaction.Rollback();
+                    }
                 }
+            } finally {
+                ConnectionPool.ReturnConnection(connection);
             }
-
-            ConnectionPool.ReturnConnection(connection);
         }
 
         return success;
@@ -1999,13 +2001,17 @@ public sealed partial class PageStore5: DataAccess {
 
             return newId;
         } finally {
-            if (committed) {
-                transaction.Commit();
-            } else {
-                transaction.Rollback();
+            try {
+                if (transaction != null) {
+                    if (committed) {
+                        transaction.Commit();
+                    } else {
+                        transaction.Rollback();
+                    }
+                }
+            } finally {
+                ConnectionPool.ReturnConnection(connection);
             }
-
-            ConnectionPool.ReturnConnection(connection);
         }
     }
 
