@@ -251,15 +251,24 @@ public sealed class RecordGateway4 : DataAccess
         }
         finally
         {
-            if (returnValue)
+            try
             {
-                transaction.Commit();
+                if (transaction != null)
+                {
+                    if (returnValue)
+                    {
+                        transaction.Commit();
+                    }
+                    else
+                    {
+                        transaction.Rollback();
+                    }
+                }
             }
-            else
+            finally
             {
-                transaction.Rollback();
+                ConnectionPool.ReturnConnection(connection);
             }
-            ConnectionPool.ReturnConnection(connection);
         }
     }
 
