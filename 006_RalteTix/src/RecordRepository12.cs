@@ -270,15 +270,24 @@ public sealed class RecordRepository12 : DataAccess
         }
         finally
         {
-            if (success)
+            try
             {
-                transaction.Commit();
+                if (transaction != null)
+                {
+                    if (success)
+                    {
+                        transaction.Commit();
+                    }
+                    else
+                    {
+                        transaction.Rollback();
+                    }
+                }
             }
-            else
+            finally
             {
-                transaction.Rollback();
+                ConnectionPool.ReturnConnection(connection);
             }
-            ConnectionPool.ReturnConnection(connection);
         }
         return success;
     }
@@ -306,15 +315,21 @@ public sealed class RecordRepository12 : DataAccess
         }
         finally
         {
-            if (success)
+            try
             {
-                transaction.Commit();
+                if (success)
+                {
+                    transaction.Commit();
+                }
+                else
+                {
+                    transaction.Rollback();
+                }
             }
-            else
+            finally
             {
-                transaction.Rollback();
+                ConnectionPool.ReturnConnection(connection);
             }
-            ConnectionPool.ReturnConnection(connection);
         }
         return success;
     }
