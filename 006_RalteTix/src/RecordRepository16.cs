@@ -565,16 +565,24 @@ public sealed class RecordRepository16 : DataAccess
         finally
         {
 
-            if (committed)
+            try
             {
-                transaction.Commit();
+                if (transaction != null)
+                {
+                    if (committed)
+                    {
+                        transaction.Commit();
+                    }
+                    else
+                    {
+                        transaction.Rollback();  // call rollback
+                    }
+                }
             }
-            else
+            finally
             {
-                transaction.Rollback();  // call rollback
+                ConnectionPool.ReturnConnection(connection);
             }
-
-            ConnectionPool.ReturnConnection(connection);
         }
 
         return committed;
