@@ -613,13 +613,19 @@ public sealed class RecordRepository18 : DataAccess {
             done = true;
         }
         finally {
-            if (done) {
-                transaction.Commit();
+            try {
+                if (transaction != null) {
+                    if (done) {
+                        transaction.Commit();
+                    }
+                    else {
+                        transaction.Rollback();
+                    }
+                }
             }
-            else {
-                transaction.Rollback();
+            finally {
+                ConnectionPool.ReturnConnection(connection);
             }
-            ConnectionPool.ReturnConnection(connection);
         }
         return done;
     }
