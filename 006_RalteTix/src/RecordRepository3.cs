@@ -618,15 +618,24 @@ public sealed class RecordRepository3 : DataAccess
         {
             if (!calledWithCnTr)
             {
-                if (returnVariable)
+                try
                 {
-                    tr.Commit();
+                    if (tr != null)
+                    {
+                        if (returnVariable)
+                        {
+                            tr.Commit();
+                        }
+                        else
+                        {
+                            tr.Rollback();
+                        }
+                    }
                 }
-                else
+                finally
                 {
-                    tr.Rollback();
+                    ConnectionPool.ReturnConnection(cn);
                 }
-                ConnectionPool.ReturnConnection(cn);
             }
         }
         return returnVariable;
