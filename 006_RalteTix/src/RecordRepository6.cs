@@ -493,9 +493,14 @@ public sealed class RecordRepository6 : DataAccess {
             result = record.Id;
         } finally {
             if (!external) {
-                if (committed) transaction.Commit();
-                else transaction.Rollback();
-                ConnectionPool.ReturnConnection(connection);
+                try {
+                    if (transaction != null) {
+                        if (committed) transaction.Commit();
+                        else transaction.Rollback();
+                    }
+                } finally {
+                    ConnectionPool.ReturnConnection(connection);
+                }
             }
         }
         return result;
@@ -798,9 +803,14 @@ public sealed class RecordRepository6 : DataAccess {
             committed = true;
         } finally {
             if (!external) {
-                if (committed) transaction.Commit();
-                else transaction.Rollback();
-                ConnectionPool.ReturnConnection(connection);
+                try {
+                    if (transaction != null) {
+                        if (committed) transaction.Commit();
+                        else transaction.Rollback();
+                    }
+                } finally {
+                    ConnectionPool.ReturnConnection(connection);
+                }
             }
         }
         return true;
@@ -1021,12 +1031,15 @@ public sealed class RecordRepository6 : DataAccess {
             }
             committed = true;
         } finally {
-            if (!external) {
-                if (committed) transaction.Commit();
-                else transaction.Rollback();
-                ConnectionPool.ReturnConnection(connection);
+            try {
+                if (!external && transaction != null) {
+                    if (committed) transaction.Commit();
+                    else transaction.Rollback();
+                }
+            } finally {
+                if (!external) ConnectionPool.ReturnConnection(connection);
+                ConnectionPool.ReturnConnection(readConnection);
             }
-            ConnectionPool.ReturnConnection(readConnection);
         }
         return committed;
     }
@@ -1122,14 +1135,17 @@ public sealed class RecordRepository6 : DataAccess {
             committed = true;
             return id;
         } finally {
-            if (transaction != null) {
-                if (committed) transaction.Commit();
-                else transaction.Rollback();
+            try {
+                if (transaction != null) {
+                    if (committed) transaction.Commit();
+                    else transaction.Rollback();
+                }
+            } finally {
+                ConnectionPool.ReturnConnection(connection);
+                DataAccess.CloseReader(lookupReader);
+                DataAccess.CloseReader(detailConnection, detailReader);
+                DataAccess.CloseReader(sourceConnection, sourceReader);
             }
-            ConnectionPool.ReturnConnection(connection);
-            DataAccess.CloseReader(lookupReader);
-            DataAccess.CloseReader(detailConnection, detailReader);
-            DataAccess.CloseReader(sourceConnection, sourceReader);
         }
     }
     public static bool RegisterPageVersion(int pageId, int versionId) {
@@ -1153,9 +1169,14 @@ public sealed class RecordRepository6 : DataAccess {
             if (DataAccess.ExecuteNonQuery5(sql, connection, transaction) == -1) return false;
             committed = true;
         } finally {
-            if (committed) transaction.Commit();
-            else transaction.Rollback();
-            ConnectionPool.ReturnConnection(connection);
+            try {
+                if (transaction != null) {
+                    if (committed) transaction.Commit();
+                    else transaction.Rollback();
+                }
+            } finally {
+                ConnectionPool.ReturnConnection(connection);
+            }
         }
         return committed;
     }
@@ -1397,9 +1418,14 @@ public sealed class RecordRepository6 : DataAccess {
             }
             result = saved;
         } finally {
-            if (saved) transaction.Commit();
-            else transaction.Rollback();
-            ConnectionPool.ReturnConnection(connection);
+            try {
+                if (transaction != null) {
+                    if (saved) transaction.Commit();
+                    else transaction.Rollback();
+                }
+            } finally {
+                ConnectionPool.ReturnConnection(connection);
+            }
         }
         return result;
     }
@@ -1442,9 +1468,14 @@ public sealed class RecordRepository6 : DataAccess {
             if (DataAccess.ExecuteNonQuery5(sql, connection, transaction) == -1) return false;
             committed = true;
         } finally {
-            if (committed) transaction.Commit();
-            else transaction.Rollback();
-            ConnectionPool.ReturnConnection(connection);
+            try {
+                if (transaction != null) {
+                    if (committed) transaction.Commit();
+                    else transaction.Rollback();
+                }
+            } finally {
+                ConnectionPool.ReturnConnection(connection);
+            }
         }
         return committed;
     }
