@@ -413,12 +413,17 @@ public sealed class RecordStore : DataAccess
 
             success = true;
         } finally {
-            if (success) {
-                transaction.Commit();
-            } else {
-                transaction.Rollback();
+            try {
+                if (transaction != null) {
+                    if (success) {
+                        transaction.Commit();
+                    } else {
+                        transaction.Rollback();
+                    }
+                }
+            } finally {
+                ConnectionPool.ReturnConnection(connection);
             }
-            ConnectionPool.ReturnConnection(connection);
         }
 
         return success;
