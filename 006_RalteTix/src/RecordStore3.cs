@@ -324,12 +324,17 @@ public sealed class RecordStore3 : DataAccess {
             }
             worked = true;
         } finally {
-            if (worked) {
-                transaction.Commit();
-            } else {
-                transaction.Rollback();
+            try {
+                if (transaction != null) {
+                    if (worked) {
+                        transaction.Commit();
+                    } else {
+                        transaction.Rollback();
+                    }
+                }
+            } finally {
+                ConnectionPool.ReturnConnection(con);
             }
-            ConnectionPool.ReturnConnection(con);
         }
         return worked;
     }
