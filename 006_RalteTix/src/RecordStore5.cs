@@ -328,11 +328,20 @@ public sealed class RecordStore5 : DataAccess
         finally
         {
             //if any errors in any of the try - rollback
-            if (deleted)
-            { dt.Commit(); }
-            else
-            { dt.Rollback(); }
-            ConnectionPool.ReturnConnection(cn);
+            try
+            {
+                if (dt != null)
+                {
+                    if (deleted)
+                    { dt.Commit(); }
+                    else
+                    { dt.Rollback(); }
+                }
+            }
+            finally
+            {
+                ConnectionPool.ReturnConnection(cn);
+            }
         }
         return deleted;
     }
