@@ -296,15 +296,21 @@ public sealed class ReportDataAccess : DataAccess
 			}
 			success = true;
 		} finally {
-			if (success)
-			{
-				transaction.Commit();
+			try {
+				if (transaction != null)
+				{
+					if (success)
+					{
+						transaction.Commit();
+					}
+					else
+					{
+						transaction.Rollback();
+					}
+				}
+			} finally {
+				ConnectionPool.ReturnConnection(connection);
 			}
-			else
-			{
-				transaction.Rollback();
-			}
-			ConnectionPool.ReturnConnection(connection);
 		}
 		return success;
 	}
