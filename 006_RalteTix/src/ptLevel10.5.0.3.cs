@@ -499,12 +499,20 @@ public sealed class SettingsRepository : DataAccess
         }
         finally
         {
-            if ( committed )
-                trans.Commit( );
-            else
-                trans.Rollback( );
-
-            ConnectionPool.ReturnConnection( dbcon );
+            try
+            {
+                if ( trans != null )
+                {
+                    if ( committed )
+                        trans.Commit( );
+                    else
+                        trans.Rollback( );
+                }
+            }
+            finally
+            {
+                ConnectionPool.ReturnConnection( dbcon );
+            }
         }
     }
 
