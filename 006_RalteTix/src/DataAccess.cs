@@ -249,6 +249,15 @@ public partial class DataAccess
             {
                 return new SqlParameter(StringTable.Get(-1734281048) + name, SqlDbType.VarChar, size);
             }
+            if (type == DbType.Decimal)
+            {
+                // A prepared command needs a decimal parameter's precision and scale.
+                return new SqlParameter(StringTable.Get(-1734281048) + name, SqlDbType.Decimal, size) { Precision = 28, Scale = 10 };
+            }
+            if (type == DbType.Double)
+            {
+                return new SqlParameter(StringTable.Get(-1734281048) + name, SqlDbType.Float, size);
+            }
         }
         else
         {
@@ -265,6 +274,10 @@ public partial class DataAccess
                 if (type == DbType.String)
                 {
                     return new OracleParameter(StringTable.Get(-1734281048) + name, OracleType.VarChar, size);
+                }
+                if (type == DbType.Decimal || type == DbType.Double)
+                {
+                    return new OracleParameter(StringTable.Get(-1734281048) + name, OracleType.Number, size);
                 }
             }
         }
@@ -786,11 +799,18 @@ public partial class DataAccess
             }
             DbCommand command = DataAccess.CreateCommand(query, connection, transaction);
             DbDataReader reader = command.ExecuteReader();
-            if (reader.Read())
+            try
             {
-                return reader.GetValue(columnIndex);
+                if (reader.Read())
+                {
+                    return reader.GetValue(columnIndex);
+                }
+                return null;
             }
-            return null;
+            finally
+            {
+                reader.Close();
+            }
         }
         catch (Exception exception)
         {
@@ -1186,9 +1206,9 @@ public partial class DataAccess
                 }
                 else
                 {
-                    if (fieldType == typeof(uint))
+                    if (fieldType == typeof(uint) || fieldType == typeof(int))
                     {
-                        uint? uintValue = reader.IsDBNull(ordinal) ? null : ((uint?)((uint)reader.GetInt64(ordinal)));
+                        uint? uintValue = reader.IsDBNull(ordinal) ? null : ((uint?)((uint)System.Convert.ToInt64(reader.GetValue(ordinal))));
                         result = uintValue;
                     }
                     else
@@ -1644,6 +1664,7 @@ public partial class DataAccess
             {
                 values[index++] = reader[column].ToString();
             }
+            reader.Close();
             return values;
         }
         finally
@@ -1672,6 +1693,7 @@ public partial class DataAccess
             {
                 values.Add(reader[column].ToString());
             }
+            reader.Close();
             return values;
         }
         finally

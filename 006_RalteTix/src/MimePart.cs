@@ -283,7 +283,7 @@ internal sealed class MimePart
         }
         if (this.GetTransferEncoding().Equals(StringTable.nmb(-1733442097), StringComparison.CurrentCultureIgnoreCase))
         {
-            this.SetContent(EmailFile.DecodeWithEncoding(encoding, this.GetContent()));
+            this.SetContent(encoding.GetString(EmailFile.DecodeQuotedPrintable(Encoding.ASCII.GetBytes(this.GetContent()))));
             this.SetRawBytes(encoding.GetBytes(this.GetContent()));
         }
         else if (this.GetTransferEncoding().Equals(StringTable.nmb(-1733442090), StringComparison.CurrentCultureIgnoreCase))
@@ -295,13 +295,13 @@ internal sealed class MimePart
             }
             catch
             {
-                this.SetContent(Encoding.ASCII.GetString(this.GetRawBytes()));
+                this.SetRawBytes(encoding.GetBytes(this.GetContent()));
             }
         }
         else
         {
-            this.SetContent(Encoding.GetEncoding(1250).GetString(encoding.GetBytes(this.GetContent())));
-            this.SetRawBytes(Encoding.GetEncoding(1250).GetBytes(this.GetContent()));
+            this.SetContent(encoding.GetString(encoding.GetBytes(this.GetContent())));
+            this.SetRawBytes(encoding.GetBytes(this.GetContent()));
         }
         return true;
     }

@@ -130,7 +130,7 @@ public sealed class PageStore2 : DataAccess {
                     page.Timestamp=DataAccess.GetNullableLong(reader,StringTable.Get(-1733548429));
                     page.Weight=DataAccess.GetNullableDouble(reader,StringTable.Get(-1733418925));
                     page.Version=reader[StringTable.Get(-1734214486)].ToString();
-                    page.Price=DataAccess.GetNullableInt(reader,StringTable.Get(-1733548476));
+                    page.Price=DataAccess.GetNullableDouble(reader,StringTable.Get(-1733548476));
 
                     page.Priority=DataAccess.GetNullableInt(reader,StringTable.Get(-1733548457));
                     page.Keywords=reader[StringTable.Get(-1733908573)].ToString();
@@ -486,10 +486,13 @@ public sealed class PageStore2 : DataAccess {
 
                 done=true;
             } finally {
-                if (connection!=null) {
-                    if (done) {transaction.Commit();} else {transaction.Rollback();}
+                try {
+                    if (transaction!=null) {
+                        if (done) {transaction.Commit();} else {transaction.Rollback();}
+                    }
+                } finally {
+                    ConnectionPool.ReturnConnection(connection);
                 }
-                ConnectionPool.ReturnConnection(connection);
             }
 
             return done;
@@ -542,8 +545,13 @@ public sealed class PageStore2 : DataAccess {
 
                 done=true;
             } finally {
-                if (done) {transaction.Commit();} else {transaction.Rollback();}
-                ConnectionPool.ReturnConnection(connection);
+                try {
+                    if (transaction!=null) {
+                        if (done) {transaction.Commit();} else {transaction.Rollback();}
+                    }
+                } finally {
+                    ConnectionPool.ReturnConnection(connection);
+                }
             }
 
             return done;

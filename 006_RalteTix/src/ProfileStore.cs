@@ -99,8 +99,8 @@ public sealed class ProfileStore : DataAccess
         string format = StringTable.Get(-1733546346);
         // The stored version is passed to the update query together with the Id and the priority.
         string query = string.Format(format, ProfileStore.ProfileName, DataAccess.SanitizeInput(record.Title), ProfileStore.ProfileCode, DataAccess.SanitizeInput(record.Description), DataAccess.SanitizeInput(record.Enabled), DataAccess.QuoteOrNull(record.Comment), DataAccess.QuoteOrNull(record.Note), Clock.GetTimestamp(), DataAccess.GetSortColumn(), record.Details.ThirdCount, ProfileStore.ProfileName, record.Id, record.Priority);
-        // Any non-negative count counts as success, including zero rows changed.
-        return DataAccess.ExecuteNonQuery4(query) >= 0;
+        // Success means at least one row changed; zero rows changed returns false.
+        return DataAccess.ExecuteNonQuery4(query) > 0;
     }
 
     /// <summary>
@@ -122,12 +122,19 @@ public sealed class ProfileStore : DataAccess
             success = true;
         }
         finally {
-            if (success)
-                transaction.Commit();
-            else
-                transaction.Rollback();
-            // The connection is returned to the pool after the commit or rollback.
-            ConnectionPool.ReturnConnection(connection);
+            try {
+                if (transaction != null) {
+                    if (success)
+                        transaction.Commit();
+                    else
+                        transaction.Rollback();
+                }
+            }
+            finally {
+                // The connection is returned to the pool after the commit or rollback, also when
+                // either throws.
+                ConnectionPool.ReturnConnection(connection);
+            }
         }
 
         return success;

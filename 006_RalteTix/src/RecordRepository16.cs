@@ -565,16 +565,24 @@ public sealed class RecordRepository16 : DataAccess
         finally
         {
 
-            if (committed)
+            try
             {
-                transaction.Commit();
+                if (transaction != null)
+                {
+                    if (committed)
+                    {
+                        transaction.Commit();
+                    }
+                    else
+                    {
+                        transaction.Rollback();  // call rollback
+                    }
+                }
             }
-            else
+            finally
             {
-                transaction.Rollback();  // call rollback
+                ConnectionPool.ReturnConnection(connection);
             }
-
-            ConnectionPool.ReturnConnection(connection);
         }
 
         return committed;
@@ -718,7 +726,13 @@ public sealed class RecordRepository16 : DataAccess
         {
             fields = line.Split(separator);
 
+            if (fields.Length < 13)
+            {
+                continue;
+            }
+
             ResetRecord(out imported);
+            imported.Code = StringTable.Get(-1733907622);
 
             imported.Name = fields[0];
             imported.Alias = fields[1];

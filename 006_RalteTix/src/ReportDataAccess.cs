@@ -296,15 +296,21 @@ public sealed class ReportDataAccess : DataAccess
 			}
 			success = true;
 		} finally {
-			if (success)
-			{
-				transaction.Commit();
+			try {
+				if (transaction != null)
+				{
+					if (success)
+					{
+						transaction.Commit();
+					}
+					else
+					{
+						transaction.Rollback();
+					}
+				}
+			} finally {
+				ConnectionPool.ReturnConnection(connection);
 			}
-			else
-			{
-				transaction.Rollback();
-			}
-			ConnectionPool.ReturnConnection(connection);
 		}
 		return success;
 	}
@@ -1690,7 +1696,7 @@ public sealed class ReportDataAccess : DataAccess
 
 	public static bool RebuildAllReports()
 	{
-		string currentCode;
+		string currentCode = null;
 		System.Collections.Specialized.StringCollection languageCodes;
 		ReportRecord record;
 		string pageQuery;
@@ -1749,7 +1755,7 @@ public sealed class ReportDataAccess : DataAccess
 					fields[i].Weight = -1;
 				}
 				record.Reference = reportName;
-				record.Id = RunFilteredQuery(EditMode.Insert, -1, -1, reportName, record.Position);
+				record.Id = RunFilteredQuery(EditMode.Insert, -1, -1, reportName, -1);
 				exists = !(-1 == record.Id);
 				if (!exists)
 				{
@@ -1805,6 +1811,11 @@ public sealed class ReportDataAccess : DataAccess
 			return true;
 		} catch {
 			return false;
+		} finally {
+			if (currentCode != null)
+			{
+				LanguageInfo.ApplyCulture(currentCode);
+			}
 		}
 	}
 

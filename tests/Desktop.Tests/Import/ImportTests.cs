@@ -22,6 +22,8 @@ public class ImportFileTests : IDisposable
         Directory.CreateDirectory(work);
         AppConfig.Settings.seh.sjd.ContactEmail = store;
         AppConfig.Settings.sdu.sob = work;
+        // The form keeps its window state in the data folder.
+        AppConfig.Settings.Paths.DataDirectory = root;
     }
 
     public void Dispose()
@@ -47,6 +49,8 @@ public class ImportFileTests : IDisposable
 
         using (ImportForm form = new ImportForm())
         {
+            // Its callers show the form before an import; loading it sets up the progress report.
+            form.Show();
             form.ReadFiles(new string[] { "first.csv", "second.doc" });
         }
 
@@ -55,6 +59,27 @@ public class ImportFileTests : IDisposable
         Assert.Empty(Directory.GetFiles(work));
         // The archive folder is made in the store when it is missing.
         Assert.True(Directory.Exists(Path.Combine(store, StringTable.nmb(-1733884872))));
+    }
+
+    private static string Failed(ImportForm form)
+    {
+        return ((Label)typeof(ImportForm).GetField("failedFilesLabel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text;
+    }
+
+    [Fact]
+    public void AFileOfAnotherTypePickedFromAFolderIsRefusedCountedAsFailedAndKept()
+    {
+        string picked = Path.Combine(root, "picked.doc");
+        File.WriteAllText(picked, "[A]\r\nx=1\r\n");
+
+        using (ImportForm form = new ImportForm())
+        {
+            form.Show();
+            form.ReadFiles(new string[] { picked });
+            Assert.Equal("1", Failed(form));
+        }
+
+        Assert.True(File.Exists(picked));
     }
 
     [Fact]
