@@ -23,7 +23,7 @@ namespace Desktop.Tests.Admin
             boxes = Screen.AnswerBoxes();
             AppConfig.Settings.sep.snm.shz = 1000;
             window = new MainForm2();
-            // The main window's load makes itself the session's main window (MainForm2.2).
+            // The main window's load makes itself the session's main window (MainForm2.OnFormLoad).
             AppConfig.Settings.sdq.ssn.sna = window;
         }
 
