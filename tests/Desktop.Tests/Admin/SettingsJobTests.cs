@@ -11,7 +11,7 @@ namespace Desktop.Tests.Admin
     /// the program's language (Regional.Language) and the report count that AppConfig's Load now
     /// gives its default, and goes on to fill the connection boxes with the stored server and
     /// database. It stops further on only at the provider list, whose values are hidden strings
-    /// (SettingsForm2.3.cs:541, FontCombo_SelectedIndexChanged).
+    /// (SettingsForm2.LoadFormValues, FontCombo_SelectedIndexChanged).
     /// </summary>
     [Collection("Start settings")]
     public class SettingsJobTests
