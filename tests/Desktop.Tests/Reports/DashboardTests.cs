@@ -104,7 +104,7 @@ public class DashboardTests
     public void TheDetailedSummaryItemShowsTheSettingsPageAndStopsAtItsHiddenSourceQuery()
     {
         // The settings page's source grid is bound to the first table of a hidden query's result
-        // (ImportForm3.2.cs:288); the query fails, the set holds no table.
+        // (ImportForm3.BindSourceGrid); the query fails, the set holds no table.
         ImportForm3 form = null;
         List<Exception> errors = StartUi.OpenThrough("OpenSummaryOne", null, null, (window, opened) =>
         {

@@ -240,7 +240,7 @@ static class StartUi
 
     /// <summary>
     /// Stops the main window's timers. Screens arm its poll timer again through the session's main
-    /// window (e.g. ImportForm3.2.cs:205), even after the window is gone, and its tick closes every
+    /// window (e.g. ImportForm3.OnFormLoad), even after the window is gone, and its tick closes every
     /// window at a random time: the window gets a poll timer with no tick handler instead.
     /// </summary>
     public static void StopTimers(MainForm2 window)
