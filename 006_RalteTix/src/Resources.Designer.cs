@@ -69,7 +69,7 @@ internal sealed partial class LocalizedResources {
         return ((global::System.Drawing.Bitmap)(obj));
     }
     
-#if GETIMAGE10_58_SECOND_COPY // GetImage10-58 are built from LocalizedResources.3.Designer.cs, whose numbering their callers use
+#if GETIMAGE10_58_SECOND_COPY // GetImage10-58 are built from LocalizedResources.ImagesAndTexts.Designer.cs, whose numbering their callers use
     internal static global::System.Drawing.Bitmap GetImage10() {
         object obj = GetResourceManager().GetObject(StringTable.nmb(-1734096127), resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
@@ -291,7 +291,7 @@ internal sealed partial class LocalizedResources {
         return GetResourceManager().GetString(StringTable.nmb(-1734098651), resourceCulture);
     }
     
-#if GETIMAGE10_58_SECOND_COPY // GetImage10-58 are built from LocalizedResources.3.Designer.cs, whose numbering their callers use
+#if GETIMAGE10_58_SECOND_COPY // GetImage10-58 are built from LocalizedResources.ImagesAndTexts.Designer.cs, whose numbering their callers use
     internal static global::System.Drawing.Bitmap GetImage26() {
         object obj = GetResourceManager().GetObject(StringTable.nmb(-1734098665), resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
@@ -861,7 +861,7 @@ internal sealed partial class LocalizedResources {
         return GetResourceManager().GetString(StringTable.nmb(-1734135433), resourceCulture);
     }
     
-#if GETIMAGE10_58_SECOND_COPY // GetImage10-58 are built from LocalizedResources.3.Designer.cs, whose numbering their callers use
+#if GETIMAGE10_58_SECOND_COPY // GetImage10-58 are built from LocalizedResources.ImagesAndTexts.Designer.cs, whose numbering their callers use
     internal static global::System.Drawing.Bitmap GetImage50() {
         object obj = GetResourceManager().GetObject(StringTable.nmb(-1734135622), resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
@@ -876,7 +876,7 @@ internal sealed partial class LocalizedResources {
         return GetResourceManager().GetString(StringTable.nmb(-1734135579), resourceCulture);
     }
     
-#if GETIMAGE10_58_SECOND_COPY // GetImage10-58 are built from LocalizedResources.3.Designer.cs, whose numbering their callers use
+#if GETIMAGE10_58_SECOND_COPY // GetImage10-58 are built from LocalizedResources.ImagesAndTexts.Designer.cs, whose numbering their callers use
     internal static global::System.Drawing.Bitmap GetImage51() {
         object obj = GetResourceManager().GetObject(StringTable.nmb(-1733931854), resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
@@ -909,7 +909,7 @@ internal sealed partial class LocalizedResources {
         return GetResourceManager().GetString(StringTable.nmb(-1734135725), resourceCulture);
     }
     
-#if GETIMAGE10_58_SECOND_COPY // GetImage10-58 are built from LocalizedResources.3.Designer.cs, whose numbering their callers use
+#if GETIMAGE10_58_SECOND_COPY // GetImage10-58 are built from LocalizedResources.ImagesAndTexts.Designer.cs, whose numbering their callers use
     internal static global::System.Drawing.Bitmap GetImage54() {
         object obj = GetResourceManager().GetObject(StringTable.nmb(-1734134885), resourceCulture);
         return ((global::System.Drawing.Bitmap)(obj));
