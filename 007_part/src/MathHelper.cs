@@ -1,5 +1,5 @@
 /// <summary>
-/// 007's copy of the one member it calls of 006's MathHelper (006_RalteTix/src/CanMan.cs does
+/// 007's copy of the one member it calls of 006's MathHelper (006_RalteTix/src/FileLogger.cs does
 /// not compile here: it needs 006's AppConfig, StringTable and DirectoryServices).
 /// </summary>
 public static class MathHelper
