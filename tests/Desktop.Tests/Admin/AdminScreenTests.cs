@@ -40,7 +40,7 @@ namespace Desktop.Tests.Admin
         }
 
         /// <summary>
-        /// Loads the settings as the start path does (Launcher.Main, step 1). Without a settings
+        /// Loads the settings as the start path does (Launcher.Main loads them first). Without a settings
         /// file the load reports it in a message box; that box is answered here.
         /// </summary>
         public static void LoadSettings()

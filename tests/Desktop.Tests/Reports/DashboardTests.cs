@@ -19,7 +19,7 @@ using Xunit;
 public class DashboardTests
 {
     /// <summary>
-    /// The connections the program opens at start (Launcher.Main step 12), to the SQL Server
+    /// The connections the program opens at start (Launcher.Main), to the SQL Server
     /// stand-in.
     /// </summary>
     public static void Connect()

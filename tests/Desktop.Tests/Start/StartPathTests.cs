@@ -9,7 +9,7 @@ using Xunit;
 // Launcher.Main as a user starts it, on this machine: the settings as shipped, the StringTable
 // stand-in, Mono. Two steps the code holds stop the way before the main window (which
 // MainWindowTests opens behind them): the settings' language is a hidden string that no culture
-// has (step 4), and the expiry check's scan of the Windows folders (step 11) fails under Mono.
+// has, and the expiry check's scan of the Windows folders fails under Mono.
 [Collection("Start settings")]
 public class StartPathTests
 {
