@@ -328,18 +328,12 @@ internal sealed class ControlFactory
     public static IntPtr BeginUpdate(IntPtr hWnd) { return DisableRedrawAndQuery(hWnd); }
     public static void EndUpdate(IntPtr hWnd, IntPtr scrollPos) { RestoreRedraw(hWnd, scrollPos); }
     public static Control FindControl(Control ctrl, string conname) { return FindControlByName(ctrl, conname); }
-    public static Control nmc(Control ctrl, string conname) { return FindControlByName(ctrl, conname); }
     public static void nmc(Control ctrl, bool enstate) { SetControlsEnabled(ctrl, enstate); }
-    public static void nmc(Control ctrl, DateTime now) { SetDateTimePickersValue(ctrl, now); }
     public static void SetChildrenEnabled(Control ctrl, bool enstate) { SetControlsEnabled(ctrl, enstate); }
     public static void SetEnabled(Control ctrl, bool enstate) { SetControlsEnabled(ctrl, enstate); }
     public static void nmd(ToolStrip strip, bool value) { SetToolStripItemsEnabled(strip, value); }
     public static void SetItemsEnabled(ToolStrip strip, bool value) { SetToolStripItemsEnabled(strip, value); }
     public static void SetAllChecked(ToolStrip strip, bool value) { SetToolStripButtonsChecked(strip, value); }
-    public static void nme(Control ctrl) { ClearAllTextInputs(ctrl); }
-    public static void nmf(Control ctrl, bool CheckState) { SetCheckBoxesChecked(ctrl, CheckState); }
-    public static Control tzl(Control ctrl) { return GetParentForm(ctrl); }
-    public static void tzm(Control ctrl) { UncheckAllCheckBoxes(ctrl); }
     public static DateTimePicker ToolStripFactory(ToolStrip ts) { return AddDateTimePicker(ts); }
     public static DateTimePicker ToolStripFactory(ToolStrip ts, int TsIndex) { return InsertDateTimePicker(ts, TsIndex); }
     public static NumericUpDown ToolStripFactory(ToolStrip ts, int width, int TsIndex) { return InsertNumericUpDown(ts, width, TsIndex); }

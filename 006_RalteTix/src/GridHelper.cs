@@ -1603,8 +1603,8 @@ internal sealed partial class GridHelper
     {
         if (sender is System.Windows.Forms.ToolStripMenuItem)
         {
-            System.Windows.Forms.Form form = (System.Windows.Forms.Form)ControlFactory.tzl(GridHelper.currentView.GridControl);
-            if (form != null && ControlFactory.nmc(form, StringTable.nmb(-1733476866)) == null)
+            System.Windows.Forms.Form form = (System.Windows.Forms.Form)ControlFactory.GetParentForm(GridHelper.currentView.GridControl);
+            if (form != null && ControlFactory.FindControlByName(form, StringTable.nmb(-1733476866)) == null)
             {
                 new GridSearchPanel(GridHelper.currentView.GridControl).mth();
             }

@@ -812,16 +812,16 @@ public sealed partial class MainForm4 : RecordEditForm5
 
         UpdateActionButtons();
 
-        ControlFactory.nme(page1);
-        ControlFactory.nme(page2);
-        ControlFactory.nme(page4);
-        ControlFactory.nme(exportTab);
-        ControlFactory.nme(page5);
+        ControlFactory.ClearAllTextInputs(page1);
+        ControlFactory.ClearAllTextInputs(page2);
+        ControlFactory.ClearAllTextInputs(page4);
+        ControlFactory.ClearAllTextInputs(exportTab);
+        ControlFactory.ClearAllTextInputs(page5);
 
         // Date controls on page2 are reset to the current time after the pages are cleared, so a
         // new record starts dated now.
-        ControlFactory.nmc(page2, System.DateTime.Now);
-        ControlFactory.nmf(page2, false);
+        ControlFactory.SetDateTimePickersValue(page2, System.DateTime.Now);
+        ControlFactory.SetCheckBoxesChecked(page2, false);
 
         int year = PageStore4.ExecuteNamedQuery(StringTable.nmb(-1733906354));
         periodCombo.SelectedValue = year;

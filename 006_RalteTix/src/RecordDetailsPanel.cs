@@ -146,7 +146,7 @@ public sealed class RecordDetailsPanel : UserControl
     public void LoadRecord(int UrunID)
     {
         // Runs before the -1 check, so it applies to the nav bar even when no record is loaded.
-        ControlFactory.tzm(NavBarControl1);
+        ControlFactory.UncheckAllCheckBoxes(NavBarControl1);
 
         // -1 means no record. The boxes keep whatever the previous load put in them.
         if (UrunID == -1)
