@@ -423,7 +423,7 @@ public sealed class AppConfig
         // A missing file returns false before any field is read. Settings keeps whatever it held,
         // which is only the folder values set by the constructor on first use.
         if (!File.Exists(configPath)) {
-            Logger.nle(configPath, string.Empty);
+            Logger.ShowFileNotFound(configPath, string.Empty);
             return false;
         }
 
@@ -1582,7 +1582,7 @@ public sealed class AppConfig
         }
         catch (Exception ex)
         {
-            Logger.nld(configPath, ex.Message);
+            Logger.ShowInvalidPath(configPath, ex.Message);
             return false;
         }
     }

@@ -1823,7 +1823,7 @@ internal sealed partial class GridHelper
             // ExportGrid passes false, so its caller sees a failed text export.
             if (logErrors)
             {
-                Logger.nld(filePath, ex.Message);
+                Logger.ShowInvalidPath(filePath, ex.Message);
             }
             else
             {
@@ -2375,7 +2375,7 @@ internal sealed partial class GridHelper
         // No target folder
         if (AppConfig.Settings.sdu.sob.Trim() == string.Empty)
         {
-            Logger.nld(AppConfig.Settings.sdu.sob);
+            Logger.ShowInvalidPath(AppConfig.Settings.sdu.sob, string.Empty);
             return false;
         }
 
@@ -2395,7 +2395,7 @@ internal sealed partial class GridHelper
         AppConfig.Settings.sel.skv.sga = false;
         if (!GridHelper.ExportWithDialog(ref filePath, view, format, false))
         {
-            Logger.nld(filePath, string.Empty);
+            Logger.ShowInvalidPath(filePath, string.Empty);
             // Restore
             AppConfig.Settings.sel.skv.sga = openAfterExport;
             return false;

@@ -307,7 +307,7 @@ public sealed partial class ImportForm3 : ButtonDialog
 		string settingsPath = Path.Combine(AppConfig.Connections.sdu.snz, StringTable.nmb(-1733908186));
 		if (!File.Exists(settingsPath))
 		{
-			Logger.nle(settingsPath, string.Empty);
+			Logger.ShowFileNotFound(settingsPath, string.Empty);
 		}
 		// Returns false when any read below throws, and controls set before the failure keep their
 		// new values. Nothing is rolled back.

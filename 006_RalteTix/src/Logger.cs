@@ -71,7 +71,6 @@ public static class Logger
     {
         WriteLog(FileLogger.LogLevel.Error, Line(Line(name, arguments), detail));
     }
-    public static void nkx(string name, string arguments, string detail) { Write(name, arguments, detail); }
 
     /// <summary>An error line in the log.</summary>
     public static void Error(string message)
@@ -192,7 +191,6 @@ public static class Logger
     {
         return ShowQuestion(message, MessageBoxButtons.YesNo);
     }
-    public static DialogResult nlc(string message) { return AskYesNo(message); }
 
     /// <summary>A yes/no question whether to overwrite a file; returns the answer.</summary>
     public static DialogResult ConfirmOverwrite(string fileName, string detail)
@@ -201,7 +199,7 @@ public static class Logger
     }
 
     /// <summary>A folder that does not exist, with the detail.</summary>
-    public static void nlc(string folder, string detail)
+    public static void ShowFolderNotFound(string folder, string detail)
     {
         ShowWarning(folder, detail);
     }
@@ -211,7 +209,6 @@ public static class Logger
     {
         ShowError(fileName, detail);
     }
-    public static void nle(string fileName, string detail) { ShowFileNotFound(fileName, detail); }
 
     /// <summary>A file that could not be read or written, with the detail.</summary>
     public static void ShowFileError(string fileName, string detail)
@@ -225,8 +222,6 @@ public static class Logger
     {
         ShowWarning(path, detail);
     }
-    public static void nld(string path, string detail) { ShowInvalidPath(path, detail); }
-    public static void nld(string path) { ShowInvalidPath(path, string.Empty); }
 
     /// <summary>A registry key that could not be written, with the detail.</summary>
     public static void nlk(string key, string detail)

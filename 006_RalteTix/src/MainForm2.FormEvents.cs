@@ -634,7 +634,7 @@ public sealed partial class MainForm2 : XtraForm, IMainView {
     // Open child windows are closed only after the user confirms; answering No leaves the language
     // unchanged.
     if (this.MdiChildren.Length > 0) {
-      if (Logger.nlc(LocalizedResources.GetText50()) == DialogResult.No) {
+      if (Logger.AskYesNo(LocalizedResources.GetText50()) == DialogResult.No) {
         return false;
       }
       CloseAllChildren(this, null);

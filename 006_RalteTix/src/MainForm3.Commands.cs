@@ -109,14 +109,14 @@ public sealed partial class MainForm3 : ButtonDialog
     private void OnShutdownClick(object sender, System.EventArgs args)
     {
         // Shutdown and reboot share the same confirmation text; only an explicit Yes proceeds.
-        if (Logger.nlc(LocalizedResources.LoadText057()) == System.Windows.Forms.DialogResult.Yes)
+        if (Logger.AskYesNo(LocalizedResources.LoadText057()) == System.Windows.Forms.DialogResult.Yes)
         {
             RunTask(ActionKind.Shutdown);
         }
     }
     private void OnRebootClick(object sender, System.EventArgs args)
     {
-        if (Logger.nlc(LocalizedResources.LoadText057()) == System.Windows.Forms.DialogResult.Yes)
+        if (Logger.AskYesNo(LocalizedResources.LoadText057()) == System.Windows.Forms.DialogResult.Yes)
         {
             RunTask(ActionKind.Reboot);
         }
@@ -977,7 +977,7 @@ public sealed partial class MainForm3 : ButtonDialog
             }
         }
         catch (System.Exception ex) {
-            Logger.nle(path, ex.Message);
+            Logger.ShowFileNotFound(path, ex.Message);
         }
         return hosts;
     }

@@ -211,7 +211,7 @@ internal sealed partial class ModuleInstaller
 		string sourceDirectory = AppConfig.Settings.sdu.sog;
 		if (!System.IO.Directory.Exists(sourceDirectory))
 		{
-			Logger.nlc(sourceDirectory, string.Empty);
+			Logger.ShowFolderNotFound(sourceDirectory, string.Empty);
 			return false;
 		}
 		string targetDirectory = string.Empty;
@@ -260,7 +260,7 @@ internal sealed partial class ModuleInstaller
 		sourceDirectory = AppConfig.Settings.sdu.soh;
 		if (!System.IO.Directory.Exists(sourceDirectory))
 		{
-			Logger.nlc(sourceDirectory, string.Empty);
+			Logger.ShowFolderNotFound(sourceDirectory, string.Empty);
 			return false;
 		}
 		if (installName == "MAIN_DB")
@@ -305,7 +305,7 @@ internal sealed partial class ModuleInstaller
 		string documentDirectory = System.IO.Path.Combine(AppConfig.Settings.sdu.snx, @"DOKUMANTASYON");
 		if (!System.IO.Directory.Exists(documentDirectory))
 		{
-			Logger.nlc(documentDirectory, string.Empty);
+			Logger.ShowFolderNotFound(documentDirectory, string.Empty);
 			return false;
 		}
 		string[] documentFileList = System.IO.Directory.GetFiles(documentDirectory);
@@ -439,7 +439,7 @@ internal sealed partial class ModuleInstaller
 		string arguments = TextFormatter.iga(commandLine, @"\", true);
 		if (!FileChecks.igl(fileName, arguments, out error))
 		{
-			Logger.nkx(fileName, arguments, error);
+			Logger.Write(fileName, arguments, error);
 			return false;
 		}
 		return true;

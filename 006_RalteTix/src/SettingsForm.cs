@@ -1919,7 +1919,7 @@ public sealed class SettingsForm : ButtonDialog
         {
             return;
         }
-        if (!FileHelper.AreFilesEqual(Path.Combine(AppConfig.Settings.sdu.snx, StringTable.nmb(-1734082270)), deviceCopy) && Logger.nlc(LocalizedResources.GetString181()) == DialogResult.Yes)
+        if (!FileHelper.AreFilesEqual(Path.Combine(AppConfig.Settings.sdu.snx, StringTable.nmb(-1734082270)), deviceCopy) && Logger.AskYesNo(LocalizedResources.GetString181()) == DialogResult.Yes)
         {
             UploadSettings();
         }
