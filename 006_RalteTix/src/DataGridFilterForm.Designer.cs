@@ -1819,7 +1819,7 @@ public sealed partial class DataGridFilterForm : ButtonDialog
         {
             if (filter.EndsWith(str))
             {
-                filter = TextFormatter.ifz(filter, str.Length);
+                filter = TextFormatter.RemoveLastChars(filter, str.Length);
             }
         }
 

@@ -1686,12 +1686,12 @@ internal sealed partial class GridHelper
             // The item text was built in BuildContextMenu as the format key in upper case plus a
             // suffix. This lower-cases it back and strips that suffix so it can match the key
             // comparisons in ExportWithDialog. If the menu text format changes, the suffix check
-            // and the count passed to TextFormatter.ifz must change with it.
+            // and the count passed to TextFormatter.RemoveLastChars must change with it.
             string format = item.Text.ToLower().Trim();
-            format = TextFormatter.ige(format);
+            format = TextFormatter.Format(format);
             if (format.EndsWith(StringTable.nmb(-1733847263)))
             {
-                format = TextFormatter.ifz(format, 3);
+                format = TextFormatter.RemoveLastChars(format, 3);
             }
             string filePath = string.Empty;
             GridHelper.ExportWithDialog(ref filePath, GridHelper.currentView, format, true);

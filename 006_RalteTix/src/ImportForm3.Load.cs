@@ -321,7 +321,7 @@ public sealed partial class ImportForm3 : ButtonDialog
 			if (!ini.HasSection(StringTable.nmb(-1733908172)))
 			{
 				string content = CryptoHelper.ReadEncryptedFileWithDefaults(settingsPath);
-				ini.SetLines(TextFormatter.tof(content, Environment.NewLine));
+				ini.SetLines(TextFormatter.Split(content, Environment.NewLine));
 			}
 			keepBackupsCheck.Checked = ini.GetBoolOrDefault(StringTable.nmb(-1733908172), StringTable.nmb(-1733908218), false);
 			compressCheck.Checked = ini.GetBoolOrDefault(StringTable.nmb(-1733908172), StringTable.nmb(-1733908203), true);

@@ -308,7 +308,7 @@ public static class TextFormatter
     /// <summary>The text without its last character (a trailing separator).</summary>
     public static string igb(string text)
     {
-        return ifz(text, 1);
+        return RemoveLastChars(text, 1);
     }
     public static string RemoveLastChar(string text) { return igb(text); }
     public static string RemoveLast(string text) { return igb(text); }
@@ -316,7 +316,7 @@ public static class TextFormatter
     public static string TrimSuffix(string text) { return igb(text); }
 
     /// <summary>The text without its last count characters; empty when it is not longer.</summary>
-    public static string ifz(string text, int count)
+    public static string RemoveLastChars(string text, int count)
     {
         if (text == null || text.Length <= count)
         {
@@ -324,7 +324,6 @@ public static class TextFormatter
         }
         return count <= 0 ? text : text.Substring(0, text.Length - count);
     }
-    public static string RemoveLastChars(string text, int count) { return ifz(text, count); }
 
     /// <summary>The text without a trailing index digit.</summary>
     public static string TrimIndexDigit(string text)
@@ -392,11 +391,10 @@ public static class TextFormatter
     public static string Normalize(string text) { return igf(text); }
 
     /// <summary>A caption made plain: no mnemonic ampersands, no surrounding blanks.</summary>
-    public static string ige(string text)
+    public static string Format(string text)
     {
         return text == null ? string.Empty : text.Replace("&", string.Empty).Trim();
     }
-    public static string Format(string text) { return ige(text); }
 
     /// <summary>The text without diacritics ("é" becomes "e").</summary>
     public static string RemoveAccents(string text)
@@ -544,7 +542,7 @@ public static class TextFormatter
     }
 
     /// <summary>The text cut at each separator into a list (empty parts kept).</summary>
-    public static StringCollection tof(string text, string separator)
+    public static StringCollection Split(string text, string separator)
     {
         StringCollection lines = new StringCollection();
         if (string.IsNullOrEmpty(text))
@@ -554,9 +552,8 @@ public static class TextFormatter
         lines.AddRange(Fields(text, separator, true));
         return lines;
     }
-    public static StringCollection Split(string text, string separator) { return tof(text, separator); }
-    public static StringCollection SplitLines(string text, string separator) { return tof(text, separator); }
-    public static StringCollection SplitToCollection(string text, string separator) { return tof(text, separator); }
+    public static StringCollection SplitLines(string text, string separator) { return Split(text, separator); }
+    public static StringCollection SplitToCollection(string text, string separator) { return Split(text, separator); }
 
     /// <summary>The list as an array.</summary>
     public static string[] toh(StringCollection lines)

@@ -85,7 +85,7 @@ public class TextFormatterTests
     [Fact]
     public void LinesSplitAndJoinBack()
     {
-        StringCollection lines = TextFormatter.tof("[a]\r\nx=1\r\n", "\r\n");
+        StringCollection lines = TextFormatter.Split("[a]\r\nx=1\r\n", "\r\n");
         Assert.Equal(3, lines.Count);
         Assert.Equal("[a]\r\nx=1\r\n", TextFormatter.Join(lines, "\r\n"));
         Assert.Equal(new string[] { "[a]", "x=1", "" }, TextFormatter.toh(lines));
@@ -96,7 +96,7 @@ public class TextFormatterTests
     public void TrailingSeparatorAndSuffixesAreCut()
     {
         Assert.Equal("a;b", TextFormatter.igb("a;b;"));
-        Assert.Equal("report", TextFormatter.ifz("report (*)", 4));
+        Assert.Equal("report", TextFormatter.RemoveLastChars("report (*)", 4));
         Assert.Equal(string.Empty, TextFormatter.RemoveLastChars("ab", 3));
         Assert.Equal("column", TextFormatter.TrimIndexDigit("column3"));
     }
