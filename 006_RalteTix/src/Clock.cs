@@ -50,12 +50,11 @@ public static class Clock
     }
 
     /// <summary>The current date and time as display text (report headers).</summary>
-    public static string tli()
+    public static string NowText()
     {
         return tll(gxc());
     }
-    public static string GetTimestampText() { return tli(); }
-    public static string NowText() { return tli(); }
+    public static string GetTimestampText() { return NowText(); }
 
     #endregion
 
@@ -218,17 +217,15 @@ public static class Clock
     public static string ToStamp(long value) { return tll(value); }
 
     /// <summary>The time of day of a value in seconds; empty for -1.</summary>
-    public static string tlm(long value)
+    public static string FormatTime(long value)
     {
         return value == -1L ? string.Empty : gxc(value).ToLongTimeString();
     }
-    public static string tlm(string text)
+    public static string FormatTime(string text)
     {
         long value;
-        return TryRead(text, out value) ? tlm(value) : string.Empty;
+        return TryRead(text, out value) ? FormatTime(value) : string.Empty;
     }
-    public static string FormatTime(long value) { return tlm(value); }
-    public static string FormatTime(string text) { return tlm(text); }
 
     /// <summary>A span of seconds as hours:minutes:seconds (hours may pass 24).</summary>
     public static string FormatDuration(long seconds)

@@ -806,7 +806,7 @@ public sealed partial class ImportForm3 : ButtonDialog
         }
         else if ((e.Column == this.reviewColumn10) && (e.Value != null))
         {
-            e.DisplayText = Clock.tlm(e.Value.ToString());
+            e.DisplayText = Clock.FormatTime(e.Value.ToString());
         }
     }
 
@@ -886,7 +886,7 @@ public sealed partial class ImportForm3 : ButtonDialog
         }
         else if ((e.Column == this.outerColumn7) && (e.Value != null))
         {
-            e.DisplayText = Clock.tlm(e.Value.ToString());
+            e.DisplayText = Clock.FormatTime(e.Value.ToString());
         }
         else if ((e.Column == this.outerColumn8) && (e.Value != null))
         {

@@ -22,13 +22,13 @@ public sealed partial class ImportForm3 : ButtonDialog
     {
         if (e.Column == this.memoColumn5 && e.Value != null)
         {
-            e.DisplayText = Clock.tlm(e.Value.ToString());
+            e.DisplayText = Clock.FormatTime(e.Value.ToString());
             return;
         }
 
         if (e.Column == this.memoColumn6 && e.Value != null)
         {
-            e.DisplayText = Clock.tlm(e.Value.ToString());
+            e.DisplayText = Clock.FormatTime(e.Value.ToString());
             return;
         }
 

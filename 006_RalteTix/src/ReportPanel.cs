@@ -1511,7 +1511,7 @@ public sealed partial class ReportPanel : UserControl
         RectangleF r = new RectangleF(0, 60, e.Graph.ClientPageSize.Width, 15);
         e.Graph.BorderColor = Color.FromArgb(219, 214, 200);
         e.Graph.BackColor = Color.FromArgb(244, 242, 237);
-        e.Graph.DrawString(Clock.tli(), Color.Black, r, BorderSide.All);
+        e.Graph.DrawString(Clock.NowText(), Color.Black, r, BorderSide.All);
     }
 
     private void printButton_Click(object sender, EventArgs e)
