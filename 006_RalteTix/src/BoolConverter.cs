@@ -2,12 +2,11 @@
 public static class BoolConverter
 {
     /// <summary>"1" for true, "0" for false.</summary>
-    public static string tkr(bool value)
+    public static string ToFlag(bool value)
     {
         return value ? "1" : "0";
     }
-    public static string ToFlag(bool value) { return tkr(value); }
-    public static string ToText(bool value) { return tkr(value); }
+    public static string ToText(bool value) { return ToFlag(value); }
 
     /// <summary>1 for true, 0 for false.</summary>
     public static int ToInt(bool value)

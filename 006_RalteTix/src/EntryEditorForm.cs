@@ -240,8 +240,8 @@ public sealed class EntryEditorForm : RecordEditForm5
 		// SelectedValue is read without a null check, so a Kind must be selected before saving.
 		this.m_WebclassData.Kind = TextFormatter.tnq(this.comWebclassLevel.SelectedValue.ToString ());
 		this.m_WebclassData.Level = 1;
-		this.m_WebclassData.StatusCode = BoolConverter.tkr(this.chkIsValid.Checked);
-		this.m_WebclassData.Indicator = BoolConverter.tkr(this.chkIndicator.Checked);
+		this.m_WebclassData.StatusCode = BoolConverter.ToFlag(this.chkIsValid.Checked);
+		this.m_WebclassData.Indicator = BoolConverter.ToFlag(this.chkIndicator.Checked);
 		this.m_WebclassData.Category = StringTable.nmb(-1733907806);
 		this.m_WebclassData.Tag = StringTable.nmb(-1733907622);
 		this.m_WebclassData.Rank = new int?(-1);

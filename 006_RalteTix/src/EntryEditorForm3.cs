@@ -653,7 +653,7 @@ public sealed class EntryEditorForm3 : RecordEditForm5
         dataItem.Unit = txtB_Unit.Text;
         dataItem.Quantity = new int?(TextFormatter.ify(txtB_Quantity.Text, -1));
         dataItem.Level = TextFormatter.tnq(cbx_Board.SelectedValue.ToString());
-        dataItem.Label = BoolConverter.tkr(cBx_ApprovalMandatory.Checked);
+        dataItem.Label = BoolConverter.ToFlag(cBx_ApprovalMandatory.Checked);
         dataItem.Mode = StringTable.nmb(-1733907806);
         dataItem.Flag = StringTable.nmb(-1733907622);
         dataItem.Amount = new int?(-1);

@@ -1344,9 +1344,9 @@ public sealed class RecordEditForm4 : RecordEditForm5
             if (mainView.IsRowSelected(row))
             {
                 int id = GridHelper.GetCellIntOrDefault(mainView, row, colId, -1);
-                if (PageStore2.ReplaceKeyword(id, BoolConverter.tkr(status)))
+                if (PageStore2.ReplaceKeyword(id, BoolConverter.ToFlag(status)))
                 {
-                    mainView.SetRowCellValue(row, colStatus, BoolConverter.tkr(status));
+                    mainView.SetRowCellValue(row, colStatus, BoolConverter.ToFlag(status));
                 }
             }
         }

@@ -237,7 +237,7 @@ public sealed class RecordStore6 : DataAccess
     }
     public static bool CheckExists(Int32 id, Boolean flag)
     {
-        String sqlText = String.Format(StringTable.nmb(-1733504546), BoolConverter.tkr(flag), id);
+        String sqlText = String.Format(StringTable.nmb(-1733504546), BoolConverter.ToFlag(flag), id);
         return DataAccess.ExecuteNonQuery4(sqlText) != -1;
     }
     public static String ResolveCodeGroupA(String code)
