@@ -323,7 +323,7 @@ public sealed class DocumentStore : DataAccess {
 	}
 	//---------------------------------------
 	public static bool TryLoad(int firstId, int secondId, out RecordGateway.RecordData record, out DocumentData document) {
-		RecordGateway.mkk(out record);
+		RecordGateway.InitRecord(out record);
 		ResetDocument(out document);
 		string cmd = string.Format(StringTable.nmb(-1733404582), firstId, secondId);
 		cmd += DataAccess.BuildOrderClause(StringTable.nmb(-1733399144));
@@ -340,7 +340,7 @@ public sealed class DocumentStore : DataAccess {
 			} else {
 				return false;
 			}
-			record = RecordGateway.mkk(recordId);
+			record = RecordGateway.GetRecord(recordId);
 			document = LoadDocument(documentId);
 			return true;
 		} finally {

@@ -244,7 +244,6 @@ public sealed class FileLogger
     {
         this.WriteEntry(FileLogger.LogLevel.Information, message);
     }
-    public void tjm(string message) { Info(message); }
     public void wdklogInformation(string message) { Info(message); }
     public void Warn(string message)
     {

@@ -1582,8 +1582,6 @@ public sealed class ImportEditorForm : RecordEditForm5 {
 
 	}
 
-	public static int jad(DataAccess.EditMode contentType, int rowId) { return ShowEditor(contentType, rowId); }
-
 	public static int ShowEditor(DataAccess.EditMode contentType
 		, int rowId)
 		 {
@@ -2167,8 +2165,8 @@ public sealed class ImportEditorForm : RecordEditForm5 {
 
 	private void formatHostButton_Click(object sender, System.EventArgs e)
 		 {
-		// Rewrites the host text in place through TextTool.sbv.
-		hostTextBox.Text = TextTool.sbv(hostTextBox.Text);
+		// Rewrites the host text in place through TextTool.RemoveInvalidChars.
+		hostTextBox.Text = TextTool.RemoveInvalidChars(hostTextBox.Text);
 	}
 
 	/// <summary>

@@ -528,7 +528,7 @@ public sealed partial class MainForm3 : ButtonDialog
     }
     private void OnEncodeTextClick(object sender, System.EventArgs args)
     {
-        queryTextBox.Text = TextTool.sbv(queryTextBox.Text);
+        queryTextBox.Text = TextTool.RemoveInvalidChars(queryTextBox.Text);
     }
     private void OnFirstToolClick(object sender, System.EventArgs args)
     {

@@ -698,7 +698,7 @@ public sealed partial class NodePickerForm : ButtonDialog {
 		}
 		if (GridHelper.IsMouseOnColumn(listView, StringTable.nmb(-1733906839))) {
 			int gsmCode = GridHelper.GetFocusedCellIntByName(listView, StringTable.nmb(-1733906918));
-			ImportEditorForm.jad(DataAccess.EditMode.Edit, gsmCode);
+			ImportEditorForm.ShowEditor(DataAccess.EditMode.Edit, gsmCode);
 		}
 	}
 	// --

@@ -70,11 +70,6 @@ public sealed class RecordGateway : DataAccess
         ResetCounters(out asrItem.Audit);
 	}
 
-	// The names the report screens use for InitRecord, GetRecord and the per-employee query.
-	public static void mkk(out RecordGateway.RecordData asrItem) { InitRecord(out asrItem); }
-	public static RecordGateway.RecordData mkk(int pId) { return GetRecord(pId); }
-	public static string tvw(int theBehalfEmployeeId) { return BuildEmployeeFilter(theBehalfEmployeeId); }
-
 	public static RecordGateway.RecordData GetRecord(int pId)
 	{
         DbConnection tryCn = ConnectionPool.BorrowConnection();

@@ -175,9 +175,9 @@ public sealed class ReportForm : ButtonDialog {
         }
         // Repaints now so removed panels vanish before the slower table load.
         this.Update();
-        DataTable dT = DataAccess.FillTable(RecordGateway.tvw(companyId));
+        DataTable dT = DataAccess.FillTable(RecordGateway.BuildEmployeeFilter(companyId));
         RecordGateway.RecordData info;
-        RecordGateway.mkk(out info);
+        RecordGateway.InitRecord(out info);
         PageRecordRepository.PageRecordData gridSettings;
         PageRecordRepository.Reset(out gridSettings);
         RecordRepository10.RecordData extraSettings;

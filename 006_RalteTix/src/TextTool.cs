@@ -23,7 +23,6 @@ public static class TextTool
         }
         return sb.ToString();
     }
-    public static string sbv(string text) { return RemoveInvalidChars(text); }
     public static string Clean(string text) { return RemoveInvalidChars(text); }
     public static string CleanText(string text) { return RemoveInvalidChars(text); }
     public static string Normalize(string text) { return RemoveInvalidChars(text); }
