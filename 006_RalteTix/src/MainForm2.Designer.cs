@@ -210,11 +210,11 @@ public sealed partial class MainForm2 : DevExpress.XtraEditors.XtraForm, IMainVi
     private bool checkPassed;
     private bool isLoaded;
     private static bool sessionActive;
-    private int intSettingB = 5;
-    private int intSettingC = 15;
-    private int intSettingD = 20;
-    private int intSettingE = 17;
-    private int intSettingF = 22;
+    private int WM_SIZE = 5;
+    private int WM_PAINT = 15;
+    private int WM_ERASEBKGND = 20;
+    private int WM_QUERYENDSESSION = 17;
+    private int WM_ENDSESSION = 22;
     private string displayText = StringTable.Get(-1733952539);
 
     public MainForm2()

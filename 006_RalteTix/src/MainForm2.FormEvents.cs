@@ -238,13 +238,13 @@ public sealed partial class MainForm2 : XtraForm, IMainView {
 
 
   protected override void WndProc(ref Message m) {
-    if (m.Msg == intSettingE) {
+    if (m.Msg == WM_QUERYENDSESSION) {
       AppConfig.logger.Info(StringTable.nmb(-1733962327));
       // The message IDs are held in fields; the first is answered with a result of 1, and the
       // second closes the form and answers 0. Every other message goes to the base handler.
       m.Result = new IntPtr(1);
     }
-    else if (m.Msg == intSettingF) {
+    else if (m.Msg == WM_ENDSESSION) {
       AppConfig.logger.Info(StringTable.nmb(-1733962361));
       this.Close();
       m.Result = new IntPtr(0);

@@ -431,7 +431,7 @@ public sealed partial class MainForm2 : DevExpress.XtraEditors.XtraForm, IMainVi
 		}
 		// This branch paints the client area itself between BeginPaint and EndPaint; EndPaint must
 		// always follow BeginPaint, so no early return may be added between them.
-		if (m.Msg == intSettingC)
+		if (m.Msg == WM_PAINT)
 		{
 			NativeWindowMethods.PaintStruct Rct;
 			Rct = new NativeWindowMethods.PaintStruct();
@@ -471,7 +471,7 @@ public sealed partial class MainForm2 : DevExpress.XtraEditors.XtraForm, IMainVi
 			NativeWindowMethods.EndPaint(m.HWnd, ref Rct);
 			return;
 		}
-		if (m.Msg == intSettingD)
+		if (m.Msg == WM_ERASEBKGND)
 		{
 			NativeWindowMethods.Rect Rct;
 			Rct = new NativeWindowMethods.Rect();
@@ -513,7 +513,7 @@ public sealed partial class MainForm2 : DevExpress.XtraEditors.XtraForm, IMainVi
 			DefW = false;
 			return;
 		}
-		if (m.Msg == intSettingB)
+		if (m.Msg == WM_SIZE)
 		{
 			NativeWindowMethods.Rect Rct;
 			Rct = new NativeWindowMethods.Rect();
