@@ -859,7 +859,7 @@ public sealed partial class MainForm3 : ButtonDialog
             session.cjs();
             // Success here is the agent call returning false, the opposite sense of the earlier
             // checks.
-            if (agent.gxa() == false) {
+            if (agent.IsNotRunning() == false) {
                 fourthPictureBox7.Image = LocalizedResources.GetImage96();
                 fourthLabel12.Text = LocalizedResources.GetString1072();
             }
@@ -934,13 +934,13 @@ public sealed partial class MainForm3 : ButtonDialog
             session.cjj();
             session.cjl();
             string path = StringTable.nmb(-1734010842);
-            if (agent.tks(StringTable.nmb(-1734010854), path, 3u) == true) {
+            if (agent.Install(StringTable.nmb(-1734010854), path, 3u) == true) {
                 fifthPictureBox1.Image = LocalizedResources.GetImage96();
                 fifthLabel3.Text = LocalizedResources.GetString1072();
             }
             else {
                 fifthPictureBox1.Image = LocalizedResources.GetImage100();
-                fifthLabel3.Text = agent.gwy();
+                fifthLabel3.Text = agent.LastError();
             }
         }
         catch (System.Exception ex) {

@@ -236,8 +236,8 @@ public sealed partial class MainForm3 : ButtonDialog {
                 case ActionKind.InventoryAgentInstallation:
                 {
                     AgentService agent = new AgentService(host, StringTable.nmb(-1734009828));
-                    bool installed = agent.tks(StringTable.nmb(-1734010854), StringTable.nmb(-1734010842), 3u);
-                    message = agent.gwy();
+                    bool installed = agent.Install(StringTable.nmb(-1734010854), StringTable.nmb(-1734010842), 3u);
+                    message = agent.LastError();
                     return installed;
                 }
                 case ActionKind.InventoryAgentStatus:
@@ -247,8 +247,8 @@ public sealed partial class MainForm3 : ButtonDialog {
                 {
                     // The agent call reports false when the agent answers.
                     AgentService agent = new AgentService(host, StringTable.nmb(-1734009828));
-                    bool failed = agent.gxa();
-                    message = agent.gwy();
+                    bool failed = agent.IsNotRunning();
+                    message = agent.LastError();
                     return !failed;
                 }
                 default:
@@ -546,7 +546,7 @@ public sealed partial class MainForm3 : ButtonDialog {
         }
 
         /// <summary>The reason of the last failure (empty after a success).</summary>
-        public string gwy()
+        public string LastError()
         {
             return lastError;
         }
@@ -555,7 +555,7 @@ public sealed partial class MainForm3 : ButtonDialog {
         /// Whether the agent fails to answer: true when the service is missing, not running or the
         /// host cannot be asked; false when it runs.
         /// </summary>
-        public bool gxa()
+        public bool IsNotRunning()
         {
             try
             {
@@ -576,7 +576,7 @@ public sealed partial class MainForm3 : ButtonDialog {
         /// Installs the service on the host under the given display name and program path with the
         /// start mode (2 automatic, 3 on demand); true when the host accepted it.
         /// </summary>
-        public bool tks(string displayName, string path, uint startMode)
+        public bool Install(string displayName, string path, uint startMode)
         {
             try
             {
