@@ -734,19 +734,19 @@ public sealed partial class MainForm3 : ButtonDialog
         fourthPictureBox5.Image = LocalizedResources.GetImage112();
         System.Windows.Forms.Application.DoEvents();
         // Each check opens a new session with the same host and credentials, and its finally block
-        // always calls szs.
+        // always calls Close.
         ComputerSession session = new ComputerSession(host, fourthTextBox4.Text.Trim(), fourthTextBox3.Text.Trim());
         try {
-            if (session.cjj() == false) {
+            if (session.Connect() == false) {
                 fourthPictureBox5.Image = LocalizedResources.GetImage100();
-                fourthLabel10.Text = session.cji();
+                fourthLabel10.Text = session.LastError();
                 return;
             }
             // The second call runs only if the first succeeded; both report failure through the
             // same label.
-            if (session.cjl() == false) {
+            if (session.ReadOperatingSystem() == false) {
                 fourthPictureBox5.Image = LocalizedResources.GetImage100();
-                fourthLabel10.Text = session.cji();
+                fourthLabel10.Text = session.LastError();
                 return;
             }
             fourthPictureBox5.Image = LocalizedResources.GetImage96();
@@ -757,20 +757,20 @@ public sealed partial class MainForm3 : ButtonDialog
             fourthLabel10.Text = ex.Message;
         }
         finally {
-            session.szs();
+            session.Close();
         }
         System.Windows.Forms.Application.DoEvents();
         fourthPictureBox4.Image = LocalizedResources.GetImage112();
         System.Windows.Forms.Application.DoEvents();
         session = new ComputerSession(host, fourthTextBox4.Text.Trim(), fourthTextBox3.Text.Trim());
         try {
-            if (session.cjn() == true) {
+            if (session.ConnectRegistry() == true) {
                 fourthPictureBox4.Image = LocalizedResources.GetImage96();
                 fourthLabel9.Text = LocalizedResources.GetString1072();
             }
             else {
                 fourthPictureBox4.Image = LocalizedResources.GetImage100();
-                fourthLabel9.Text = session.cji();
+                fourthLabel9.Text = session.LastError();
                 return;
             }
         }
@@ -779,20 +779,20 @@ public sealed partial class MainForm3 : ButtonDialog
             fourthLabel9.Text = ex.Message;
         }
         finally {
-            session.szs();
+            session.Close();
         }
         System.Windows.Forms.Application.DoEvents();
         fourthPictureBox3.Image = LocalizedResources.GetImage112();
         System.Windows.Forms.Application.DoEvents();
         session = new ComputerSession(host, fourthTextBox4.Text.Trim(), fourthTextBox3.Text.Trim());
         try {
-            if (session.cjp() == true) {
+            if (session.CheckAdminShare() == true) {
                 fourthPictureBox3.Image = LocalizedResources.GetImage96();
                 fourthLabel8.Text = LocalizedResources.GetString1072();
             }
             else {
                 fourthPictureBox3.Image = LocalizedResources.GetImage100();
-                fourthLabel8.Text = session.cji();
+                fourthLabel8.Text = session.LastError();
                 return;
             }
         }
@@ -801,20 +801,20 @@ public sealed partial class MainForm3 : ButtonDialog
             fourthLabel8.Text = ex.Message;
         }
         finally {
-            session.szs();
+            session.Close();
         }
         System.Windows.Forms.Application.DoEvents();
         fourthPictureBox2.Image = LocalizedResources.GetImage112();
         System.Windows.Forms.Application.DoEvents();
         session = new ComputerSession(host, fourthTextBox4.Text.Trim(), fourthTextBox3.Text.Trim());
         try {
-            if (session.cjq() == true) {
+            if (session.ListServices() == true) {
                 fourthPictureBox2.Image = LocalizedResources.GetImage96();
                 fourthLabel7.Text = LocalizedResources.GetString1072();
             }
             else {
                 fourthPictureBox2.Image = LocalizedResources.GetImage100();
-                fourthLabel7.Text = session.cji();
+                fourthLabel7.Text = session.LastError();
                 return;
             }
         }
@@ -823,21 +823,21 @@ public sealed partial class MainForm3 : ButtonDialog
             fourthLabel7.Text = ex.Message;
         }
         finally {
-            session.szs();
+            session.Close();
         }
         System.Windows.Forms.Application.DoEvents();
         fourthPictureBox1.Image = LocalizedResources.GetImage112();
         System.Windows.Forms.Application.DoEvents();
         session = new ComputerSession(host, fourthTextBox4.Text.Trim(), fourthTextBox3.Text.Trim());
         try {
-            // This step succeeds only when the returned cqg equals 0.
-            if (session.szr(StringTable.nmb(-1733905992)).cqg == 0) {
+            // This step succeeds only when the returned ReturnValue equals 0.
+            if (session.StartProcess(StringTable.nmb(-1733905992)).ReturnValue == 0) {
                 fourthPictureBox1.Image = LocalizedResources.GetImage96();
                 fourthLabel6.Text = LocalizedResources.GetString1072();
             }
             else {
                 fourthPictureBox1.Image = LocalizedResources.GetImage100();
-                fourthLabel6.Text = session.cji();
+                fourthLabel6.Text = session.LastError();
                 return;
             }
         }
@@ -846,7 +846,7 @@ public sealed partial class MainForm3 : ButtonDialog
             fourthLabel6.Text = ex.Message;
         }
         finally {
-            session.szs();
+            session.Close();
         }
         System.Windows.Forms.Application.DoEvents();
         fourthPictureBox7.Image = LocalizedResources.GetImage112();
@@ -854,9 +854,9 @@ public sealed partial class MainForm3 : ButtonDialog
         session = new ComputerSession(host, fourthTextBox4.Text.Trim(), fourthTextBox3.Text.Trim());
         try {
             AgentService agent = new AgentService(host, StringTable.nmb(-1734009828));
-            session.szr(StringTable.nmb(-1734009197) + AppConfig.Settings.ser.srz);
-            session.szx(StringTable.nmb(-1734009114), StringTable.nmb(-1734009138), string.Empty);
-            session.cjs();
+            session.StartProcess(StringTable.nmb(-1734009197) + AppConfig.Settings.ser.srz);
+            session.SetRegistryValue(StringTable.nmb(-1734009114), StringTable.nmb(-1734009138), string.Empty);
+            session.UpdateGroupPolicy();
             // Success here is the agent call returning false, the opposite sense of the earlier
             // checks.
             if (agent.IsNotRunning() == false) {
@@ -865,7 +865,7 @@ public sealed partial class MainForm3 : ButtonDialog
             }
             else {
                 fourthPictureBox7.Image = LocalizedResources.GetImage100();
-                fourthLabel12.Text = session.cji();
+                fourthLabel12.Text = session.LastError();
                 return;
             }
         }
@@ -874,7 +874,7 @@ public sealed partial class MainForm3 : ButtonDialog
             fourthLabel12.Text = ex.Message;
         }
         finally {
-            session.szs();
+            session.Close();
         }
         System.Windows.Forms.Application.DoEvents();
     }
@@ -931,8 +931,8 @@ public sealed partial class MainForm3 : ButtonDialog
         try {
             // The results of both session calls are ignored; only the agent call decides the
             // outcome.
-            session.cjj();
-            session.cjl();
+            session.Connect();
+            session.ReadOperatingSystem();
             string path = StringTable.nmb(-1734010842);
             if (agent.Install(StringTable.nmb(-1734010854), path, 3u) == true) {
                 fifthPictureBox1.Image = LocalizedResources.GetImage96();
@@ -948,7 +948,7 @@ public sealed partial class MainForm3 : ButtonDialog
             fifthLabel3.Text = ex.Message;
         }
         finally {
-            session.szs();
+            session.Close();
             ImpersonationHelper.Revert();
         }
         System.Windows.Forms.Application.DoEvents();

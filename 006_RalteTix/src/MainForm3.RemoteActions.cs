@@ -334,13 +334,13 @@ public sealed partial class MainForm3 : ButtonDialog {
         ComputerSession session = new ComputerSession(host, fourthTextBox4.Text.Trim(), fourthTextBox3.Text.Trim());
         try
         {
-            bool started = session.szr(command).cqg == 0;
-            message = session.cji();
+            bool started = session.StartProcess(command).ReturnValue == 0;
+            message = session.LastError();
             return started;
         }
         finally
         {
-            session.szs();
+            session.Close();
         }
     }
 
@@ -361,7 +361,7 @@ public sealed partial class MainForm3 : ButtonDialog {
 
     /// <summary>
     /// A connection to a computer's management service (WMI) with the account typed in the tool;
-    /// the reason of the last failure is kept for cji.
+    /// the reason of the last failure is kept for LastError.
     /// </summary>
     private sealed class ComputerSession
     {
@@ -373,7 +373,7 @@ public sealed partial class MainForm3 : ButtonDialog {
         public struct ProcessResult
         {
             /// <summary>The return value of the process start (0 when it started).</summary>
-            public int cqg;
+            public int ReturnValue;
             public int ProcessId;
         }
 
@@ -404,13 +404,13 @@ public sealed partial class MainForm3 : ButtonDialog {
         }
 
         /// <summary>The reason of the last failure (empty after a success).</summary>
-        public string cji()
+        public string LastError()
         {
             return lastError;
         }
 
         /// <summary>Connects to the host's management namespace.</summary>
-        public bool cjj()
+        public bool Connect()
         {
             return Try(delegate
             {
@@ -420,7 +420,7 @@ public sealed partial class MainForm3 : ButtonDialog {
         }
 
         /// <summary>Reads the host's operating system through the connection.</summary>
-        public bool cjl()
+        public bool ReadOperatingSystem()
         {
             return Try(delegate
             {
@@ -432,7 +432,7 @@ public sealed partial class MainForm3 : ButtonDialog {
         }
 
         /// <summary>Reaches the host's registry provider.</summary>
-        public bool cjn()
+        public bool ConnectRegistry()
         {
             return Try(delegate
             {
@@ -443,7 +443,7 @@ public sealed partial class MainForm3 : ButtonDialog {
         }
 
         /// <summary>Reaches the host's administrative share.</summary>
-        public bool cjp()
+        public bool CheckAdminShare()
         {
             return Try(delegate
             {
@@ -455,7 +455,7 @@ public sealed partial class MainForm3 : ButtonDialog {
         }
 
         /// <summary>Lists the host's services.</summary>
-        public bool cjq()
+        public bool ListServices()
         {
             return Try(delegate
             {
@@ -467,10 +467,10 @@ public sealed partial class MainForm3 : ButtonDialog {
         }
 
         /// <summary>Starts a command on the host.</summary>
-        public ProcessResult szr(string command)
+        public ProcessResult StartProcess(string command)
         {
             ProcessResult result = new ProcessResult();
-            result.cqg = -1;
+            result.ReturnValue = -1;
             Try(delegate
             {
                 using (ManagementClass process = new ManagementClass(Scope(), new ManagementPath("Win32_Process"), null))
@@ -478,7 +478,7 @@ public sealed partial class MainForm3 : ButtonDialog {
                     ManagementBaseObject input = process.GetMethodParameters("Create");
                     input["CommandLine"] = command;
                     ManagementBaseObject output = process.InvokeMethod("Create", input, null);
-                    result.cqg = Convert.ToInt32(output["ReturnValue"]);
+                    result.ReturnValue = Convert.ToInt32(output["ReturnValue"]);
                     if (output["ProcessId"] != null)
                     {
                         result.ProcessId = Convert.ToInt32(output["ProcessId"]);
@@ -489,7 +489,7 @@ public sealed partial class MainForm3 : ButtonDialog {
         }
 
         /// <summary>Writes a text value into the host's registry (machine hive).</summary>
-        public bool szx(string key, string name, string value)
+        public bool SetRegistryValue(string key, string name, string value)
         {
             return Try(delegate
             {
@@ -508,13 +508,13 @@ public sealed partial class MainForm3 : ButtonDialog {
         }
 
         /// <summary>Refreshes the host's group policy so written settings apply.</summary>
-        public bool cjs()
+        public bool UpdateGroupPolicy()
         {
-            return szr("gpupdate /force").cqg == 0;
+            return StartProcess("gpupdate /force").ReturnValue == 0;
         }
 
         /// <summary>Ends the session.</summary>
-        public void szs()
+        public void Close()
         {
             scope = null;
         }
