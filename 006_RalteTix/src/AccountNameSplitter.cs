@@ -35,12 +35,12 @@ public static class AccountNameSplitter
     }
 
     /// <summary>Host name checks.</summary>
-    public static class wc
+    public static class HostNames
     {
         /// <summary>Whether the host name resolves to an address.</summary>
-        public static bool svp(string hostName)
+        public static bool Resolves(string hostName)
         {
-            return vbe(hostName).Length > 0;
+            return ResolveHostAddresses(hostName).Length > 0;
         }
     }
 
@@ -204,7 +204,7 @@ public static class AccountNameSplitter
         }
         return value;
     }
-    public static ulong vbg(string text) { return (ulong)ToNumber(text); }
+    public static ulong ToAddressNumber(string text) { return (ulong)ToNumber(text); }
 
     /// <summary>The IPv4 address of a number.</summary>
     public static string FromNumber(uint value)
@@ -268,7 +268,7 @@ public static class AccountNameSplitter
     #region Host names
 
     /// <summary>Whether the text is a domain name: labels of letters, digits and hyphens, joined by dots.</summary>
-    public static bool vbi(string text)
+    public static bool IsDomainName(string text)
     {
         if (!HasValue(text))
         {
@@ -292,7 +292,7 @@ public static class AccountNameSplitter
     }
 
     /// <summary>The addresses a host name resolves to; none when it does not resolve.</summary>
-    public static string[] vbe(string hostName)
+    public static string[] ResolveHostAddresses(string hostName)
     {
         try
         {
@@ -315,7 +315,7 @@ public static class AccountNameSplitter
     }
 
     /// <summary>Whether the host answers a ping within the timeout (milliseconds); the reason in error when not.</summary>
-    public static bool sug(string hostName, int timeout, out string error)
+    public static bool PingHost(string hostName, int timeout, out string error)
     {
         error = string.Empty;
         try

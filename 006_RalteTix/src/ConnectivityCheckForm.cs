@@ -193,13 +193,13 @@ public sealed class ConnectivityCheckForm : ButtonDialog
             foreach (string host in GetHostNames())
             {
                 ListViewItem item = resultsList.Items.Add(host);
-                item.SubItems.Add(string.Join(", ", AccountNameSplitter.vbe(host)));
+                item.SubItems.Add(string.Join(", ", AccountNameSplitter.ResolveHostAddresses(host)));
                 item.SubItems.Add(string.Empty);
                 // Lets the row paint before the ping, which may take up to the timeout.
                 System.Windows.Forms.Application.DoEvents();
 
                 string error;
-                bool reachable = AccountNameSplitter.sug(host, AppConfig.Settings.sep.snm.shz, out error);
+                bool reachable = AccountNameSplitter.PingHost(host, AppConfig.Settings.sep.snm.shz, out error);
                 item.SubItems[2].Text = reachable ? IPStatusSuccess : error;
             }
         }

@@ -1047,8 +1047,8 @@ internal sealed partial class GridHelper
             // The event gives list-source indexes, not row handles, so the values are read with
             // GetListSourceRowCellValue. Each value is turned into an unsigned number and
             // compared. Larger gives 1, equal gives 0, smaller gives -1.
-            ulong first = AccountNameSplitter.vbg(view.GetListSourceRowCellValue(e.ListSourceRowIndex1, column).ToString());
-            ulong second = AccountNameSplitter.vbg(view.GetListSourceRowCellValue(e.ListSourceRowIndex2, column).ToString());
+            ulong first = AccountNameSplitter.ToAddressNumber(view.GetListSourceRowCellValue(e.ListSourceRowIndex1, column).ToString());
+            ulong second = AccountNameSplitter.ToAddressNumber(view.GetListSourceRowCellValue(e.ListSourceRowIndex2, column).ToString());
             e.Handled = true;
             e.Result = first > second ? 1 : first == second ? 0 : -1;
         }

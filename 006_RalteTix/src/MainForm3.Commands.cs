@@ -97,7 +97,7 @@ public sealed partial class MainForm3 : ButtonDialog
                 Logger.nkz(LocalizedResources.LoadText049());
                 return;
             }
-            if (AccountNameSplitter.wc.svp(hostName) == true) {
+            if (AccountNameSplitter.HostNames.Resolves(hostName) == true) {
                 Logger.tzj(LocalizedResources.LoadText067());
                 return;
             }
@@ -443,11 +443,11 @@ public sealed partial class MainForm3 : ButtonDialog
                     row[StringTable.nmb(-1733906478)] = records.DefaultView[0][StringTable.nmb(-1733906478)];
                 }
                 // The stored domain replaces the row's domain only when it passes
-                // AccountNameSplitter.vbi, unlike the other fields, which are filled only when
+                // AccountNameSplitter.IsDomainName, unlike the other fields, which are filled only when
                 // blank.
                 if (records.DefaultView[0][StringTable.nmb(-1733906605)] != System.DBNull.Value) {
                     domainName = records.DefaultView[0][StringTable.nmb(-1733906605)].ToString();
-                    if (AccountNameSplitter.vbi(domainName) == true) {
+                    if (AccountNameSplitter.IsDomainName(domainName) == true) {
                         row[StringTable.nmb(-1733906605)] = domainName;
                     }
                 }
@@ -589,7 +589,7 @@ public sealed partial class MainForm3 : ButtonDialog
         string hostName = GridHelper.GetFocusedCellText(ResultsGrid, ComputerNameColumn);
         // The trimmed result of this call is discarded.
         GridHelper.GetFocusedCellText(ResultsGrid, gridColumn2).Trim();
-        string[] parts = AccountNameSplitter.vbe(hostName);
+        string[] parts = AccountNameSplitter.ResolveHostAddresses(hostName);
         string report = string.Format(LocalizedResources.LoadText044(), hostName) + System.Environment.NewLine + System.Environment.NewLine;
         foreach (string part in parts) {
             // Each part gets a prefix according to which marker string it contains; the first
@@ -720,7 +720,7 @@ public sealed partial class MainForm3 : ButtonDialog
         fourthPictureBox6.Image = LocalizedResources.GetImage112();
         System.Windows.Forms.Application.DoEvents();
         // Nothing else is tried when the host is unreachable.
-        bool reachable = AccountNameSplitter.sug(host, AppConfig.Settings.sep.snm.shz, out error);
+        bool reachable = AccountNameSplitter.PingHost(host, AppConfig.Settings.sep.snm.shz, out error);
         if (reachable == true) {
             fourthPictureBox6.Image = LocalizedResources.GetImage96();
             fourthLabel5.Text = LocalizedResources.GetString1072();

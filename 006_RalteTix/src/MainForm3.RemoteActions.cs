@@ -214,7 +214,7 @@ public sealed partial class MainForm3 : ButtonDialog {
                 case ActionKind.Ping:
                 case ActionKind.PingByComputerName:
                 case ActionKind.PingByIpAddress:
-                    return AccountNameSplitter.sug(host, AppConfig.Settings.sep.snm.shz, out message);
+                    return AccountNameSplitter.PingHost(host, AppConfig.Settings.sep.snm.shz, out message);
                 case ActionKind.Tracert:
                     return TraceRoute(host, out message);
                 case ActionKind.WakeOnLan:
@@ -739,7 +739,7 @@ public sealed partial class MainForm3 : ButtonDialog {
                 break;
             }
             string error;
-            bool reachable = AccountNameSplitter.sug(address, AppConfig.Settings.sep.snm.shz, out error);
+            bool reachable = AccountNameSplitter.PingHost(address, AppConfig.Settings.sep.snm.shz, out error);
             lock (this)
             {
                 if (reachable)

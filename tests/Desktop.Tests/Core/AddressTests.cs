@@ -11,7 +11,7 @@ public class AddressTests
         Assert.Equal("192.168.1.1", AccountNameSplitter.FromNumber(3232235777u));
         Assert.Equal(0L, AccountNameSplitter.ToNumber("192.168.1"));
         Assert.Equal(0L, AccountNameSplitter.ToNumber("192.168.1.256"));
-        Assert.True(AccountNameSplitter.vbg("10.0.0.2") > AccountNameSplitter.vbg("9.255.255.255"));
+        Assert.True(AccountNameSplitter.ToAddressNumber("10.0.0.2") > AccountNameSplitter.ToAddressNumber("9.255.255.255"));
     }
 
     [Fact]
@@ -25,10 +25,10 @@ public class AddressTests
     [Fact]
     public void DomainNamesAreLabelsOfLettersDigitsAndHyphens()
     {
-        Assert.True(AccountNameSplitter.vbi("corp-01.example"));
-        Assert.False(AccountNameSplitter.vbi("corp..example"));
-        Assert.False(AccountNameSplitter.vbi("-corp"));
-        Assert.False(AccountNameSplitter.vbi(" "));
+        Assert.True(AccountNameSplitter.IsDomainName("corp-01.example"));
+        Assert.False(AccountNameSplitter.IsDomainName("corp..example"));
+        Assert.False(AccountNameSplitter.IsDomainName("-corp"));
+        Assert.False(AccountNameSplitter.IsDomainName(" "));
     }
 
     private static string[] ToArray(System.Collections.Specialized.StringCollection items)
