@@ -156,7 +156,7 @@ public static class Clock
     public static long ParseDate(string text) { return gxd(text); }
 
     /// <summary>A time of day text on today's date, in seconds; -1 when the text is no time.</summary>
-    public static long gxf(string text)
+    public static long ParseTimeOfDay(string text)
     {
         DateTime time;
         if (text != null && DateTime.TryParseExact(text.Trim(), TimeLayouts, CultureInfo.InvariantCulture, DateTimeStyles.None, out time))
@@ -188,7 +188,7 @@ public static class Clock
     }
     public static string FormatDate(long value) { return tlj(value); }
     public static string FormatDate(string text) { return tlj(text); }
-    public static string tle(DateTime value) { return value.ToShortDateString(); }
+    public static string ToShortDateText(DateTime value) { return value.ToShortDateString(); }
     public static string gxh(int value) { return tlj((long)value); }
     public static string FormatId(uint value) { return tlj((long)value); }
     public static string FromUnixTimeText(uint value) { return tlj((long)value); }

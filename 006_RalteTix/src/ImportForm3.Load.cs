@@ -358,7 +358,7 @@ public sealed partial class ImportForm3 : ButtonDialog
 			string timeText = ini.GetValueTrimmed(StringTable.nmb(-1733908158), StringTable.nmb(-1733908340));
 			if (timeText != string.Empty)
 			{
-				rangePicker1.Value = Clock.gxc(Clock.gxf(timeText));
+				rangePicker1.Value = Clock.gxc(Clock.ParseTimeOfDay(timeText));
 			}
 			else
 			{
@@ -369,7 +369,7 @@ public sealed partial class ImportForm3 : ButtonDialog
 			timeText = ini.GetValueTrimmed(StringTable.nmb(-1733908158), StringTable.nmb(-1733908329));
 			if (timeText != string.Empty)
 			{
-				endDatePicker.Value = Clock.gxc(Clock.gxf(timeText));
+				endDatePicker.Value = Clock.gxc(Clock.ParseTimeOfDay(timeText));
 			}
 			else
 			{

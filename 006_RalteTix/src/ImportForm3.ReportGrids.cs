@@ -163,7 +163,7 @@ public sealed partial class ImportForm3 : ButtonDialog
                 // r.Width 40.
                 r.Inflate(-2, -2);
 
-                double v = TextFormatter.tnv(e.CellValue.ToString());
+                double v = TextFormatter.ToDouble(e.CellValue.ToString());
                 // obtener el porcentaje de valor para el area del rectangulo
                 double v2 = (double)(v * (r.Width / 100.0));
 
@@ -272,7 +272,7 @@ public sealed partial class ImportForm3 : ButtonDialog
         {
             if (this.dataProvider.GetStartChecked())
             {
-                user += Clock.tle(this.dataProvider.GetStartDate()) + " al ";
+                user += Clock.ToShortDateText(this.dataProvider.GetStartDate()) + " al ";
             }
             else
             {
@@ -280,7 +280,7 @@ public sealed partial class ImportForm3 : ButtonDialog
             }
             if (this.dataProvider.GetEndChecked())
             {
-                user += Clock.tle(this.dataProvider.GetEndDate());
+                user += Clock.ToShortDateText(this.dataProvider.GetEndDate());
             }
             else
             {
@@ -534,7 +534,7 @@ public sealed partial class ImportForm3 : ButtonDialog
         }
         else
         {
-            // The two start pickers parse with gxd and the two end pickers parse with gxf. Keep
+            // The two start pickers parse with gxd and the two end pickers parse with ParseTimeOfDay. Keep
             // each pairing when moving fields.
             this.fromDatePicker.Value = Clock.gxc(Clock.gxd(value));
         }
@@ -558,7 +558,7 @@ public sealed partial class ImportForm3 : ButtonDialog
         }
         else
         {
-            this.rangePicker1.Value = Clock.gxc(Clock.gxf(value));
+            this.rangePicker1.Value = Clock.gxc(Clock.ParseTimeOfDay(value));
         }
         this.rangePicker1.Checked = !string.IsNullOrEmpty(value);
 
@@ -569,7 +569,7 @@ public sealed partial class ImportForm3 : ButtonDialog
         }
         else
         {
-            this.endDatePicker.Value = Clock.gxc(Clock.gxf(value));
+            this.endDatePicker.Value = Clock.gxc(Clock.ParseTimeOfDay(value));
         }
         this.endDatePicker.Checked = !string.IsNullOrEmpty(value);
 

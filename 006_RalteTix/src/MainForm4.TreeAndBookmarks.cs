@@ -218,7 +218,7 @@ public sealed partial class MainForm4 : RecordEditForm5
                     record.iaz = Clock.gxd(GridHelper.GetCellText(fifthView, i, fifthColumn13).Trim());
                     record.iba = Clock.gxd(GridHelper.GetCellText(fifthView, i, fifthColumn14).Trim());
                     record.ibc = Clock.gxd(GridHelper.GetCellText(fifthView, i, fifthColumn19).Trim());
-                    record.iat = TextFormatter.tnv(GridHelper.GetCellText(fifthView, i, fifthColumn15).Trim());
+                    record.iat = TextFormatter.ToDouble(GridHelper.GetCellText(fifthView, i, fifthColumn15).Trim());
                     // A cell that cannot be read as an integer falls back to 24.
                     record.ias = GridHelper.GetCellIntOrDefault(fifthView, i, fifthColumn16, 24);
                     record.ibm = StringTable.nmb(-1733902992);

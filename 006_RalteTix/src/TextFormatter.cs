@@ -85,7 +85,7 @@ public static class TextFormatter
     public static long? ToNullableLong(string text) { return ToNullable(text); }
 
     /// <summary>A decimal number read from the text (current or invariant notation); 0 when it is none.</summary>
-    public static double tnv(string text)
+    public static double ToDouble(string text)
     {
         double value;
         if (text == null)

@@ -43,7 +43,7 @@ public class ClockTests
         Assert.Equal(-1L, Clock.ParseStamp("not a date"));
         Assert.Equal(Clock.gxc(new DateTime(2023, 5, 6, 7, 8, 0)), Clock.gxc("06.05.2023 07:08", "dd.MM.yyyy HH:mm"));
         Assert.Equal(-1L, Clock.Conv("2023-05-06", "dd.MM.yyyy"));
-        Assert.Equal(Clock.gxc(DateTime.Now.Date.AddHours(8).AddMinutes(30)), Clock.gxf("08:30"));
+        Assert.Equal(Clock.gxc(DateTime.Now.Date.AddHours(8).AddMinutes(30)), Clock.ParseTimeOfDay("08:30"));
     }
 
     // Grid cells show stored seconds as text; -1 and non-numbers stay empty.
