@@ -2,18 +2,18 @@ using System.Globalization;
 using System.Windows.Forms;
 
 /// <summary>
-/// Number boxes: keys that cannot be part of the number are refused as they are typed. nlp
+/// Number boxes: keys that cannot be part of the number are refused as they are typed. AcceptDecimalsOnly
 /// boxes take a decimal number (read back with Convert.ToDouble, so in the user's notation),
-/// nlo boxes a whole number (Convert.ToInt32). A minus sign is taken at the start only.
+/// AcceptWholeNumbersOnly boxes a whole number (Convert.ToInt32). A minus sign is taken at the start only.
 /// </summary>
 public static class ControlStyler
 {
-    public static void nlp(TextBox box)
+    public static void AcceptDecimalsOnly(TextBox box)
     {
         box.KeyPress += new KeyPressEventHandler(AcceptDecimalKey);
     }
 
-    public static void nlo(TextBox box)
+    public static void AcceptWholeNumbersOnly(TextBox box)
     {
         box.KeyPress += new KeyPressEventHandler(AcceptIntegerKey);
     }

@@ -61,7 +61,7 @@ internal sealed partial class GridHelper
         /// filled grid keeps filling the space below the panel; any other grid moves down by the
         /// panel's height.
         /// </summary>
-        public void mth()
+        public void Show()
         {
             this.panelHeight = 30;
             this.panelSearch = new System.Windows.Forms.Panel();
@@ -1606,7 +1606,7 @@ internal sealed partial class GridHelper
             System.Windows.Forms.Form form = (System.Windows.Forms.Form)ControlFactory.GetParentForm(GridHelper.currentView.GridControl);
             if (form != null && ControlFactory.FindControlByName(form, StringTable.nmb(-1733476866)) == null)
             {
-                new GridSearchPanel(GridHelper.currentView.GridControl).mth();
+                new GridSearchPanel(GridHelper.currentView.GridControl).Show();
             }
         }
     }

@@ -460,13 +460,13 @@ public sealed partial class MainForm4 : RecordEditForm5
         // noteTextBox1 and noteTextBox3 are registered as required input for the base form.
         this.RegisterRequiredControls(new Control[] { noteTextBox1, noteTextBox3 });
         #region 補足位數
-        ControlStyler.nlp(headerTextBox3);
-        ControlStyler.nlp(headerTextBox1);
+        ControlStyler.AcceptDecimalsOnly(headerTextBox3);
+        ControlStyler.AcceptDecimalsOnly(headerTextBox1);
 
-        ControlStyler.nlo(footerTextBox2);
-        ControlStyler.nlo(footerTextBox1);
-        ControlStyler.nlo(headerTextBox4);
-        ControlStyler.nlo(headerTextBox2);
+        ControlStyler.AcceptWholeNumbersOnly(footerTextBox2);
+        ControlStyler.AcceptWholeNumbersOnly(footerTextBox1);
+        ControlStyler.AcceptWholeNumbersOnly(headerTextBox4);
+        ControlStyler.AcceptWholeNumbersOnly(headerTextBox2);
         #endregion
 
         OpenEditor(false);
