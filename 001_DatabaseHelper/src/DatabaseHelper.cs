@@ -465,8 +465,9 @@ public class DatabaseHelper
       transaction = dbConnection.BeginTransaction();
 
       // Touching the row first holds it until the transaction ends, so other callers wait
-      sqlQuery = string.Format("UPDATE TSequence SET SequenceValue = SequenceValue WHERE TableName = '{0}' ", QuoteSQLString(TableName));
-      DatabaseHelper.ExecuteSQLStatement(sqlQuery, dbConnection, transaction);
+      SqlCommand lockCommand = new SqlCommand("UPDATE TSequence SET SequenceValue = SequenceValue WHERE TableName = @TableName", dbConnection, transaction);
+      lockCommand.Parameters.AddWithValue("@TableName", TableName);
+      lockCommand.ExecuteNonQuery();
 
       // Get maximum primary key and sequence value from database
       sqlQuery = string.Format("SELECT MAX(SequenceValue) MaxSequenceValue FROM TSequence A_TSequence WHERE TableName = '{0}' ", QuoteSQLString(TableName));

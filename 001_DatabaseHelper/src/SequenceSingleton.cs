@@ -109,13 +109,15 @@ public class SequenceSingleton
             try
             {
                 // Touching the row first holds it until the transaction ends, so other callers wait.
+                DbCommand lockCommand = DatabaseGeneric.GetDBCommand(
+                    "UPDATE TSequence SET SequenceValue = SequenceValue WHERE TableName = @TableName",
+                    DBConnection_Sequence, dbTransaction);
+                DbParameter tableParameter = DatabaseGeneric.CreateDbParameter("TableName", DbType.String, 100);
+                tableParameter.Value = tableName;
+                lockCommand.Parameters.Add(tableParameter);
+                lockCommand.ExecuteNonQuery();
+
                 string sql = string.Format(
-                    "UPDATE TSequence SET SequenceValue = SequenceValue WHERE TableName = '{0}' ",
-                    EscapeSqlLiteral(tableName));
-
-                DatabaseGeneric.ExecuteNonQuerySQL(sql, DBConnection_Sequence, dbTransaction);
-
-                sql = string.Format(
                     "SELECT SequenceValue, LockStatus, ComputerName " +
                     "FROM TSequence A_TSequence " +
                     "WHERE TableName = '{0}' ",
