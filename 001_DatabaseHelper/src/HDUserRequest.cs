@@ -83,6 +83,7 @@ public class HDUserRequest
 				UserEvaluation = DatabaseHelper.GetLong(sqlDR, "UserEvaluation");
                 KbRating = DatabaseHelper.GetLong(sqlDR, "KBRating");
                 SolverKbRating = DatabaseHelper.GetLong(sqlDR, "SolverKBRating");
+                KbIncludeStatus = sqlDR["KBIncludeStatus"].ToString();
                 Description = sqlDR["Description"].ToString();
 				Remarks = sqlDR["Remarks"].ToString();
 
@@ -174,6 +175,11 @@ public class HDUserRequest
             return KbRating.ToString();
         else
             return "";
+    }
+
+    public string GetKBIncludeStatus()
+    {
+        return KbIncludeStatus;
     }
 
     public string GetPhoneNumber()
@@ -1967,6 +1973,7 @@ public class HDUserRequest
 	private long UserEvaluation = -1;
     private long KbRating = -1;
     private long SolverKbRating = -1;
+    private string KbIncludeStatus = "";
     private string Description = "";
 	private string Remarks = "";
 

@@ -98,4 +98,20 @@ public partial class JobsTests
             + "WHERE r.THDUserRequest_PK = @p0 AND r.TSupportPerson_FK = 1 AND r.SolutionText LIKE '%Cable replaced.'", number));
         Assert.Contains("request_id=" + number + "\"", solver.Get("SolverRequestList.aspx?RequestStatus1=Resolved&RequestStatus2=None&Assigned=1"));
     }
+
+    [Fact]
+    public void APlainUserSeesAnotherPersonsRequestFromTheKnowledgeBaseOnlyWhenItIsInIt()
+    {
+        var owner = new Browser();
+        owner.LogIn(Site.Person("plainuser", "U"), "admin");
+        string subject = "Keyboard " + Guid.NewGuid().ToString("N");
+        int number = NewRequest(owner, subject);
+
+        var other = new Browser();
+        other.LogIn(Site.Person("otheruser", "U"), "admin");
+        string detail = "UserRequestDetail.aspx?request_id=" + number + "&kb_view=1";
+        Assert.DoesNotContain(subject, other.Get(detail));
+        HDUserRequest.UpdateUserKBRating(number, 1);
+        Assert.Contains(subject, other.Get(detail));
+    }
 }

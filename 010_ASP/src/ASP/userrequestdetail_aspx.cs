@@ -226,7 +226,7 @@ namespace ASP {
                     }
                     VisualControlsHelper.AddNoChoiceItem(this.DropDownList_SolverName, false);
                 }
-                if ((Request.QueryString["kb_view"] != null)) {
+                if (((Request.QueryString["kb_view"] != null) && (hdUserRequest.GetKBIncludeStatus() == "Y"))) {
                     this.Button_UpdateRequestSolution.Visible = false;
                     this.Button_AddRequestNote.Visible = false;
                     this.Button_DeleteUserRequest.Visible = false;
