@@ -339,13 +339,15 @@ public class HDUserRequest
 	// ------------------------------------------------------------------------
 	public static bool UpdateUserRequest
 	(
-		long tHDUserRequest_PK
+		long tHDUserRequest_PK,
+		long tHDRequestStatus_PK
 	)
 	// ------------------------------------------------------------------------
 	{
 		// SQL CMS update
 		string sqlCMS =
 			String.Format("UPDATE THDUserRequest SET THDRequestStatus_FK = {0} WHERE THDUserRequest_PK = {1} ",
+			tHDRequestStatus_PK,
 			tHDUserRequest_PK);
 
 		// Runs through the helper's own connection. No transaction is opened, and the true result
