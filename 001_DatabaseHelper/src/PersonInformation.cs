@@ -430,15 +430,16 @@ public class PersonInformation
 
     try
     {
-      string sqlStatement =
-        string.Format("SELECT A_TPerson.* " +
+      SqlCommand command = new SqlCommand("SELECT A_TPerson.* " +
                       "FROM TPerson A_TPerson " +
-                      "WHERE A_TPerson.HDUserName = '{0}' " +
-                      "  AND A_TPerson.HDPassword = '{1}' " +
-                      "  AND A_TPerson.HDAccessEnabled = 'Y' ",
-                      EscapeSQLString(userName), EscapeSQLString(password));
+                      "WHERE A_TPerson.HDUserName = @HDUserName " +
+                      "  AND A_TPerson.HDPassword = @HDPassword " +
+                      "  AND A_TPerson.HDAccessEnabled = 'Y' ", dbConn);
+      command.Parameters.AddWithValue("@HDUserName", userName);
+      command.Parameters.AddWithValue("@HDPassword", password);
 
-      dataReader = DatabaseHelper.ExecuteSQLStatementDR(sqlStatement, dbConn);
+      dbConn.Open();
+      dataReader = command.ExecuteReader();
       if (dataReader.Read())
       {
         return DatabaseHelper.GetInt32(dataReader, "TPerson_PK");

@@ -76,4 +76,13 @@ public class LoginTests
         browser.LogIn(user, "admin", remember: false);
         Assert.DoesNotContain("selected=\"selected\"", browser.Get("Logon.aspx"));
     }
+
+    [Fact]
+    public void APasswordWithASpaceSignsInWholeAndOnlyWhole()
+    {
+        int person = Site.Person("spacedpassword", "U");
+        Site.Sql("UPDATE TPerson SET HDPassword = 'my pass' WHERE TPerson_PK = @p0", person);
+        Assert.Contains("top.WorkSpace.location.href='UserMainMenu.aspx'", new Browser().LogIn(person, "my pass"));
+        Assert.DoesNotContain("UserMainMenu.aspx", new Browser().LogIn(person, "mypass"));
+    }
 }

@@ -57,7 +57,6 @@ namespace DatabaseHelperWeb
 		public static int PerformLogin ( int tPerson_PK, string authenticationType, string userName, string password, bool caseSensitive)
         {
             userName = AdjustLoginString ( userName);
-            password = AdjustLoginString ( password);
 
             int tPerson_PK_Result = -1;
             if ( authenticationType == AUTHENTICATION_TYPE_USERNAME_PASSWORD)
