@@ -721,12 +721,21 @@ public class PersonInformation
 	/// <returns>Always true</returns>
 	public static bool SetPassword(long tPerson_PK, string password)
 	{
-		string sqlStatement = String.Format("UPDATE TPerson " +
-		                                   "SET HDPassword = {0} " +
-		                                   "WHERE TPerson_PK = {1} ",
-		                                   DatabaseHelper.AdjustStringDBField(password),
-		                                   tPerson_PK);
-		DatabaseHelper.ExecuteSQLStatement(sqlStatement);
+		SqlConnection dbConn = DatabaseHelper.GetDBConnection();
+		SqlCommand command = new SqlCommand("UPDATE TPerson " +
+		                                   "SET HDPassword = @HDPassword " +
+		                                   "WHERE TPerson_PK = @TPerson_PK ", dbConn);
+		command.Parameters.AddWithValue("@HDPassword", password.Trim() != "" ? (object)password : DBNull.Value);
+		command.Parameters.AddWithValue("@TPerson_PK", tPerson_PK);
+		try
+		{
+			dbConn.Open();
+			command.ExecuteNonQuery();
+		}
+		finally
+		{
+			dbConn.Close();
+		}
 		return true;
 	}
 

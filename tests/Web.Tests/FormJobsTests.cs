@@ -64,6 +64,22 @@ public partial class JobsTests
     }
 
     [Fact]
+    public void ANewPasswordWithAnApostropheIsStoredAsTyped()
+    {
+        int person = Site.Person("apostrophe", "U");
+        Site.Sql("UPDATE TPerson SET HDPassword = 'admin' WHERE TPerson_PK = @p0", person);
+        var browser = new Browser();
+        string page = "PasswordChange.aspx?person_id=" + person;
+        string answer = PostBack(browser, page, browser.Get(page), new Dictionary<string, string>
+        {
+            ["TextBox_OldPassword"] = "admin", ["TextBox_NewPassword"] = "O'Brien", ["TextBox_NewPasswordConfirmation"] = "O'Brien",
+            ["Button_ConfirmNewPassword"] = "x",
+        });
+        Assert.Contains("Heslo bylo úspěšně změněno.", answer);
+        Assert.Equal("O'Brien", Site.Sql("SELECT HDPassword FROM TPerson WHERE TPerson_PK = @p0", person));
+    }
+
+    [Fact]
     public void ListsSortAndPageOnTheirOwnPostbacks()
     {
         var user = new Browser();
