@@ -290,8 +290,6 @@ public class userinformationform_aspx : System.Web.UI.Page
             TextBox_IdentificationNumber.Text = personInformation.GetIdentificationNumber();
             TextBox_Detachment.Text = personInformation.GetDetachment();
             TextBox_JobPosition.Text = personInformation.GetJobPosition();
-            TextBox_HDPassword.Attributes.Add("Value", personInformation.GetHDPassword());
-            TextBox_HDPassword.Text = personInformation.GetHDPassword();
             TextBox_EmailAddress.Text = personInformation.GetEmailAddress();
             TextBox_MobilePhoneNumber.Text = personInformation.GetMobilePhoneNumber();
             TextBox_PhoneNumber.Text = personInformation.GetPhoneNumber();
@@ -311,7 +309,7 @@ public class userinformationform_aspx : System.Web.UI.Page
 
         command.CommandText = "UPDATE TPerson SET PersonName = @PersonName, PersonSurname = @PersonSurname, "
             + " PersonalNumber = @PersonalNumber, IdentificationNumber = @IdentificationNumber, "
-            + "HDPassword = @HDPassword, EmailAddress = @EmailAddress, MobilePhoneNumber = @MobilePhoneNumber, "
+            + "HDPassword = CASE WHEN @HDPassword = '' THEN HDPassword ELSE @HDPassword END, EmailAddress = @EmailAddress, MobilePhoneNumber = @MobilePhoneNumber, "
             + "PhoneNumber = @PhoneNumber, FaxNumber = @FaxNumber, Detachment = @Detachment, JobPosition = @JobPosition, "
             + "Description = @Description, Remarks = @Remarks, "
             + "UpdateDate=@UpdateDate, UpdatedBy=@UpdatedBy "
@@ -338,7 +336,6 @@ public class userinformationform_aspx : System.Web.UI.Page
         {
             command.Connection.Open();
             command.ExecuteNonQuery();
-            TextBox_HDPassword.Attributes.Add("Value", TextBox_HDPassword.Text);
             Label_Information.Text = "Změny byly uloženy.";
         }
         catch (Exception ex)

@@ -6,8 +6,8 @@ using Xunit;
 using DatabaseHelperWeb;
 
 // More jobs of the served site, as users do them with postbacks: changing a password, sorting and paging lists,
-// attachments, cloning a request, formatted announcements, the mail server's password, editing an administration
-// list and assigning a computer.
+// attachments, cloning a request, formatted announcements, the mail server's password, a person's own data, editing
+// an administration list and assigning a computer.
 public partial class JobsTests
 {
     // Sends the page's whole form back with the given fields changed, as a browser does on a postback.
@@ -186,6 +186,20 @@ public partial class JobsTests
         Assert.DoesNotContain("mail-secret", html + System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(state)));
         PostBack(admin, "AdminApplicationParams.aspx", html, new Dictionary<string, string> { ["Button_SaveApplicationParams"] = "x" });
         Assert.Equal("mail-secret", ApplicationParam.GetHDParameterValue(ApplicationParam.HDApplicationParams.EmailSMTPServerPassword));
+    }
+
+    [Fact]
+    public void APersonsPageHidesTheStoredPasswordAndKeepsItOnSaving()
+    {
+        int person = Site.Person("infoholder", "U");
+        Site.Sql("UPDATE TPerson SET HDPassword = 'info-secret' WHERE TPerson_PK = @p0", person);
+        var user = new Browser();
+        user.LogIn(person, "info-secret");
+        string html = user.Get("UserInformationForm.aspx");
+        string state = Regex.Match(html, "id=\"__VIEWSTATE\" value=\"([^\"]*)\"").Groups[1].Value;
+        Assert.DoesNotContain("info-secret", html + System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(state)));
+        PostBack(user, "UserInformationForm.aspx", html, new Dictionary<string, string> { ["Button_SaveChanges"] = "x" });
+        Assert.Equal("info-secret", Site.Sql("SELECT HDPassword FROM TPerson WHERE TPerson_PK = @p0", person));
     }
 
     [Fact]
