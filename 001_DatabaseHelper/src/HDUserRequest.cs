@@ -83,6 +83,7 @@ public class HDUserRequest
 				UserEvaluation = DatabaseHelper.GetLong(sqlDR, "UserEvaluation");
                 KbRating = DatabaseHelper.GetLong(sqlDR, "KBRating");
                 SolverKbRating = DatabaseHelper.GetLong(sqlDR, "SolverKBRating");
+                KbIncludeStatus = sqlDR["KBIncludeStatus"].ToString();
                 Description = sqlDR["Description"].ToString();
 				Remarks = sqlDR["Remarks"].ToString();
 
@@ -174,6 +175,11 @@ public class HDUserRequest
             return KbRating.ToString();
         else
             return "";
+    }
+
+    public string GetKBIncludeStatus()
+    {
+        return KbIncludeStatus;
     }
 
     public string GetPhoneNumber()
@@ -333,13 +339,15 @@ public class HDUserRequest
 	// ------------------------------------------------------------------------
 	public static bool UpdateUserRequest
 	(
-		long tHDUserRequest_PK
+		long tHDUserRequest_PK,
+		long tHDRequestStatus_PK
 	)
 	// ------------------------------------------------------------------------
 	{
 		// SQL CMS update
 		string sqlCMS =
 			String.Format("UPDATE THDUserRequest SET THDRequestStatus_FK = {0} WHERE THDUserRequest_PK = {1} ",
+			tHDRequestStatus_PK,
 			tHDUserRequest_PK);
 
 		// Runs through the helper's own connection. No transaction is opened, and the true result
@@ -1967,6 +1975,7 @@ public class HDUserRequest
 	private long UserEvaluation = -1;
     private long KbRating = -1;
     private long SolverKbRating = -1;
+    private string KbIncludeStatus = "";
     private string Description = "";
 	private string Remarks = "";
 

@@ -430,15 +430,16 @@ public class PersonInformation
 
     try
     {
-      string sqlStatement =
-        string.Format("SELECT A_TPerson.* " +
+      SqlCommand command = new SqlCommand("SELECT A_TPerson.* " +
                       "FROM TPerson A_TPerson " +
-                      "WHERE A_TPerson.HDUserName = '{0}' " +
-                      "  AND A_TPerson.HDPassword = '{1}' " +
-                      "  AND A_TPerson.HDAccessEnabled = 'Y' ",
-                      EscapeSQLString(userName), EscapeSQLString(password));
+                      "WHERE A_TPerson.HDUserName = @HDUserName " +
+                      "  AND A_TPerson.HDPassword = @HDPassword " +
+                      "  AND A_TPerson.HDAccessEnabled = 'Y' ", dbConn);
+      command.Parameters.AddWithValue("@HDUserName", userName);
+      command.Parameters.AddWithValue("@HDPassword", password);
 
-      dataReader = DatabaseHelper.ExecuteSQLStatementDR(sqlStatement, dbConn);
+      dbConn.Open();
+      dataReader = command.ExecuteReader();
       if (dataReader.Read())
       {
         return DatabaseHelper.GetInt32(dataReader, "TPerson_PK");
@@ -720,12 +721,21 @@ public class PersonInformation
 	/// <returns>Always true</returns>
 	public static bool SetPassword(long tPerson_PK, string password)
 	{
-		string sqlStatement = String.Format("UPDATE TPerson " +
-		                                   "SET HDPassword = {0} " +
-		                                   "WHERE TPerson_PK = {1} ",
-		                                   DatabaseHelper.AdjustStringDBField(password),
-		                                   tPerson_PK);
-		DatabaseHelper.ExecuteSQLStatement(sqlStatement);
+		SqlConnection dbConn = DatabaseHelper.GetDBConnection();
+		SqlCommand command = new SqlCommand("UPDATE TPerson " +
+		                                   "SET HDPassword = @HDPassword " +
+		                                   "WHERE TPerson_PK = @TPerson_PK ", dbConn);
+		command.Parameters.AddWithValue("@HDPassword", password.Trim() != "" ? (object)password : DBNull.Value);
+		command.Parameters.AddWithValue("@TPerson_PK", tPerson_PK);
+		try
+		{
+			dbConn.Open();
+			command.ExecuteNonQuery();
+		}
+		finally
+		{
+			dbConn.Close();
+		}
 		return true;
 	}
 
