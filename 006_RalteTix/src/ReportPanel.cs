@@ -1180,10 +1180,9 @@ public sealed partial class ReportPanel : UserControl
         scale.MinValue = 0F;
         scale.AutoRescaling = true;
 
-        // Only a missing first table is checked here; the gauge fetch asks for two result sets and
-        // reads the second table below, so a one-table set reaches the outer catch and leaves the
-        // scale unchanged apart from min and auto rescaling.
-        if (ds.Tables.Count < 1 || ds.Tables[0].Rows.Count <= 0 || ds.Tables[1].Rows.Count <= 0)
+        // The gauge fetch asks for two result sets (the value and the maximum); a set without
+        // both tables or rows leaves the scale unchanged apart from min and auto rescaling.
+        if (ds.Tables.Count < 2 || ds.Tables[0].Rows.Count <= 0 || ds.Tables[1].Rows.Count <= 0)
             return;
 
         try
