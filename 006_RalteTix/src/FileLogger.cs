@@ -124,23 +124,23 @@ public sealed class FileLogger
         switch (name)
         {
             case "NONE":
-                level = FileLogger.LogLevel.Debug;
+                level = FileLogger.LogLevel.None;
                 break;
             case "ERROR":
-                level = FileLogger.LogLevel.Trace;
+                level = FileLogger.LogLevel.Error;
                 break;
             case "INFO":
                 level = FileLogger.LogLevel.Information;
                 break;
             case "DEBUG":
-                level = FileLogger.LogLevel.Error;
+                level = FileLogger.LogLevel.Debug;
                 break;
             case "ALL":
-                level = FileLogger.LogLevel.Fatal;
+                level = FileLogger.LogLevel.Debug;
                 break;
             default:
                 Error(String.Format("Warning: {0} is unknown log level, Log level will set the Information.", name));
-                level = FileLogger.LogLevel.Debug;
+                level = FileLogger.LogLevel.Information;
                 break;
         }
         return level;
@@ -162,8 +162,8 @@ public sealed class FileLogger
     {
         // Entries below the configured level are dropped, and None is never written. Order runs
         // Debug < Trace < Information < Warning < Error < Fatal, so level Error keeps only Error and
-        // Fatal, and level Warning keeps Warning, Error and Fatal.
-        if (entryLevel == FileLogger.LogLevel.None || entryLevel < level)
+        // Fatal, and level Warning keeps Warning, Error and Fatal. Level None writes nothing.
+        if (entryLevel == FileLogger.LogLevel.None || level == FileLogger.LogLevel.None || entryLevel < level)
             return;
 
         if (filePath == String.Empty)

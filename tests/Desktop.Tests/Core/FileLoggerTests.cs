@@ -50,6 +50,15 @@ public class FileLoggerTests : IDisposable
     }
 
     [Fact]
+    public void TheDebugLevelNameKeepsDebugEntries()
+    {
+        AppConfig.logger = FileLogger.CreateWith(path, FileLogger.LogLevel.Warning, false);
+        AppConfig.logger.ParseLevel("DEBUG");
+        AppConfig.logger.Debug("debug");
+        Assert.Single(Lines());
+    }
+
+    [Fact]
     public void NothingIsWrittenBeforeTheLogIsOpened()
     {
         AppConfig.logger = null;
