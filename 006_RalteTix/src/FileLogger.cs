@@ -179,10 +179,10 @@ public sealed class FileLogger
             switch (entryLevel)
             {
                 case FileLogger.LogLevel.Debug:
-                    label = "NONE";
+                    label = "DEBUG";
                     break;
                 case FileLogger.LogLevel.Trace:
-                    label = "ERROR";
+                    label = "TRACE";
                     break;
                 case FileLogger.LogLevel.Information:
                     label = "INFO";
@@ -191,10 +191,10 @@ public sealed class FileLogger
                     label = "WARNING";
                     break;
                 case FileLogger.LogLevel.Error:
-                    label = "DEBUG";
+                    label = "ERROR";
                     break;
                 case FileLogger.LogLevel.Fatal:
-                    label = "ALL";
+                    label = "FATAL";
                     break;
                 default:
                     label = "UNKNOWN";

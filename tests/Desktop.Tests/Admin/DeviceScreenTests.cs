@@ -175,7 +175,7 @@ namespace Desktop.Tests.Admin
         {
             AppConfig.Settings.sdq.sso.stg = 0;
             Assert.False(PickNode(picker => picker.Close()));
-            Assert.Contains("DEBUG: ", Log());
+            Assert.Contains("ERROR: ", Log());
         }
 
         // Without a typed computer no installer runs: the licensed-count check warns instead.
