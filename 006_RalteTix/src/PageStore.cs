@@ -210,9 +210,9 @@ public sealed class PageStore : DataAccess
 		command.Parameters.Add(DataAccess.CreateParameter("tpy_kodu", System.Data.DbType.Int32, 15));
 		command.Parameters.Add(DataAccess.CreateParameter("rpy_kodu", System.Data.DbType.Int32, 15));
 		command.Parameters.Add(DataAccess.CreateParameter("p_kodu", System.Data.DbType.Int32, 15));
+		command.Parameters.Add(DataAccess.CreateParameter("ekraya_ribbon_yazisi", System.Data.DbType.String, 100));
 		command.Parameters.Add(DataAccess.CreateParameter("ekraya_short_tipi", System.Data.DbType.String, 50));
 		command.Parameters.Add(DataAccess.CreateParameter("ekraya_long_tipi", System.Data.DbType.String, 20));
-		command.Parameters.Add(DataAccess.CreateParameter("ekraya_ribbon_yazisi", System.Data.DbType.String, 100));
 		command.Parameters.Add(DataAccess.CreateParameter("ekran_exe_adi", System.Data.DbType.String, 50));
 		command.Parameters.Add(DataAccess.CreateParameter("miktar_ondalik_basamak", System.Data.DbType.Int32, 15));
 		command.Parameters.Add(DataAccess.CreateParameter("tutar_ondalik_basamak", System.Data.DbType.Int32, 15));
