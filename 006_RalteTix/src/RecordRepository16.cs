@@ -818,7 +818,7 @@ public sealed class RecordRepository16 : DataAccess
                 else
                 {
                     isValid = record.Owner.Equals(userName, System.StringComparison.CurrentCultureIgnoreCase) && 
-                    storedPassword.Equals(password, System.StringComparison.CurrentCultureIgnoreCase); // ignorecase
+                    storedPassword == password; // ignorecase for the name only
                 }
             }
                         
