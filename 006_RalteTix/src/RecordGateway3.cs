@@ -204,7 +204,7 @@ public sealed class RecordGateway3 : DataAccess
     public static bool SaveRecordState(int id, int version, string name, string summary, string description)
     {
         string format = StringTable.Get(-1733310965);
-        string str2 = string.Format(format, new object[] { name, DataAccess.QuoteOrNull(summary), DataAccess.QuoteOrNull(description), Clock.GetTimestamp(), DataAccess.GetSortColumn(), 0, id, version });
+        string str2 = string.Format(format, new object[] { name, DataAccess.QuoteOrNull(DataAccess.SanitizeTruncate(summary, 0x3e8)), DataAccess.QuoteOrNull(DataAccess.SanitizeTruncate(description, 0x3e8)), Clock.GetTimestamp(), DataAccess.GetSortColumn(), 0, id, version });
         return (DataAccess.ExecuteNonQuery4(str2) >= 0);
     }
 
