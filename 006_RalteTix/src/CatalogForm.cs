@@ -1657,8 +1657,9 @@ public sealed partial class CatalogForm : RecordEditForm5
             DevExpress.XtraEditors.TextEdit edit = propertyView.ActiveEditor as DevExpress.XtraEditors.TextEdit;
             string str = edit.EditValue.ToString();
             // caretPosition was captured in PropertyView_ValidatingEditor when the editor last
-            // closed, so the wildcard goes where the caret was then. Substring throws if the value
-            // has since become shorter than caretPosition.
+            // closed, so the wildcard goes where the caret was then; a value shorter than that
+            // (another row's) takes it at its end.
+            caretPosition = Math.Min(caretPosition, str.Length);
             edit.EditValue = str.Substring(0, caretPosition) + StringTable.Get(-1733937237) + str.Substring(caretPosition);
         }
     }

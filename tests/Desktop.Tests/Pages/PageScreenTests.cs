@@ -220,5 +220,34 @@ namespace Desktop.Tests.Pages
                 Assert.Same(Field<XtraTabPage>(form, "BrowsePage"), Field<XtraTabControl>(form, "TabControl").SelectedTabPage);
             }
         }
+
+        [Fact]
+        public void Catalog_WildcardGoesIntoAShorterValueThanTheOneLastEdited()
+        {
+            using (Form form = Open("OpenCatalog"))
+            {
+                // The page lookups (hidden queries) get one entry each, the value column the place
+                // the form's resources don't give it here.
+                foreach (string lookup in new[] { "orderComboBox", "levelComboBox", "depthComboBox", "scoreComboBox" })
+                {
+                    Field<ComboBox>(form, lookup).Items.Add("1");
+                }
+                Field<ToolStripButton>(form, "InsertButton").PerformClick();
+                Field<ToolStripButton>(form, "addItemButton").PerformClick();
+                DevExpress.XtraGrid.Views.Grid.GridView view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "propertyView");
+                DevExpress.XtraGrid.Columns.GridColumn valueColumn = Field<DevExpress.XtraGrid.Columns.GridColumn>(form, "propertyValueColumn");
+                valueColumn.VisibleIndex = 0;
+                view.FocusedRowHandle = 0;
+                view.FocusedColumn = valueColumn;
+                view.ShowEditor();
+                DevExpress.XtraEditors.TextEdit edit = (DevExpress.XtraEditors.TextEdit)view.ActiveEditor;
+                edit.EditValue = "Kowalski";
+                edit.SelectionStart = 8;
+                // The caret is kept as the editor closes; the next row's value is empty.
+                view.FocusedRowHandle = 1;
+                Field<Button>(form, "insertWildcardButton").PerformClick();
+                Assert.Equal(StringTable.Get(-1733937237), ((DevExpress.XtraEditors.TextEdit)view.ActiveEditor).EditValue);
+            }
+        }
     }
 }
