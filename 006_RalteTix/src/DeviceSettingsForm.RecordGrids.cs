@@ -391,6 +391,7 @@ public sealed partial class DeviceSettingsForm : ButtonDialog
 			accounts = DataAccess.FillDataSet(Account.BuildFilterWithOrder(-1, SourceId, ParentId, AppConfig.Connections.AppSettings2.ConnectionString), StringTable.Get(-1733884888));
 		}
 		DataTable accountTable = accounts.Tables[0];
+		accountTable.Columns.Add(StringTable.Get(-1733864246), typeof(System.String));
 		for (int rowIndex = 0; rowIndex < accountTable.Rows.Count; rowIndex++)
 		{
 			accountTable.Rows[rowIndex][StringTable.Get(-1733864246)]
