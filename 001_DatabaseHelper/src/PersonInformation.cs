@@ -725,7 +725,7 @@ public class PersonInformation
 		SqlCommand command = new SqlCommand("UPDATE TPerson " +
 		                                   "SET HDPassword = @HDPassword " +
 		                                   "WHERE TPerson_PK = @TPerson_PK ", dbConn);
-		command.Parameters.AddWithValue("@HDPassword", password.Trim() != "" ? (object)password : DBNull.Value);
+		command.Parameters.AddWithValue("@HDPassword", DatabaseGeneric.AdjustParameterNULLValue(password));
 		command.Parameters.AddWithValue("@TPerson_PK", tPerson_PK);
 		try
 		{
