@@ -938,6 +938,7 @@ public sealed partial class SyncDialog : ButtonDialog
 				Application.DoEvents();
 				if (cancelRequested)
 				{
+					reader.Close();
 					return false;
 				}
 				int startDay = DataAccess.GetInt(reader, StringTable.Get(-1733877350));
@@ -952,6 +953,7 @@ public sealed partial class SyncDialog : ButtonDialog
 				DataTable matches = DataAccess.FillTable(sql);
 				if (matches == null)
 				{
+					reader.Close();
 					return false;
 				}
 
@@ -1007,6 +1009,7 @@ public sealed partial class SyncDialog : ButtonDialog
 					sql = string.Format(StringTable.Get(-1733876918), StringTable.Get(-1733908007), DataAccess.ToDbValue(startValue), DataAccess.ToDbValue(endValue), DataAccess.ToDbValue(amount), DataAccess.GetInt(reader, StringTable.Get(-1733877245)), DataAccess.ToDbValue(startDay), matchId);
 					if (DataAccess.ExecuteNonQuery4(sql) == -1)
 					{
+						reader.Close();
 						return false;
 					}
 					//
@@ -1061,6 +1064,7 @@ public sealed partial class SyncDialog : ButtonDialog
 
 					if (RecordRepository6.SaveRecord(record) == -1)
 					{
+						reader.Close();
 						return false;
 					}
 					created++;
@@ -1150,6 +1154,7 @@ public sealed partial class SyncDialog : ButtonDialog
 				Application.DoEvents();
 				if (cancelRequested)
 				{
+					reader.Close();
 					return false;
 				}
 				//
@@ -1185,6 +1190,7 @@ public sealed partial class SyncDialog : ButtonDialog
 					DbDataReader existing = DataAccess.ExecuteReader3(sql, conn02);
 					if (existing == null)
 					{
+						reader.Close();
 						return false;
 					}
 
@@ -1194,11 +1200,15 @@ public sealed partial class SyncDialog : ButtonDialog
 						sql = string.Format(StringTable.Get(-1733877851), points, StringTable.Get(-1733909036), StringTable.Get(-1733907622), existingId, existingId);
 						if (DataAccess.ExecuteNonQuery4(sql) == -1)
 						{
+							existing.Close();
+							reader.Close();
 							return false;
 						}
 						sql = string.Format(StringTable.Get(-1733877906), StringTable.Get(-1733907622), points, existingId);
 						if (DataAccess.ExecuteNonQuery4(sql) == -1)
 						{
+							existing.Close();
+							reader.Close();
 							return false;
 						}
 						//
@@ -1234,6 +1244,8 @@ public sealed partial class SyncDialog : ButtonDialog
 
 						if (RecordRepository6.CountAffectedRows(record) == -1)
 						{
+							existing.Close();
+							reader.Close();
 							return false;
 						}
 						//
@@ -1251,6 +1263,7 @@ public sealed partial class SyncDialog : ButtonDialog
 
 				if (links == null)
 				{
+					reader.Close();
 					return false;
 				}
 
@@ -1267,6 +1280,8 @@ public sealed partial class SyncDialog : ButtonDialog
 					//
 					if (related == null)
 					{
+						links.Close();
+						reader.Close();
 						return false;
 					}
 
@@ -1287,6 +1302,9 @@ public sealed partial class SyncDialog : ButtonDialog
 								sql = string.Format(StringTable.Get(-1733879806), StringTable.Get(-1733907622), linkId, targetId);
 								if (DataAccess.ExecuteNonQuery4(sql) == -1)
 								{
+									related.Close();
+									links.Close();
+									reader.Close();
 									return false;
 								}
 							}
@@ -1318,6 +1336,7 @@ public sealed partial class SyncDialog : ButtonDialog
 
 				if (!RecordRepository6.DeleteRecord(recordId, false))
 				{
+					removed.Close();
 					return false;
 				}
 			}
@@ -1792,6 +1811,7 @@ public sealed partial class SyncDialog : ButtonDialog
 				Application.DoEvents();
 				if (cancelRequested)
 				{
+					reader.Close();
 					return false;
 				}
 				int startDay = DataAccess.GetInt(reader, StringTable.Get(-1733877350));
@@ -1809,6 +1829,7 @@ public sealed partial class SyncDialog : ButtonDialog
 
 				if (matches == null)
 				{
+					reader.Close();
 					return false;
 				}
 				bool reserved = reader[StringTable.Get(-1733882080)].ToString() == StringTable.Get(-1733902992);
@@ -1854,6 +1875,7 @@ public sealed partial class SyncDialog : ButtonDialog
 						sql = string.Format(StringTable.Get(-1733882239), StringTable.Get(-1733908007), DataAccess.ToDbValue(startValue), DataAccess.ToDbValue(endValue), DataAccess.ToDbValue(amount), DataAccess.ToDbValue(typeCode), DataAccess.GetInt(reader, StringTable.Get(-1733877245)), DataAccess.ToDbValue(startDay), matchId);
 						if (DataAccess.ExecuteNonQuery4(sql) == -1)
 						{
+							reader.Close();
 							return false;
 						}
 						updated++;
@@ -1908,6 +1930,7 @@ public sealed partial class SyncDialog : ButtonDialog
 						record.RefN = -1;
 						if (RecordRepository6.SaveRecord(record) == -1)
 						{
+							reader.Close();
 							return false;
 						}
 						created++;
@@ -1950,6 +1973,7 @@ public sealed partial class SyncDialog : ButtonDialog
 				sql = string.Format(StringTable.Get(-1733883643), childCount, recordId);
 				if (DataAccess.ExecuteNonQuery3(sql, conn02, log) < 0)
 				{
+					moved.Close();
 					return false;
 				}
 			}
