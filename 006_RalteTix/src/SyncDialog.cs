@@ -839,14 +839,22 @@ public sealed partial class SyncDialog : ButtonDialog
 
 				tasksTable.Rows[5]["gridColumn1"] = LocalizedResources.GetBitmap22();
 				tasksTable.Rows[5]["gridColumn4"] = Clock.GetTimestamp();
-				ImportByFilter(-1);
+				if (!ImportByFilter(-1))
+				{
+					tasksTable.Rows[5]["gridColumn1"] = LocalizedResources.GetBitmap512();
+					return !cancelRequested;
+				}
 				tasksTable.Rows[5]["gridColumn1"] = LocalizedResources.GetBitmap042();
 				tasksTable.Rows[5]["gridColumn5"] = Clock.GetTimestamp();
 				rownum++;
 
 				tasksTable.Rows[6]["gridColumn1"] = LocalizedResources.GetBitmap22();
 				tasksTable.Rows[6]["gridColumn4"] = Clock.GetTimestamp();
-				ProcessRowStage(6);
+				if (!ProcessRowStage(6))
+				{
+					tasksTable.Rows[6]["gridColumn1"] = LocalizedResources.GetBitmap512();
+					return !cancelRequested;
+				}
 				tasksTable.Rows[6]["gridColumn1"] = LocalizedResources.GetBitmap042();
 				tasksTable.Rows[6]["gridColumn5"] = Clock.GetTimestamp();
 				AppConfig.Connections.SyncSettings.IsIdle = true;
@@ -882,8 +890,8 @@ public sealed partial class SyncDialog : ButtonDialog
 	
 	/// <summary>
 	/// Staged-path import: updates matched records or creates new ones, then deletes the records
-	/// returned by the clean-up query. Returns false on any failure or on cancel, so the caller
-	/// cannot tell which happened.
+	/// returned by the clean-up query. Returns false on any failure or on cancel; the caller tells
+	/// them apart by the cancel flag.
 	/// </summary>
 	public bool ImportByFilter(int filter)
 	{
@@ -1692,7 +1700,11 @@ public sealed partial class SyncDialog : ButtonDialog
 
 				tasksTable.Rows[stage]["gridColumn1"] = LocalizedResources.GetBitmap22();
 				tasksTable.Rows[stage]["gridColumn4"] = Clock.GetTimestamp();
-				RunImportStage(-1, stage);
+				if (!RunImportStage(-1, stage))
+				{
+					tasksTable.Rows[stage]["gridColumn1"] = LocalizedResources.GetBitmap512();
+					return true;
+				}
 				tasksTable.Rows[stage]["gridColumn1"] = LocalizedResources.GetBitmap042();
 				tasksTable.Rows[stage]["gridColumn5"] = Clock.GetTimestamp();
 
@@ -1700,7 +1712,11 @@ public sealed partial class SyncDialog : ButtonDialog
 
 				tasksTable.Rows[stage]["gridColumn1"] = LocalizedResources.GetBitmap22();
 				tasksTable.Rows[stage]["gridColumn4"] = Clock.GetTimestamp();
-				ProcessRowStage(stage);
+				if (!ProcessRowStage(stage))
+				{
+					tasksTable.Rows[stage]["gridColumn1"] = LocalizedResources.GetBitmap512();
+					return true;
+				}
 				tasksTable.Rows[stage]["gridColumn1"] = LocalizedResources.GetBitmap042();
 				tasksTable.Rows[stage]["gridColumn5"] = Clock.GetTimestamp();
 
