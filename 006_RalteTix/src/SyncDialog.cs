@@ -839,14 +839,22 @@ public sealed partial class SyncDialog : ButtonDialog
 
 				tasksTable.Rows[5]["gridColumn1"] = LocalizedResources.GetBitmap22();
 				tasksTable.Rows[5]["gridColumn4"] = Clock.GetTimestamp();
-				ImportByFilter(-1);
+				if (!ImportByFilter(-1))
+				{
+					tasksTable.Rows[5]["gridColumn1"] = LocalizedResources.GetBitmap512();
+					return !cancelRequested;
+				}
 				tasksTable.Rows[5]["gridColumn1"] = LocalizedResources.GetBitmap042();
 				tasksTable.Rows[5]["gridColumn5"] = Clock.GetTimestamp();
 				rownum++;
 
 				tasksTable.Rows[6]["gridColumn1"] = LocalizedResources.GetBitmap22();
 				tasksTable.Rows[6]["gridColumn4"] = Clock.GetTimestamp();
-				ProcessRowStage(6);
+				if (!ProcessRowStage(6))
+				{
+					tasksTable.Rows[6]["gridColumn1"] = LocalizedResources.GetBitmap512();
+					return !cancelRequested;
+				}
 				tasksTable.Rows[6]["gridColumn1"] = LocalizedResources.GetBitmap042();
 				tasksTable.Rows[6]["gridColumn5"] = Clock.GetTimestamp();
 				AppConfig.Connections.SyncSettings.IsIdle = true;
@@ -882,8 +890,8 @@ public sealed partial class SyncDialog : ButtonDialog
 	
 	/// <summary>
 	/// Staged-path import: updates matched records or creates new ones, then deletes the records
-	/// returned by the clean-up query. Returns false on any failure or on cancel, so the caller
-	/// cannot tell which happened.
+	/// returned by the clean-up query. Returns false on any failure or on cancel; the caller tells
+	/// them apart by the cancel flag.
 	/// </summary>
 	public bool ImportByFilter(int filter)
 	{
@@ -938,6 +946,7 @@ public sealed partial class SyncDialog : ButtonDialog
 				Application.DoEvents();
 				if (cancelRequested)
 				{
+					reader.Close();
 					return false;
 				}
 				int startDay = DataAccess.GetInt(reader, StringTable.Get(-1733877350));
@@ -952,6 +961,7 @@ public sealed partial class SyncDialog : ButtonDialog
 				DataTable matches = DataAccess.FillTable(sql);
 				if (matches == null)
 				{
+					reader.Close();
 					return false;
 				}
 
@@ -1007,6 +1017,7 @@ public sealed partial class SyncDialog : ButtonDialog
 					sql = string.Format(StringTable.Get(-1733876918), StringTable.Get(-1733908007), DataAccess.ToDbValue(startValue), DataAccess.ToDbValue(endValue), DataAccess.ToDbValue(amount), DataAccess.GetInt(reader, StringTable.Get(-1733877245)), DataAccess.ToDbValue(startDay), matchId);
 					if (DataAccess.ExecuteNonQuery4(sql) == -1)
 					{
+						reader.Close();
 						return false;
 					}
 					//
@@ -1061,6 +1072,7 @@ public sealed partial class SyncDialog : ButtonDialog
 
 					if (RecordRepository6.SaveRecord(record) == -1)
 					{
+						reader.Close();
 						return false;
 					}
 					created++;
@@ -1150,6 +1162,7 @@ public sealed partial class SyncDialog : ButtonDialog
 				Application.DoEvents();
 				if (cancelRequested)
 				{
+					reader.Close();
 					return false;
 				}
 				//
@@ -1185,6 +1198,7 @@ public sealed partial class SyncDialog : ButtonDialog
 					DbDataReader existing = DataAccess.ExecuteReader3(sql, conn02);
 					if (existing == null)
 					{
+						reader.Close();
 						return false;
 					}
 
@@ -1194,11 +1208,15 @@ public sealed partial class SyncDialog : ButtonDialog
 						sql = string.Format(StringTable.Get(-1733877851), points, StringTable.Get(-1733909036), StringTable.Get(-1733907622), existingId, existingId);
 						if (DataAccess.ExecuteNonQuery4(sql) == -1)
 						{
+							existing.Close();
+							reader.Close();
 							return false;
 						}
 						sql = string.Format(StringTable.Get(-1733877906), StringTable.Get(-1733907622), points, existingId);
 						if (DataAccess.ExecuteNonQuery4(sql) == -1)
 						{
+							existing.Close();
+							reader.Close();
 							return false;
 						}
 						//
@@ -1234,6 +1252,8 @@ public sealed partial class SyncDialog : ButtonDialog
 
 						if (RecordRepository6.CountAffectedRows(record) == -1)
 						{
+							existing.Close();
+							reader.Close();
 							return false;
 						}
 						//
@@ -1251,6 +1271,7 @@ public sealed partial class SyncDialog : ButtonDialog
 
 				if (links == null)
 				{
+					reader.Close();
 					return false;
 				}
 
@@ -1267,6 +1288,8 @@ public sealed partial class SyncDialog : ButtonDialog
 					//
 					if (related == null)
 					{
+						links.Close();
+						reader.Close();
 						return false;
 					}
 
@@ -1287,6 +1310,9 @@ public sealed partial class SyncDialog : ButtonDialog
 								sql = string.Format(StringTable.Get(-1733879806), StringTable.Get(-1733907622), linkId, targetId);
 								if (DataAccess.ExecuteNonQuery4(sql) == -1)
 								{
+									related.Close();
+									links.Close();
+									reader.Close();
 									return false;
 								}
 							}
@@ -1318,6 +1344,7 @@ public sealed partial class SyncDialog : ButtonDialog
 
 				if (!RecordRepository6.DeleteRecord(recordId, false))
 				{
+					removed.Close();
 					return false;
 				}
 			}
@@ -1673,7 +1700,11 @@ public sealed partial class SyncDialog : ButtonDialog
 
 				tasksTable.Rows[stage]["gridColumn1"] = LocalizedResources.GetBitmap22();
 				tasksTable.Rows[stage]["gridColumn4"] = Clock.GetTimestamp();
-				RunImportStage(-1, stage);
+				if (!RunImportStage(-1, stage))
+				{
+					tasksTable.Rows[stage]["gridColumn1"] = LocalizedResources.GetBitmap512();
+					return true;
+				}
 				tasksTable.Rows[stage]["gridColumn1"] = LocalizedResources.GetBitmap042();
 				tasksTable.Rows[stage]["gridColumn5"] = Clock.GetTimestamp();
 
@@ -1681,7 +1712,11 @@ public sealed partial class SyncDialog : ButtonDialog
 
 				tasksTable.Rows[stage]["gridColumn1"] = LocalizedResources.GetBitmap22();
 				tasksTable.Rows[stage]["gridColumn4"] = Clock.GetTimestamp();
-				ProcessRowStage(stage);
+				if (!ProcessRowStage(stage))
+				{
+					tasksTable.Rows[stage]["gridColumn1"] = LocalizedResources.GetBitmap512();
+					return true;
+				}
 				tasksTable.Rows[stage]["gridColumn1"] = LocalizedResources.GetBitmap042();
 				tasksTable.Rows[stage]["gridColumn5"] = Clock.GetTimestamp();
 
@@ -1792,6 +1827,7 @@ public sealed partial class SyncDialog : ButtonDialog
 				Application.DoEvents();
 				if (cancelRequested)
 				{
+					reader.Close();
 					return false;
 				}
 				int startDay = DataAccess.GetInt(reader, StringTable.Get(-1733877350));
@@ -1809,6 +1845,7 @@ public sealed partial class SyncDialog : ButtonDialog
 
 				if (matches == null)
 				{
+					reader.Close();
 					return false;
 				}
 				bool reserved = reader[StringTable.Get(-1733882080)].ToString() == StringTable.Get(-1733902992);
@@ -1854,6 +1891,7 @@ public sealed partial class SyncDialog : ButtonDialog
 						sql = string.Format(StringTable.Get(-1733882239), StringTable.Get(-1733908007), DataAccess.ToDbValue(startValue), DataAccess.ToDbValue(endValue), DataAccess.ToDbValue(amount), DataAccess.ToDbValue(typeCode), DataAccess.GetInt(reader, StringTable.Get(-1733877245)), DataAccess.ToDbValue(startDay), matchId);
 						if (DataAccess.ExecuteNonQuery4(sql) == -1)
 						{
+							reader.Close();
 							return false;
 						}
 						updated++;
@@ -1908,6 +1946,7 @@ public sealed partial class SyncDialog : ButtonDialog
 						record.RefN = -1;
 						if (RecordRepository6.SaveRecord(record) == -1)
 						{
+							reader.Close();
 							return false;
 						}
 						created++;
@@ -1950,6 +1989,7 @@ public sealed partial class SyncDialog : ButtonDialog
 				sql = string.Format(StringTable.Get(-1733883643), childCount, recordId);
 				if (DataAccess.ExecuteNonQuery3(sql, conn02, log) < 0)
 				{
+					moved.Close();
 					return false;
 				}
 			}
