@@ -910,7 +910,7 @@ public sealed partial class SyncDialog : ButtonDialog
 			{
 				sql += string.Format(StringTable.Get(-1733876620), filter);
 			}
-			if (DataAccess.ExecuteNonQuery4(sql) == -1)
+			if (DataAccess.ExecuteNonQuery4(sql) == -999)
 			{
 				return false;
 			}
@@ -1015,7 +1015,7 @@ public sealed partial class SyncDialog : ButtonDialog
 						}
 					}
 					sql = string.Format(StringTable.Get(-1733876918), StringTable.Get(-1733908007), DataAccess.ToDbValue(startValue), DataAccess.ToDbValue(endValue), DataAccess.ToDbValue(amount), DataAccess.GetInt(reader, StringTable.Get(-1733877245)), DataAccess.ToDbValue(startDay), matchId);
-					if (DataAccess.ExecuteNonQuery4(sql) == -1)
+					if (DataAccess.ExecuteNonQuery4(sql) == -999)
 					{
 						reader.Close();
 						return false;
@@ -1128,7 +1128,7 @@ public sealed partial class SyncDialog : ButtonDialog
 		{
 			int batchId = ReportDataAccess.RunThirdReportQuery();
 			string sql = string.Format(StringTable.Get(-1733878313), StringTable.Get(-1733909036), StringTable.Get(-1733907622), StringTable.Get(-1733909036));
-			if (DataAccess.ExecuteNonQuery4(sql) == -1)
+			if (DataAccess.ExecuteNonQuery4(sql) == -999)
 			{
 				return false;
 			}
@@ -1206,14 +1206,14 @@ public sealed partial class SyncDialog : ButtonDialog
 					{
 						int existingId = DataAccess.GetInt(existing, StringTable.Get(-1733822886));
 						sql = string.Format(StringTable.Get(-1733877851), points, StringTable.Get(-1733909036), StringTable.Get(-1733907622), existingId, existingId);
-						if (DataAccess.ExecuteNonQuery4(sql) == -1)
+						if (DataAccess.ExecuteNonQuery4(sql) == -999)
 						{
 							existing.Close();
 							reader.Close();
 							return false;
 						}
 						sql = string.Format(StringTable.Get(-1733877906), StringTable.Get(-1733907622), points, existingId);
-						if (DataAccess.ExecuteNonQuery4(sql) == -1)
+						if (DataAccess.ExecuteNonQuery4(sql) == -999)
 						{
 							existing.Close();
 							reader.Close();
@@ -1308,7 +1308,7 @@ public sealed partial class SyncDialog : ButtonDialog
 							if (targetId > 0)
 							{
 								sql = string.Format(StringTable.Get(-1733879806), StringTable.Get(-1733907622), linkId, targetId);
-								if (DataAccess.ExecuteNonQuery4(sql) == -1)
+								if (DataAccess.ExecuteNonQuery4(sql) == -999)
 								{
 									related.Close();
 									links.Close();
@@ -1773,7 +1773,7 @@ public sealed partial class SyncDialog : ButtonDialog
 			{
 				sql += string.Format(StringTable.Get(-1733876620), filter);
 			}
-			if (DataAccess.ExecuteNonQuery4(sql) == -1)
+			if (DataAccess.ExecuteNonQuery4(sql) == -999)
 			{
 				return false;
 			}
@@ -1889,7 +1889,7 @@ public sealed partial class SyncDialog : ButtonDialog
 							amount = -1;
 						}
 						sql = string.Format(StringTable.Get(-1733882239), StringTable.Get(-1733908007), DataAccess.ToDbValue(startValue), DataAccess.ToDbValue(endValue), DataAccess.ToDbValue(amount), DataAccess.ToDbValue(typeCode), DataAccess.GetInt(reader, StringTable.Get(-1733877245)), DataAccess.ToDbValue(startDay), matchId);
-						if (DataAccess.ExecuteNonQuery4(sql) == -1)
+						if (DataAccess.ExecuteNonQuery4(sql) == -999)
 						{
 							reader.Close();
 							return false;
