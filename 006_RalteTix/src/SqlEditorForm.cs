@@ -790,7 +790,9 @@ public sealed class SqlEditorForm : ButtonDialog {
 
     private void LoadResult(string pcSQL) {
         try {
-            DataSet loDS = DataAccess.FillDataSet(pcSQL, "Program");
+            // The data layer keeps the server's error in lastError (with the statement) and
+            // returns no table, so Tables[0] below throws on a rejected statement.
+            DataSet loDS = DataAccess.FillDataSetLogged(pcSQL, "Program", false);
             DataTable loDT = loDS.Tables[0];
             // Columns are rebuilt from the result because automatic column creation is off.
             // DateTime columns get a culture-based format and a fixed width of 120.
@@ -819,6 +821,11 @@ public sealed class SqlEditorForm : ButtonDialog {
                 GridHelper.FocusCell(this.resultGridView, 0, 0);
             }
         } catch {
+            // The previous result is taken away, so the grid and the counts don't pass for
+            // this statement's.
+            this.resultGridView.Columns.Clear();
+            resultGridControl.DataSource = null;
+            Logger.ShowError(DataAccess.lastError);
         }
     }
 
