@@ -1010,7 +1010,7 @@ public sealed class SqlEditorForm : ButtonDialog {
         if (this.programGridView.FocusedRowHandle >= 0) {
             DataRow loRow = programGridView.GetDataRow(this.programGridView.FocusedRowHandle);
             isLoading = true;
-            sqlRichTextBox.Text = loRow["sqlcommand"].ToString();
+            sqlRichTextBox.Text = loRow["sqlcommand"].ToString().Replace("''", "'");
             HighlightAll();
             isLoading = false;
         }
@@ -1018,8 +1018,8 @@ public sealed class SqlEditorForm : ButtonDialog {
 
     private void addProgramButton_Click(object sender, EventArgs e) {
         DataRow loRow = programTable.NewRow();
-        // Single quotes are doubled when the query is stored. loadProgramButton_Click reads the
-        // value back unchanged, so a loaded query keeps the doubled quotes.
+        // Single quotes are doubled when the query is stored. loadProgramButton_Click halves them
+        // again, so a loaded query is the one that was added.
         loRow[0] = sqlRichTextBox.Text.Trim().Replace("'", "''");
         loRow[1] = string.Empty;
         programTable.Rows.Add(loRow);
