@@ -2595,8 +2595,10 @@ public sealed class SettingsForm : ButtonDialog
                 // The step comes before the copy, so the bar reaches its maximum as the last item
                 // starts. The results of the individual transfers are not checked.
                 prgRestore.PerformStep();
-                string settingsPath = Path.Combine(AppConfig.Settings.sdu.snx, StringTable.nmb(-1734082270));
-                session.cro(StringTable.nmb(-1734050792), settingsPath, module + ModuleInstaller.FileExtension);
+                // Each module's own local file goes up under its name, as UploadSettings sends the
+                // local settings file under the settings file's name.
+                string modulePath = Path.Combine(AppConfig.Settings.sdu.snx, module + ModuleInstaller.FileExtension);
+                session.cro(StringTable.nmb(-1734050792), modulePath, module + ModuleInstaller.FileExtension);
             }
             StringCollection remoteFiles = new StringCollection();
             // If the follow-up listing from the terminal comes back empty, a help topic is shown
