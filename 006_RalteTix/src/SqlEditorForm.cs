@@ -790,7 +790,9 @@ public sealed class SqlEditorForm : ButtonDialog {
 
     private void LoadResult(string pcSQL) {
         try {
-            DataSet loDS = DataAccess.FillDataSet(pcSQL, "Program");
+            // The data layer keeps the server's error in lastError (with the statement) and
+            // returns no table, so Tables[0] below throws on a rejected statement.
+            DataSet loDS = DataAccess.FillDataSetLogged(pcSQL, "Program", false);
             DataTable loDT = loDS.Tables[0];
             // Columns are rebuilt from the result because automatic column creation is off.
             // DateTime columns get a culture-based format and a fixed width of 120.
@@ -819,6 +821,11 @@ public sealed class SqlEditorForm : ButtonDialog {
                 GridHelper.FocusCell(this.resultGridView, 0, 0);
             }
         } catch {
+            // The previous result is taken away, so the grid and the counts don't pass for
+            // this statement's.
+            this.resultGridView.Columns.Clear();
+            resultGridControl.DataSource = null;
+            Logger.ShowError(DataAccess.lastError);
         }
     }
 
@@ -1003,7 +1010,7 @@ public sealed class SqlEditorForm : ButtonDialog {
         if (this.programGridView.FocusedRowHandle >= 0) {
             DataRow loRow = programGridView.GetDataRow(this.programGridView.FocusedRowHandle);
             isLoading = true;
-            sqlRichTextBox.Text = loRow["sqlcommand"].ToString();
+            sqlRichTextBox.Text = loRow["sqlcommand"].ToString().Replace("''", "'");
             HighlightAll();
             isLoading = false;
         }
@@ -1011,8 +1018,8 @@ public sealed class SqlEditorForm : ButtonDialog {
 
     private void addProgramButton_Click(object sender, EventArgs e) {
         DataRow loRow = programTable.NewRow();
-        // Single quotes are doubled when the query is stored. loadProgramButton_Click reads the
-        // value back unchanged, so a loaded query keeps the doubled quotes.
+        // Single quotes are doubled when the query is stored. loadProgramButton_Click halves them
+        // again, so a loaded query is the one that was added.
         loRow[0] = sqlRichTextBox.Text.Trim().Replace("'", "''");
         loRow[1] = string.Empty;
         programTable.Rows.Add(loRow);
