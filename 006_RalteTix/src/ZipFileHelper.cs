@@ -161,8 +161,7 @@ internal sealed class ZipFileHelper
 		MemoryStream mStreamInput = new MemoryStream();
 		for (Int32 i = 0; i < filesIntoZip.Count; i++)
 		{
-			// Every line gets a NewLine added; CompressTextFile already adds one, so its lines
-			// come out double-spaced.
+			// Every line gets a NewLine added, so the lines are given without one.
 			Byte[] arrByte = TextFormatter.ByteConvertUtf(filesIntoZip[i] + System.Environment.NewLine);
 			mStreamInput.Write(arrByte, 0, arrByte.Length);
 		}
@@ -219,7 +218,7 @@ internal sealed class ZipFileHelper
 			String line = String.Empty;
 			while ((line = reader.ReadLine()) != null)
 			{
-				filesIntoZip.Add(line + System.Environment.NewLine);
+				filesIntoZip.Add(line);
 			}
 
 			return WriteZipFile(filesIntoZip, fileOutputName, password, out result);

@@ -39,6 +39,17 @@ public class ZipFileHelperTests : IDisposable
     }
 
     [Fact]
+    public void ACompressedTextFileKeepsItsLines()
+    {
+        string text = Path.Combine(dir, "data.txt");
+        File.WriteAllLines(text, new string[] { "[Export]", "Count=2" });
+        string zip = Path.Combine(dir, "data.zip");
+        string result;
+        Assert.True(ZipFileHelper.CompressTextFile(text, zip, "pw", out result));
+        Assert.Equal(new string[] { "[Export]", "Count=2" }, ToArray(ZipFileHelper.ReadZipWithPassword(zip, "pw", out result)));
+    }
+
+    [Fact]
     public void WrongPasswordAndMissingFileAreReported()
     {
         string zip = Path.Combine(dir, "data.zip");
