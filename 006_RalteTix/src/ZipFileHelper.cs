@@ -161,8 +161,9 @@ internal sealed class ZipFileHelper
 		MemoryStream mStreamInput = new MemoryStream();
 		for (Int32 i = 0; i < filesIntoZip.Count; i++)
 		{
-			// Every line gets a NewLine added, so the lines are given without one.
-			Byte[] arrByte = TextFormatter.ByteConvertUtf(filesIntoZip[i] + System.Environment.NewLine);
+			// Every line gets a NewLine added, so the lines are given without one. The text is
+			// written in code page 1250, in which ReadLines reads it back.
+			Byte[] arrByte = System.Text.Encoding.GetEncoding(1250).GetBytes(filesIntoZip[i] + System.Environment.NewLine);
 			mStreamInput.Write(arrByte, 0, arrByte.Length);
 		}
 		mStreamInput.Position = 0;

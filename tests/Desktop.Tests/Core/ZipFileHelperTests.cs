@@ -26,16 +26,16 @@ public class ZipFileHelperTests : IDisposable
     {
         string zip = Path.Combine(dir, "data.zip");
         StringCollection lines = new StringCollection();
-        lines.AddRange(new string[] { "[Export]", "Count=2" });
+        lines.AddRange(new string[] { "[Export]", "Name=Černý" });
         string result;
         Assert.True(ZipFileHelper.WriteZipFile(lines, zip, "pw", out result));
         Assert.Equal(string.Empty, result);
 
         StringCollection names = ZipFileHelper.ListZipEntries(zip, "pw", out result);
         Assert.Equal(new string[] { "data.txt" }, ToArray(names));
-        Assert.Equal(new string[] { "[Export]", "Count=2" }, ToArray(ZipFileHelper.ReadZipWithPassword(zip, "pw", out result)));
+        Assert.Equal(new string[] { "[Export]", "Name=Černý" }, ToArray(ZipFileHelper.ReadZipWithPassword(zip, "pw", out result)));
         Assert.Equal(string.Empty, result);
-        Assert.Equal(new string[] { "[Export]", "Count=2" }, ToArray(ZipFileHelper.ReadZipLines(zip, "data.txt", "pw", out result)));
+        Assert.Equal(new string[] { "[Export]", "Name=Černý" }, ToArray(ZipFileHelper.ReadZipLines(zip, "data.txt", "pw", out result)));
     }
 
     [Fact]
