@@ -594,8 +594,8 @@ sealed class DirectoryQuery
             OverrideColumn(mColumns, "GWADREPGO", AppConfig.Connections.sed.skt);
         }
 
-        // propertylist is fixed here. A later SetColumnMap changes how attributes are matched but
-        // not which ones the search asks the server for.
+        // propertylist holds the attributes the search asks the server for; a later SetColumnMap
+        // changes it along with how attributes are matched.
         propertylist = new string[mColumns.GetLength(0)];
         for(int idx = 0;idx < mColumns.GetLength(0);idx++)
         {
@@ -619,6 +619,7 @@ sealed class DirectoryQuery
             if(mColumns[idx, 0] == key)
             {
                 mColumns[idx, 1] = attribute;
+                propertylist[idx] = attribute;
                 return;
             }
         }
