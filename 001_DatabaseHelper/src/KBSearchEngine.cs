@@ -120,6 +120,16 @@ public class KBSearchEngine
         }
       }
     }
+    if(s_KBSearchParam.searchOnlyAcceptedRequests)
+    {
+      sqlSelect += string.Format(" AND A_THDUserRequest.THDRequestStatus_FK IN (SELECT A_THDRequestStatus.THDRequestStatus_PK FROM THDRequestStatus A_THDRequestStatus WHERE A_THDRequestStatus.RequestStatusCode = '{0}') ", 
+                                 HDRequestStatus.GetRequestStatusCode(RequestStatuses.accepted));
+    }
+    if(s_KBSearchParam.minRequestPriority != -1)
+    {
+      // The priorities' keys rise with their level, as the initial data inserts them (none first, critical last).
+      sqlSelect += string.Format(" AND A_THDUserRequest.THDRequestPriority_FK >= '{0}' ", s_KBSearchParam.minRequestPriority);
+    }
     if(s_KBSearchParam.tPerson_PK != -1)
     {
       sqlSelect += string.Format(" AND A_THDUserRequest.TCreatePerson_FK = {0} ", s_KBSearchParam.tPerson_PK);

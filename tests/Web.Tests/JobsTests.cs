@@ -114,4 +114,51 @@ public partial class JobsTests
         HDUserRequest.UpdateUserKBRating(number, 1);
         Assert.Contains(subject, other.Get(detail));
     }
+
+    // Two requests of the user in the knowledge base, both found by one word of their subjects: the second is changed
+    // by the given statement (@p0 its number); returns the numbers.
+    static int[] KBPair(string word, string change)
+    {
+        var user = new Browser();
+        user.LogIn(Site.Person("plainuser", "U"), "admin");
+        int[] numbers = { NewRequest(user, word + " one"), NewRequest(user, word + " two") };
+        foreach (int number in numbers) HDUserRequest.UpdateUserKBRating(number, 1);
+        Site.Sql(change, numbers[1]);
+        return numbers;
+    }
+
+    // The requests the knowledge base search finds for the word in the subjects of user requests.
+    static List<int> KBHits(string word, Func<KBSearchEngine.S_KBSearchParam, KBSearchEngine.S_KBSearchParam> filter)
+    {
+        KBSearchEngine.S_KBSearchParam search;
+        KBSearchEngine.InitializeKBSearchParamStruct(out search);
+        search.searchInSubject = true;
+        search.kbType = "U";
+        search.searchedText = word;
+        var found = new List<int>();
+        var connection = DatabaseHelper.GetDBConnection();
+        using (var reader = KBSearchEngine.SearchInKB(filter(search), connection))
+            while (reader.Read()) found.Add(Convert.ToInt32(reader["THDUserRequest_PK"]));
+        connection.Close();
+        return found;
+    }
+
+    [Fact]
+    public void TheKnowledgeBaseSearchForAcceptedRequestsOnlyFindsTheAcceptedOne()
+    {
+        string word = "Mouse" + Guid.NewGuid().ToString("N");
+        int[] numbers = KBPair(word, "UPDATE THDUserRequest SET THDRequestStatus_FK = (SELECT THDRequestStatus_PK FROM THDRequestStatus "
+            + "WHERE RequestStatusCode = 'Accepted') WHERE THDUserRequest_PK = @p0");
+        Assert.Equal(new[] { numbers[1] }, KBHits(word, s => { s.searchOnlyAcceptedRequests = true; return s; }));
+    }
+
+    [Fact]
+    public void TheKnowledgeBaseSearchWithAMinimumPriorityLeavesOutLowerOnes()
+    {
+        string word = "Monitor" + Guid.NewGuid().ToString("N");
+        int[] numbers = KBPair(word, "UPDATE THDUserRequest SET THDRequestPriority_FK = (SELECT THDRequestPriority_PK FROM THDRequestPriority "
+            + "WHERE RequestPriorityCode = 'High') WHERE THDUserRequest_PK = @p0");
+        long middle = Convert.ToInt64(Site.Sql("SELECT THDRequestPriority_PK FROM THDRequestPriority WHERE RequestPriorityCode = 'Middle'"));
+        Assert.Equal(new[] { numbers[1] }, KBHits(word, s => { s.minRequestPriority = middle; return s; }));
+    }
 }
