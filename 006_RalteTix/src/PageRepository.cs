@@ -269,7 +269,7 @@ public sealed class PageRepository : DataAccess
         record = PageRepository.InitPage(record);
         string format = "UPDATE application SET FIRST_NAME = '{0}', LAST_NAME = '{1}', ORGANIZATION = '{2}', " + System.Environment.NewLine + "MAIN_PHONE = '{3}', CONTACT_FAX = '{4}', ALT_PHONE = '{5}', ADDRESS_1 = '{6}', ADDRESS_2 = '{7}', " + System.Environment.NewLine + "CITY = '{8}', RESTAURANT_ID = {9}, PAYWORKS_MERCHID = {10}, CONTACT_EMAIL = '{11}', DATE_OPENED = {12}, " + System.Environment.NewLine + "DATE_VISITED = {13}, CUST_TYPE = '{14}', PIN = '{15}', ACTIVE = '{16}', arb_reseller = '{17}', loyal_account = '{18}', ep_prod_selection = '{19}', " + System.Environment.NewLine + "DATE_MODIFIED = {20}, MODIFIED_BY = {21}, MODIFIED_BY_OTHER = '{22}', WLTADV = {23}, WLTADI = {24}, WLTADT = {25} " + System.Environment.NewLine + "WHERE CUSTOMER_ID = {26} AND DATE_MODIFIED = {27}";
         string sql;
-        object[] args = new object[27];
+        object[] args = new object[28];
         args[0] = PageRepository.EscapeQuotes(record.Code);
         args[1] = PageRepository.EscapeQuotes(record.Name);
         args[2] = PageRepository.EscapeQuotes(record.Title);
@@ -290,13 +290,14 @@ public sealed class PageRepository : DataAccess
         args[17] = PageRepository.EscapeQuotes(record.Flag);
         args[18] = PageRepository.EscapeQuotes(record.Notes);
         args[19] = PageRepository.EscapeQuotes(record.Remarks);
-        args[20] = Clock.NowValue();
-        args[21] = PageRepository.EscapeQuotes(DataAccess.GetSortColumn());
-        args[22] = DataAccess.ToDbValue(((double?)record.Limits.ThirdCount));
-        args[23] = DataAccess.ToDbValue(((int?)record.SortOrder));
-        args[24] = DataAccess.ToDbValue(((int?)record.Priority));
-        args[25] = record.Id;
-        args[26] = DataAccess.GetRowLimit();
+        args[20] = DataAccess.GetRowLimit();
+        args[21] = Clock.NowValue();
+        args[22] = PageRepository.EscapeQuotes(DataAccess.GetSortColumn());
+        args[23] = DataAccess.ToDbValue(((double?)record.Limits.ThirdCount));
+        args[24] = DataAccess.ToDbValue(((int?)record.SortOrder));
+        args[25] = DataAccess.ToDbValue(((int?)record.Priority));
+        args[26] = record.Id;
+        args[27] = DataAccess.GetRowLimit();
         sql = System.String.Format(format, args);
         return (DataAccess.ExecuteNonQuery5(sql, connection, transaction) >= 0);
     }

@@ -64,6 +64,30 @@ public class StandInTests
         }
     }
 
+    // PageRepository.UpdatePage fills its UPDATE as BindUpdateParameters binds it: the row with
+    // the page's id and site code gets the page's texts and numbers.
+    [Fact]
+    public void APageUpdateIsWrittenToItsRow()
+    {
+        Exec("DROP TABLE IF EXISTS application");
+        Exec("CREATE TABLE application (CUSTOMER_ID int, FIRST_NAME varchar(1), LAST_NAME varchar(50), ORGANIZATION varchar(30), MAIN_PHONE varchar(20), CONTACT_FAX varchar(30), ALT_PHONE varchar(20), ADDRESS_1 varchar(50), ADDRESS_2 varchar(100), CITY varchar(20), RESTAURANT_ID bigint, PAYWORKS_MERCHID bigint, CONTACT_EMAIL varchar(50), DATE_OPENED bigint, DATE_VISITED bigint, CUST_TYPE varchar(5), PIN varchar(50), ACTIVE varchar(1), arb_reseller varchar(1), loyal_account varchar(200), ep_prod_selection varchar(200), DATE_MODIFIED bigint, MODIFIED_BY bigint, MODIFIED_BY_OTHER varchar(50), WLTADV bigint, WLTADI bigint, WLTADT bigint)");
+        try
+        {
+            Exec("INSERT INTO application (CUSTOMER_ID, DATE_MODIFIED) VALUES (5, " + DataAccess.GetRowLimit() + ")");
+            PageRepository.PageRecord page;
+            PageRepository.ResetPage(out page);
+            page.Id = 5;
+            page.Name = "O'Neil";
+            page.Priority = 9;
+            Assert.True(PageRepository.UpdatePage(page));
+            Assert.Equal(9, DataAccess.GetIntOrDefault("SELECT WLTADT FROM application WHERE CUSTOMER_ID = 5 AND LAST_NAME = 'O''Neil'", -1));
+        }
+        finally
+        {
+            Exec("DROP TABLE IF EXISTS application");
+        }
+    }
+
     private static void Exec(string sql)
     {
         DbConnection connection = ConnectionPool.BorrowConnection();
