@@ -217,11 +217,15 @@ public sealed class PageRepository : DataAccess
         command.Parameters.Add(DataAccess.CreateParameter("arb_reseller", System.Data.DbType.String, 1));
         command.Parameters.Add(DataAccess.CreateParameter("loyal_account", System.Data.DbType.String, 200));
         command.Parameters.Add(DataAccess.CreateParameter("ep_prod_selection", System.Data.DbType.String, 200));
+        command.Parameters.Add(DataAccess.CreateParameter("DATE_MODIFIED", System.Data.DbType.Int32, 15));
+        command.Parameters.Add(DataAccess.CreateParameter("MODIFIED_BY", System.Data.DbType.Int32, 15));
         command.Parameters.Add(DataAccess.CreateParameter("WLTADI", System.Data.DbType.Int32, 15));
         command.Parameters.Add(DataAccess.CreateParameter("WLTADIO", System.Data.DbType.String, 15));
         command.Parameters.Add(DataAccess.CreateParameter("WLTADV", System.Data.DbType.Int32, 15));
-        command.Parameters.Add(DataAccess.CreateParameter("RESELLER_CODE", System.Data.DbType.Int32, 15));
-        command.Parameters.Add(DataAccess.CreateParameter("CUSTAPP_TYPE", System.Data.DbType.Int32, 15));
+        command.Parameters.Add(DataAccess.CreateParameter("WLTADVO", System.Data.DbType.String, 15));
+        command.Parameters.Add(DataAccess.CreateParameter("MODIFIED_BY_OTHER", System.Data.DbType.String, 15));
+        command.Parameters.Add(DataAccess.CreateParameter("WLTAUIS", System.Data.DbType.Int32, 15));
+        command.Parameters.Add(DataAccess.CreateParameter("WLTADT", System.Data.DbType.Int32, 15));
         connection.Open();
         command.Prepare();
         return command;
@@ -258,7 +262,7 @@ public sealed class PageRepository : DataAccess
         command.Parameters["MODIFIED_BY_OTHER"].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
         command.Parameters["WLTADV"].Value = DataAccess.ToDbValue(((long?)record.Limits.ThirdCount));
         command.Parameters["WLTADI"].Value = DataAccess.ToDbValue2(((int?)record.SortOrder));
-        command.Parameters["CUSTAPP_TYPE"].Value = DataAccess.ToDbValue2(((int?)record.Priority));
+        command.Parameters["WLTADT"].Value = DataAccess.ToDbValue2(((int?)record.Priority));
     }
     public static bool UpdatePage(PageRepository.PageRecord record)
     {
@@ -327,11 +331,15 @@ public sealed class PageRepository : DataAccess
         command.Parameters.Add(DataAccess.CreateParameter("arb_reseller", System.Data.DbType.String, 1));
         command.Parameters.Add(DataAccess.CreateParameter("loyal_account", System.Data.DbType.String, 200));
         command.Parameters.Add(DataAccess.CreateParameter("ep_prod_selection", System.Data.DbType.String, 200));
+        command.Parameters.Add(DataAccess.CreateParameter("DATE_MODIFIED", System.Data.DbType.Int32, 15));
+        command.Parameters.Add(DataAccess.CreateParameter("MODIFIED_BY", System.Data.DbType.Int32, 15));
+        command.Parameters.Add(DataAccess.CreateParameter("MODIFIED_BY_OTHER", System.Data.DbType.String, 15));
         command.Parameters.Add(DataAccess.CreateParameter("WLTAUIS", System.Data.DbType.Int32, 15));
         command.Parameters.Add(DataAccess.CreateParameter("WLTADVO", System.Data.DbType.String, 15));
         command.Parameters.Add(DataAccess.CreateParameter("WLTADV", System.Data.DbType.Int32, 15));
-        command.Parameters.Add(DataAccess.CreateParameter("RESELLER_CODE", System.Data.DbType.Int32, 15));
-        command.Parameters.Add(DataAccess.CreateParameter("CUSTAPP_TYPE", System.Data.DbType.Int32, 15));
+        command.Parameters.Add(DataAccess.CreateParameter("WLTADI", System.Data.DbType.Int32, 15));
+        command.Parameters.Add(DataAccess.CreateParameter("WLTADT", System.Data.DbType.Int32, 15));
+        command.Parameters.Add(DataAccess.CreateParameter("DATE_MODIFIED_OLD", System.Data.DbType.Int32, 15));
         connection.Open();
         command.Prepare();
         return command;
@@ -364,7 +372,7 @@ public sealed class PageRepository : DataAccess
         command.Parameters["MODIFIED_BY_OTHER"].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
         command.Parameters["WLTADV"].Value = DataAccess.ToDbValue(((long?)record.Limits.ThirdCount));
         command.Parameters["WLTADI"].Value = DataAccess.ToDbValue2(((int?)record.SortOrder));
-        command.Parameters["CUSTAPP_TYPE"].Value = DataAccess.ToDbValue2(((int?)record.Priority));
+        command.Parameters["WLTADT"].Value = DataAccess.ToDbValue2(((int?)record.Priority));
     }
     public static bool DeletePageSet(int customerId)
     {

@@ -1,5 +1,7 @@
 using System;
 using System.Data.Common;
+using System.Data.SqlClient;
+using System.Text.RegularExpressions;
 using Xunit;
 
 // Needs the SQL Server stand-in (stubs/SqlServer/start.sh) on 127.0.0.1:1433 with the
@@ -85,6 +87,36 @@ public class StandInTests
         finally
         {
             Exec("DROP TABLE IF EXISTS application");
+        }
+    }
+
+    // The prepared page insert and update hold a parameter for each name their statement uses,
+    // under the name CreateParameter gives it, so binding a page finds each one.
+    [Fact]
+    public void ThePreparedPageInsertHasEachParameterItsStatementNames()
+    {
+        AssertEachNameHasItsParameter(PageRepository.BuildInsertCommand(new SqlConnection(ConnectionString)));
+    }
+
+    [Fact]
+    public void ThePreparedPageUpdateHasEachParameterItsStatementNames()
+    {
+        AssertEachNameHasItsParameter(PageRepository.BuildUpdateCommand(new SqlConnection(ConnectionString)));
+    }
+
+    private static void AssertEachNameHasItsParameter(DbCommand command)
+    {
+        try
+        {
+            foreach (Match name in Regex.Matches(command.CommandText, ":(\\w+)"))
+            {
+                string parameter = DataAccess.CreateParameter(name.Groups[1].Value, System.Data.DbType.Int32, 15).ParameterName;
+                Assert.True(command.Parameters.Contains(parameter), name.Value);
+            }
+        }
+        finally
+        {
+            command.Connection.Close();
         }
     }
 
