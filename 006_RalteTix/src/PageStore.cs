@@ -243,7 +243,7 @@ public sealed class PageStore : DataAccess
 		command.Parameters["p_kodu"].Value = record.Amount;
 		command.Parameters["ekraya_short_tipi"].Value = record.Description;
 		command.Parameters["ekraya_long_tipi"].Value = DataAccess.ToDbValue(record.Reference);
-		command.Parameters[":ekraya_ribbon_yazisi"].Value = record.Name;
+		command.Parameters["ekraya_ribbon_yazisi"].Value = record.Name;
 		command.Parameters["ekran_exe_adi"].Value = DataAccess.ToDbValue(record.Address);
 		command.Parameters["miktar_ondalik_basamak"].Value = DataAccess.ToDbValue2(new int?(record.StartNumber));
 		command.Parameters["tutar_ondalik_basamak"].Value = DataAccess.ToDbValue2(new int?(record.EndNumber));
