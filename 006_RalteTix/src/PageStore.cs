@@ -249,8 +249,8 @@ public sealed class PageStore : DataAccess
 		command.Parameters["tutar_ondalik_basamak"].Value = DataAccess.ToDbValue2(new int?(record.EndNumber));
 		command.Parameters["ky_ekran_hotkey_char"].Value = DataAccess.ToDbValue(record.Contact);
 		command.Parameters["durumu"].Value = record.Status;
-		command.Parameters["kayit_tarihi"].Value = DataAccess.ToDbValue(new long?(Clock.gxc()));
-		command.Parameters["kt_kodu"].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
+		command.Parameters["kayit_tarihi"].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
+		command.Parameters["kt_kodu"].Value = DataAccess.ToDbValue(new long?(Clock.gxc()));
 		command.Parameters["kayit_soy_sirano"].Value = DataAccess.ToDbValue(new long?(record.Extra.gtn));
 		command.Parameters["v_kt_kodu"].Value = DataAccess.ToDbValue2(new int?(record.Sequence));
 	}
