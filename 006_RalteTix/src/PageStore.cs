@@ -381,7 +381,6 @@ public sealed class PageStore : DataAccess
 		{
 			filter += string.Format(" AND ( ekran_tanimlama.rpy_kodu = ( SELECT rpy_kodu" + System.Environment.NewLine + "                                                  FROM rpy_tanimlama" + System.Environment.NewLine + "                                                  WHERE gmy_modul_lokal_adi_short_tipi = '{0}' ) ) ", PageStore.EscapeSqlText(moduleType));
 		}
-		filter += " User=ZenmenixPARK))";
 		return filter;
 	}
 

@@ -48,4 +48,12 @@ public class DbValueTests
             Thread.CurrentThread.CurrentCulture = previous;
         }
     }
+
+    // The screen filter of the import's report grid is its conditions and nothing after them.
+    [Fact]
+    public void TheScreenFilterEndsWithItsLastCondition()
+    {
+        Assert.Equal("ekran_tanimlama.ribbon_tag_yazma LIKE @ribbon_tag  AND IFNULL(VisibleByLisansUser.ekrany_kodu,3) = 3 ",
+            PageStore.BuildSummaryA(3, -1, -1L, -1L, string.Empty, string.Empty));
+    }
 }
