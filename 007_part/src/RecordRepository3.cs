@@ -268,7 +268,7 @@ public sealed class RecordRepository3 : DataAccess
         return cmd;
     }
 
-    public static void SetInsertParameters(RecordData row, System.Data.Common.DbCommand cmd)
+    public static void SetInsertParameters(ref RecordData row, System.Data.Common.DbCommand cmd)
     {
         if (row.Id == -1)
         {
