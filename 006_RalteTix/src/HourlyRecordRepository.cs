@@ -210,10 +210,9 @@ public sealed class HourlyRecordRepository : DataAccess
     }
 
     //Guardar partes por hora en fecha determinada usando command (sentencia multilínea)
-    public static void BindSaveParameters(HourlyRecord entry, DbCommand command)
+    public static void BindSaveParameters(ref HourlyRecord entry, DbCommand command)
     {
-        // entry is a copy here too, so an id drawn for a new record is not visible to the caller
-        // after binding.
+        // entry is the caller's record, so an id drawn for a new record is kept in it.
         if (entry.Id == -1)
         {
             //Si es un nuevo registro recuperamos su id para insertar

@@ -230,7 +230,7 @@ public sealed class PageRepository : DataAccess
         command.Prepare();
         return command;
     }
-    public static void BindInsertParameters(PageRepository.PageRecord record, System.Data.Common.DbCommand command)
+    public static void BindInsertParameters(ref PageRepository.PageRecord record, System.Data.Common.DbCommand command)
     {
         if (record.Id == -1)
         {

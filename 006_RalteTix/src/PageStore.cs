@@ -228,10 +228,9 @@ public sealed class PageStore : DataAccess
 	}
 	/// <summary>
 	/// Parameters are looked up by name, so every name used here must match one added in
-	/// CreateInsertCommand. A key drawn here for Id == -1 lives only in this method's copy of the
-	/// struct, so the caller never sees it.
+	/// CreateInsertCommand. A key drawn here for Id == -1 is kept in the caller's record.
 	/// </summary>
-	public static void FillParameters(PageStore.PageData record, System.Data.Common.DbCommand command)
+	public static void FillParameters(ref PageStore.PageData record, System.Data.Common.DbCommand command)
 	{
 		if (record.Id == -1)
 		{
