@@ -228,10 +228,9 @@ public sealed class PageStore : DataAccess
 	}
 	/// <summary>
 	/// Parameters are looked up by name, so every name used here must match one added in
-	/// CreateInsertCommand. A key drawn here for Id == -1 lives only in this method's copy of the
-	/// struct, so the caller never sees it.
+	/// CreateInsertCommand. A key drawn here for Id == -1 is kept in the caller's record.
 	/// </summary>
-	public static void FillParameters(PageStore.PageData record, System.Data.Common.DbCommand command)
+	public static void FillParameters(ref PageStore.PageData record, System.Data.Common.DbCommand command)
 	{
 		if (record.Id == -1)
 		{
@@ -243,14 +242,14 @@ public sealed class PageStore : DataAccess
 		command.Parameters["p_kodu"].Value = record.Amount;
 		command.Parameters["ekraya_short_tipi"].Value = record.Description;
 		command.Parameters["ekraya_long_tipi"].Value = DataAccess.ToDbValue(record.Reference);
-		command.Parameters[":ekraya_ribbon_yazisi"].Value = record.Name;
+		command.Parameters["ekraya_ribbon_yazisi"].Value = record.Name;
 		command.Parameters["ekran_exe_adi"].Value = DataAccess.ToDbValue(record.Address);
 		command.Parameters["miktar_ondalik_basamak"].Value = DataAccess.ToDbValue2(new int?(record.StartNumber));
 		command.Parameters["tutar_ondalik_basamak"].Value = DataAccess.ToDbValue2(new int?(record.EndNumber));
 		command.Parameters["ky_ekran_hotkey_char"].Value = DataAccess.ToDbValue(record.Contact);
 		command.Parameters["durumu"].Value = record.Status;
-		command.Parameters["kayit_tarihi"].Value = DataAccess.ToDbValue(new long?(Clock.gxc()));
-		command.Parameters["kt_kodu"].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
+		command.Parameters["kayit_tarihi"].Value = DataAccess.ToDbValue(DataAccess.GetSortColumn());
+		command.Parameters["kt_kodu"].Value = DataAccess.ToDbValue(new long?(Clock.gxc()));
 		command.Parameters["kayit_soy_sirano"].Value = DataAccess.ToDbValue(new long?(record.Extra.gtn));
 		command.Parameters["v_kt_kodu"].Value = DataAccess.ToDbValue2(new int?(record.Sequence));
 	}
@@ -381,7 +380,6 @@ public sealed class PageStore : DataAccess
 		{
 			filter += string.Format(" AND ( ekran_tanimlama.rpy_kodu = ( SELECT rpy_kodu" + System.Environment.NewLine + "                                                  FROM rpy_tanimlama" + System.Environment.NewLine + "                                                  WHERE gmy_modul_lokal_adi_short_tipi = '{0}' ) ) ", PageStore.EscapeSqlText(moduleType));
 		}
-		filter += " User=ZenmenixPARK))";
 		return filter;
 	}
 

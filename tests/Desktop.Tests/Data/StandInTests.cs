@@ -1,5 +1,7 @@
 using System;
 using System.Data.Common;
+using System.Data.SqlClient;
+using System.Text.RegularExpressions;
 using Xunit;
 
 // Needs the SQL Server stand-in (stubs/SqlServer/start.sh) on 127.0.0.1:1433 with the
@@ -61,6 +63,60 @@ public class StandInTests
         finally
         {
             Exec("DROP TABLE IF EXISTS support_account_usage_yearly");
+        }
+    }
+
+    // PageRepository.UpdatePage fills its UPDATE as BindUpdateParameters binds it: the row with
+    // the page's id and site code gets the page's texts and numbers.
+    [Fact]
+    public void APageUpdateIsWrittenToItsRow()
+    {
+        Exec("DROP TABLE IF EXISTS application");
+        Exec("CREATE TABLE application (CUSTOMER_ID int, FIRST_NAME varchar(1), LAST_NAME varchar(50), ORGANIZATION varchar(30), MAIN_PHONE varchar(20), CONTACT_FAX varchar(30), ALT_PHONE varchar(20), ADDRESS_1 varchar(50), ADDRESS_2 varchar(100), CITY varchar(20), RESTAURANT_ID bigint, PAYWORKS_MERCHID bigint, CONTACT_EMAIL varchar(50), DATE_OPENED bigint, DATE_VISITED bigint, CUST_TYPE varchar(5), PIN varchar(50), ACTIVE varchar(1), arb_reseller varchar(1), loyal_account varchar(200), ep_prod_selection varchar(200), DATE_MODIFIED bigint, MODIFIED_BY bigint, MODIFIED_BY_OTHER varchar(50), WLTADV bigint, WLTADI bigint, WLTADT bigint)");
+        try
+        {
+            Exec("INSERT INTO application (CUSTOMER_ID, DATE_MODIFIED) VALUES (5, " + DataAccess.GetRowLimit() + ")");
+            PageRepository.PageRecord page;
+            PageRepository.ResetPage(out page);
+            page.Id = 5;
+            page.Name = "O'Neil";
+            page.Priority = 9;
+            Assert.True(PageRepository.UpdatePage(page));
+            Assert.Equal(9, DataAccess.GetIntOrDefault("SELECT WLTADT FROM application WHERE CUSTOMER_ID = 5 AND LAST_NAME = 'O''Neil'", -1));
+        }
+        finally
+        {
+            Exec("DROP TABLE IF EXISTS application");
+        }
+    }
+
+    // The prepared page insert and update hold a parameter for each name their statement uses,
+    // under the name CreateParameter gives it, so binding a page finds each one.
+    [Fact]
+    public void ThePreparedPageInsertHasEachParameterItsStatementNames()
+    {
+        AssertEachNameHasItsParameter(PageRepository.BuildInsertCommand(new SqlConnection(ConnectionString)));
+    }
+
+    [Fact]
+    public void ThePreparedPageUpdateHasEachParameterItsStatementNames()
+    {
+        AssertEachNameHasItsParameter(PageRepository.BuildUpdateCommand(new SqlConnection(ConnectionString)));
+    }
+
+    private static void AssertEachNameHasItsParameter(DbCommand command)
+    {
+        try
+        {
+            foreach (Match name in Regex.Matches(command.CommandText, ":(\\w+)"))
+            {
+                string parameter = DataAccess.CreateParameter(name.Groups[1].Value, System.Data.DbType.Int32, 15).ParameterName;
+                Assert.True(command.Parameters.Contains(parameter), name.Value);
+            }
+        }
+        finally
+        {
+            command.Connection.Close();
         }
     }
 
