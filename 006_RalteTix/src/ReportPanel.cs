@@ -904,7 +904,7 @@ public sealed partial class ReportPanel : UserControl
             gaugeControl.BackColor = groupControl1.BackColor;
 
             // Ranges must be rebuilt in a fixed order of up to three entries, because
-            // ShowGaugeData reaches them by index 0, 1 and 2.
+            // ShowGaugeData reaches them in that order.
             arcScale.Ranges.Clear();
 
             ArcScaleRange range;
@@ -1222,25 +1222,25 @@ public sealed partial class ReportPanel : UserControl
             // stored range of 33 to 66 becomes 82.5 to 165 on the scale.
             float fct = (float)max / 100F;
 
-            // Ranges are reached by index 0, 1 and 2, but Load adds a range only when its three
-            // settings all have values. If an earlier group is missing, a later group's index
-            // points at a different range or past the end, and the outer catch swallows the error.
-            if (GetGaugeSettings().Limit.HasValue && GetGaugeSettings().Offset.HasValue)
+            // Load adds a range only when its three settings all have values, so the ranges are
+            // reached in the order Load added them, with the same checks.
+            int index = 0;
+            if (GetGaugeSettings().Limit.HasValue && GetGaugeSettings().Offset.HasValue && GetGaugeSettings().Length.HasValue)
             {
-                this.arcScale.Ranges[0].StartValue = GetGaugeSettings().Limit.Value * fct;
-                this.arcScale.Ranges[0].EndValue = GetGaugeSettings().Offset.Value * fct;
+                this.arcScale.Ranges[index].StartValue = GetGaugeSettings().Limit.Value * fct;
+                this.arcScale.Ranges[index++].EndValue = GetGaugeSettings().Offset.Value * fct;
             }
 
-            if (GetGaugeSettings().Width.HasValue && GetGaugeSettings().Height.HasValue)
+            if (GetGaugeSettings().Width.HasValue && GetGaugeSettings().Height.HasValue && GetGaugeSettings().Depth.HasValue)
             {
-                this.arcScale.Ranges[1].StartValue = GetGaugeSettings().Width.Value * fct;
-                this.arcScale.Ranges[1].EndValue = GetGaugeSettings().Height.Value * fct;
+                this.arcScale.Ranges[index].StartValue = GetGaugeSettings().Width.Value * fct;
+                this.arcScale.Ranges[index++].EndValue = GetGaugeSettings().Height.Value * fct;
             }
 
-            if (GetGaugeSettings().Level.HasValue && GetGaugeSettings().Sequence.HasValue)
+            if (GetGaugeSettings().Level.HasValue && GetGaugeSettings().Sequence.HasValue && GetGaugeSettings().Revision.HasValue)
             {
-                this.arcScale.Ranges[2].StartValue = GetGaugeSettings().Level.Value * fct;
-                this.arcScale.Ranges[2].EndValue = GetGaugeSettings().Sequence.Value * fct;
+                this.arcScale.Ranges[index].StartValue = GetGaugeSettings().Level.Value * fct;
+                this.arcScale.Ranges[index].EndValue = GetGaugeSettings().Sequence.Value * fct;
             }
         }
         catch

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraCharts;
+using DevExpress.XtraGauges.Win.Gauges.Circular;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
@@ -240,10 +241,13 @@ public class DashboardMeterTests : IDisposable
         Directory.Delete(folder, true);
     }
 
-    [Fact]
-    public void AMeterShowsTheFirstValueOnAScaleUpToTheSecondWithRangesAsPercentages()
+    /// <summary>
+    /// Shows a meter whose stored queries give 40 and 250, its other settings changed by set, and
+    /// gives its scale once the fetch has been shown.
+    /// </summary>
+    private static ArcScaleComponent Meter(Func<DocumentStore.DocumentData, DocumentStore.DocumentData> set)
     {
-        float[] shown = null;
+        ArcScaleComponent scale = null;
         StartUi.Run(() =>
         {
             using (Form host = new Form())
@@ -253,21 +257,47 @@ public class DashboardMeterTests : IDisposable
                 DocumentStore.ResetDocument(out settings);
                 settings.Body = "SELECT 40";
                 settings.Summary = "SELECT 250";
-                settings.Limit = 0;
-                settings.Offset = 40;
-                panel.SetGaugeSettings(settings);
+                panel.SetGaugeSettings(set(settings));
                 host.Controls.Add(panel);
                 host.Show();
-                DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent scale = Reach.Field<DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent>(panel, "arcScale");
+                scale = Reach.Field<ArcScaleComponent>(panel, "arcScale");
                 panel.Refresh();
                 for (int i = 0; i < 200 && scale.MaxValue != 250f; i++)
                 {
                     Application.DoEvents();
                     Thread.Sleep(25);
                 }
-                shown = new[] { scale.Value, scale.MaxValue, scale.Ranges[0].StartValue, scale.Ranges[0].EndValue };
             }
         });
-        Assert.Equal(new[] { 40f, 250f, 0f, 100f }, shown);
+        return scale;
+    }
+
+    [Fact]
+    public void AMeterShowsTheFirstValueOnAScaleUpToTheSecondWithRangesAsPercentages()
+    {
+        ArcScaleComponent scale = Meter(settings =>
+        {
+            settings.Limit = 0;
+            settings.Offset = 40;
+            return settings;
+        });
+        Assert.Equal(new[] { 40f, 250f, 0f, 100f }, new[] { scale.Value, scale.MaxValue, scale.Ranges[0].StartValue, scale.Ranges[0].EndValue });
+    }
+
+    // A range whose settings are missing is not on the scale, so the ranges after it are scaled
+    // by their own settings.
+    [Fact]
+    public void WithoutTheFirstRangeTheOtherRangesAreScaledByTheirOwnSettings()
+    {
+        ArcScaleComponent scale = Meter(settings =>
+        {
+            settings.Limit = null;
+            settings.Width = 0;
+            settings.Height = 40;
+            settings.Level = 40;
+            settings.Sequence = 80;
+            return settings;
+        });
+        Assert.Equal(new[] { 0f, 100f, 100f, 200f }, new[] { scale.Ranges[0].StartValue, scale.Ranges[0].EndValue, scale.Ranges[1].StartValue, scale.Ranges[1].EndValue });
     }
 }
