@@ -1317,8 +1317,11 @@ public sealed partial class ReportPanel : UserControl
                 this.ShowLabelData((System.Windows.Forms.Label)target, ds.Tables[0]);
         }
 
-        // On the fetch thread this image is set without Invoke, unlike the view updates above.
-        this.statusPictureBox.Image = LocalizedResources.GetImage96();
+        // On the fetch thread this image is set through Invoke too, like the view updates above.
+        if (this.InvokeRequired)
+            this.Invoke((MethodInvoker)delegate { this.statusPictureBox.Image = LocalizedResources.GetImage96(); });
+        else
+            this.statusPictureBox.Image = LocalizedResources.GetImage96();
 
         // An exception from the notifier is swallowed so it cannot break the fetch callback.
         if (this.GetProgressNotifier() != null)

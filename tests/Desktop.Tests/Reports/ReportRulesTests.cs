@@ -361,6 +361,37 @@ public class DashboardPanelTests : IDisposable
         Assert.Equal("L0", tile.Text);
         Assert.Equal(string.Empty, Reach.Field<Label>(panel, "tileValueLabel1").Text);
     }
+
+    // On the fetch thread the panel's controls are reached only through Invoke, so the result
+    // shows while Windows Forms checks every control for calls from other threads.
+    [Fact]
+    public void AResultHandedOnTheFetchThreadReachesThePanelOnItsOwnThread()
+    {
+        ReportPanel panel = Open("SP_TILE", null);
+        Label tile = Reach.Field<Label>(panel, "tileValueLabel1");
+        Exception error = null;
+        bool check = Control.CheckForIllegalCrossThreadCalls;
+        Control.CheckForIllegalCrossThreadCalls = true;
+        Thread fetch = new Thread(() =>
+        {
+            try
+            {
+                Hand(panel, tile, FiveRows());
+            }
+            catch (Exception ex)
+            {
+                error = ex;
+            }
+        });
+        fetch.Start();
+        while (fetch.IsAlive)
+        {
+            Application.DoEvents();
+        }
+        Control.CheckForIllegalCrossThreadCalls = check;
+        Assert.Null(error);
+        Assert.Equal("L0", tile.Text);
+    }
 }
 // The report window's tree: RunReport finds each report by its entry's name and asks for a record
 // only under the default root, so each report that reads the picked record must sit under that
