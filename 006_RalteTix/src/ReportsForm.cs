@@ -1567,9 +1567,13 @@ public sealed class ReportsForm : ButtonDialog
 
 	private void newReportButton_Click(object sender, EventArgs e)
 	{
-		// Each new layout is saved under the same fixed file name in the reports folder, so an
-		// existing file with that name is overwritten.
+		// Each new layout is saved under the same fixed file name in the reports folder; when a
+		// file with that name exists, the new layout gets a unique name beside it instead.
 		string fileName = Path.Combine(AppConfig.Connections.Paths.ReportsFolder, StringTable.Get(-1733993654));
+		if (File.Exists(fileName))
+		{
+			fileName = FileHelper.BuildUniqueFilePath(fileName, string.Empty, string.Empty);
+		}
 		ReportPageBuilder.WriteStampFile();
 		XRDesignFormEx xRDesignFormEx = new XRDesignFormEx();
 		xRDesignFormEx.OpenReport(new XtraReport());

@@ -106,6 +106,23 @@ public class ReportsFormTests : IDisposable
     }
 
     [Fact]
+    public void ASecondNewLayoutKeepsTheFirstLayoutsFile()
+    {
+        string first = null;
+        List<Exception> errors = Open<ReportsForm>("OpenReports", form =>
+        {
+            first = Path.Combine(AppConfig.Settings.Folders.ReportsDir, StringTable.Get(-1733993654));
+            Click(form, "newReportButton_Click");
+            // The first layout as its designer saved it.
+            File.WriteAllText(first, "first");
+            Click(form, "newReportButton_Click");
+            Assert.Equal("first", File.ReadAllText(first));
+            Assert.Equal(2, Directory.GetFiles(AppConfig.Settings.Folders.ReportsDir).Length);
+        });
+        Assert.Empty(errors);
+    }
+
+    [Fact]
     public void ClosingWithoutAFontPickedKeepsTheStoredFontNames()
     {
         List<Exception> errors = Open<ReportsForm>("OpenReports", form =>
