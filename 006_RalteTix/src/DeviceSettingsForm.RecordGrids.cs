@@ -28,7 +28,7 @@ public sealed partial class DeviceSettingsForm : ButtonDialog
 		else if (ActionButtonTwo.Checked)
 		{
 			ExtraLabelTwo.Text   = LocalizedResources.GetString150();
-			category = RecordRepository12.RecordCategory.Neuspelo;
+			category = RecordRepository12.RecordCategory.UPripremi;
 		}
 		else if (ActionButtonThree.Checked)
 		{
@@ -43,7 +43,7 @@ public sealed partial class DeviceSettingsForm : ButtonDialog
 		else if (ActionButtonFive.Checked)
 		{
 			ExtraLabelTwo.Text   = LocalizedResources.GetString153();
-			category = RecordRepository12.RecordCategory.UPripremi;
+			category = RecordRepository12.RecordCategory.Neuspelo;
 		}
 		System.Data.DataSet records = null;
 		if (IsLoaded)
