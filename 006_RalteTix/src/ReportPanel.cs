@@ -1116,9 +1116,9 @@ public sealed partial class ReportPanel : UserControl
 
     private void ShowGridData(GridControl grid, DataTable table)
     {
-        // TimeSpan.Seconds is only the seconds part, so a fetch of 75 seconds shows "15 Sn...".
+        // The whole seconds since the fetch began, so a fetch of 75 seconds shows "75 Sn...".
         // The same applies in the other Show methods.
-        elapsedLabel.Text = DateTime.Now.Subtract(fetchingStartDateTime).Seconds.ToString() + " Sn...";
+        elapsedLabel.Text = ((int)DateTime.Now.Subtract(fetchingStartDateTime).TotalSeconds).ToString() + " Sn...";
         refreshButton.Enabled = true;
         dataButton.Enabled = true;
 
@@ -1156,7 +1156,7 @@ public sealed partial class ReportPanel : UserControl
     /// </summary>
     private void ShowChartData(ChartControl chart, DataTable table)
     {
-        elapsedLabel.Text = DateTime.Now.Subtract(fetchingStartDateTime).Seconds.ToString() + " Sn...";
+        elapsedLabel.Text = ((int)DateTime.Now.Subtract(fetchingStartDateTime).TotalSeconds).ToString() + " Sn...";
         refreshButton.Enabled = true;
         dataButton.Enabled = true;
 
@@ -1173,7 +1173,7 @@ public sealed partial class ReportPanel : UserControl
 
     private void ShowGaugeData(ArcScaleComponent scale, DataSet ds)
     {
-        elapsedLabel.Text = DateTime.Now.Subtract(fetchingStartDateTime).Seconds.ToString() + " Sn...";
+        elapsedLabel.Text = ((int)DateTime.Now.Subtract(fetchingStartDateTime).TotalSeconds).ToString() + " Sn...";
         refreshButton.Enabled = true;
         dataButton.Enabled = true;
 
@@ -1250,7 +1250,7 @@ public sealed partial class ReportPanel : UserControl
 
     private void ShowLabelData(System.Windows.Forms.Label label, DataTable dt)
     {
-        elapsedLabel.Text = DateTime.Now.Subtract(fetchingStartDateTime).Seconds.ToString() + " Sn...";
+        elapsedLabel.Text = ((int)DateTime.Now.Subtract(fetchingStartDateTime).TotalSeconds).ToString() + " Sn...";
         refreshButton.Enabled = true;
         dataButton.Enabled = true;
 

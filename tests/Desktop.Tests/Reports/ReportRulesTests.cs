@@ -392,6 +392,17 @@ public class DashboardPanelTests : IDisposable
         Assert.Null(error);
         Assert.Equal("L0", tile.Text);
     }
+
+    // The elapsed time counts every second since the fetch began, past the first minute too.
+    [Fact]
+    public void AFetchOfOverAMinuteShowsItsWholeSeconds()
+    {
+        ReportPanel panel = Open("SP_TILE", null);
+        Label tile = Reach.Field<Label>(panel, "tileValueLabel1");
+        typeof(ReportPanel).GetField("fetchingStartDateTime", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(panel, DateTime.Now.AddSeconds(-75));
+        Hand(panel, tile, FiveRows());
+        Assert.Equal("75 Sn...", Reach.Field<Label>(panel, "elapsedLabel").Text);
+    }
 }
 // The report window's tree: RunReport finds each report by its entry's name and asks for a record
 // only under the default root, so each report that reads the picked record must sit under that
