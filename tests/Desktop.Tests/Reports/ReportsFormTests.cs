@@ -15,9 +15,11 @@ using Xunit;
 public class ReportsFormTests : IDisposable
 {
     private readonly string folder = Path.Combine(Path.GetTempPath(), "reports-form-" + Guid.NewGuid().ToString("N"));
+    private readonly string savedFolder = AppConfig.Settings.Folders.ConfigDir;
 
     public void Dispose()
     {
+        AppConfig.Settings.Folders.ConfigDir = savedFolder;
         // Closing the main window removes the reports folder (MainForm2.OnFormClosing).
         if (Directory.Exists(folder))
         {
