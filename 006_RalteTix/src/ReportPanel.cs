@@ -904,7 +904,7 @@ public sealed partial class ReportPanel : UserControl
             gaugeControl.BackColor = groupControl1.BackColor;
 
             // Ranges must be rebuilt in a fixed order of up to three entries, because
-            // ShowGaugeData reaches them by index 0, 1 and 2.
+            // ShowGaugeData reaches them in that order.
             arcScale.Ranges.Clear();
 
             ArcScaleRange range;
@@ -1116,9 +1116,9 @@ public sealed partial class ReportPanel : UserControl
 
     private void ShowGridData(GridControl grid, DataTable table)
     {
-        // TimeSpan.Seconds is only the seconds part, so a fetch of 75 seconds shows "15 Sn...".
+        // The whole seconds since the fetch began, so a fetch of 75 seconds shows "75 Sn...".
         // The same applies in the other Show methods.
-        elapsedLabel.Text = DateTime.Now.Subtract(fetchingStartDateTime).Seconds.ToString() + " Sn...";
+        elapsedLabel.Text = ((int)DateTime.Now.Subtract(fetchingStartDateTime).TotalSeconds).ToString() + " Sn...";
         refreshButton.Enabled = true;
         dataButton.Enabled = true;
 
@@ -1156,7 +1156,7 @@ public sealed partial class ReportPanel : UserControl
     /// </summary>
     private void ShowChartData(ChartControl chart, DataTable table)
     {
-        elapsedLabel.Text = DateTime.Now.Subtract(fetchingStartDateTime).Seconds.ToString() + " Sn...";
+        elapsedLabel.Text = ((int)DateTime.Now.Subtract(fetchingStartDateTime).TotalSeconds).ToString() + " Sn...";
         refreshButton.Enabled = true;
         dataButton.Enabled = true;
 
@@ -1173,7 +1173,7 @@ public sealed partial class ReportPanel : UserControl
 
     private void ShowGaugeData(ArcScaleComponent scale, DataSet ds)
     {
-        elapsedLabel.Text = DateTime.Now.Subtract(fetchingStartDateTime).Seconds.ToString() + " Sn...";
+        elapsedLabel.Text = ((int)DateTime.Now.Subtract(fetchingStartDateTime).TotalSeconds).ToString() + " Sn...";
         refreshButton.Enabled = true;
         dataButton.Enabled = true;
 
@@ -1222,25 +1222,25 @@ public sealed partial class ReportPanel : UserControl
             // stored range of 33 to 66 becomes 82.5 to 165 on the scale.
             float fct = (float)max / 100F;
 
-            // Ranges are reached by index 0, 1 and 2, but Load adds a range only when its three
-            // settings all have values. If an earlier group is missing, a later group's index
-            // points at a different range or past the end, and the outer catch swallows the error.
-            if (GetGaugeSettings().Limit.HasValue && GetGaugeSettings().Offset.HasValue)
+            // Load adds a range only when its three settings all have values, so the ranges are
+            // reached in the order Load added them, with the same checks.
+            int index = 0;
+            if (GetGaugeSettings().Limit.HasValue && GetGaugeSettings().Offset.HasValue && GetGaugeSettings().Length.HasValue)
             {
-                this.arcScale.Ranges[0].StartValue = GetGaugeSettings().Limit.Value * fct;
-                this.arcScale.Ranges[0].EndValue = GetGaugeSettings().Offset.Value * fct;
+                this.arcScale.Ranges[index].StartValue = GetGaugeSettings().Limit.Value * fct;
+                this.arcScale.Ranges[index++].EndValue = GetGaugeSettings().Offset.Value * fct;
             }
 
-            if (GetGaugeSettings().Width.HasValue && GetGaugeSettings().Height.HasValue)
+            if (GetGaugeSettings().Width.HasValue && GetGaugeSettings().Height.HasValue && GetGaugeSettings().Depth.HasValue)
             {
-                this.arcScale.Ranges[1].StartValue = GetGaugeSettings().Width.Value * fct;
-                this.arcScale.Ranges[1].EndValue = GetGaugeSettings().Height.Value * fct;
+                this.arcScale.Ranges[index].StartValue = GetGaugeSettings().Width.Value * fct;
+                this.arcScale.Ranges[index++].EndValue = GetGaugeSettings().Height.Value * fct;
             }
 
-            if (GetGaugeSettings().Level.HasValue && GetGaugeSettings().Sequence.HasValue)
+            if (GetGaugeSettings().Level.HasValue && GetGaugeSettings().Sequence.HasValue && GetGaugeSettings().Revision.HasValue)
             {
-                this.arcScale.Ranges[2].StartValue = GetGaugeSettings().Level.Value * fct;
-                this.arcScale.Ranges[2].EndValue = GetGaugeSettings().Sequence.Value * fct;
+                this.arcScale.Ranges[index].StartValue = GetGaugeSettings().Level.Value * fct;
+                this.arcScale.Ranges[index].EndValue = GetGaugeSettings().Sequence.Value * fct;
             }
         }
         catch
@@ -1250,7 +1250,7 @@ public sealed partial class ReportPanel : UserControl
 
     private void ShowLabelData(System.Windows.Forms.Label label, DataTable dt)
     {
-        elapsedLabel.Text = DateTime.Now.Subtract(fetchingStartDateTime).Seconds.ToString() + " Sn...";
+        elapsedLabel.Text = ((int)DateTime.Now.Subtract(fetchingStartDateTime).TotalSeconds).ToString() + " Sn...";
         refreshButton.Enabled = true;
         dataButton.Enabled = true;
 
@@ -1317,8 +1317,11 @@ public sealed partial class ReportPanel : UserControl
                 this.ShowLabelData((System.Windows.Forms.Label)target, ds.Tables[0]);
         }
 
-        // On the fetch thread this image is set without Invoke, unlike the view updates above.
-        this.statusPictureBox.Image = LocalizedResources.GetImage96();
+        // On the fetch thread this image is set through Invoke too, like the view updates above.
+        if (this.InvokeRequired)
+            this.Invoke((MethodInvoker)delegate { this.statusPictureBox.Image = LocalizedResources.GetImage96(); });
+        else
+            this.statusPictureBox.Image = LocalizedResources.GetImage96();
 
         // An exception from the notifier is swallowed so it cannot break the fetch callback.
         if (this.GetProgressNotifier() != null)

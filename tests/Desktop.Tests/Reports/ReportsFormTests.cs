@@ -15,9 +15,11 @@ using Xunit;
 public class ReportsFormTests : IDisposable
 {
     private readonly string folder = Path.Combine(Path.GetTempPath(), "reports-form-" + Guid.NewGuid().ToString("N"));
+    private readonly string savedFolder = AppConfig.Settings.Folders.ConfigDir;
 
     public void Dispose()
     {
+        AppConfig.Settings.Folders.ConfigDir = savedFolder;
         // Closing the main window removes the reports folder (MainForm2.OnFormClosing).
         if (Directory.Exists(folder))
         {
@@ -103,6 +105,23 @@ public class ReportsFormTests : IDisposable
         });
         Assert.Empty(errors);
         Assert.NotNull(designer);
+    }
+
+    [Fact]
+    public void ASecondNewLayoutKeepsTheFirstLayoutsFile()
+    {
+        string first = null;
+        List<Exception> errors = Open<ReportsForm>("OpenReports", form =>
+        {
+            first = Path.Combine(AppConfig.Settings.Folders.ReportsDir, StringTable.Get(-1733993654));
+            Click(form, "newReportButton_Click");
+            // The first layout as its designer saved it.
+            File.WriteAllText(first, "first");
+            Click(form, "newReportButton_Click");
+            Assert.Equal("first", File.ReadAllText(first));
+            Assert.Equal(2, Directory.GetFiles(AppConfig.Settings.Folders.ReportsDir).Length);
+        });
+        Assert.Empty(errors);
     }
 
     [Fact]
