@@ -1,9 +1,5 @@
 using System;
-using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using Xunit;
 
 // FileLogger and Logger write the program's log (AppConfig.logger). Silent mode (/p) sets the
@@ -68,50 +64,5 @@ public class FileLoggerTests : IDisposable
         AppConfig.logger = null;
         Logger.Error("lost");
         Assert.False(File.Exists(path));
-    }
-
-    // The directory search (DirectoryQuery, in FileLogger.cs) against the directory stand-in (stubs/Directory),
-    // which answers with the attributes a search asks for.
-    [Fact]
-    public void AColumnMappedToAnotherAttributeIsFilledByTheSearch()
-    {
-        AppConfig.logger = FileLogger.CreateWith(path, FileLogger.LogLevel.Error, false);
-        TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-        free.Start();
-        int port = ((IPEndPoint)free.LocalEndpoint).Port;
-        free.Stop();
-        string stub = AppContext.BaseDirectory;
-        while (!File.Exists(Path.Combine(stub, "stubs", "Directory", "directory.py")))
-            stub = Path.GetDirectoryName(stub.TrimEnd('/'));
-        stub = Path.Combine(stub, "stubs", "Directory");
-        Process directory = Process.Start(new ProcessStartInfo("python3", "directory.py " + port + " directory.ldif") { WorkingDirectory = stub, UseShellExecute = false });
-        try
-        {
-            for (int i = 0; i < 50 && !Listening(port); i++) Thread.Sleep(100);
-            // The column map's defaults come from the shipped settings.
-            StartUi.Run(() =>
-            {
-                DirectoryQuery query = new DirectoryQuery(DirectoryQuery.SearchKind.Computer);
-                query.SetHost("127.0.0.1");
-                query.SetPort(port);
-                query.SetBasePath("DC=helpdesk,DC=local");
-                query.SetAuthMode(DirectoryQuery.AuthenticationModes[2]);
-                query.SetUserName("admin");
-                query.SetPassword("admin");
-                query.SetColumnMap("GWADEMAIL", "cn");
-                string err;
-                Assert.True(query.SearchAll(out err), err);
-                Assert.Equal("Helpdesk Admin", query.GetResults().Rows[0]["GWADEMAIL"]);
-            });
-        }
-        finally
-        {
-            directory.Kill();
-        }
-    }
-
-    private static bool Listening(int port)
-    {
-        try { new TcpClient("127.0.0.1", port).Close(); return true; } catch (SocketException) { return false; }
     }
 }

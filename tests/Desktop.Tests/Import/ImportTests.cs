@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -211,5 +214,54 @@ public class MainWindowDropTests : IDisposable
         }
 
         Assert.True(File.Exists(path));
+    }
+}
+
+// The directory search behind the import editor's lookups (DirectoryQuery, in FileLogger.cs) against the
+// directory stand-in (stubs/Directory), which answers with the attributes a search asks for. It runs after
+// MainWindowDropTests, which counts its message box before the window tests' answering thread starts.
+[Collection("Start settings")]
+public class DirectoryQueryTests
+{
+    [Fact]
+    public void AColumnMappedToAnotherAttributeIsFilledByTheSearch()
+    {
+        TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+        free.Start();
+        int port = ((IPEndPoint)free.LocalEndpoint).Port;
+        free.Stop();
+        string stub = AppContext.BaseDirectory;
+        while (!File.Exists(Path.Combine(stub, "stubs", "Directory", "directory.py")))
+            stub = Path.GetDirectoryName(stub.TrimEnd('/'));
+        stub = Path.Combine(stub, "stubs", "Directory");
+        Process directory = Process.Start(new ProcessStartInfo("python3", "directory.py " + port + " directory.ldif") { WorkingDirectory = stub, UseShellExecute = false });
+        try
+        {
+            for (int i = 0; i < 50 && !Listening(port); i++) System.Threading.Thread.Sleep(100);
+            // The column map's defaults come from the shipped settings.
+            StartUi.Run(() =>
+            {
+                DirectoryQuery query = new DirectoryQuery(DirectoryQuery.SearchKind.Computer);
+                query.SetHost("127.0.0.1");
+                query.SetPort(port);
+                query.SetBasePath("DC=helpdesk,DC=local");
+                query.SetAuthMode(DirectoryQuery.AuthenticationModes[2]);
+                query.SetUserName("admin");
+                query.SetPassword("admin");
+                query.SetColumnMap("GWADEMAIL", "cn");
+                string err;
+                Assert.True(query.SearchAll(out err), err);
+                Assert.Equal("Helpdesk Admin", query.GetResults().Rows[0]["GWADEMAIL"]);
+            });
+        }
+        finally
+        {
+            directory.Kill();
+        }
+    }
+
+    private static bool Listening(int port)
+    {
+        try { new TcpClient("127.0.0.1", port).Close(); return true; } catch (SocketException) { return false; }
     }
 }
