@@ -122,8 +122,7 @@ public class KBSearchEngine
     }
     if(s_KBSearchParam.searchOnlyAcceptedRequests)
     {
-      sqlSelect += string.Format(" AND A_THDUserRequest.THDRequestStatus_FK IN (SELECT A_THDRequestStatus.THDRequestStatus_PK FROM THDRequestStatus A_THDRequestStatus WHERE A_THDRequestStatus.RequestStatusCode = '{0}') ", 
-                                 HDRequestStatus.GetRequestStatusCode(RequestStatuses.accepted));
+      sqlSelect += string.Format(" AND A_THDUserRequest.THDRequestStatus_FK = {0} ", HDRequestStatus.GetTHDRequestStatus_PK(RequestStatuses.accepted));
     }
     if(s_KBSearchParam.minRequestPriority != -1)
     {
