@@ -504,12 +504,6 @@ public static class TextFormatter
             || DateTime.TryParse(value, CultureInfo.CurrentCulture, DateTimeStyles.None, out date);
     }
 
-    /// <summary>The text's UTF-8 bytes.</summary>
-    public static byte[] ByteConvertUtf(string text)
-    {
-        return Encoding.UTF8.GetBytes(text ?? string.Empty);
-    }
-
     #endregion
 
     #region Line lists
