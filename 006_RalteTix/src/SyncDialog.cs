@@ -979,11 +979,11 @@ public sealed partial class SyncDialog : ButtonDialog
 					amount = TextFormatter.ParseInt(matches.Rows[0][StringTable.Get(-1733877731)].ToString());
 				}
 				// Without IncludeAll the first match is narrowed by the reader's start value; if
-				// no row passes that filter, hasMatch becomes false but matchId keeps the id from
-				// the unfiltered first row, so an update still runs.
+				// no row passes that filter, no match is kept and a new record is created.
 				if (hasMatch && !AppConfig.Connections.SyncSettings.IncludeAll)
 				{
 					matches.DefaultView.RowFilter = string.Format(StringTable.Get(-1733877640), DataAccess.GetInt(reader, StringTable.Get(-1733877530)));
+					matchId = -1;
 					hasMatch = matches.DefaultView.Count > 0;
 					if (hasMatch)
 					{
