@@ -1874,6 +1874,7 @@ public sealed partial class SyncDialog : ButtonDialog
 						if (hasMatch)
 						{
 							matches.DefaultView.RowFilter = string.Format(StringTable.Get(-1733882044), startValue);
+							matchId = -1;
 							hasMatch = matches.DefaultView.Count > 0;
 							if (hasMatch)
 							{
