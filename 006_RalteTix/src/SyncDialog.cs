@@ -1521,6 +1521,10 @@ public sealed partial class SyncDialog : ButtonDialog
 								{
 									sql = StringTable.Get(-1733879816);
 								}
+								else
+								{
+									continue;
+								}
 								clause = RecordRepository18.BuildDescriptionWithHeader(item, string.Empty);
 								//
 								if (clause == string.Empty)
