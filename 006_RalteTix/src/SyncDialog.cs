@@ -979,11 +979,11 @@ public sealed partial class SyncDialog : ButtonDialog
 					amount = TextFormatter.ParseInt(matches.Rows[0][StringTable.Get(-1733877731)].ToString());
 				}
 				// Without IncludeAll the first match is narrowed by the reader's start value; if
-				// no row passes that filter, hasMatch becomes false but matchId keeps the id from
-				// the unfiltered first row, so an update still runs.
+				// no row passes that filter, no match is kept and a new record is created.
 				if (hasMatch && !AppConfig.Connections.SyncSettings.IncludeAll)
 				{
 					matches.DefaultView.RowFilter = string.Format(StringTable.Get(-1733877640), DataAccess.GetInt(reader, StringTable.Get(-1733877530)));
+					matchId = -1;
 					hasMatch = matches.DefaultView.Count > 0;
 					if (hasMatch)
 					{
@@ -1521,6 +1521,10 @@ public sealed partial class SyncDialog : ButtonDialog
 								{
 									sql = StringTable.Get(-1733879816);
 								}
+								else
+								{
+									continue;
+								}
 								clause = RecordRepository18.BuildDescriptionWithHeader(item, string.Empty);
 								//
 								if (clause == string.Empty)
@@ -1874,6 +1878,7 @@ public sealed partial class SyncDialog : ButtonDialog
 						if (hasMatch)
 						{
 							matches.DefaultView.RowFilter = string.Format(StringTable.Get(-1733882044), startValue);
+							matchId = -1;
 							hasMatch = matches.DefaultView.Count > 0;
 							if (hasMatch)
 							{
