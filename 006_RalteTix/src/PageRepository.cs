@@ -665,7 +665,7 @@ public sealed class PageRepository : DataAccess
         string clause = System.String.Empty;
         if (userId != -1)
         {
-            clause = "INNER JOIN (SELECT 1 as USE_MANAGER FROM support_account_user WHERE USER_ID = {0} AND PERMISSION_ID = 2) as C";
+            clause = System.String.Format("INNER JOIN (SELECT 1 as USE_MANAGER FROM support_account_user WHERE USER_ID = {0} AND PERMISSION_ID = 2) as C", (userId));
         }
         else
         {

@@ -66,6 +66,24 @@ public class StandInTests
         }
     }
 
+    // PageRepository.DescribePage joins a user's manager permission: with a real user id the
+    // clause asks for that user's row.
+    [Fact]
+    public void APageDescribedForAUserJoinsThatUsersPermission()
+    {
+        Exec("DROP TABLE IF EXISTS support_account_user");
+        Exec("CREATE TABLE support_account_user (USER_ID int, PERMISSION_ID int)");
+        try
+        {
+            Exec("INSERT INTO support_account_user VALUES (5, 2)");
+            Assert.Equal(1, DataAccess.GetIntOrDefault("SELECT C.USE_MANAGER FROM (SELECT 1 AS ONE) AS A " + PageRepository.DescribePage(5) + " ON 1 = 1", -1));
+        }
+        finally
+        {
+            Exec("DROP TABLE IF EXISTS support_account_user");
+        }
+    }
+
     // PageRepository.UpdatePage fills its UPDATE as BindUpdateParameters binds it: the row with
     // the page's id and site code gets the page's texts and numbers.
     [Fact]
