@@ -484,10 +484,8 @@ public class DatabaseGeneric
     public static int ExecuteInt32ScalarSQL(string sqlStatement)
     {
         object rval = ExecuteScalarSQL(sqlStatement, null, null);
-        if (rval != null)
+        if (rval != null && rval != DBNull.Value)
         {
-            // ExecuteScalar returns DBNull for an SQL NULL and Convert.ToInt32 throws on it; only
-            // the Def variants turn that exception into defaultValue.
             return (Convert.ToInt32(rval));
         }
         return -1;
@@ -496,7 +494,7 @@ public class DatabaseGeneric
         DbConnection dbConnection_ExecSQL)
     {
         object rval = ExecuteScalarSQL(sqlStatement, dbConnection_ExecSQL, null);
-        if (rval != null)
+        if (rval != null && rval != DBNull.Value)
         {
             return (Convert.ToInt32(rval));
         }
@@ -674,7 +672,7 @@ public class DatabaseGeneric
     public static int ExecuteInt32ScalarSQL(string sqlStatement, int valueIndex)
     {
         object rval = ExecuteScalarSQL(sqlStatement, valueIndex, null, null);
-        if (rval != null)
+        if (rval != null && rval != DBNull.Value)
         {
             return (Convert.ToInt32(rval));
         }

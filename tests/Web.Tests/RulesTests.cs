@@ -44,6 +44,18 @@ public class RulesTests
     }
 
     [Fact]
+    public void AnAggregateOverNoRowsReadsAsMinusOne()
+    {
+        DatabaseConnection.CreateConnectionPoolArray(Site.ConnectionString, 1);
+        string max = "SELECT MAX(THDExpense_PK) FROM THDExpense WHERE 1 = 0";
+        Assert.Equal(-1, DatabaseGeneric.ExecuteInt32ScalarSQL(max));
+        Assert.Equal(-1, DatabaseGeneric.ExecuteInt32ScalarSQL(max, 0));
+        var connection = DatabaseConnection.GetNewDatabaseConnectionAndOpen();
+        Assert.Equal(-1, DatabaseGeneric.ExecuteInt32ScalarSQL(max, connection));
+        DatabaseConnection.FreeDatabaseConnection(connection);
+    }
+
+    [Fact]
     public void TextWrittenIntoSqlKeepsItsApostrophes()
     {
         Assert.Equal("O'Brien's cable", Site.Sql("SELECT " + DatabaseGeneric.AdjustNULLValue("O'Brien's cable")));
