@@ -535,13 +535,13 @@ internal sealed partial class CertificateService
 
             if (encrAlg == EncryptionKeySize.Diffie_Hellman)
             {
-                envelopedCms.ContentEncryptionAlgorithm.Oid = new Oid(Constants.CERT_DIFFIE_HELLMAN_ALG_OID);
+                // The content cipher stays the default; the key agreement comes from the recipient's certificate.
                 envelopedCms.ContentEncryptionAlgorithm.KeyLength = 128;
             }
             else if (encrAlg == EncryptionKeySize.RC2)
             {
                 envelopedCms.ContentEncryptionAlgorithm.Oid = new Oid(Constants.CERT_RC2128bit_ALG_OID);
-                envelopedCms.ContentEncryptionAlgorithm.KeyLength = 168;
+                envelopedCms.ContentEncryptionAlgorithm.KeyLength = 128;
             }
 
             CmsRecipientCollection recipients = new CmsRecipientCollection();
