@@ -795,7 +795,8 @@ public sealed class SqlEditorForm : ButtonDialog {
             DataSet loDS = DataAccess.FillDataSetLogged(pcSQL, "Program", false);
             DataTable loDT = loDS.Tables[0];
             // Columns are rebuilt from the result because automatic column creation is off.
-            // DateTime columns get a culture-based format and a fixed width of 120.
+            // DateTime columns show short date and long time, as the other grids do (Clock.tll),
+            // with a fixed width of 120.
             this.resultGridView.Columns.Clear();
             foreach (DataColumn loDC in loDT.Columns) {
                 DevExpress.XtraGrid.Columns.GridColumn loGridC = this.resultGridView.Columns.Add();
@@ -807,7 +808,7 @@ public sealed class SqlEditorForm : ButtonDialog {
                 //轉型 & 日期格式調整
                 if (loDC.DataType == typeof(DateTime)) {
                     loGridC.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-                    loGridC.DisplayFormat.FormatString = LanguageInfo.GetCurrentCultureName();
+                    loGridC.DisplayFormat.FormatString = "G";
                     loGridC.Width = 120;
                 }
             }

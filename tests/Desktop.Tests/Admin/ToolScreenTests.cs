@@ -149,6 +149,25 @@ namespace Desktop.Tests.Admin
         }
 
         [Fact]
+        public void SqlEditorShowsADateColumnInTheProgramsDateAndTimeForm()
+        {
+            NewTable("tool_screen_dates");
+            DataAccess.ExecuteNonQuery4("ALTER TABLE tool_screen_dates ADD d timestamp");
+            DataAccess.ExecuteNonQuery4("INSERT INTO tool_screen_dates VALUES (1, '2024-03-15 14:30:05')");
+            SqlEditorForm editor = Open<SqlEditorForm>("OpenStatusForm");
+            // The table list's own fill stops at a hidden string and leaves the list hidden; the
+            // table is put in the list and the list shown here, as that fill ends.
+            Field<DevExpress.XtraTab.XtraTabControl>(editor, "editorTabControl").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(editor, "tableTabPage");
+            ListView tables = Field<ListView>(editor, "tableListView");
+            tables.Items.Add("tool_screen_dates", "tool_screen_dates");
+            tables.Show();
+            tables.Items[0].Selected = true;
+            editor.GetType().GetMethod("tableListView_MouseClick", Private).Invoke(editor, new object[] { tables, null });
+            DevExpress.XtraGrid.Views.Grid.GridView result = Field<DevExpress.XtraGrid.Views.Grid.GridView>(editor, "resultGridView");
+            Assert.Equal(Clock.tll(Clock.ToLong(new DateTime(2024, 3, 15, 14, 30, 5))), result.GetRowCellDisplayText(0, "d"));
+        }
+
+        [Fact]
         public void AboutBoxShowsTheRuntimeAndUsageAndClosesWithItsButton()
         {
             AppConfig.Settings.ValidationState.srj = "12";
