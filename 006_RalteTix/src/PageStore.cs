@@ -467,14 +467,14 @@ public sealed class PageStore : DataAccess
 	/// </summary>
 	public static string BuildRangeText(long licenseCode, long supplierCode, int authorityCode, int userCode)
 	{
-		string sql = "CREATE OR REPLACE VIEW SELTAVAN_SERVER_DATA AS" + System.Environment.NewLine + "                           SELECT  L_KODU, TEDARIKCI_KODU, ANA_LSANS_YETK_KOD, USERNAME" + System.Environment.NewLine + "                           FROM    (";
+		string sql = "CREATE OR REPLACE VIEW SELTAVAN_SERVER_DATA AS" + System.Environment.NewLine + "                           SELECT  L_KODU, TEDARIKCI_KODU, ANA_LSANS_YETK_KOD, USERNAME" + System.Environment.NewLine + "                           FROM    ( SELECT";
 		if (licenseCode != -1L)
 		{
-			sql += string.Format(" AND IFNULL(VisibleByLisansUser.L_KODU,2147483647) = 2147483647 ", Clock.tlg(licenseCode));
+			sql += string.Format(" {0} AS L_KODU", Clock.tlg(licenseCode));
 		}
 		if (supplierCode != -1L)
 		{
-			sql += string.Format(" AND IFNULL(VisibleByLisansUser.tedarikci_kodu,-1) = {0} ", Clock.tln(supplierCode));
+			sql += string.Format(", {0} AS TEDARIKCI_KODU", Clock.tln(supplierCode));
 		}
 		if (authorityCode != -1)
 		{
@@ -482,7 +482,7 @@ public sealed class PageStore : DataAccess
 		}
 		if (userCode != -1)
 		{
-			sql += string.Format(", {0} AS USERNAME", userCode);
+			sql += string.Format(", '{0}' AS USERNAME", userCode);
 		}
 		sql += " FROM DUAL WHERE 1 = 2" + System.Environment.NewLine + "                                  UNION";
 		sql += System.Environment.NewLine + "                                  SELECT        0 AS L_KODU, 0 AS TEDARIKCI_KODU, 0 AS ANA_LSANS_YETK_KOD, 'USER' AS USERNAME" + System.Environment.NewLine + "                                  FROM DUAL" + System.Environment.NewLine + "                                )";

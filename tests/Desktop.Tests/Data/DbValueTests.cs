@@ -56,4 +56,14 @@ public class DbValueTests
         Assert.Equal("ekran_tanimlama.ribbon_tag_yazma LIKE @ribbon_tag  AND IFNULL(VisibleByLisansUser.ekrany_kodu,3) = 3 ",
             PageStore.BuildSummaryA(3, -1, -1L, -1L, string.Empty, string.Empty));
     }
+
+    // The view's first branch is a sub-select of the four given values under the view's column
+    // names; it returns no row (WHERE 1 = 2), the view's row being the fixed one after UNION.
+    [Fact]
+    public void TheServerDataViewSelectsTheGivenValuesInItsFirstBranch()
+    {
+        long day = Clock.ToLong(new DateTime(2024, 3, 15));
+        Assert.Contains("( SELECT " + day + " AS L_KODU, " + (day + 86399L) + " AS TEDARIKCI_KODU, 3 AS ANA_LSANS_YETK_KOD, '7' AS USERNAME FROM DUAL WHERE 1 = 2",
+            PageStore.BuildRangeText(day, day, 3, 7));
+    }
 }
