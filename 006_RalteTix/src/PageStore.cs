@@ -472,17 +472,33 @@ public sealed class PageStore : DataAccess
 		{
 			sql += string.Format(" {0} AS L_KODU", Clock.tlg(licenseCode));
 		}
+		else
+		{
+			sql += " NULL AS L_KODU";
+		}
 		if (supplierCode != -1L)
 		{
 			sql += string.Format(", {0} AS TEDARIKCI_KODU", Clock.tln(supplierCode));
+		}
+		else
+		{
+			sql += ", NULL AS TEDARIKCI_KODU";
 		}
 		if (authorityCode != -1)
 		{
 			sql += string.Format(", {0} AS ANA_LSANS_YETK_KOD", authorityCode);
 		}
+		else
+		{
+			sql += ", NULL AS ANA_LSANS_YETK_KOD";
+		}
 		if (userCode != -1)
 		{
 			sql += string.Format(", '{0}' AS USERNAME", userCode);
+		}
+		else
+		{
+			sql += ", NULL AS USERNAME";
 		}
 		sql += " FROM DUAL WHERE 1 = 2" + System.Environment.NewLine + "                                  UNION";
 		sql += System.Environment.NewLine + "                                  SELECT        0 AS L_KODU, 0 AS TEDARIKCI_KODU, 0 AS ANA_LSANS_YETK_KOD, 'USER' AS USERNAME" + System.Environment.NewLine + "                                  FROM DUAL" + System.Environment.NewLine + "                                )";

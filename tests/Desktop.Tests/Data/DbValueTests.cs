@@ -66,4 +66,13 @@ public class DbValueTests
         Assert.Contains("( SELECT " + day + " AS L_KODU, " + (day + 86399L) + " AS TEDARIKCI_KODU, 3 AS ANA_LSANS_YETK_KOD, '7' AS USERNAME FROM DUAL WHERE 1 = 2",
             PageStore.BuildRangeText(day, day, 3, 7));
     }
+
+    // A value left at -1 ("not set", e.g. no date or "all" chosen) keeps its column, as NULL, so
+    // both branches of the view's UNION have the same four columns.
+    [Fact]
+    public void TheServerDataViewKeepsAColumnForAValueNotSet()
+    {
+        Assert.Contains("( SELECT NULL AS L_KODU, NULL AS TEDARIKCI_KODU, NULL AS ANA_LSANS_YETK_KOD, NULL AS USERNAME FROM DUAL WHERE 1 = 2",
+            PageStore.BuildRangeText(-1L, -1L, -1, -1));
+    }
 }
