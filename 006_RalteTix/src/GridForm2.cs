@@ -159,7 +159,7 @@ public sealed class GridForm2 : ButtonDialog
                     if (dataColumn.DataType == typeof (DateTime))
                     {
                         gridColumn.DisplayFormat.FormatType = FormatType.DateTime;
-                        gridColumn.DisplayFormat.FormatString = LanguageInfo.GetCurrentCultureName();
+                        gridColumn.DisplayFormat.FormatString = "G";
                         gridColumn.Width = 120;
                     }
                 }

@@ -403,6 +403,22 @@ public class DashboardPanelTests : IDisposable
         Hand(panel, tile, FiveRows());
         Assert.Equal("75 Sn...", Reach.Field<Label>(panel, "elapsedLabel").Text);
     }
+
+    // The data button's window (GridForm2, as dataButton_Click fills it) shows a date column in
+    // the program's date and time form.
+    [Fact]
+    public void ThePanelsDataWindowShowsADateColumnAsDateAndTime()
+    {
+        DataTable result = new DataTable("result");
+        result.Columns.Add("when", typeof(DateTime));
+        result.Rows.Add(new DateTime(2024, 3, 15, 14, 30, 5));
+        using (GridForm2 window = new GridForm2("data", result))
+        {
+            Assert.True(window.FormatStaticValueLookUp());
+            window.Show();
+            Assert.Equal(Clock.tll(Clock.ToLong(new DateTime(2024, 3, 15, 14, 30, 5))), Reach.Field<GridView>(window, "lookupGridView").GetRowCellDisplayText(0, "when"));
+        }
+    }
 }
 // The report window's tree: RunReport finds each report by its entry's name and asks for a record
 // only under the default root, so each report that reads the picked record must sit under that
